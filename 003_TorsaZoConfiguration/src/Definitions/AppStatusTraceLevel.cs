@@ -1,0 +1,14 @@
+namespace TorsaZo.Configuration.Definitions
+{
+	public enum AppStatusTraceLevel : ushort
+	{
+		/// <summary>
+		/// Levels sit in the high byte; Fatal (0x1000) is not used here.
+		/// </summary>
+		Warning = 0x0100,
+		Info = 0x0200,
+		Debug = 0x0400,
+		Error = 0x0800,
+		SystemTraceLevelError = 0x2000
+	}
+}

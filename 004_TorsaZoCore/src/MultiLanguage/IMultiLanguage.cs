@@ -1,0 +1,10 @@
+namespace TorsaZo.Core.MultiLanguage
+{
+    /// <summary>
+    /// Called to apply the current language to the implementer.
+    /// </summary>
+    public interface IMultiLanguage
+    {
+        void Translate();
+    }
+}

@@ -1,0 +1,13 @@
+namespace TorsaZo.Core.Recorder
+{
+    /// <summary>
+    /// How stations are set.
+    /// </summary>
+    public enum ESetStationMode
+	{
+        All,
+        Order,
+        Topo,
+        TopoLoc
+	}
+}

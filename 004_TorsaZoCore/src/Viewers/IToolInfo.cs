@@ -1,0 +1,10 @@
+namespace TorsaZo.Core.Viewers
+{
+    /// <summary>
+    /// Exposes the tool of a viewer.
+    /// </summary>
+    public interface IToolInfo
+    {
+        Tool Tool { get; }
+    }
+}
