@@ -1,6 +1,5 @@
 using System;
 using TorsaZo.Core.Tracer;
-using TorsaZo.Core.Utils;
 
 /// <summary>
 /// Namespace that contains all the wrapper classes for PROFIBUS devices.

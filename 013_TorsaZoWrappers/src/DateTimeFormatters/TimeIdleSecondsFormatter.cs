@@ -1,5 +1,4 @@
 using System;
-using TorsaZo.Core.Constants;
 using TorsaZo.Core.Recorder;
 
 namespace TorsaZo.Wrappers.DateTimeFormatters 

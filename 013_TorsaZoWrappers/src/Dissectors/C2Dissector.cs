@@ -3,7 +3,6 @@ using TorsaZo.Core.Recorder;
 using TorsaZo.Core.Recorder.TreeObjects;
 using TorsaZo.Utils.Helpers;
 using TorsaZo.Wrappers.Recorder;
-using Recorder;
 
 namespace TorsaZo.Wrappers.Dissectors
 {

@@ -1,9 +1,6 @@
 using System;
-using TorsaZo.AppLayer.DPV0;
 using TorsaZo.Core.Recorder.TreeObjects;
 using TorsaZo.Utils.Helpers;
-using TorsaZo.Wrappers.Dissectors.DP;
-using TorsaZo.Wrappers.Parser.Frame;
 using TorsaZo.Wrappers.Recorder;
 
 namespace TorsaZo.Wrappers.Dissectors
@@ -67,7 +64,7 @@ namespace TorsaZo.Wrappers.Dissectors
                 diagDataNode.Nodes.Add(new TreeNodeInfo(FRAME_NODE_KEYS.FNK_DIAG_MASTER_ADD, ":", ByteFormatter.Format(m_displayFrame.RawData, 3, 1)));
                 diagDataNode.Nodes.Add(new TreeNodeInfo(FRAME_NODE_KEYS.FNK_DIAG_IDENT_NUMBER, ":", ByteFormatter.Format(m_displayFrame.RawData, 4, 2)));
                 // Everything from byte 6 onward is shown as one block, even when it is empty.
-                TreeNodeInfo extPrmData = new TreeNodeInfo(FRAME_NODE_KEYS.FNK_DIAG_IDENT_NUMBER, ":", ByteFormatter.Format(m_displayFrame.RawData, 6));
+                TreeNodeInfo extPrmData = new TreeNodeInfo(FRAME_NODE_KEYS.FNK_DIAG_EXT_DIAG_DATA, ":", ByteFormatter.Format(m_displayFrame.RawData, 6));
                 diagDataNode.Nodes.Add(extPrmData);
                 return diagDataNode;
             }

@@ -1,7 +1,5 @@
 using TorsaZo.Core.Recorder.TreeObjects;
 using TorsaZo.Utils.Helpers;
-using TorsaZo.Wrappers.Parser;
-using TorsaZo.Wrappers.Parser.Frame;
 using TorsaZo.Wrappers.Recorder;
 
 namespace TorsaZo.Wrappers.Dissectors

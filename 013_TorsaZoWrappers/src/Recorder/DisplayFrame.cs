@@ -2,7 +2,6 @@ namespace TorsaZo.Wrappers.Recorder
 {
     using TorsaZo.Core.Recorder;
     using TorsaZo.Core.Recorder.TreeObjects;
-    using TorsaZo.Utils.Extension;
     using TorsaZo.Wrappers.Dissectors;
 
     /// <summary>

@@ -3,7 +3,7 @@ namespace TorsaZo.Wrappers.Dissectors.Diagnose
     using System;
     using System.Collections.Generic;
     
-    using TorsaZo.Recording;
+    using Recording;
     
 
 /// <summary>

@@ -6,7 +6,6 @@ using TorsaZo.Wrappers.Recorder;
 
 namespace TorsaZo.Wrappers.Dissectors.Diagnose
 {
-    using TorsaZo.Common.Resources.RecorderTranslations;
 
     /// <summary>
     /// displays the configuration data of the diagnostics configuration message

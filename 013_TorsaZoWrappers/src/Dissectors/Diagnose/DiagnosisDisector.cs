@@ -8,7 +8,6 @@ using PARSEGSDLib;
 namespace TorsaZo.Wrappers.Dissectors.Diagnose
 {
     using TorsaZo.Core.Recorder.TreeObjects;
-    using TorsaZo.Resources.Recorder.Translation.TranslationKeys;
     using TorsaZo.Utils.Helpers;
     using TorsaZo.Wrappers.Recorder;
     using Recording;

@@ -64,9 +64,9 @@ namespace TorsaZo.Wrappers.Dissectors.Diagnose
                     }
                     catch (Exception ex)
                     {
-                        // Parse errors are logged at INFO level and swallowed; the caller only
+                        // Parse errors are logged as warnings and swallowed; the caller only
                         // sees null.
-                        m_logger.Publish(ex, ExceptionTraceLevel.INFO, TraceClass.SLAVECONFIG);
+                        m_logger.Publish(ex, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
                     }
                 }
             }

@@ -5,7 +5,6 @@ using TorsaZo.Wrappers.Recorder;
 using TorsaZo.Core.Recorder.TreeObjects;
 using TorsaZo.Utils.Helpers;
 using TorsaZo.Wrappers;
-using TorsaZo.Wrappers.Diagnose;
 using PARSEGSDLib;
 
 namespace TorsaZo.Wrappers.Dissectors.Diagnose
