@@ -74,7 +74,7 @@ namespace TorsaZo.Wrappers.Recorder
             {
                 BC700Measurement measurement = new UploadMeasurements.BC700Measurement();
                 
-                measurement.Status = MeasurementStatus.Unavailable;
+                measurement.Status = MeasurementStatus.UplMeasDlgMeasurementStatusEmpty;
                 measurement.Begin = CRTCTimeToDateTime(metadata[index].StartTime);
                 measurement.End = CRTCTimeToDateTime(metadata[index].EndTime);
                 TimeSpan timeSpan = measurement.End.Subtract(measurement.Begin);
@@ -91,7 +91,7 @@ namespace TorsaZo.Wrappers.Recorder
                 else if (metadata[index].Type == E_SAMeasType.SAMEASQM)
                 {
                     measurement.Name = string.Format(BC700Measurement.MeasurementNamePattern, qmDefaultName, qmcIndex++);
-                    measurement.Type = MeasurementType.QM;
+                    measurement.Type = MeasurementType.Quick;
                 }
                 else if (metadata[index].Type == E_SAMeasType.SAMEASCABLE)
                 {
@@ -101,7 +101,7 @@ namespace TorsaZo.Wrappers.Recorder
 
                 measurement.Index = metadata[index].uiIndex;
                 measurement.IsActive = true;
-                measurement.Action = MeasurementActionType.Nothing;
+                measurement.Action = MeasurementActionType.None;
                 // Metadata entries beyond the total capacity are still read but get no slot in the
                 // result.
                 if (index < measurements.Length)
@@ -123,8 +123,8 @@ namespace TorsaZo.Wrappers.Recorder
                 /* Set/Update measurement Start-End info and measurement action when measurement not stopped */
                 if (measurement.End == DateTime.MinValue)
                 {
-                    measurement.Status = MeasurementStatus.IsRunning;
-                    measurement.Action = MeasurementActionType.BlockUpload;
+                    measurement.Status = MeasurementStatus.UplMeasDlgMeasurementStatusStarted;
+                    measurement.Action = MeasurementActionType.None;
                     measurement.Duration = string.Empty;
                 }
 
@@ -132,8 +132,8 @@ namespace TorsaZo.Wrappers.Recorder
                    are displayed as informative only. */
                 if (metadata[index].uiFileSize == 0)
                 {
-                    measurement.Status = MeasurementStatus.Unavailable;
-                    measurement.Action = MeasurementActionType.DoNotDelete;
+                    measurement.Status = MeasurementStatus.UplMeasDlgMeasurementStatusEmpty;
+                    measurement.Action = MeasurementActionType.None;
                     measurement.IsActive = false;
                 }
 
@@ -206,21 +206,21 @@ namespace TorsaZo.Wrappers.Recorder
                 if (measurements[index] == null)
                 {
                     BC700Measurement measurement = new BC700Measurement();
-                    measurement.Status = MeasurementStatus.Unavailable;
+                    measurement.Status = MeasurementStatus.UplMeasDlgMeasurementStatusEmpty;
                     // Placeholders in the first QM-capacity slots are named as numbered QM
                     // entries. All later ones, cable slots included, are named as trends with an
                     // empty number.
                     if (index < info.uiQMCapacity)
                     {
                         measurement.Name = string.Format(BC700Measurement.MeasurementNamePattern, qmDefaultName, index + 1);
-                        measurement.Type = MeasurementType.QM;
+                        measurement.Type = MeasurementType.Quick;
                     }
                     else
                     {
                         measurement.Name = string.Format(BC700Measurement.MeasurementNamePattern, trendDefaultName, string.Empty);
                         measurement.Type = MeasurementType.Trend;
                     }
-                    measurement.Action = MeasurementActionType.Nothing;
+                    measurement.Action = MeasurementActionType.None;
                     measurements[index] = measurement;
                 }
             }

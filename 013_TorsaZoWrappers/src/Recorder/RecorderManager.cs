@@ -7,14 +7,12 @@ using TorsaZo.Configuration;
 using System.Management;
 using System.Windows.Forms;
 using TorsaZo.Core.CustomEventArgs;
-using TorsaZo.Core.DigitalInOut;
 using TorsaZo.Core.Exceptions;
 using TorsaZo.Core.Recorder;
 using TorsaZo.Logger;
-using TorsaZo.Wrappers.ChannelManagement;
-using TorsaZo.Wrappers.DeviceManagement;
-using TorsaZo.Wrappers.DigitalInOut;
-using TorsaZo.Wrappers.Recording;
+using ChannelManagement;
+using DeviceManagement;
+using Recording;
 using TorsaZo.Wrappers.UploadMeasurements;
 
 namespace TorsaZo.Wrappers.Recorder
@@ -383,18 +381,18 @@ namespace TorsaZo.Wrappers.Recorder
         }
 
         /// <summary>
-        /// Only BC900 and BC700 get an upload manager. Any other device type returns null, and
+        /// Only the BC-600 and BC-700 get an upload manager. Any other device type returns null, and
         /// callers must cast the object to the concrete manager.
         /// </summary>
         public object GetUploadManager(DEVICE_ID_TYPE deviceIdType)
         {
             switch (deviceIdType)
             {
-                case DEVICE_ID_TYPE.BC900:
+                case DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB:
                     // global:: resolves the type from the root namespace, so no nearer type or
                     // namespace called Measurement can capture the name.
                     return new UploadManager<global::TorsaZo.Wrappers.UploadMeasurements.Measurement>();
-                case DEVICE_ID_TYPE.BC700:
+                case DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB:
                     return new BC700UploadManager();
                 default:
                     return null;
@@ -402,13 +400,13 @@ namespace TorsaZo.Wrappers.Recorder
         }
 
         /// <summary>
-        /// Only BC700 has a download manager. Every other device type returns null.
+        /// Only the BC-700 has a download manager. Every other device type returns null.
         /// </summary>
         public object GetDownloadManager(DEVICE_ID_TYPE deviceIdType)
         {
             switch (deviceIdType)
             {
-                case DEVICE_ID_TYPE.BC700:
+                case DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB:
                     return new BC700DownloadManager();
                 default:
                     return null;

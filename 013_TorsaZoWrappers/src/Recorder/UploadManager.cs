@@ -133,7 +133,7 @@ namespace TorsaZo.Wrappers.Recorder
             for (int i = 0; i < listSAMeas.Count; i++)
             {
                 T measurement = new T();
-                measurement.Status = MeasurementStatus.Loading;
+                measurement.Status = MeasurementStatus.UplMeasDlgMeasurementStatusInit;
                 measurement.Begin = CRTCTimeToDateTime(listSAMeas[i].StartTime);
                 measurement.End = CRTCTimeToDateTime(listSAMeas[i].EndTime);
                 TimeSpan duration = (measurement.End - measurement.Begin);
@@ -157,13 +157,13 @@ namespace TorsaZo.Wrappers.Recorder
                 else if (listSAMeas[i].Type == Recording.E_SAMeasType.BC6X0_SAMEAS_TYPE_QM)
                 {
                     measurement.Name = string.Format(MeasurementNamePattern, trendBaseName, listSAMeas[i].uiIndex + 1);
-                    measurement.Type = MeasurementType.QM;
+                    measurement.Type = MeasurementType.Quick;
                     index = listSAMeas[i].uiIndex;
                 }
 
                 measurement.Index = listSAMeas[i].uiIndex;
                 measurement.IsActive = true;
-                measurement.Action = MeasurementActionType.Upload | MeasurementActionType.Erase;
+                measurement.Action = MeasurementActionType.Import | MeasurementActionType.Delete;
 
 
                 // An entry whose slot lies outside the reported capacity is not listed at all.
@@ -186,8 +186,8 @@ namespace TorsaZo.Wrappers.Recorder
                 // when the fresh object was stored rather than a reused one.
                 if (measurement.End == DateTime.MinValue)
                 {
-                    measurement.Status = MeasurementStatus.IN_PROGRESS;
-                    measurement.Action = MeasurementActionType.Erase;
+                    measurement.Status = MeasurementStatus.UplMeasDlgMeasurementStatusStarted;
+                    measurement.Action = MeasurementActionType.Delete;
                     measurement.Duration = string.Empty;
                 }
             }
@@ -199,12 +199,12 @@ namespace TorsaZo.Wrappers.Recorder
                 if (null == newMeasArray[i])
                 {
                     T measurement = new T();
-                    measurement.Status = MeasurementStatus.Loading;
+                    measurement.Status = MeasurementStatus.UplMeasDlgMeasurementStatusInit;
 
                     if (i < measurementInfo.uiQMCapacity)
                     {
                         measurement.Name = string.Format(MeasurementNamePattern, trendBaseName, (i + 1));
-                        measurement.Type = MeasurementType.QM;
+                        measurement.Type = MeasurementType.Quick;
                     }
                     else
                     {
@@ -247,7 +247,7 @@ namespace TorsaZo.Wrappers.Recorder
 
                 // Upload entries are grouped by their network, so that each network's snapshot is
                 // loaded once for all of its measurements.
-                if ((meas.Action & MeasurementActionType.Upload) == MeasurementActionType.Upload)
+                if ((meas.Action & MeasurementActionType.Import) == MeasurementActionType.Import)
                 {
                     network = meas.Network;
 
@@ -258,7 +258,7 @@ namespace TorsaZo.Wrappers.Recorder
                     }
 
                 }
-                else if (meas.Action == MeasurementActionType.Erase)
+                else if (meas.Action == MeasurementActionType.Delete)
                 {
                     // An erase-only entry joins the network bucket added most recently. It is then
                     // processed together with that bucket, after its uploads, on the same channel.
@@ -318,37 +318,37 @@ namespace TorsaZo.Wrappers.Recorder
                         if (m_currentWorker.CancellationPending)
                         {
                             // Save current cable.
-                            if (m_currentUploadingMeasurement.Type == MeasurementType.QM && null != m_channel)
+                            if (m_currentUploadingMeasurement.Type == MeasurementType.Quick && null != m_channel)
                             {
                                 m_channel.SaveSnapshot(tool, false);
                             }
 
                             // Set status to canceled.
-                            m_currentUploadingMeasurement.Status = MeasurementStatus.Canceled;
+                            m_currentUploadingMeasurement.Status = MeasurementStatus.UplMeasDlgMeasurementStatusStopped;
                             m_currentDoWorkEventArgs.Cancel = true;
                             m_currentWorker.ReportProgress(0, m_currentUploadingMeasurement);
                             return;
                         }
 
                         m_currentUploadingMeasurement = measurement;
-                        m_currentUploadingMeasurement.Status = MeasurementStatus.Preparing;
+                        m_currentUploadingMeasurement.Status = MeasurementStatus.UplMeasDlgMeasurementStatusUploadingData;
                         m_currentWorker.ReportProgress(0, m_currentUploadingMeasurement);
 
-                        if ((m_currentUploadingMeasurement.Action & MeasurementActionType.Upload) == MeasurementActionType.Upload)
+                        if ((m_currentUploadingMeasurement.Action & MeasurementActionType.Import) == MeasurementActionType.Import)
                         {
                             Recording.REC_Result result;
 
                             // KDC_IVP entries need only a network. All other types also need a
                             // test location to map to a measuring point.
-                            if (((m_currentUploadingMeasurement.Type != MeasurementType.KDC_IVP) && (null == m_currentUploadingMeasurement.Network || null == m_currentUploadingMeasurement.TestLocation))
-                                || ((m_currentUploadingMeasurement.Type == MeasurementType.KDC_IVP) && null == m_currentUploadingMeasurement.Network))
+                            if (((m_currentUploadingMeasurement.Type != MeasurementType.Cable) && (null == m_currentUploadingMeasurement.Network || null == m_currentUploadingMeasurement.TestLocation))
+                                || ((m_currentUploadingMeasurement.Type == MeasurementType.Cable) && null == m_currentUploadingMeasurement.Network))
                             {
                                 // A skipped entry is not erased either, and its Action is left
                                 // unchanged.
                                 continue;
                             }
 
-                            if (m_currentUploadingMeasurement.Type != MeasurementType.KDC_IVP)
+                            if (m_currentUploadingMeasurement.Type != MeasurementType.Cable)
                             {
                                 // Find an existing measuring point in the snapshot.
                                 MeasuringPointInformation measurePoint = m_channel.MeasPointList.Find(delegate(MeasuringPointInformation miSearch)
@@ -386,7 +386,7 @@ namespace TorsaZo.Wrappers.Recorder
                                 m_channel.SetMeasuringInformationList(m_channel.MeasPointList);
 
                                 // Upload measurement.
-                                if (m_currentUploadingMeasurement.Type == MeasurementType.QM)
+                                if (m_currentUploadingMeasurement.Type == MeasurementType.Quick)
                                 {
                                     result = Recording.Recorder.DiagBC6x0SAMeasQMUpload(m_channel.ChannelID, m_currentUploadingMeasurement.Index, measurePoint.Id, uploadProgressCallback);
                                     if (!HandleErrorCode(result))
@@ -431,7 +431,7 @@ namespace TorsaZo.Wrappers.Recorder
                                     m_currentUploadingMeasurement.TestLocation = measurePoint;
                                 }
                             }
-                            else if (m_currentUploadingMeasurement.Type == MeasurementType.KDC_IVP)
+                            else if (m_currentUploadingMeasurement.Type == MeasurementType.Cable)
                             {
                                 if (!StartUploadCable(tool, m_currentUploadingMeasurement, m_channel, uploadProgressCallback))
                                 {
@@ -445,13 +445,13 @@ namespace TorsaZo.Wrappers.Recorder
                         if (m_currentWorker.CancellationPending)
                         {
                             // Save current cable.
-                            if (m_currentUploadingMeasurement.Type == MeasurementType.QM && null != m_channel)
+                            if (m_currentUploadingMeasurement.Type == MeasurementType.Quick && null != m_channel)
                             {
                                 m_channel.SaveSnapshot(tool, false);
                             }
 
                             // Set status to canceled.
-                            m_currentUploadingMeasurement.Status = MeasurementStatus.Canceled;
+                            m_currentUploadingMeasurement.Status = MeasurementStatus.UplMeasDlgMeasurementStatusStopped;
                             m_currentDoWorkEventArgs.Cancel = true;
                             m_currentWorker.ReportProgress(0, m_currentUploadingMeasurement);
                             return;
@@ -459,7 +459,7 @@ namespace TorsaZo.Wrappers.Recorder
 
                         // For every type except KDC_IVP the snapshot is saved after each
                         // measurement, so points already uploaded are kept if a later step fails.
-                        if (null != m_channel && !m_currentWorker.CancellationPending && m_currentUploadingMeasurement.Type != MeasurementType.KDC_IVP)
+                        if (null != m_channel && !m_currentWorker.CancellationPending && m_currentUploadingMeasurement.Type != MeasurementType.Cable)
                         {
                             // Save current cable in XML file.
                             m_channel.SaveSnapshot(tool, false);
@@ -468,7 +468,7 @@ namespace TorsaZo.Wrappers.Recorder
                         // The erase only runs once the upload part has finished without an error
                         // code. A failed upload returns before it is reached, so the data stays on
                         // the device.
-                        if ((m_currentUploadingMeasurement.Action & MeasurementActionType.Erase) == MeasurementActionType.Erase)
+                        if ((m_currentUploadingMeasurement.Action & MeasurementActionType.Delete) == MeasurementActionType.Delete)
                         {
                             // This cast relies on MeasurementType and E_SAMeasType sharing their
                             // numeric values.
@@ -489,9 +489,9 @@ namespace TorsaZo.Wrappers.Recorder
                             ToolsManager.Instance.UploadMeasurementChanged();
                         }
 
-                        if (m_currentUploadingMeasurement.Action == MeasurementActionType.Erase)
+                        if (m_currentUploadingMeasurement.Action == MeasurementActionType.Delete)
                         {
-                            m_currentUploadingMeasurement.Status = MeasurementStatus.Erased;
+                            m_currentUploadingMeasurement.Status = MeasurementStatus.UplMeasDlgMeasurementStatusDeleted;
                         }
 
                         // Resetting Action to None means a second run over the same array skips
@@ -613,7 +613,7 @@ namespace TorsaZo.Wrappers.Recorder
             {
                 // Set status of upload measurement to cancelled
                 // and log the error code.
-                m_currentUploadingMeasurement.Status = MeasurementStatus.Cancelled;
+                m_currentUploadingMeasurement.Status = MeasurementStatus.UplMeasDlgMeasurementStatusStopped;
                 m_currentDoWorkEventArgs.Result = m_currentUploadingMeasurement;
                 m_logger.Publish(new RecorderChannelException("HandleErrorCode", (int)result), ExceptionTraceLevel.Normal, TraceClass.BusinessLogic);
                 m_currentUploadingMeasurement.RecResultErrorCode = (int)result;

@@ -109,18 +109,18 @@ namespace TorsaZo.Wrappers.UploadMeasurements
                     // the manager sees it.
                     if (item.IsActive && item.Action != MeasurementActionType.None)
                     {
-                        item.Status = MeasurementStatus.InQueue;
+                        item.Status = MeasurementStatus.UplMeasDlgMeasurementStatusInit;
                         activeMeasurements.Add(measurement);
                     }
 
                     // Counts are taken from the action flags alone, not IsActive, so an inactive
                     // item that has an action still adds to the totals.
-                    if ((item.Action & MeasurementActionType.UploadToPC) == MeasurementActionType.UploadToPC)
+                    if ((item.Action & MeasurementActionType.Import) == MeasurementActionType.Import)
                     {
                         m_ImportedMeasCount++;
                     }
 
-                    if ((item.Action & MeasurementActionType.DeleteInRecorder) == MeasurementActionType.DeleteInRecorder)
+                    if ((item.Action & MeasurementActionType.Delete) == MeasurementActionType.Delete)
                     {
                         m_DeletedMeasCount++;
                     }
@@ -152,7 +152,7 @@ namespace TorsaZo.Wrappers.UploadMeasurements
                 // Only snapshot-file measurements copied to the PC are grouped by target; the key
                 // is "network/project/location", e.g. "Net1/ProjA/TP3". A null network yields
                 // "/ProjA/TP3".
-                if ((item.Type == MeasurementType.MeasFileMeasurement) && ((item.Action & MeasurementActionType.UploadToPC) == MeasurementActionType.UploadToPC))
+                if ((item.Type == MeasurementType.Quick) && ((item.Action & MeasurementActionType.Import) == MeasurementActionType.Import))
                 {
                     networkPath = string.Format("{0}/{1}/{2}", item.Network != null ? item.Network.Name : "", item.ProjectName, item.TestLocation.Designation);
 
@@ -209,9 +209,9 @@ namespace TorsaZo.Wrappers.UploadMeasurements
                     measForPlausibilityTest[networkPath].Add(item);
                 }
 
-                if (item.Type == MeasurementType.DataLogger)
+                if (item.Type == MeasurementType.Trend)
                 {
-                    if ((item.Action & MeasurementActionType.UploadToPC) == MeasurementActionType.UploadToPC)
+                    if ((item.Action & MeasurementActionType.Import) == MeasurementActionType.Import)
                     {
                         // Data logger and analyzer files count as overwrites only when a file of
                         // the same name already exists in the network's trends or cables
@@ -224,9 +224,9 @@ namespace TorsaZo.Wrappers.UploadMeasurements
                         }
                     }
                 }
-                if (item.Type == MeasurementType.Analyzer)
+                if (item.Type == MeasurementType.Cable)
                 {
-                    if ((item.Action & MeasurementActionType.UploadToPC) == MeasurementActionType.UploadToPC)
+                    if ((item.Action & MeasurementActionType.Import) == MeasurementActionType.Import)
                     {
                         string tmpCableAnalyzerExists =
                             Path.Combine(item.Network.CablesDirectory.DirectoryInfo.FullName, item.UploadFileName);
@@ -286,7 +286,7 @@ namespace TorsaZo.Wrappers.UploadMeasurements
                 // An item that isn't an IMeasurement, or one copied to the PC without a network or
                 // test location, is reported straight away even if other items are selected.
                 if ((item == null) ||
-                    ((item.Action & MeasurementActionType.UploadToPC) == MeasurementActionType.UploadToPC) &&
+                    ((item.Action & MeasurementActionType.Import) == MeasurementActionType.Import) &&
                     ((item.Network == null) || (item.TestLocation == null))
                 ) 
                 {
@@ -294,8 +294,8 @@ namespace TorsaZo.Wrappers.UploadMeasurements
                 }
                 // Either flag counts as a selection; an item with neither is remembered as the
                 // first candidate to point the user at.
-                if ((item.Action & MeasurementActionType.UploadToPC) == MeasurementActionType.UploadToPC ||
-                    (item.Action & MeasurementActionType.DeleteInRecorder) == MeasurementActionType.DeleteInRecorder
+                if ((item.Action & MeasurementActionType.Import) == MeasurementActionType.Import ||
+                    (item.Action & MeasurementActionType.Delete) == MeasurementActionType.Delete
                    )
                 {
                     isSelected = true;
@@ -356,7 +356,7 @@ namespace TorsaZo.Wrappers.UploadMeasurements
                 {
                     switch (item.Type)
                     {
-                        case MeasurementType.MeasFileMeasurement:
+                        case MeasurementType.Quick:
                             if (!msg.ContainsKey(item.Name))
                             {
                                 ChannelDefinition chanDef = TorsaZoConfiguration.Core.GetChannelDefinition(DEVICE_CHANNEL_TYPE.UART);
@@ -374,7 +374,7 @@ namespace TorsaZo.Wrappers.UploadMeasurements
                                     item.TestLocation.Designation));
                             }
                             break;
-                        case MeasurementType.DataLogger:
+                        case MeasurementType.Trend:
                             if (!msg.ContainsKey(item.Name))
                             {
                                 msg.Add(item.Name,
@@ -385,7 +385,7 @@ namespace TorsaZo.Wrappers.UploadMeasurements
                                     item.UploadFileName));
                             }
                             break;
-                        case MeasurementType.Analyzer:
+                        case MeasurementType.Cable:
                             if (!msg.ContainsKey(item.Name))
                             {
                                 msg.Add(item.Name,
