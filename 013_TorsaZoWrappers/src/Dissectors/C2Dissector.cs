@@ -37,20 +37,20 @@ namespace TorsaZo.Wrappers.Dissectors
                 switch (type)
                 {
                     // These services add just their name node and read no payload bytes.
-                    case DP_SERVICE_TYPE.DPV0_SLAVE_DIAG:
-                    case DP_SERVICE_TYPE.DP_DIAG:
-                    case DP_SERVICE_TYPE.DPV1_DP_DIAG_REQ:
-                    case DP_SERVICE_TYPE.DPV2_ISOCHRONOUS_MODE:
+                    case DP_SERVICE_TYPE.DIAGNOSIS:
+                    case DP_SERVICE_TYPE.GET_MASTER_DIAG:
+                    case DP_SERVICE_TYPE.C1_POLL:
+                    case DP_SERVICE_TYPE.C2_IDLE:
                         treeItems.Add(new TreeNodeInfo(type));
                         break;
-                    case DP_SERVICE_TYPE.DPV1_READ_REQ_RES:
+                    case DP_SERVICE_TYPE.C1_READ:
                         #region DPV1_READ_REQUEST
                         // Function byte 94 marks a read request or its positive response, and 222
                         // (94 with bit 7 set) marks the negative response. Both tests run
                         // independently, and any other first byte adds nothing for this service.
                         if (m_displayFrame.RawData[0] == 94)
                         {
-                            treeItems.Add(new TreeNodeInfo(DP_SERVICE_TYPE.DPV1_READ_REQ_RES));
+                            treeItems.Add(new TreeNodeInfo(DP_SERVICE_TYPE.C1_READ));
 
                             if (m_displayFrame.IsRequestTelegram)
                             {
@@ -93,13 +93,13 @@ namespace TorsaZo.Wrappers.Dissectors
                         }
                         #endregion
                         break;
-                    case DP_SERVICE_TYPE.DPV1_WRITE_REQ_RES:
+                    case DP_SERVICE_TYPE.C1_WRITE:
                         #region DPV1_WRITE_REQUEST
                         // Write uses 95 for the request or positive response and 223 for the
                         // negative response, which again is the request code with bit 7 set.
                         if (m_displayFrame.RawData[0] == 95)
                         {
-                            treeItems.Add(new TreeNodeInfo(DP_SERVICE_TYPE.DPV1_WRITE_REQ_RES));
+                            treeItems.Add(new TreeNodeInfo(DP_SERVICE_TYPE.C1_WRITE));
 
                             if (m_displayFrame.IsRequestTelegram)
                             {
@@ -142,13 +142,13 @@ namespace TorsaZo.Wrappers.Dissectors
 
                         #endregion
                         break;
-                    case DP_SERVICE_TYPE.DPV1_ALARM_ACKNOWLEDGE_REQ_RES:
+                    case DP_SERVICE_TYPE.C1_ALARM_ACKNOWLEDGE:
                         #region DPV1_ALARM_ACKNOWLEDGE_REQUEST
                         // Function byte 92 is an alarm acknowledge and 220 is its negative reply.
                         // The request carries slot, alarm type and specifier in bytes 1 to 3.
                         if (m_displayFrame.RawData[0] == 92)
                         {
-                            treeItems.Add(new TreeNodeInfo(DP_SERVICE_TYPE.DPV1_ALARM_ACKNOWLEDGE_REQ_RES));
+                            treeItems.Add(new TreeNodeInfo(DP_SERVICE_TYPE.C1_ALARM_ACKNOWLEDGE));
                             treeItems.Add(new TreeNodeInfo(FRAME_NODE_KEYS.FNK_ALARM_ACK_SLOT_NUM, ":", m_displayFrame.RawData[1]));
                             treeItems.Add(new TreeNodeInfo(FRAME_NODE_KEYS.FNK_ALARM_ACK_ALARM_TYPE, ":", m_displayFrame.RawData[2]));
                             treeItems.Add(new TreeNodeInfo(FRAME_NODE_KEYS.FNK_ACK_ALARM_SPECIFIER, ":", m_displayFrame.RawData[3]));
@@ -176,9 +176,9 @@ namespace TorsaZo.Wrappers.Dissectors
                         #endregion
 
                         break;
-                    case DP_SERVICE_TYPE.DP_SCAN_RES_SERVICE:
+                    case DP_SERVICE_TYPE.C2_RESOURCE_MANAGEMENT:
                         #region "DP_SCAW_RES_SERVICE"
-                        treeItems.Add(new TreeNodeInfo(DP_SERVICE_TYPE.DP_SCAN_RES_SERVICE));
+                        treeItems.Add(new TreeNodeInfo(DP_SERVICE_TYPE.C2_RESOURCE_MANAGEMENT));
                         treeItems.Add(new TreeNodeInfo(FRAME_NODE_KEYS.FNK_RM_SERVER_SAP, ":", m_displayFrame.RawData[1]));
                         // The two bytes starting at offset 2 are shown as raw formatted bytes
                         // rather than being combined into a number.
@@ -186,12 +186,12 @@ namespace TorsaZo.Wrappers.Dissectors
 
                         #endregion
                         break;
-                    case DP_SERVICE_TYPE.DATA_TRANSPORT_REQ_RES_SERVICE:
+                    case DP_SERVICE_TYPE.C2_INITIATE:
                         #region DATA_TRANSPORT_REQ_RES_SERVICE
                         // Request 
                         if (m_displayFrame.RawData[0] == 87)
                         {
-                            treeItems.Add(new TreeNodeInfo(DP_SERVICE_TYPE.DATA_TRANSPORT_REQ_RES_SERVICE));
+                            treeItems.Add(new TreeNodeInfo(DP_SERVICE_TYPE.C2_INITIATE));
                             if (m_displayFrame.IsRequestTelegram)
                             {
 
@@ -270,18 +270,18 @@ namespace TorsaZo.Wrappers.Dissectors
                         }
                         #endregion
                         break;
-                    case DP_SERVICE_TYPE.DATA_EXCHANGE_REQ_RES_SERVICE:
+                    case DP_SERVICE_TYPE.C2_ABORT:
                         #region DATA EXECUTE_REQ_RES_SERVIVCE
-                        treeItems.Add(new TreeNodeInfo(DP_SERVICE_TYPE.DATA_EXCHANGE_REQ_RES_SERVICE));
+                        treeItems.Add(new TreeNodeInfo(DP_SERVICE_TYPE.C2_ABORT));
                         // Bytes 1 and 2 are taken as subnet and instance/reason code; byte 0 is
                         // not inspected for this service.
                         treeItems.Add(new TreeNodeInfo(FRAME_NODE_KEYS.FNK_ABORT_SUBNET, ":",m_displayFrame.RawData[1]));
                         treeItems.Add(new TreeNodeInfo(FRAME_NODE_KEYS.FNK_ABORT_INSTANCE_REASON_CODE, ":", m_displayFrame.RawData[2]));
                         #endregion
                         break;
-                    case DP_SERVICE_TYPE.DPV1_INITIATE_REQ_RES:
+                    case DP_SERVICE_TYPE.C2_DATA_TRANSPORT:
                         #region DPV1_DATA_TRANSACTION_REQ_RES_SERVICE
-                        treeItems.Add(new TreeNodeInfo(DP_SERVICE_TYPE.DPV1_INITIATE_REQ_RES));
+                        treeItems.Add(new TreeNodeInfo(DP_SERVICE_TYPE.C2_DATA_TRANSPORT));
                         // The service node is added before the function byte is checked, so a
                         // frame that matches neither 81 nor 209 still shows the service with no
                         // fields.
@@ -325,8 +325,8 @@ namespace TorsaZo.Wrappers.Dissectors
 
                     #region DPV1_READ_ERROR
 
-                    case DP_SERVICE_TYPE.DPV0_ISOCHRONOUS_CS:
-                        treeItems.Add(new TreeNodeInfo(DP_SERVICE_TYPE.DPV0_ISOCHRONOUS_CS));
+                    case DP_SERVICE_TYPE.C2_READ:
+                        treeItems.Add(new TreeNodeInfo(DP_SERVICE_TYPE.C2_READ));
                         if (m_displayFrame.IsRequestTelegram)
                         {
                             treeItems.Add(new TreeNodeInfo(FRAME_NODE_KEYS.FNK_GENERAL_SLOT_NUMBER, ":", m_displayFrame.RawData[1]));
@@ -356,8 +356,8 @@ namespace TorsaZo.Wrappers.Dissectors
 
                     #endregion
                     #region DPV1_WRITE_ERROR
-                    case DP_SERVICE_TYPE.DPV0_ISOCHRONOUS_CNS:
-                        treeItems.Add(new TreeNodeInfo(DP_SERVICE_TYPE.DPV0_ISOCHRONOUS_CNS));
+                    case DP_SERVICE_TYPE.C2_WRITE:
+                        treeItems.Add(new TreeNodeInfo(DP_SERVICE_TYPE.C2_WRITE));
                         if (m_displayFrame.IsRequestTelegram)
                         {
                             treeItems.Add(new TreeNodeInfo(FRAME_NODE_KEYS.FNK_GENERAL_SLOT_NUMBER, ":", m_displayFrame.RawData[1]));
@@ -384,23 +384,23 @@ namespace TorsaZo.Wrappers.Dissectors
                         break;
                     #endregion
              
-                    case DP_SERVICE_TYPE.SLAVE_DIAG:
-                    case DP_SERVICE_TYPE.SLAVE_SET_PARA:
-                    case DP_SERVICE_TYPE.SLAVE_SET_PRM:
-                    case DP_SERVICE_TYPE.SLAVE_CFG:
-                    case DP_SERVICE_TYPE.SLAVE_GSAP:
-                    case DP_SERVICE_TYPE.SLAVE_MSAP:
-                    case DP_SERVICE_TYPE.STATE_REQUEST_SERVICE:
-                    case DP_SERVICE_TYPE.CLS_1_DUMMY_SERVICE:
-                    case DP_SERVICE_TYPE.CLS_2_DUMMY_SERVICE:
-                    case DP_SERVICE_TYPE.AYC1_REQ__RES:
+                    case DP_SERVICE_TYPE.C2_INITIATE_LOAD:
+                    case DP_SERVICE_TYPE.C2_PUSH:
+                    case DP_SERVICE_TYPE.C2_PULL:
+                    case DP_SERVICE_TYPE.C2_TERMINATE_LOAD:
+                    case DP_SERVICE_TYPE.C2_START:
+                    case DP_SERVICE_TYPE.C2_STOP:
+                    case DP_SERVICE_TYPE.C2_RESUME:
+                    case DP_SERVICE_TYPE.C2_RESET:
+                    case DP_SERVICE_TYPE.C2_CALL:
+                    case DP_SERVICE_TYPE.C2_GET_FI_STATE:
                         // These services share one layout: slot from byte 1 and length from byte
                         // 3. Byte 2 is skipped, so RawData must still hold at least four bytes.
                         treeItems.Add(new TreeNodeInfo(type));
                         treeItems.Add(new TreeNodeInfo(FRAME_NODE_KEYS.FNK_GENERAL_SLOT_NUMBER, ":", m_displayFrame.RawData[1]));
                         treeItems.Add(new TreeNodeInfo(FRAME_NODE_KEYS.FNK_DPV2_LR_LENGTH, ":", m_displayFrame.RawData[3]));
                         break;
-                    case DP_SERVICE_TYPE.CYC2_REQ_RES:
+                    case DP_SERVICE_TYPE.MM_POLL:
                         treeItems.Add(new TreeNodeInfo(type));
                         // Only byte 1 is decoded, shown as an address.
                         treeItems.Add(new TreeNodeInfo(FRAME_NODE_KEYS.FNK_ADDRESS, ":", m_displayFrame.RawData[1]));

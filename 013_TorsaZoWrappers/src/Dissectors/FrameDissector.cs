@@ -26,7 +26,7 @@ namespace TorsaZo.Wrappers.Dissectors
             m_innerDissectors.Add(new ServiceFDLDissector(displayFrame)); // Call after FrameType
 
             // Token telegrams carry no SAP data, so no protocol-level dissector is added for them.
-            if (m_displayFrame.FrameFormat != FrameFormat.TokenTelegram)
+            if (m_displayFrame.FrameFormat != FrameFormat.TOKEN)
             {
                 // Request telegrams are evaluated on the dsap address
                 // Responses on the ssap address
@@ -140,15 +140,15 @@ namespace TorsaZo.Wrappers.Dissectors
 
             switch (displayFrame.FrameFormat)
             {
-                case FrameFormat.RequestTelegram:
-                    displayFrame.FrameFormat = FrameFormat.RequestTelegram;
-                    displayFrame.ServiceNameFDL = displayFrame.ServiceName = FrameFormat.RequestTelegram.ToString();
+                case FrameFormat.SD1:
+                    displayFrame.FrameFormat = FrameFormat.SD1;
+                    displayFrame.ServiceNameFDL = displayFrame.ServiceName = FrameFormat.SD1.ToString();
                     displayFrame.Primitive = "Request";
                     break;
 
-                case FrameFormat.TokenTelegram:
-                    displayFrame.FrameFormat = FrameFormat.TokenTelegram;
-                    displayFrame.ServiceNameFDL = FrameFormat.TokenTelegram.ToString();
+                case FrameFormat.TOKEN:
+                    displayFrame.FrameFormat = FrameFormat.TOKEN;
+                    displayFrame.ServiceNameFDL = FrameFormat.TOKEN.ToString();
                     displayFrame.Primitive = "Response";
 
                     if (Enum.IsDefined(typeof(PBWrapper.T_DP_SERVICE_TYPE), frame.Header.Pattern.ServiceType1))
@@ -188,9 +188,9 @@ namespace TorsaZo.Wrappers.Dissectors
 
                     // Data exchange frames, and acknowledges whose service type is 9 or 10, are
                     // raised to DP. A ServiceType1 of 255 sets them back to FDL.
-                    if ((displayFrame.FrameFormat == FrameFormat.DataExchangeHighPriority
-                        || displayFrame.FrameFormat == FrameFormat.DataExchangeLowPriority)
-                        || ((displayFrame.FrameFormat == FrameFormat.AcknowledgeTelegram)
+                    if ((displayFrame.FrameFormat == FrameFormat.SD2
+                        || displayFrame.FrameFormat == FrameFormat.SD3)
+                        || ((displayFrame.FrameFormat == FrameFormat.SC)
                         && (serviceType == 10 || serviceType == 9)))
                     {
                         displayFrame.Protocol = ProtocolLevel.DP;
@@ -276,9 +276,9 @@ namespace TorsaZo.Wrappers.Dissectors
             {
                 switch (displayFrame.FrameFormat)
                 {
-                    case FrameFormat.AcknowledgeTelegram: // 1 STX + 6 Fields +1 SC + 1 End = 9 + 1 Stopbit
+                    case FrameFormat.SC: // 1 STX + 6 Fields +1 SC + 1 End = 9 + 1 Stopbit
                         return displayFrame.RawData.Length + 10;
-                    case FrameFormat.DataExchangeHighPriority:
+                    case FrameFormat.SD2:
                         // Addresses of 0xFF00 or more carry no SAP byte in their high byte, so two
                         // fewer extension bytes are counted. E.g. 4 data bytes give 17 rather than
                         // 19.
@@ -287,11 +287,11 @@ namespace TorsaZo.Wrappers.Dissectors
                             return displayFrame.RawData.Length + 13;
                         else
                             return displayFrame.RawData.Length + 13 + 2;
-                    case FrameFormat.DataExchangeLowPriority:  // 1 STX + 6 Fields +1 SC + 1 End = 9 + 1 Stopbit
+                    case FrameFormat.SD3:  // 1 STX + 6 Fields +1 SC + 1 End = 9 + 1 Stopbit
                         return displayFrame.RawData.Length + 10;
-                    case FrameFormat.RequestTelegram:  // 1 STX + 6 Fields +1 SC + 1 End = 9 + 0 Stopbit
+                    case FrameFormat.SD1:  // 1 STX + 6 Fields +1 SC + 1 End = 9 + 0 Stopbit
                         return displayFrame.RawData.Length + 9;
-                    case FrameFormat.TokenTelegram:
+                    case FrameFormat.TOKEN:
                         return displayFrame.RawData.Length + 7;
                 }
             }
@@ -299,19 +299,19 @@ namespace TorsaZo.Wrappers.Dissectors
             {
                 switch (displayFrame.FrameFormat)
                 {
-                    case FrameFormat.AcknowledgeTelegram:
+                    case FrameFormat.SC:
                         return displayFrame.RawData.Length + 6;
-                    case FrameFormat.DataExchangeHighPriority:
+                    case FrameFormat.SD2:
                         if ((displayFrame.RawDestinationAddress >= 0xff00)
                             || (displayFrame.RawSourceAddress >= 0xff00))
                             return displayFrame.RawData.Length + 9;
                         else
                             return displayFrame.RawData.Length + 9 + 2;
-                    case FrameFormat.DataExchangeLowPriority:
+                    case FrameFormat.SD3:
                         return displayFrame.RawData.Length + 6;
-                    case FrameFormat.RequestTelegram:
+                    case FrameFormat.SD1:
                         return displayFrame.RawData.Length + 3;
-                    case FrameFormat.TokenTelegram:
+                    case FrameFormat.TOKEN:
                         return displayFrame.RawData.Length + 1;
                 }
             }

@@ -32,7 +32,7 @@ namespace TorsaZo.Wrappers.Dissectors
         {
             // Sync frames carry no data link service, so they get no service node and the caller
             // receives null.
-            if ((m_displayFrame.FrameFormat != FrameFormat.FRAME_FORMAT_SYN) && (m_displayFrame.FrameFormat != FrameFormat.FRAME_FORMAT_SYN_GAP))
+            if (m_displayFrame.FrameFormat != FrameFormat.CUSTOM)
             {
                 TreeNodeInfo node = new TreeNodeInfo(FRAME_NODE_KEYS.FNK_FDL_SERVICE);
                 // The service line is left out when no data link service name was set.
