@@ -1,5 +1,4 @@
 namespace TorsaZo.ToolDefault.Resources {
-    using DMKSoftware.ApplicationFramework.Resources;
     
     
     /// <summary>
