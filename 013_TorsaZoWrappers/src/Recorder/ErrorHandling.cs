@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using TorsaZo.Core.Viewers;
 using TorsaZo.Core;
 using TorsaZo.Core.Recorder;
-using TorsaZo.Core.Util;
 using TorsaZo.Core.MultiLanguage;
 using TorsaZo.Configuration;
 using TorsaZo.Configuration.Definitions;

@@ -1,5 +1,4 @@
 using System;
-using pascal;
 using TorsaZo.Core.Recorder;
 using TorsaZo.Core.Recorder.SignalLevelData;
 using TorsaZo.Core.Viewers;

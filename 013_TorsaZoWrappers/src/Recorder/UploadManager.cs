@@ -11,7 +11,6 @@ using TorsaZo.Logger;
 using TorsaZo.Resources;
 using TorsaZo.Utils;
 using TorsaZo.Utils.Helpers;
-using TorsaZo.Core.Restore;
 
 namespace TorsaZo.Wrappers.Recorder
 {
