@@ -123,16 +123,16 @@ namespace TorsaZo.Configuration
             // Each display name must be unique, because GetDeviceIdTypeByName maps a name back to
             // its key by the first equal value. Add throws on a duplicate key, so listing a type
             // twice breaks the static constructor and with it the whole class.
-            m_deviceNames.Add(DEVICE_ID_TYPE.DIAGDEV_SN_BC400PB, "BC-400-PB");
-            m_deviceNames.Add(DEVICE_ID_TYPE.DIAGDEV_SN_BC450PB, "BC-450-PB");
-            m_deviceNames.Add(DEVICE_ID_TYPE.DIAGDEV_SN_BC502PB, "BC-502-PB");
-            m_deviceNames.Add(DEVICE_ID_TYPE.DIAGDEV_SN_BC600PB, "BC-600-PB");
-            m_deviceNames.Add(DEVICE_ID_TYPE.DIAGDEV_SN_BC700PB, "BC-700-PB");
-            m_deviceNames.Add(DEVICE_ID_TYPE.DIAGDEV_SN_BCFILEdummyPB, "BC FILE");
-            m_deviceNames.Add(DEVICE_ID_TYPE.DIAGDEV_SN_BCPCIPB, "BC PCI");
-            m_deviceNames.Add(DEVICE_ID_TYPE.DIAGDEV_SN_INSPEKTORPB, "INSPEKTOR PB");
+            m_deviceNames.Add(DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_400_PB, "BC-400-PB");
+            m_deviceNames.Add(DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_450_PB, "BC-450-PB");
+            m_deviceNames.Add(DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_502_PB, "BC-502-PB");
+            m_deviceNames.Add(DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB, "BC-600-PB");
+            m_deviceNames.Add(DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB, "BC-700-PB");
+            m_deviceNames.Add(DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_FILE, "BC FILE");
+            m_deviceNames.Add(DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_PCI, "BC PCI");
+            m_deviceNames.Add(DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_INSPEKTOR_PB, "INSPEKTOR PB");
             m_deviceNames.Add(DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_LOOKUP_START, "LOOKUP START");
-            m_deviceNames.Add(DEVICE_ID_TYPE.DIAGDEV_SN_PBT3, "PB-T3");
+            m_deviceNames.Add(DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_PBT3, "PB-T3");
         }
         #endregion
 
@@ -140,9 +140,9 @@ namespace TorsaZo.Configuration
         /// <summary>
         /// Gets a reference to the Business logic places in global settings.
         /// </summary>
-        public static Core Core
+        public static Definitions.Core Core
         {
-            get { return Core.Instance; }
+            get { return Definitions.Core.Instance; }
         }
         
         /// <summary>
