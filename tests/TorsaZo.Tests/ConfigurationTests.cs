@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Xml;
+using System.Xml.Serialization;
 using TorsaZo.Configuration;
 using TorsaZo.Configuration.Definitions;
 using TorsaZo.Configuration.UserData;
@@ -18,6 +20,14 @@ namespace TorsaZo.Tests
                 dir = dir.Parent;
             }
             return Path.Combine(new[] { dir.FullName, "001_TorsaZo", "data" }.Concat(parts).ToArray());
+        }
+
+        private static T ReadShipped<T>(string file)
+        {
+            using (XmlReader reader = XmlReader.Create(ShippedData("config", file)))
+            {
+                return (T)new XmlSerializer(typeof(T)).Deserialize(reader);
+            }
         }
 
         private static TriggerSettings Trigger(string values, string dataType)
@@ -62,6 +72,29 @@ namespace TorsaZo.Tests
             // What the configuration validators miss is shipped and installed by the build.
             Assert.All(core.ConfigurationMissingFiles.Values.SelectMany(files => files),
                        file => Assert.True(File.Exists(ShippedData("config", Path.GetFileName(file))), file));
+        }
+
+        [Fact]
+        public void ShippedSettingsFiles_Load()
+        {
+            Assert.Equal("TorsaZo", ReadShipped<BrandingSettings>("BrandingSettings.cfg").Language[0].ApplicationTitle);
+            RecentData recentData = ReadShipped<RecentData>("RecentData.cfg");
+            Assert.Empty(recentData.Projects);
+            Assert.True(recentData.Network.ExistsFolderDefinition("cables"));
+            Assert.Equal(1048576u, ReadShipped<DiagnoseLoggerSettings>("DiagnoseLoggerSettings.cfg").FileFullSize());
+            Assert.True(ReadShipped<ReportCommonSettings>("ReportCommonSettings.cfg").ScreenOptions.Signatures);
+            Assert.True(ReadShipped<ReportBC4x0Settings>("ReportBC4x0Settings.cfg").ScreenOptions.Master);
+        }
+
+        [Fact]
+        public void TraceConfiguration_GeneralMask_CombinesLevelsAndClasses_AndFlagsUnknownNames()
+        {
+            TraceConfiguration config = ReadShipped<TraceConfiguration>("TraceConfig.cfg");
+            Assert.True(config.ExceptionPublisherLoggingEnabled);
+            Assert.Equal(0x1900 | 0xDF, config.ExceptionPublisherGeneralMask);
+            config.ExceptionPublisher.traceClass = "BCTraceFrameCall|Nope";
+            config.ExceptionPublisher.traceLevel = "Error|Loud";
+            Assert.Equal(0x0001 | 0x0020 | 0x0800 | 0x2000, config.ExceptionPublisherGeneralMask);
         }
 
         [Fact]

@@ -9,6 +9,10 @@ namespace TorsaZo.Configuration.Definitions
 		Info = 0x0200,
 		Debug = 0x0400,
 		Error = 0x0800,
-		SystemTraceLevelError = 0x2000
+		SystemTraceLevelError = 0x2000,
+		/// <summary>
+		/// Warning, Info, Debug and Error together.
+		/// </summary>
+		AllLevelMask = 0x0F00
 	}
 }
