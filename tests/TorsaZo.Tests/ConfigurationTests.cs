@@ -67,6 +67,7 @@ namespace TorsaZo.Tests
                 Assert.All(core.GetToolAttachments(tool.DeviceId), link => Assert.NotNull(core.GetAttachmentDefinition(link.attachName)));
             }
             Assert.All(core.MainMenuFileLinks, link => Assert.NotNull(core.GetFileExtension(link.fileExtension)));
+            Assert.All(new[] { "BC6x0Report", "BC7x0Report" }, name => Assert.NotNull(core.GetReportDefinition(name)));
             Assert.Equal("Cables", core.GetToolAttachments(TorsaZoConfiguration.GetDeviceIdTypeByName("BC-700-PB"))[0].attachName);
 
             // What the configuration validators miss is shipped and installed by the build.
