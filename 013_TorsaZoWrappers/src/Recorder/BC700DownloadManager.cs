@@ -62,7 +62,7 @@ namespace TorsaZo.Wrappers.Recorder
                 retVal = NetDeviceErrors.NetworkInvalidNameError;
             }
 
-            var networkDef = TorsaZoConfiguration.Core.GetChannelDefinition(Configuration.Definitions.DEVICE_CHANNEL_TYPE.TORSAZO);
+            var networkDef = TorsaZoConfiguration.Core.GetChannelDefinition(Configuration.Definitions.DEVICE_CHANNEL_TYPE.DP);
             var networkExt = networkDef.NetworkStateFileExtension;
             var snapFile = DiagnoseUtils.GetLastSnaphotFiles(network, networkExt);
 
@@ -192,7 +192,7 @@ namespace TorsaZo.Wrappers.Recorder
             networkDevObj.sName = network.Name;
             deviceObjects.Add(networkDevObj);
             
-            var networkDef = TorsaZoConfiguration.Core.GetChannelDefinition(Configuration.Definitions.DEVICE_CHANNEL_TYPE.TORSAZO);
+            var networkDef = TorsaZoConfiguration.Core.GetChannelDefinition(Configuration.Definitions.DEVICE_CHANNEL_TYPE.DP);
             var networkExt = networkDef.NetworkStateFileExtension;
             var snapFile = DiagnoseUtils.GetLastSnaphotFiles(network, networkExt);
 

@@ -118,7 +118,7 @@ namespace TorsaZo.Wrappers.Recorder
                     case DIAGDEV_ERR.EC_BAUD_MESSAGE:
                         // The no-traffic handling applies only to basic channels; other channel
                         // types ignore this code.
-                        if (channel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.BASIC)
+                        if (channel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.DP)
                         {
                             // The static interlock keeps repeated baudrate errors from opening
                             // more dialogs while one is handled; it is shared by all instances.

@@ -240,7 +240,7 @@ namespace TorsaZo.Wrappers.Recorder
             overviewData.Duration.Value = diagDuration.ToString("HH:mm:ss");
 
             // Baudrate text with a suffix telling whether it was chosen automatically or fixed.
-            overviewData.Baudrate.Value = string.Format("{0} {1}", DiagnoseUtils.BaudrateData((uint)diagMainView.Baudrate), ((baudrateIndex == BaudrateIndex.PBT2_BAUDRATE_AUTO) ? resource.Translation.BC6x0ToolSelectedBaudrateAuto : resource.Translation.BC6x0ToolSelectedBaudrateFixed));
+            overviewData.Baudrate.Value = string.Format("{0} {1}", DiagnoseUtils.BaudrateData((uint)diagMainView.Baudrate), ((baudrateIndex == BaudrateIndex.AUTO_BAUD) ? resource.Translation.BC6x0ToolSelectedBaudrateAuto : resource.Translation.BC6x0ToolSelectedBaudrateFixed));
             overviewData.TotalNumberOfMasters.Value = (int)diagMainView.TotalNumberOfMasters;
             overviewData.TotalNumberOfSlaves.Value = (int)diagMainView.TotalNumberOfSlaves;
             overviewData.SlavesNotResponding.Value = (int)diagMainView.SlavesNotResponding;

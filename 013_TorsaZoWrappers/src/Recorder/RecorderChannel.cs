@@ -489,12 +489,12 @@ namespace TorsaZo.Wrappers.Recorder
             {
                 // Errors are logged and shown to the user, not passed to the caller. The first
                 // failing stop skips every stop after it.
-                m_logger.Publish(ex, ExceptionTraceLevel.EXCEPTION, TraceClass.TORSAZO);
+                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption, Translation.MsgRecorderChannelExFormat(ex.Message));
             }
             catch (Exception ex)
             {
-                m_logger.Publish(ex, ExceptionTraceLevel.EXCEPTION, TraceClass.TORSAZO);
+                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption, Translation.MsgEx);
             }
         }
@@ -555,9 +555,9 @@ namespace TorsaZo.Wrappers.Recorder
         {
             // For BC600 the request always carries bx1500dop, whatever the network setting.
             BaudrateIndex baudrateIndex = Network.BaudrateIndex;
-            if (m_channelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.BC600)
+            if (m_channelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.PA)
             {
-                baudrateIndex = BaudrateIndex.bx1500dop;
+                baudrateIndex = BaudrateIndex.MBAUD_1_5;
             }
             REC_PBBaudrate index = (REC_PBBaudrate)((byte)baudrateIndex);
             REC_Result ret = Recording.Recorder.GetBaudRate((ushort)m_channelID, ref index);
@@ -567,8 +567,8 @@ namespace TorsaZo.Wrappers.Recorder
             short baudrateValue = (short)index;
             // On BC500 with a fixed network baudrate, a device answer that differs from the
             // request is written back into the network settings. With bxAuto nothing is written.
-            if (m_network.BaudrateIndex != BaudrateIndex.bxAuto &&
-                m_channelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.BC500 && (int)index != (int)baudrateIndex)
+            if (m_network.BaudrateIndex != BaudrateIndex.AUTO_BAUD &&
+                m_channelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.DP && (int)index != (int)baudrateIndex)
             {
                 m_network.BaudrateIndex = (BaudrateIndex)index;
             }
@@ -588,11 +588,11 @@ namespace TorsaZo.Wrappers.Recorder
             // Only BC500 channels accept the baudrate; for BC600 this does nothing.
             switch (m_channelDefinition.ChannelType)
             {
-                case DEVICE_CHANNEL_TYPE.BC500:
+                case DEVICE_CHANNEL_TYPE.DP:
                     REC_Result ret = Recording.Recorder.SetBaudRate((ushort)m_channelID, (REC_PBBaudrate)(byte)baudrateIndex);
                     RecorderManager.HandleRecorderResult(ret, "SetBaudRate", m_channelID);
                     break;
-                case DEVICE_CHANNEL_TYPE.BC600:
+                case DEVICE_CHANNEL_TYPE.PA:
                     break;
             }
         }
@@ -2895,7 +2895,7 @@ namespace TorsaZo.Wrappers.Recorder
                 if (m_sessionMeasurements == RunningMeasurement.NONE)
                 {
                     BusstatePBT3 busStatePBT3 = GetNetworkStateData().BusStateValue;
-                    if (ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.BC500 && (busStatePBT3 == BusstatePBT3.BUS_STATE_INACTIVE || busStatePBT3 == BusstatePBT3.BUS_STATE_NO_TRAFFIC))
+                    if (ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.DP && (busStatePBT3 == BusstatePBT3.BUS_STATE_INACTIVE || busStatePBT3 == BusstatePBT3.BUS_STATE_NO_TRAFFIC))
                     {
                         if (DialogResult.Yes == MessageBox.Show(Translation.QMFrmMsgNoBusTraficDetected, 
                             Translation.MsgInfoCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
@@ -2908,7 +2908,7 @@ namespace TorsaZo.Wrappers.Recorder
                             }
                             catch (PBT3StartMasterSimulatorException ex)
                             {
-                                m_logger.Publish(ex, ExceptionTraceLevel.ERROR, TraceClass.TORSAZO);
+                                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                                 ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgInfoCaption, Translation.PBT3StartMasterSimulator);
                             }
                         }
@@ -4134,7 +4134,7 @@ namespace TorsaZo.Wrappers.Recorder
             // ErrorOccurred is raised for every notification.
             if (m_errorHandling.IsErrorLogged((DIAGDEV_ERR)errCode))
             {
-                m_logger.Publish(null, tcMessage, ExceptionTraceLevel.NOTIFICATION, TraceClass.EVENT);
+                m_logger.Publish(null, tcMessage, ExceptionTraceLevel.Warning, TraceClass.BCTraceRecorderLevel);
                 m_errorHandling.ResolveError((DIAGDEV_ERR)errCode, this);
             }
             OnErrorOccurred(new TorsaZo.Core.CustomEventArgs.EventArgs<ChannelErrorDescriptor>(

@@ -286,7 +286,7 @@ namespace TorsaZo.Wrappers.Recorder
 
                     if (null != network.Name)
                     {
-                        m_channel = tool.GetRecorderChannel(DEVICE_CHANNEL_TYPE.OPPORTUNITY_CH);
+                        m_channel = tool.GetRecorderChannel(DEVICE_CHANNEL_TYPE.DP);
 
                         if (null == m_channel)
                         {
@@ -502,7 +502,7 @@ namespace TorsaZo.Wrappers.Recorder
                 {
                     // The exception is logged and shown for this network only. The loop then goes
                     // on with the next network bucket.
-                    m_logger.Publish(ex, ExceptionTraceLevel.Normal, TraceClass.BusinessLogic);
+                    m_logger.Publish(ex, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
                     Helpers.ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption, Translation.MsgRecorderChannelExFormat(ex.Message));
                 }
                 finally
@@ -614,7 +614,7 @@ namespace TorsaZo.Wrappers.Recorder
                 // and log the error code.
                 m_currentUploadingMeasurement.Status = MeasurementStatus.UplMeasDlgMeasurementStatusStopped;
                 m_currentDoWorkEventArgs.Result = m_currentUploadingMeasurement;
-                m_logger.Publish(new RecorderChannelException("HandleErrorCode", (int)result), ExceptionTraceLevel.Normal, TraceClass.BusinessLogic);
+                m_logger.Publish(new RecorderChannelException("HandleErrorCode", (int)result), ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
                 m_currentUploadingMeasurement.RecResultErrorCode = (int)result;
                 return false;
             }

@@ -170,7 +170,7 @@ namespace TorsaZo.Wrappers.UploadMeasurements
                             if (recorderChannel != null)
                             {
                                 recorderChannel.Network = item.Network;
-                                recorderChannel.ChannelDefinition = TorsaZoConfiguration.Core.GetChannelDefinition(DEVICE_CHANNEL_TYPE.UART);
+                                recorderChannel.ChannelDefinition = TorsaZoConfiguration.Core.GetChannelDefinition(DEVICE_CHANNEL_TYPE.DP);
                                 DiagnoseSnapshotHeader header = ((IRecorderChannelDiagnose)recorderChannel).LoadSnapshot();
                                 if (header != null)
                                 {
@@ -359,7 +359,7 @@ namespace TorsaZo.Wrappers.UploadMeasurements
                         case MeasurementType.Quick:
                             if (!msg.ContainsKey(item.Name))
                             {
-                                ChannelDefinition chanDef = TorsaZoConfiguration.Core.GetChannelDefinition(DEVICE_CHANNEL_TYPE.UART);
+                                ChannelDefinition chanDef = TorsaZoConfiguration.Core.GetChannelDefinition(DEVICE_CHANNEL_TYPE.DP);
                                 string extMeasfile = chanDef.NetworkStateFileExtension;
 
                                 // Snapshot entries always show the fixed "last" file name with the
