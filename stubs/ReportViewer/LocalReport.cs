@@ -159,13 +159,7 @@ namespace Microsoft.Reporting.WinForms
 
             foreach (String dataSetName in DataSetNames(report))
             {
-                ReportDataSource dataSource = m_dataSources[dataSetName];
-                if (dataSource == null)
-                {
-                    throw new InvalidOperationException(String.Format("A data source instance has not been supplied for the data source '{0}'.", dataSetName));
-                }
-
-                AppendRows(text, dataSetName, dataSource.Value);
+                AppendRows(text, dataSetName, m_dataSources[dataSetName]);
             }
 
             foreach (XElement subreport in Descendants(report, "Subreport"))
@@ -180,23 +174,27 @@ namespace Microsoft.Reporting.WinForms
 
                 foreach (String dataSetName in e.DataSourceNames)
                 {
-                    ReportDataSource dataSource = e.DataSources[dataSetName];
-                    if (dataSource == null)
-                    {
-                        text.AppendLine().AppendLine(String.Format("{0}: no data source was supplied.", dataSetName));
-                        continue;
-                    }
-
-                    AppendRows(text, dataSetName, dataSource.Value);
+                    AppendRows(text, dataSetName, e.DataSources[dataSetName]);
                 }
             }
 
             return text.ToString();
         }
 
-        private static void AppendRows(StringBuilder text, String dataSetName, Object value)
+        /// <summary>
+        /// The data set's name, then a line of column names and a line for each row; a data set
+        /// whose data source was not supplied says so.
+        /// </summary>
+        private static void AppendRows(StringBuilder text, String dataSetName, ReportDataSource dataSource)
         {
             text.AppendLine().AppendLine(dataSetName);
+            if (dataSource == null)
+            {
+                text.AppendLine("(no data source was supplied)");
+                return;
+            }
+
+            Object value = dataSource.Value;
             IEnumerable rows = value is IEnumerable && !(value is String) ? (IEnumerable)value : new[] { value };
             bool header = true;
             foreach (Object row in rows)

@@ -21,7 +21,8 @@ namespace Microsoft.Reporting.WinForms
     public class ReportDataSourceCollection : Collection<ReportDataSource>
     {
         /// <summary>
-        /// The first data source of that name, or null.
+        /// The first data source of that name, or null. A subreport handler may have added null
+        /// for a name the report was not given.
         /// </summary>
         public ReportDataSource this[String name]
         {
@@ -29,7 +30,7 @@ namespace Microsoft.Reporting.WinForms
             {
                 foreach (ReportDataSource dataSource in this)
                 {
-                    if (String.Equals(dataSource.Name, name, StringComparison.OrdinalIgnoreCase))
+                    if (dataSource != null && String.Equals(dataSource.Name, name, StringComparison.OrdinalIgnoreCase))
                     {
                         return dataSource;
                     }

@@ -1,6 +1,6 @@
 // Stand-in for Microsoft.Reporting.WinForms.ReportViewer (Microsoft's WinForms ReportViewer
-// control): a plain viewer. It shows the LocalReport's text (parameters and rows) in a read-only
-// text box, under a tool strip whose "export" drop-down lists the visible export formats. Choosing
+// control): a plain viewer. It shows the LocalReport's text (parameters and rows) line by line in
+// a list box, under a tool strip whose "export" drop-down lists the visible export formats. Choosing
 // one raises ReportExport; unless a handler cancels it, the viewer asks for a file and writes the
 // rendered report there.
 using System;
@@ -17,7 +17,7 @@ namespace Microsoft.Reporting.WinForms
         private readonly LocalReport m_localReport = new LocalReport();
         private readonly ToolStrip m_toolStrip = new ToolStrip();
         private readonly ToolStripDropDownButton m_exportButton = new ToolStripDropDownButton();
-        private readonly TextBox m_reportText = new TextBox();
+        private readonly ListBox m_reportLines = new ListBox();
         private IReportViewerMessages m_messages;
         #endregion
 
@@ -30,14 +30,14 @@ namespace Microsoft.Reporting.WinForms
             m_toolStrip.Items.Add(m_exportButton);
             FillExportMenu();
 
-            m_reportText.Multiline = true;
-            m_reportText.ReadOnly = true;
-            m_reportText.WordWrap = false;
-            m_reportText.ScrollBars = ScrollBars.Both;
-            m_reportText.Font = new Font(FontFamily.GenericMonospace, 9f);
-            m_reportText.Dock = DockStyle.Fill;
+            // A list box, as a text box takes minutes for the tens of thousands of lines a frames
+            // report can have.
+            m_reportLines.IntegralHeight = false;
+            m_reportLines.HorizontalScrollbar = true;
+            m_reportLines.Font = new Font(FontFamily.GenericMonospace, 9f);
+            m_reportLines.Dock = DockStyle.Fill;
 
-            Controls.Add(m_reportText);
+            Controls.Add(m_reportLines);
             Controls.Add(m_toolStrip);
         }
 
@@ -76,7 +76,7 @@ namespace Microsoft.Reporting.WinForms
         public void Reset()
         {
             m_localReport.Reset();
-            m_reportText.Text = String.Empty;
+            m_reportLines.Items.Clear();
         }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace Microsoft.Reporting.WinForms
         /// </summary>
         public void Clear()
         {
-            m_reportText.Text = String.Empty;
+            m_reportLines.Items.Clear();
         }
 
         /// <summary>
@@ -112,14 +112,20 @@ namespace Microsoft.Reporting.WinForms
             }
 
             FillExportMenu();
+            String text;
             try
             {
-                m_reportText.Lines = String.IsNullOrEmpty(m_localReport.ReportPath) ? new String[0] : m_localReport.RenderText().Replace("\r", "").Split('\n');
+                text = String.IsNullOrEmpty(m_localReport.ReportPath) ? String.Empty : m_localReport.RenderText();
             }
             catch (Exception ex)
             {
-                m_reportText.Text = ex.Message;
+                text = ex.Message;
             }
+
+            m_reportLines.BeginUpdate();
+            m_reportLines.Items.Clear();
+            m_reportLines.Items.AddRange(text.Replace("\r", String.Empty).Split('\n'));
+            m_reportLines.EndUpdate();
 
             if (RenderingComplete != null)
             {
