@@ -54,7 +54,7 @@ namespace Microsoft.Reporting.WinForms
 
         public String Name { get; private set; }
 
-        public IList<String> Values { get; private set; }
+        internal IList<String> Values { get; private set; }
     }
 
     /// <summary>
