@@ -294,16 +294,14 @@ namespace TorsaZo.Logger
             microsoftTraceAppender.Encoding = System.Text.Encoding.ASCII;
 
             // calculate number of bytes
-            int fileSize = System.Convert.ToInt32(traceConfig.AppStatusPublisher.fileSize);
+            long fileSize = System.Convert.ToInt64(traceConfig.AppStatusPublisher.fileSize);
             switch (traceConfig.AppStatusPublisher.fileUnitSize)
             {
                 // For example, fileSize 5 with the unit "KB" gives 5 * 1024 = 5120 bytes; an
                 // unknown unit leaves the value as raw bytes.
                 case "KB": fileSize = fileSize * System.Convert.ToInt32(Math.Pow(2, 10)); break;
                 case "MB": fileSize = fileSize * System.Convert.ToInt32(Math.Pow(2, 20)); break;
-                // The multiplier is 2^20, the same as MB, and it overflows Int32 once fileSize
-                // reaches 2048.
-                case "GB": fileSize = fileSize * System.Convert.ToInt32(Math.Pow(2, 20)); break;
+                case "GB": fileSize = fileSize * System.Convert.ToInt32(Math.Pow(2, 30)); break;
                 default: break;
             }
 
@@ -314,7 +312,7 @@ namespace TorsaZo.Logger
             FileArchivePeriod oArchivePeriod = FileArchivePeriod.None;
             switch (traceConfig.AppStatusPublisher.fileDateTime)
             {
-                case "Minute":
+                case "Minutely":
                     oArchivePeriod = FileArchivePeriod.Minute;
                     sDateNameTemplate = "${date:format=yyyy.MM.dd.HH.mm}";
                     break;
@@ -420,7 +418,7 @@ namespace TorsaZo.Logger
                 case TraceLogLevel.Warning:
                     logLevel = NLog.LogLevel.Warn;
                     break;
-                case TraceLogLevel.Information:
+                case TraceLogLevel.Info:
                     logLevel = NLog.LogLevel.Info;
                     break;
             }
@@ -442,12 +440,12 @@ namespace TorsaZo.Logger
                     traceLogLevel = TraceLogLevel.Warning;
                     break;
                 case Configuration.Definitions.AppStatusTraceLevel.WarningLogMask:
-                    traceLogLevel = TraceLogLevel.Information;
+                    traceLogLevel = TraceLogLevel.Info;
                     break;
                 case Configuration.Definitions.AppStatusTraceLevel.AllLevelMask:
-                    traceLogLevel = TraceLogLevel.None;
+                    traceLogLevel = TraceLogLevel.Unex;
                     break;
-                case Configuration.Definitions.AppStatusTraceLevel.ErrorLogMask:
+                case Configuration.Definitions.AppStatusTraceLevel.Error:
                     traceLogLevel = TraceLogLevel.Error;
                     break;
             }

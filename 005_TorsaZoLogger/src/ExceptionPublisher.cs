@@ -22,7 +22,7 @@ namespace TorsaZo.Logger
     public sealed class ExceptionPublisher : ILogger
     {
         private readonly ILayout                m_layout;
-        private readonly OutputFormat           m_outputFormat = OutputFormat.NonXML;
+        private readonly OutputFormat           m_outputFormat = OutputFormat.PlainText;
 
         private static EventLogAppender         m_eventLogAppender;
         private static bool                     m_ExcPublisherConfigLoaded;
@@ -65,13 +65,13 @@ namespace TorsaZo.Logger
                             case "normal":
                                 m_layout = new PatternLayout("%date [%thread] %-5level %X{TraceClass} %file %m %newline");
                                 ((PatternLayout)m_layout).ActivateOptions();
-                                m_outputFormat = OutputFormat.NonXML;
+                                m_outputFormat = OutputFormat.PlainText;
                                 break;
 
                             default:
                                 m_layout = new PatternLayout("%date [%thread] %-5level %X{TraceClass} %logger %m %newline");
                                 ((PatternLayout)m_layout).ActivateOptions();
-                                m_outputFormat = OutputFormat.NonXML;
+                                m_outputFormat = OutputFormat.PlainText;
                                 break;                         
                         }
                         #endregion
@@ -264,7 +264,7 @@ namespace TorsaZo.Logger
                             logEvent = new LoggingEvent(declaringType, Logger.Logger.Repository, Logger.Logger.Name, log4net.Core.Level.Error, aMessage, aExc);
                             break;
 
-                        case ExceptionTraceLevel.Warn:
+                        case ExceptionTraceLevel.Warning:
                             logEvent = new LoggingEvent(declaringType, Logger.Logger.Repository, Logger.Logger.Name, log4net.Core.Level.Warn, aMessage, aExc);
                             break;
                         
@@ -295,6 +295,32 @@ namespace TorsaZo.Logger
         }
         #endregion
 
+        #region Publish
+        /// <summary>
+        /// Publishes a caught exception at the Error level under the application-level trace class.
+        /// </summary>
+        public void Publish(Exception aExc)
+        {
+            Publish(aExc, string.Empty, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
+        }
+
+        /// <summary>
+        /// Publishes a caught exception at the given level under the application-level trace class.
+        /// </summary>
+        public void Publish(Exception aExc, ExceptionTraceLevel aTraceLevel)
+        {
+            Publish(aExc, string.Empty, aTraceLevel, TraceClass.BCTraceApplicationLevel);
+        }
+
+        /// <summary>
+        /// Publishes a message, with or without an exception, at the Error level under the application-level trace class.
+        /// </summary>
+        public void Publish(Exception aExc, string aMessage)
+        {
+            Publish(aExc, aMessage, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
+        }
+        #endregion
+
         #region helpers
 
         #region XmlRollingFileAppender/NonXMlRollingFileAppender
@@ -311,7 +337,7 @@ namespace TorsaZo.Logger
 
             // XML output goes to a separate file name, so XML and plain text entries are never
             // mixed in one file.
-            if (aFormat == OutputFormat.NonXML)
+            if (aFormat == OutputFormat.PlainText)
             {
                 // The path is DataRootPath\appDataPath\logsPath\exceptionsPath\file, joined with
                 // backslashes, so configured parts must not carry their own leading or trailing
