@@ -18,7 +18,7 @@ namespace TorsaZo.Utils.Helpers
         /// True to copy subdirectories and all child files and directories;
         /// false to only copy the contents of this directory.
         /// </param>
-        public static void CopyTo(DirectoryInfo source, string destDirectory, bool recursive)
+        public static void CopyTo(this DirectoryInfo source, string destDirectory, bool recursive)
         {
             // The recursive call also passes through these checks for each subdirectory.
             if (source == null)

@@ -35,7 +35,8 @@ namespace TorsaZo.Utils.Helpers
             m_slaveDBIniFile = string.Empty;
             m_slaveDBIniFileUser = string.Empty;
 
-            string moduleFolder = Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName);
+            // The program's own folder (under Mono the process's main module is the mono runtime).
+            string moduleFolder = AppDomain.CurrentDomain.BaseDirectory;
 
             m_slaveDBIniFile = Path.Combine(moduleFolder, SLAVE_DB_INI_FILE);
             // The user file lives under the GSD root path, so it can differ per configuration; all
@@ -113,14 +114,15 @@ namespace TorsaZo.Utils.Helpers
 
         #region dll imports
 
-        [DllImport("KERNEL32.DLL")]
-        protected internal static extern int GetPrivateProfileString(String lpAppName, String lpKeyName,
+        // KERNEL32.DLL's INI functions are missing under Mono: the stand-in in stubs/PrivateProfile does their work.
+        protected internal static int GetPrivateProfileString(String lpAppName, String lpKeyName,
                                                                     String lpDefault, System.Text.StringBuilder lpReturnedString,
-                                                                    int nSize, String lpFileName);        
+                                                                    int nSize, String lpFileName)
+            => PrivateProfile.GetPrivateProfileString(lpAppName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName);
 
-        [DllImport("KERNEL32.DLL")]
-        protected internal static extern int WritePrivateProfileString(String lpAppName, String lpKeyName,
-                                                                       String lpString, String lpFileName);
+        protected internal static int WritePrivateProfileString(String lpAppName, String lpKeyName,
+                                                                       String lpString, String lpFileName)
+            => PrivateProfile.WritePrivateProfileString(lpAppName, lpKeyName, lpString, lpFileName);
         #endregion dll imports
     }
 }
