@@ -6,11 +6,11 @@ namespace TorsaZo.Utils.Helpers
 {
     public class IconHelper
     {
-        [DllImport("shell32.dll")]
-        public static extern IntPtr SHGetFileInfo(string pszPath, uint dwFileAttributes, ref SHFILEINFO psfi, uint cbSizeFileInfo, uint uFlags);
+        // shell32.dll and User32.dll are missing under Mono: the stand-in in stubs/ShellIcons does their work.
+        public static IntPtr SHGetFileInfo(string pszPath, uint dwFileAttributes, ref SHFILEINFO psfi, uint cbSizeFileInfo, uint uFlags)
+            => ShellIcons.SHGetFileInfo(pszPath, dwFileAttributes, ref psfi, cbSizeFileInfo, uFlags);
 
-        [DllImport("User32.dll")]
-        public static extern int DestroyIcon(IntPtr hIcon);
+        public static int DestroyIcon(IntPtr hIcon) => ShellIcons.DestroyIcon(hIcon);
 
         private const uint FILE_ATTRIBUTE_NORMAL = 0x80;
         private const uint SHGFI_USEFILEATTRIBUTES = 0x10;
