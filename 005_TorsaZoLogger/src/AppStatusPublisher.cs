@@ -394,10 +394,10 @@ namespace TorsaZo.Logger
                 case Configuration.Definitions.AppStatusTraceLevel.AllLevelMask:
                     logLevel = NLog.LogLevel.Error;
                     break;
-                case Configuration.Definitions.AppStatusTraceLevel.InfoLogMask:
+                case Configuration.Definitions.AppStatusTraceLevel.Warning:
                     logLevel = NLog.LogLevel.Warn;
                     break;
-                case Configuration.Definitions.AppStatusTraceLevel.WarningLogMask:
+                case Configuration.Definitions.AppStatusTraceLevel.Info:
                     logLevel = NLog.LogLevel.Info;
                     break;
             }
@@ -436,10 +436,10 @@ namespace TorsaZo.Logger
 
             switch (appTraceLevel)
             {
-                case Configuration.Definitions.AppStatusTraceLevel.InfoLogMask:
+                case Configuration.Definitions.AppStatusTraceLevel.Warning:
                     traceLogLevel = TraceLogLevel.Warning;
                     break;
-                case Configuration.Definitions.AppStatusTraceLevel.WarningLogMask:
+                case Configuration.Definitions.AppStatusTraceLevel.Info:
                     traceLogLevel = TraceLogLevel.Info;
                     break;
                 case Configuration.Definitions.AppStatusTraceLevel.AllLevelMask:
