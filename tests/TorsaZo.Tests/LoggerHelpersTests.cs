@@ -1,5 +1,10 @@
 using System;
 using System.IO;
+using System.Linq;
+using log4net;
+using log4net.Appender;
+using TorsaZo.Configuration.Definitions;
+using TorsaZo.Logger;
 using TorsaZo.Utils.Helpers;
 using Xunit;
 
@@ -66,6 +71,75 @@ namespace TorsaZo.Tests
             string output = Path.Combine(m_root, "out");
             ZipArchiver.UnZipFiles(zip, output, "secret", false);
             AssertRestored(output);
+        }
+
+        [Fact]
+        public void SlaveDBFileHelper_ReadsUserFileFirst_ThenFixedFile_WritesOnlyUserFile()
+        {
+            const ushort ident = 0xFE01;
+            string fixedFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "slave_db.ini");
+            string userFile = Path.Combine(TorsaZo.Configuration.TorsaZoConfiguration.GsdsRootPath, "slave_db_user.ini");
+            string fixedBackup = File.Exists(fixedFile) ? File.ReadAllText(fixedFile) : null;
+            string userBackup = File.Exists(userFile) ? File.ReadAllText(userFile) : null;
+            try
+            {
+                File.AppendAllText(fixedFile, "\n[0xFE01]\nVendor=FixedVendor\nModel=FixedModel\n");
+                Assert.Equal("FixedVendor", SlaveDBFileHelper.ReadProperty(ident, SlaveDBFileHelper.EntryOption.Vendor));
+
+                Assert.True(SlaveDBFileHelper.WriteProperty(ident, SlaveDBFileHelper.EntryOption.Vendor, "UserVendor"));
+                Assert.Equal("UserVendor", SlaveDBFileHelper.ReadProperty(ident, SlaveDBFileHelper.EntryOption.Vendor));
+                Assert.Equal("FixedModel", SlaveDBFileHelper.ReadProperty(ident, SlaveDBFileHelper.EntryOption.Model));
+                Assert.Equal("", SlaveDBFileHelper.ReadProperty(ident, SlaveDBFileHelper.EntryOption.Gsd));
+                Assert.DoesNotContain("UserVendor", File.ReadAllText(fixedFile));
+            }
+            finally
+            {
+                Restore(fixedFile, fixedBackup);
+                Restore(userFile, userBackup);
+            }
+        }
+
+        private static void Restore(string file, string content)
+        {
+            if (content == null)
+                File.Delete(file);
+            else
+                File.WriteAllText(file, content);
+        }
+
+        [Fact]
+        public void ExceptionPublisher_LogsOnlyWhenLevelAndClassAreBothAllowed_UnknownClassFallsBackToDefault()
+        {
+            TraceConfigurationExceptionPublisher config = TraceConfiguration.Instance.ExceptionPublisher;
+            string traceLevel = config.traceLevel, traceClass = config.traceClass;
+            ExceptionPublisher publisher = new ExceptionPublisher(typeof(LoggerHelpersTests));
+            MemoryAppender memory = new MemoryAppender();
+            log4net.Repository.Hierarchy.Logger logger = (log4net.Repository.Hierarchy.Logger)LogManager.GetLogger("ExceptionLogger").Logger;
+            logger.AddAppender(memory);
+            try
+            {
+                config.traceLevel = "Error";
+                config.traceClass = "BCTraceDiag";
+                publisher.Publish(new Exception("a"), ExceptionTraceLevel.Error, TraceClass.BCTraceDiagCall);
+                publisher.Publish(new Exception("b"), ExceptionTraceLevel.Warning, TraceClass.BCTraceDiagCall);
+                publisher.Publish(new Exception("c"), ExceptionTraceLevel.Error, TraceClass.BCTraceFrameCall);
+                publisher.Publish(new Exception("d"), ExceptionTraceLevel.Error, TraceClass.BCTraceDiagCall | TraceClass.BCTraceFrameCall);
+                Assert.Equal(new[] { "a" }, memory.PopAllEvents().Select(e => e.ExceptionObject.Message));
+
+                config.traceClass = "NoSuchClass";
+                publisher.Publish(new Exception("e"), ExceptionTraceLevel.Error, TraceClass.BCTraceFrameCall);
+                log4net.Core.LoggingEvent[] events = memory.PopAllEvents();
+                Assert.Equal(log4net.Core.Level.Fatal, events[0].Level);
+                Assert.Contains("NoSuchClass", events[0].RenderedMessage);
+                Assert.Equal("e", events[1].ExceptionObject.Message);
+                Assert.Equal(TraceConfiguration.DefaultTraceClassName, config.traceClass);
+            }
+            finally
+            {
+                logger.RemoveAppender(memory);
+                config.traceLevel = traceLevel;
+                config.traceClass = traceClass;
+            }
         }
     }
 }
