@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using log4net;
 using log4net.Appender;
+using TorsaZo.Configuration;
 using TorsaZo.Configuration.Definitions;
 using TorsaZo.Logger;
 using TorsaZo.Utils.Helpers;
@@ -139,6 +140,52 @@ namespace TorsaZo.Tests
                 logger.RemoveAppender(memory);
                 config.traceLevel = traceLevel;
                 config.traceClass = traceClass;
+            }
+        }
+
+        private static string ReadShared(string file)
+        {
+            using (StreamReader reader = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                return reader.ReadToEnd();
+        }
+
+        [Fact]
+        public void ExceptionPublisher_WritesToTheExceptionsFileThatTraceConfigurationNames()
+        {
+            TraceConfiguration config = TraceConfiguration.Instance;
+            string marker = Guid.NewGuid().ToString("N");
+            new ExceptionPublisher(typeof(LoggerHelpersTests)).Publish(new Exception(marker));
+
+            string file = Path.Combine(TorsaZoConfiguration.DataRootPath, config.Paths.appDataPath, config.Paths.logsPath,
+                                       config.Paths.exceptionsPath, config.ExceptionPublisher.exceptionsFile);
+            Assert.Contains(marker, ReadShared(file));
+        }
+
+        [Fact]
+        public void AppStatusPublisher_WritesUpToTheConfiguredLevel_ToTheStatusFileThatTraceConfigurationNames()
+        {
+            TraceConfiguration config = TraceConfiguration.Instance;
+            TraceConfigurationAppStatusPublisher saved = (TraceConfigurationAppStatusPublisher)config.AppStatusPublisher.Clone();
+            config.AppStatusPublisher.enabled = "true";
+            config.AppStatusPublisher.traceLevel = "WARN";
+            config.AppStatusPublisher.rotationType = "Size";
+            try
+            {
+                string marker = Guid.NewGuid().ToString("N");
+                AppStatusPublisher publisher = new AppStatusPublisher();
+                publisher.Publish(TraceLogLevel.Warning, marker + " kept");
+                publisher.Publish(TraceLogLevel.Info, marker + " dropped");
+                NLog.LogManager.Flush();
+
+                string file = Path.Combine(Path.GetDirectoryName(config.AppStatusFilePath), config.Paths.logsPath, config.Paths.appStatusPath,
+                                           Path.GetFileNameWithoutExtension(config.AppStatusFilePath) + ".trc");
+                string text = ReadShared(file);
+                Assert.Contains(marker + " kept", text);
+                Assert.DoesNotContain(marker + " dropped", text);
+            }
+            finally
+            {
+                config.AppStatusPublisher = saved;
             }
         }
     }
