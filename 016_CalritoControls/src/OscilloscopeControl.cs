@@ -672,7 +672,7 @@ namespace Calrito.Controls
                     // scrolled pixel offset and is one scrollbar width wide. Example:
                     // ScrollPosition 50 and ratio 2 copy from x = 100. GridRectangle is the
                     // destination.
-                    RectangleF destRect = new RectangleF(zoomScrollBarControl.ScrollPosition * zoomScrollBarControl.ScrollRatio, 0F, zoomScrollBarControl.Width, m_imageRenderer.GridRectangle.Height);
+                    RectangleF destRect = new RectangleF((float)(zoomScrollBarControl.ScrollPosition * zoomScrollBarControl.ScrollRatio), 0F, zoomScrollBarControl.Width, m_imageRenderer.GridRectangle.Height);
                     e.Graphics.DrawImage(m_dataImage, m_imageRenderer.GridRectangle, destRect, GraphicsUnit.Pixel);
                 }
             }
@@ -1210,7 +1210,7 @@ namespace Calrito.Controls
 
             g = Graphics.FromImage(image);
             // This uses the same visible window as OnPaint, so the report shows what is on screen.
-            RectangleF srcRect = new RectangleF(zoomScrollBarControl.ScrollPosition * zoomScrollBarControl.ScrollRatio, 0, zoomScrollBarControl.Width, m_imageRenderer.GridRectangle.Height);
+            RectangleF srcRect = new RectangleF((float)(zoomScrollBarControl.ScrollPosition * zoomScrollBarControl.ScrollRatio), 0, zoomScrollBarControl.Width, m_imageRenderer.GridRectangle.Height);
             g.DrawImage(imageToDraw, imageRenderer.GridRectangle, srcRect, GraphicsUnit.Pixel);
 
             g.Dispose();
