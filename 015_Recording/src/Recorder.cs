@@ -151,7 +151,7 @@ namespace Recording
             Byte bitnr;
 
             // For an invalid or error status the bits are not read and the result stays -1.
-            if (rtsData.RTSStatus != E_RTS_Status.eRTSS_StatusInvalid && rtsData.RTSStatus != E_RTS_Status.eRTSS_Error)
+            if (rtsData.RTSStatus != E_RTS_Status.eRTSS_NotMeasured && rtsData.RTSStatus != E_RTS_Status.eRTSS_Error)
             {
                 // 16 bytes of 8 bits each give station positions 0 to 127; RTSBits must hold at
                 // least 16 entries.
@@ -269,11 +269,11 @@ namespace Recording
             }
             else if (iMinor <= Recorder_Snapshot_Minor) // upto
             {
-                return E_SnapshotVersionCheck.eSVC_OkAct;
+                return E_SnapshotVersionCheck.eSVC_Ok;
             }
             else
             {
-                return E_SnapshotVersionCheck.eSVC_Unsup;
+                return E_SnapshotVersionCheck.eSVC_OkNew;
             }
         }
 
@@ -322,9 +322,9 @@ namespace Recording
                 if (iMinorDB < Recorder_Snapshot_Minor)
                     eRetVal = E_SnapshotVersionCheck.eSVC_OkOld;
                 else if (iMinorDB <= Recorder_Snapshot_Minor) // upto
-                    eRetVal = E_SnapshotVersionCheck.eSVC_OkAct;
+                    eRetVal = E_SnapshotVersionCheck.eSVC_Ok;
                 else
-                    eRetVal = E_SnapshotVersionCheck.eSVC_Unsup;
+                    eRetVal = E_SnapshotVersionCheck.eSVC_OkNew;
             }
 
             // Process the return value:
@@ -333,7 +333,7 @@ namespace Recording
             // With bSave, only the current minor or an older one under the same major is accepted.
             if (bSave)
             {
-                if ((eRetVal == E_SnapshotVersionCheck.eSVC_OkAct)
+                if ((eRetVal == E_SnapshotVersionCheck.eSVC_Ok)
                     || (eRetVal == E_SnapshotVersionCheck.eSVC_OkOld))
                 {
                     bRetVal = true;
@@ -343,9 +343,9 @@ namespace Recording
             {
                 // Without bSave, a newer minor under the same major (Unsup) is accepted as well. A
                 // different major is rejected in both cases.
-                if ((eRetVal == E_SnapshotVersionCheck.eSVC_OkAct)
+                if ((eRetVal == E_SnapshotVersionCheck.eSVC_Ok)
                     || (eRetVal == E_SnapshotVersionCheck.eSVC_OkOld)
-                    || (eRetVal == E_SnapshotVersionCheck.eSVC_Unsup))
+                    || (eRetVal == E_SnapshotVersionCheck.eSVC_OkNew))
                 {
                     bRetVal = true;
                 }

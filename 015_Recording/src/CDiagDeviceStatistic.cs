@@ -1,0 +1,20 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Recording
+{
+    /// <summary>
+    /// holds the statistics of one station of the segment
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 4), Serializable]
+    public struct CDiagDeviceStatistic
+    {
+        public byte Address;
+        public REC_ComponentType ComponentType;
+        public REC_DeviceColours Color;
+        public UInt32 Diag2Counter;
+        public UInt32 PrmCounter;
+        public UInt32 RetryCounter;
+        public UInt32 SummaryCounter;
+    }
+}
