@@ -1,0 +1,142 @@
+// Stand-in for the BC-600/BC-700 testers and the native recorder libraries: the half of the
+// device manager that inquires the USB bus. Its inquiry always finds the two simulated testers.
+using System;
+using System.Collections.Generic;
+using Recording;
+
+namespace DeviceManagement
+{
+    public partial class CDeviceManager
+    {
+        public void RegisterNotifyChannelCallbacks(DeviceNotificationCallback deviceChangedCallback,
+                                                   DeviceModeNotificationCallback deviceModeChangedCallback)
+        {
+            lock (syncrObject)
+            {
+                m_deviceChangedCallback = deviceChangedCallback;
+                m_deviceModeChangedCallback = deviceModeChangedCallback;
+            }
+        }
+
+        /// <summary>
+        /// Inquires at once, then polls with the timer (every iPollInterval ms, 0 keeps the interval).
+        /// </summary>
+        public void StartDeviceInquiry(int iPollInterval)
+        {
+            lock (m_timerSync)
+            {
+                m_bTimerStopped = false;
+                m_bAutoMode = true;
+                if (iPollInterval > 0)
+                {
+                    pollingTimer.Interval = iPollInterval;
+                }
+            }
+            InquireDevices();
+            lock (m_timerSync)
+            {
+                if (!m_bTimerStopped)
+                {
+                    pollingTimer.Start();
+                }
+            }
+        }
+
+        public void StopDeviceInquiry()
+        {
+            lock (m_timerSync)
+            {
+                m_bTimerStopped = true;
+                m_bAutoMode = false;
+                pollingTimer.Stop();
+            }
+        }
+
+        public void GetAvailableDeviceDescriptors(ref List<CDeviceDescriptor> list)
+        {
+            lock (syncrObject)
+            {
+                list.Clear();
+                foreach (CDeviceDescriptor dd in deviceDescriptorList)
+                {
+                    if (dd.Available)
+                    {
+                        list.Add(dd);
+                    }
+                }
+            }
+        }
+
+        public void GetDeviceDescriptor(ushort uiBoardNumber, ref CDeviceDescriptor getDeviceInfo)
+        {
+            lock (syncrObject)
+            {
+                foreach (CDeviceDescriptor dd in deviceDescriptorList)
+                {
+                    if (dd.BoardNumber == uiBoardNumber)
+                    {
+                        getDeviceInfo = dd;
+                        return;
+                    }
+                }
+            }
+        }
+
+        private void TPollForDevices(object sender, System.Timers.ElapsedEventArgs e)
+        {
+            InquireDevices();
+            lock (m_timerSync)
+            {
+                if (!m_bTimerStopped)
+                {
+                    pollingTimer.Start();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Reads all device infos; a tester not yet in the list is added and notified as plugged in.
+        /// </summary>
+        private void InquireDevices()
+        {
+            List<CDeviceDescriptor> plugged = new List<CDeviceDescriptor>();
+            DeviceNotificationCallback callback;
+            lock (syncrObject)
+            {
+                allDeviceInfos = new CGetAllDeviceInfos();
+                allDeviceInfos.NumberOfDevices = (ushort)SimDevice.All.Length;
+                allDeviceInfos.DevInfos = new DeviceInfo[SimDevice.All.Length];
+                for (int i = 0; i < SimDevice.All.Length; i++)
+                {
+                    CDeviceDescriptor dd = SimDevice.All[i].Descriptor();
+                    allDeviceInfos.DevInfos[i] = dd.DevInfo;
+                    CDeviceDescriptor known = SearchDeviceDescriptor(dd);
+                    if (known == null)
+                    {
+                        deviceDescriptorList.Add(dd);
+                        plugged.Add(dd);
+                    }
+                    else
+                    {
+                        known.DevInfo = dd.DevInfo;
+                    }
+                }
+                uiNumberOfExistingAvailableDD = (ushort)deviceDescriptorList.Count;
+                if (plugged.Count > 0)
+                {
+                    m_dwTCLastChange = (uint)Environment.TickCount;
+                }
+                callback = m_deviceChangedCallback;
+            }
+            if (callback != null)
+            {
+                foreach (CDeviceDescriptor dd in plugged)
+                {
+                    CDeviceNotification notification = new CDeviceNotification();
+                    notification.devDescr = dd;
+                    callback(notification);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,640 @@
+// Stand-in for the BC-600/BC-700 testers and the native recorder libraries (SignalAnalyzer,
+// PBMobile): station scan, topology, signal quality and level, disturbances, trend logger,
+// master simulator, oscilloscope, plug voltage, stored measurements and BC-700 device objects.
+// Values are derived plainly from the station addresses and distances of the fixed network.
+using System;
+using System.Collections.Generic;
+
+namespace Recording
+{
+    public partial class Recorder
+    {
+        /// <summary>the measurement point a quality, topology or logger measurement last used</summary>
+        private static readonly Dictionary<ushort, ushort> UploadChannels = new Dictionary<ushort, ushort>();
+
+        private static CpbDiagTimeStamp Now(SimChannel c)
+        {
+            return Stamp(DateTime.Now - c.DiagStart);
+        }
+
+        /// <summary>signal quality of a station in percent: 100 less one per 10 m of cable</summary>
+        private static ushort Quality(ushort address)
+        {
+            SimStation s = SimNetwork.Find(address);
+            return (ushort)(s == null ? 0 : 100 - s.Distance / 10);
+        }
+
+        #region station scan and topology
+        public static REC_Result DiagStartPBT3StationScan(ushort channelId, byte useLiveList)
+        {
+            return Online(channelId, c =>
+            {
+                for (int i = 0; i < c.Stations.Count; i++)
+                {
+                    CDiagGetStationInfo s = c.Stations[i];
+                    SimStation found = SimNetwork.Find(s.Address);
+                    s.StationState = found == null ? REC_StationState.Missing : REC_StationState.Unchanged;
+                    c.Stations[i] = s;
+                }
+                foreach (SimStation s in SimNetwork.Stations)
+                {
+                    if (!c.Stations.Exists(x => x.Address == s.Address))
+                    {
+                        c.Stations.Add(SimChannel.StationInfo(s, REC_StationState.New));
+                    }
+                }
+                return REC_Result.OK;
+            });
+        }
+
+        public static REC_Result DiagStopPBT3StationScan(ushort channelId)
+        {
+            return Online(channelId, c => REC_Result.OK);
+        }
+
+        /// <summary>
+        /// A scan is done as soon as it started.
+        /// </summary>
+        public static REC_Result IsLastActionScanStatusComplete(ushort channelId, out bool complete)
+        {
+            complete = true;
+            return On(channelId, c => REC_Result.OK);
+        }
+
+        public static REC_Result IsDiagShortMeasurementComplete(ushort channelId, out bool complete)
+        {
+            complete = true;
+            return On(channelId, c => REC_Result.OK);
+        }
+
+        /// <summary>
+        /// Measures the distance of the given stations (all when none are given) from the tester.
+        /// </summary>
+        public static REC_Result DiagStartPBT3TopoScan(ushort channelId, ushort mesId, CPBT3TopoParam param)
+        {
+            return Online(channelId, c =>
+            {
+                CDiagGetPBT3TopoInfo topo = new CDiagGetPBT3TopoInfo();
+                topo.bIsTopoMeasured = 1;
+                topo.TopoStartTimeRef = topo.TopoStopTimeRef = DateTime.Now;
+                topo.TopoData.Distances = new ushort[127];
+                topo.TopoData.Progresses = new ushort[127];
+                topo.TopoData.Status = new ushort[127];
+                foreach (SimStation s in SimNetwork.Stations)
+                {
+                    if (param.Stations == null || param.Stations.Count == 0 || param.Stations.Contains(s.Address))
+                    {
+                        topo.TopoData.Distances[s.Address] = s.Distance;
+                        topo.TopoData.Progresses[s.Address] = 100;
+                        topo.TopoData.Status[s.Address] = (ushort)(E_TopoState.eTVS_StationVisible | E_TopoState.eTVS_MeasuredValue);
+                    }
+                }
+                c.Topo[mesId] = topo;
+                c.LastMesId = mesId;
+                return REC_Result.OK;
+            });
+        }
+
+        public static REC_Result DiagStopPBT3TopoScan(ushort channelId)
+        {
+            return Online(channelId, c => REC_Result.OK);
+        }
+
+        public static REC_Result DiagGetPBT3TopoInfo(ushort channelId, ushort mesId, out CDiagGetPBT3TopoInfo topo)
+        {
+            CDiagGetPBT3TopoInfo t = new CDiagGetPBT3TopoInfo();
+            REC_Result ret = On(channelId, c => { c.Topo.TryGetValue(mesId, out t); return REC_Result.OK; });
+            topo = t;
+            return ret;
+        }
+
+        public static REC_Result DiagSetPBT3TopoInfo(ushort channelId, ushort mesId, CDiagGetPBT3TopoInfo topo)
+        {
+            return On(channelId, c => { c.Topo[mesId] = topo; return REC_Result.OK; });
+        }
+
+        public static REC_Result DiagGetPBT3BusInfo(ushort channelId, ref CDiagGetPBT3BusInfo info)
+        {
+            CDiagGetPBT3BusInfo i = info;
+            REC_Result ret = On(channelId, c =>
+            {
+                i.BaudRate = c.Online ? (ushort)c.Baudrate : (ushort)REC_PBBaudrate.INDEX_UNDEFINED;
+                i.BusState = (short)(c.Online ? 1 : 0);
+                i.BusVoltage = 5000;
+                i.MasterAddr = SimNetwork.Master.Address;
+                i.BusCycleTimeAct = i.BusCycleTimeMin = i.BusCycleTimeMax = (ushort)(CycleTime().NanoSeconds / 1000);
+                i.RTSData.RTSStatus = E_RTS_Status.eRTSS_Updated;
+                i.RTSData.RTSBits = new byte[16];
+                i.PlugVoltage = (ushort)(c.PlugVoltage == EPlugVoltageState.ePLVS_On ? 1 : 0);
+                i.MasterSimulatorRunning = (ushort)(c.MasterSimulator ? 1 : 0);
+                return REC_Result.OK;
+            });
+            info = i;
+            return ret;
+        }
+
+        public static REC_Result DiagSetPBT3MeasTimeout(ushort channelId, ushort timeout)
+        {
+            return On(channelId, c => REC_Result.OK);
+        }
+
+        public static REC_Result DiagResetPBT3ErrorCounter(ushort channelId)
+        {
+            return On(channelId, c => REC_Result.OK);
+        }
+
+        public static REC_Result DDBResetPBT3Data(ushort channelId)
+        {
+            return On(channelId, c => { c.Topo.Clear(); return REC_Result.OK; });
+        }
+
+        public static REC_Result DDBResetBC4xData(ushort channelId)
+        {
+            return On(channelId, c => REC_Result.OK);
+        }
+
+        /// <summary>
+        /// The master simulator may only run where no master is active; the network has one.
+        /// </summary>
+        public static REC_Result PBT3StartMasterSimulator(ushort channelId)
+        {
+            return Online(channelId, c => REC_Result.PBT3_START_MASTER_SIMULATOR_FAILED);
+        }
+
+        public static REC_Result PBT3StopMasterSimulator(ushort channelId)
+        {
+            return Online(channelId, c => { c.MasterSimulator = false; return REC_Result.OK; });
+        }
+        #endregion
+
+        #region quality and signal level
+        public static REC_Result DiagPBT3StartQualityScan(ushort channelId, ushort mesId)
+        {
+            return Online(channelId, c =>
+            {
+                c.LastMesId = mesId;
+                int i = c.MesPoints.FindIndex(p => p.MesId == mesId);
+                if (i >= 0)
+                {
+                    CDiagGetMesPointInfo p = c.MesPoints[i];
+                    p.bSQualMeasured = true;
+                    p.SQualStartTime = p.SQualStopTime = DateTime.Now;
+                    foreach (SimStation s in SimNetwork.Stations)
+                    {
+                        p.MesFlags.QualDisturbLogger[s.Address].bQuality = true;
+                        p.MesFlags.QualDisturbLogger[s.Address].QualityTimeStamp = Now(c);
+                    }
+                    c.MesPoints[i] = p;
+                }
+                return REC_Result.OK;
+            });
+        }
+
+        public static REC_Result DiagPBT3StopQualityScan(ushort channelId)
+        {
+            return Online(channelId, c => REC_Result.OK);
+        }
+
+        private static CDiagGetQualityDataPerDevice QualityOf(SimChannel c, ushort address)
+        {
+            CDiagGetQualityDataPerDevice d = new CDiagGetQualityDataPerDevice();
+            d.usDeviceId = address;
+            d.timeStamp = Now(c);
+            d.qualityData.usQuality = d.qualityData.usMinQuality = d.qualityData.usMaxQuality = Quality(address);
+            d.qualityData.MinQualTimeStamp = d.qualityData.MaxQualTimeStamp = d.timeStamp;
+            return d;
+        }
+
+        private static CDiagGetQualityDataPerDevicePA LevelOf(SimChannel c, ushort address)
+        {
+            CDiagGetQualityDataPerDevicePA d = new CDiagGetQualityDataPerDevicePA();
+            d.usDeviceId = address;
+            d.timeStamp = Now(c);
+            ushort level = (ushort)(800 - (SimNetwork.Find(address) ?? SimNetwork.Master).Distance);
+            d.qualityData.usLevel = d.qualityData.usMinLevel = d.qualityData.usMaxLevel = level;
+            d.qualityData.MinLevelTimeStamp = d.qualityData.MaxQualTimeStamp = d.timeStamp;
+            d.qualityData.JitterTimeStamp = d.qualityData.MaxJitterTimeStamp = d.timeStamp;
+            d.qualityData.ePolarity = E_Polarity.ePOL_Normal;
+            return d;
+        }
+
+        public static REC_Result DiagGetQualityData(ushort channelId, out List<CDiagGetQualityDataPerDevice> list, ref ushort lastStationAddress, ushort mesId)
+        {
+            return StationsAfter(channelId, out list, ref lastStationAddress, QualityOf, d => d.usDeviceId);
+        }
+
+        /// <summary>
+        /// The data of the stations after lastStationAddress (all of them in one call); the address of
+        /// the last station returned comes back in it.
+        /// </summary>
+        private static REC_Result StationsAfter<T>(ushort channelId, out List<T> list, ref ushort lastStationAddress,
+                                                   Func<SimChannel, ushort, T> data, Func<T, ushort> address)
+        {
+            List<T> r = new List<T>();
+            ushort last = lastStationAddress;
+            REC_Result ret = On(channelId, c =>
+            {
+                foreach (SimStation s in SimNetwork.Stations)
+                {
+                    if (s.Address > last || last == 0)
+                    {
+                        r.Add(data(c, s.Address));
+                    }
+                }
+                if (r.Count > 0)
+                {
+                    last = address(r[r.Count - 1]);
+                }
+                return REC_Result.OK;
+            });
+            list = r;
+            lastStationAddress = last;
+            return ret;
+        }
+
+        public static REC_Result DiagGetQualityData(ushort channelId, ushort address, out CDiagGetQualityDataPerDevice data, ushort mesId)
+        {
+            CDiagGetQualityDataPerDevice d = new CDiagGetQualityDataPerDevice();
+            REC_Result ret = On(channelId, c => { d = QualityOf(c, address); return REC_Result.OK; });
+            data = d;
+            return ret;
+        }
+
+        /// <summary>
+        /// The quality history of one station: one value per measurement point that measured it.
+        /// </summary>
+        public static REC_Result DiagGetQualityData(ushort channelId, ushort address, out List<CDiagGetQualityDataPerDevice?> list)
+        {
+            List<CDiagGetQualityDataPerDevice?> r = new List<CDiagGetQualityDataPerDevice?>();
+            REC_Result ret = On(channelId, c =>
+            {
+                foreach (CDiagGetMesPointInfo p in c.MesPoints)
+                {
+                    r.Add(p.bSQualMeasured ? QualityOf(c, address) : (CDiagGetQualityDataPerDevice?)null);
+                }
+                return REC_Result.OK;
+            });
+            list = r;
+            return ret;
+        }
+
+        public static REC_Result DiagGetQualityDataPA(ushort channelId, out List<CDiagGetQualityDataPerDevicePA> list, ref ushort lastStationAddress, ushort mesId)
+        {
+            return StationsAfter(channelId, out list, ref lastStationAddress, LevelOf, d => d.usDeviceId);
+        }
+
+        public static REC_Result DiagGetQualitySummaryData(ushort channelId, out CDiagGetQualitySummaryData summary, ushort mesId)
+        {
+            CDiagGetQualitySummaryData r = new CDiagGetQualitySummaryData();
+            REC_Result ret = On(channelId, c =>
+            {
+                int sum = 0;
+                r.usMinQuality = ushort.MaxValue;
+                foreach (SimStation s in SimNetwork.Stations)
+                {
+                    ushort q = Quality(s.Address);
+                    sum += q;
+                    r.usMinQuality = Math.Min(r.usMinQuality, q);
+                    r.usMaxQuality = Math.Max(r.usMaxQuality, q);
+                }
+                r.usAvgQuality = (ushort)(sum / SimNetwork.Stations.Length);
+                r.MinQualTimeStamp = r.MaxQualTimeStamp = Now(c);
+                return REC_Result.OK;
+            });
+            summary = r;
+            return ret;
+        }
+
+        public static REC_Result DiagGetQualitySummaryDataPA(ushort channelId, out CDiagGetQualitySummaryDataPA summary, ushort mesId)
+        {
+            CDiagGetQualitySummaryDataPA r = new CDiagGetQualitySummaryDataPA();
+            REC_Result ret = On(channelId, c => REC_Result.OK);
+            summary = r;
+            return ret;
+        }
+
+        /// <summary>
+        /// Noise of a station: a small constant per 10 m of cable; the oscilloscope trace is flat.
+        /// </summary>
+        private static CDiagGetDisturbDataPerDevice DisturbOf(SimChannel c, ushort address)
+        {
+            CDiagGetDisturbDataPerDevice d = new CDiagGetDisturbDataPerDevice();
+            d.usDeviceId = address;
+            d.timeStamp = Now(c);
+            uint noise = (uint)(100 - Quality(address));
+            d.disturbData.usSignalNoise = d.disturbData.usMinSignalNoise = d.disturbData.usMaxSignalNoise = noise;
+            d.disturbData.MinNoiseTimeStamp = d.disturbData.MaxNoiseTimeStamp = d.timeStamp;
+            d.disturbData.usLevel = 5000;
+            d.disturbData.OsziData = new short[64];
+            return d;
+        }
+
+        public static REC_Result DiagGetDisturbData(ushort channelId, out List<CDiagGetDisturbDataPerDevice> list, ushort mesId)
+        {
+            List<CDiagGetDisturbDataPerDevice> r = new List<CDiagGetDisturbDataPerDevice>();
+            REC_Result ret = On(channelId, c =>
+            {
+                foreach (SimStation s in SimNetwork.Stations)
+                {
+                    r.Add(DisturbOf(c, s.Address));
+                }
+                return REC_Result.OK;
+            });
+            list = r;
+            return ret;
+        }
+
+        public static REC_Result DiagGetDisturbData(ushort channelId, ushort address, out CDiagGetDisturbDataPerDevice data, ushort mesId)
+        {
+            CDiagGetDisturbDataPerDevice d = new CDiagGetDisturbDataPerDevice();
+            REC_Result ret = On(channelId, c => { d = DisturbOf(c, address); return REC_Result.OK; });
+            data = d;
+            return ret;
+        }
+
+        public static REC_Result GetQualThreshold(ushort channelId, out ushort threshold)
+        {
+            ushort t = 0;
+            REC_Result ret = On(channelId, c => { t = c.QualThreshold; return REC_Result.OK; });
+            threshold = t;
+            return ret;
+        }
+
+        public static REC_Result SetQualThreshold(ushort channelId, ushort threshold)
+        {
+            return On(channelId, c => { c.QualThreshold = threshold; return REC_Result.OK; });
+        }
+
+        public static REC_Result GetCriticalThresholdsPA(ushort channelId, out CCriticalThresholdsPA thresholds)
+        {
+            CCriticalThresholdsPA t = new CCriticalThresholdsPA();
+            REC_Result ret = On(channelId, c => { t = c.Thresholds; return REC_Result.OK; });
+            thresholds = t;
+            return ret;
+        }
+
+        public static REC_Result SetCriticalThresholdsPA(ushort channelId, CCriticalThresholdsPA thresholds)
+        {
+            return On(channelId, c => { c.Thresholds = thresholds; return REC_Result.OK; });
+        }
+        #endregion
+
+        #region trend logger
+        public static REC_Result DiagStartPBT3Logger(ushort channelId, CPBT3LoggerParam param, ushort mesId)
+        {
+            return DiagSetPBT3LoggerFileName(channelId, param.FilePath, mesId);
+        }
+
+        public static REC_Result DiagStopPBT3Logger(ushort channelId)
+        {
+            return Online(channelId, c => REC_Result.OK);
+        }
+
+        public static REC_Result DiagSetPBT3LoggerFileName(ushort channelId, string fileName, ushort mesId)
+        {
+            return On(channelId, c =>
+            {
+                int i = c.MesPoints.FindIndex(p => p.MesId == mesId);
+                if (i < 0)
+                {
+                    return REC_Result.REC_InvalidParameter;
+                }
+                CDiagGetMesPointInfo p2 = c.MesPoints[i];
+                p2.sLoggerFileName = fileName;
+                c.MesPoints[i] = p2;
+                return REC_Result.OK;
+            });
+        }
+        #endregion
+
+        #region oscilloscope and plug voltage
+        public static REC_Result SetBC6x0OscilloscopeParam(ushort channelId, CBC600StartOSCIParam param)
+        {
+            return Online(channelId, c => { c.OsciParam = param.Param; c.LastMesId = param.MesId; return REC_Result.OK; });
+        }
+
+        public static REC_Result StartBC6x0OscilloscopeScan(ushort channelId)
+        {
+            return Online(channelId, c => { c.OsciStart = DateTime.Now; return REC_Result.OK; });
+        }
+
+        public static REC_Result StopBC6x0OscilloscopeScan(ushort channelId)
+        {
+            return Online(channelId, c => REC_Result.OK);
+        }
+
+        /// <summary>
+        /// 256 samples of the RS-485 signal: the differential voltage in mV, a square wave of the bit
+        /// pattern 0x55 (+/-2500 mV); in two-channel mode channel B is its inverse.
+        /// </summary>
+        public static REC_Result GetBC6x0OscilloscopeData(ushort channelId, out CBC600GetOSCIData data)
+        {
+            CBC600GetOSCIData d = new CBC600GetOSCIData();
+            REC_Result ret = Online(channelId, c =>
+            {
+                d.UsedParam = c.OsciParam;
+                d.TimeStamp = Stamp(c.OsciStart - c.DiagStart);
+                short[] a = new short[256];
+                short[] b = new short[256];
+                for (int i = 0; i < a.Length; i++)
+                {
+                    a[i] = (short)(((i / 16) % 2 == 0) ? 2500 : -2500);
+                    b[i] = (short)-a[i];
+                }
+                d.Data.Mode1C = a;
+                d.Data.Mode2C_ChannelA = a;
+                d.Data.Mode2C_ChannelB = b;
+                return REC_Result.OK;
+            });
+            data = d;
+            return ret;
+        }
+
+        public static REC_Result DiagBC6x0GetPlugVoltage(ushort channelId, ref CBC600PlugVoltageInfo info)
+        {
+            CBC600PlugVoltageInfo i = info;
+            REC_Result ret = Online(channelId, c =>
+            {
+                i.m_eMode = EPlugVoltageMode.ePLVM_Normal;
+                i.m_eState = c.PlugVoltage;
+                return REC_Result.OK;
+            });
+            info = i;
+            return ret;
+        }
+
+        public static REC_Result DiagBC6x0SetPlugVoltage(ushort channelId, EPlugVoltageCommand command)
+        {
+            return Online(channelId, c =>
+            {
+                c.PlugVoltage = command == EPlugVoltageCommand.ePLVC_Switch_Off ? EPlugVoltageState.ePLVS_Off : EPlugVoltageState.ePLVS_On;
+                return REC_Result.OK;
+            });
+        }
+        #endregion
+
+        #region stored measurements and device objects
+        public static REC_Result DiagBC6x0SAMeasGetMetadata(ushort deviceId, ushort boardNumber, List<CBC600GetSAMeasMetaDataEntry> metadata)
+        {
+            SimDevice device = SimDevice.ByBoard(boardNumber);
+            if (device == null || device.DeviceId != deviceId)
+            {
+                return REC_Result.E_SC6X0_INVALID_HANDLE;
+            }
+            lock (device.Measurements)
+            {
+                metadata.AddRange(device.Measurements);
+            }
+            return REC_Result.OK;
+        }
+
+        public static REC_Result DiagBC6x0SAMeasGetInfo(ushort deviceId, ushort boardNumber, ref CBCGetSAMeasInfo info)
+        {
+            SimDevice device = SimDevice.ByBoard(boardNumber);
+            if (device == null || device.DeviceId != deviceId)
+            {
+                return REC_Result.E_SC6X0_INVALID_HANDLE;
+            }
+            info.uiTrendCapacity = 4;
+            info.uiQMCapacity = 4;
+            info.uiCableCapacity = (ushort)(device.DeviceId == SimDevice.BC700 ? 4 : 0);
+            return REC_Result.OK;
+        }
+
+        public static REC_Result DiagBC6x0SAMeasErase(ushort deviceId, ushort boardNumber, E_SAMeasType type, ushort index)
+        {
+            SimDevice device = SimDevice.ByBoard(boardNumber);
+            if (device == null || device.DeviceId != deviceId)
+            {
+                return REC_Result.E_SC6X0_INVALID_HANDLE;
+            }
+            lock (device.Measurements)
+            {
+                return device.Measurements.RemoveAll(m => m.uiIndex == index && m.Type == type) > 0
+                    ? REC_Result.OK : REC_Result.REC_InvalidParameter;
+            }
+        }
+
+        /// <summary>
+        /// Uploads a stored measurement into a measurement point of the channel: the point gets the
+        /// quality (QM, trend) of every station, as if measured at the stored time.
+        /// </summary>
+        private static REC_Result Upload(ushort channelId, ushort index, ushort mesId, E_SAMeasType type, SAMeasUploadProgressCallback callback)
+        {
+            return Online(channelId, c =>
+            {
+                CBC600GetSAMeasMetaDataEntry entry;
+                lock (c.Device.Measurements)
+                {
+                    int i = c.Device.Measurements.FindIndex(m => m.uiIndex == index && m.Type == type);
+                    if (i < 0)
+                    {
+                        return REC_Result.REC_InvalidParameter;
+                    }
+                    entry = c.Device.Measurements[i];
+                }
+                lock (UploadChannels)
+                {
+                    UploadChannels[channelId] = mesId;
+                }
+                if (callback != null)
+                {
+                    callback(0f, E_SAActionStatus.eSAS_UploadingData);
+                }
+                if (type != E_SAMeasType.eSAMT_Cable)
+                {
+                    int p = c.MesPoints.FindIndex(m => m.MesId == mesId);
+                    if (p < 0)
+                    {
+                        c.MesPoints.Add(SimChannel.NewMesPoint(mesId));
+                    }
+                    DiagPBT3StartQualityScan(channelId, mesId);
+                    if (!c.TakenMeasurements.Contains(c.Device.ToolType))
+                    {
+                        c.TakenMeasurements.Add(c.Device.ToolType);
+                    }
+                }
+                bool stopped;
+                lock (UploadChannels)
+                {
+                    stopped = !UploadChannels.Remove(channelId);
+                }
+                if (callback != null)
+                {
+                    callback(1f, stopped ? E_SAActionStatus.eSAS_Stopped : E_SAActionStatus.eSAS_Finished);
+                }
+                return REC_Result.OK;
+            });
+        }
+
+        public static REC_Result DiagBC6x0SAMeasQMUpload(ushort channelId, ushort index, ushort mesId, SAMeasUploadProgressCallback callback)
+        {
+            return Upload(channelId, index, mesId, E_SAMeasType.eSAMT_Quick, callback);
+        }
+
+        public static REC_Result DiagBC6x0SAMeasTrendUpload(ushort channelId, ushort index, ushort mesId, SAMeasUploadProgressCallback callback)
+        {
+            return Upload(channelId, index, mesId, E_SAMeasType.eSAMT_Trend, callback);
+        }
+
+        public static REC_Result DiagBC6x0SAMeasCableUpload(ushort channelId, ushort index, ushort segmentId, SAMeasUploadProgressCallback callback)
+        {
+            return Upload(channelId, index, segmentId, E_SAMeasType.eSAMT_Cable, callback);
+        }
+
+        public static REC_Result DiagSAMeasStopUpload(ushort channelId)
+        {
+            lock (UploadChannels)
+            {
+                UploadChannels.Remove(channelId);
+            }
+            return REC_Result.OK;
+        }
+
+        public static REC_Result DiagSetPBT3SALoggerParameters(ushort channelId, CPBT3LoggerParam param, ushort mesId)
+        {
+            return DiagSetPBT3LoggerFileName(channelId, param.FilePath, mesId);
+        }
+
+        public static REC_Result DiagSetCTFileParameters(ushort channelId, CCTFileParam param)
+        {
+            return Online(channelId, c => REC_Result.OK);
+        }
+
+        /// <summary>
+        /// The objects the BC-700 holds, ended by an object of type unknown with id -1.
+        /// </summary>
+        public static REC_Result DiagBC700GetDeviceObjects(ushort deviceId, ushort boardNumber, ref List<CDevObject> objects)
+        {
+            SimDevice device = SimDevice.ByBoard(boardNumber);
+            if (device == null || device.DeviceId != SimDevice.BC700 || deviceId != device.DeviceId)
+            {
+                return REC_Result.REC_NotSupported;
+            }
+            lock (device)
+            {
+                objects.AddRange(device.DeviceObjects);
+            }
+            if (objects.Count == 0 || objects[objects.Count - 1].idObj != -1)
+            {
+                objects.Add(new CDevObject { eType = E_DevObjType.eOBJ_Unknown, idObj = -1, idParent = -1, sName = string.Empty });
+            }
+            return REC_Result.OK;
+        }
+
+        public static REC_Result DiagBC700SetDeviceObjects(ushort deviceId, ushort boardNumber, ref List<CDevObject> objects)
+        {
+            SimDevice device = SimDevice.ByBoard(boardNumber);
+            if (device == null || device.DeviceId != SimDevice.BC700 || deviceId != device.DeviceId)
+            {
+                return REC_Result.REC_NotSupported;
+            }
+            lock (device)
+            {
+                device.DeviceObjects = new List<CDevObject>(objects);
+            }
+            return REC_Result.OK;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,136 @@
+// Stand-in for the BC-600/BC-700 testers and the native recorder libraries: the two simulated
+// testers (a BC-600 on board 0, a BC-700 on board 1), what they report about themselves and
+// what they store (measurements, BC-700 device objects).
+using System;
+using System.Collections.Generic;
+using System.Text;
+using DeviceManagement;
+
+namespace Recording
+{
+    internal class SimDevice
+    {
+        public const ushort BC600 = 69;     // DEVICE_ID_TYPE of the BC-600
+        public const ushort BC700 = 70;     // DEVICE_ID_TYPE of the BC-700
+        public const ushort FirmwareBaseVersion = 0x0200;
+
+        public static readonly SimDevice[] All =
+        {
+            new SimDevice(0, BC600, 60001, REC_ToolType.Tool_BC_600_PB),
+            new SimDevice(1, BC700, 70001, REC_ToolType.Tool_BC_700_PB_DP)
+        };
+
+        public readonly ushort BoardNumber;
+        public readonly ushort DeviceId;
+        public readonly uint Serial;
+        public readonly REC_ToolType ToolType;
+        public ushort FirmwareVersion = FirmwareBaseVersion;
+        public readonly DateTime Detected = DateTime.Now;
+
+        /// <summary>stored measurements (uploaded and erased by index)</summary>
+        public readonly List<CBC600GetSAMeasMetaDataEntry> Measurements = new List<CBC600GetSAMeasMetaDataEntry>();
+
+        /// <summary>network objects downloaded to a BC-700</summary>
+        public List<CDevObject> DeviceObjects = new List<CDevObject>();
+
+        private SimDevice(ushort board, ushort deviceId, uint serial, REC_ToolType toolType)
+        {
+            BoardNumber = board;
+            DeviceId = deviceId;
+            Serial = serial;
+            ToolType = toolType;
+            DateTime start = new DateTime(2026, 1, 5, 8, 0, 0);
+            Measurements.Add(Entry(0, E_SAMeasType.eSAMT_Trend, start, start.AddHours(2)));
+            Measurements.Add(Entry(1, E_SAMeasType.eSAMT_Quick, start.AddDays(1), start.AddDays(1).AddMinutes(5)));
+            if (deviceId == BC700)
+            {
+                Measurements.Add(Entry(2, E_SAMeasType.eSAMT_Cable, start.AddDays(2), start.AddDays(2).AddMinutes(1)));
+            }
+        }
+
+        public static SimDevice ByBoard(ushort board)
+        {
+            foreach (SimDevice device in All)
+            {
+                if (device.BoardNumber == board)
+                {
+                    return device;
+                }
+            }
+            return null;
+        }
+
+        public static SimDevice ById(ushort deviceId)
+        {
+            foreach (SimDevice device in All)
+            {
+                if (device.DeviceId == deviceId)
+                {
+                    return device;
+                }
+            }
+            return null;
+        }
+
+        private static CBC600GetSAMeasMetaDataEntry Entry(ushort index, E_SAMeasType type, DateTime start, DateTime end)
+        {
+            CBC600GetSAMeasMetaDataEntry entry = new CBC600GetSAMeasMetaDataEntry();
+            entry.uiIndex = index;
+            entry.Type = type;
+            entry.StartTime = Rtc(start);
+            entry.EndTime = Rtc(end);
+            return entry;
+        }
+
+        private static CRTCTime Rtc(DateTime t)
+        {
+            CRTCTime rtc = new CRTCTime();
+            rtc.ucSeconds = (byte)t.Second;
+            rtc.ucMinutes = (byte)t.Minute;
+            rtc.ucHours = (byte)t.Hour;
+            rtc.ucDayOfWeek = (byte)t.DayOfWeek;
+            rtc.ucDay = (byte)t.Day;
+            rtc.ucMonth = (byte)t.Month;
+            rtc.usYear = (ushort)t.Year;
+            return rtc;
+        }
+
+        /// <summary>
+        /// The descriptor of this tester. Its licence key carries the format version (0), no feature
+        /// bits, no expiry date and the tester's serial number at bytes 16-19.
+        /// </summary>
+        public CDeviceDescriptor Descriptor()
+        {
+            CDeviceDescriptor dd = new CDeviceDescriptor();
+            dd.BoardNumber = BoardNumber;
+            dd.Available = true;
+            dd.TimeStampDetected = Detected;
+            dd.TimeStampMissed = DateTime.MinValue;
+            dd.DevInfo.DeviceId = DeviceId;
+            dd.DevInfo.SerialDeviceNumber = Serial;
+            dd.DevInfo.HardwareVersion = 1;
+            dd.DevInfo.HardwareRevision = 0;
+            dd.DevInfo.BootblockVersion = 0x0100;
+            dd.DevInfo.FirmwareId = DeviceId;
+            dd.DevInfo.FirmwareVersion = FirmwareVersion;
+            dd.DevInfo.FirmwareVersionString = VersionString(FirmwareVersion);
+            dd.DevInfo.BootblockVersionString = VersionString(0x0100);
+            dd.DevInfo.State = FirmwareVersion < FirmwareBaseVersion ? 1 : (FirmwareVersion > FirmwareBaseVersion ? 2 : 0);
+            dd.DevInfo.FWUpdateBehaviour = 1;
+            dd.DevInfo.MeasAvailCount = (uint)Measurements.Count;
+            dd.DevInfo.bMeasAvailCountReady = 1;
+            dd.DevInfo.DeviceModeInfo = 0;
+            dd.LicenseKey.bFeature = 0;
+            dd.LicenseKey.Key = new byte[20];
+            BitConverter.GetBytes(Serial).CopyTo(dd.LicenseKey.Key, 16);
+            return dd;
+        }
+
+        private static byte[] VersionString(ushort version)
+        {
+            byte[] text = new byte[32];
+            Encoding.ASCII.GetBytes(string.Format("{0}.{1:00}", version >> 8, version & 0xFF)).CopyTo(text, 0);
+            return text;
+        }
+    }
+}

@@ -1,0 +1,269 @@
+// Stand-in for the BC-600/BC-700 testers and the native recorder libraries (the file parsers):
+// recordings and diagnosis snapshots in a simple binary format of its own, written and read back.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+
+namespace Recording
+{
+    internal static class SimFiles
+    {
+        private const string RecordingMagic = "TZREC1";
+        private const string SnapshotMagic = "TZSNAP1";
+
+        public static bool IsSnapshot(string path)
+        {
+            return Magic(path) == SnapshotMagic;
+        }
+
+        public static bool IsRecording(string path)
+        {
+            return Magic(path) == RecordingMagic;
+        }
+
+        private static string Magic(string path)
+        {
+            try
+            {
+                using (BinaryReader r = new BinaryReader(File.OpenRead(path), Encoding.UTF8))
+                {
+                    return r.ReadString();
+                }
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        #region recordings
+        public static void SaveRecording(string path, RecorderTraceHeader header, List<CTraceFrameBuffer> frames)
+        {
+            string dir = Path.GetDirectoryName(Path.GetFullPath(path));
+            Directory.CreateDirectory(dir);
+            using (BinaryWriter w = new BinaryWriter(File.Create(path), Encoding.UTF8))
+            {
+                w.Write(RecordingMagic);
+                w.Write(header.dateTime.Ticks);
+                w.Write(header.uiBufferSize);
+                w.Write(header.uiBaudRate);
+                w.Write(header.sHwType ?? string.Empty);
+                w.Write(header.sHwIdOfProbe ?? string.Empty);
+                w.Write(header.flags.ucFilter);
+                w.Write(header.flags.ucStrtTrg);
+                w.Write(header.flags.ucStopTrg);
+                WriteBytes(w, header.filter.filters);
+                w.Write(header.strtTrigger.bRetriggered);
+                w.Write(header.strtTrigger.preTriggerNo);
+                w.Write(header.strtTrigger.postTriggerNo);
+                WriteBytes(w, header.strtTrigger.triggers);
+                w.Write(header.stopTrigger.preTriggerNo);
+                w.Write(header.stopTrigger.postTriggerNo);
+                WriteBytes(w, header.stopTrigger.triggers);
+                lock (frames)
+                {
+                    w.Write(frames.Count);
+                    foreach (CTraceFrameBuffer f in frames)
+                    {
+                        w.Write(f.Header.FrameId);
+                        w.Write(f.Header.ErrorCode);
+                        w.Write(f.Header.TimeStampSeconds);
+                        w.Write(f.Header.TimeStampNanoSeconds);
+                        w.Write(f.Header.Pattern.Vector);
+                        w.Write(f.Header.SourceAddress);
+                        w.Write(f.Header.DestinationAddress);
+                        w.Write(f.Header.FrameNumber);
+                        w.Write(f.Header.DataLength);
+                        w.Write(f.Data, 0, f.Header.DataLength);
+                    }
+                }
+            }
+        }
+
+        public static void LoadRecording(string path, SimChannel channel)
+        {
+            using (BinaryReader r = new BinaryReader(File.OpenRead(path), Encoding.UTF8))
+            {
+                if (r.ReadString() != RecordingMagic)
+                {
+                    throw new InvalidDataException(path);
+                }
+                RecorderTraceHeader h = new RecorderTraceHeader();
+                h.dateTime = new DateTime(r.ReadInt64());
+                h.uiBufferSize = r.ReadUInt32();
+                h.uiBaudRate = r.ReadUInt32();
+                h.sHwType = r.ReadString();
+                h.sHwIdOfProbe = r.ReadString();
+                h.flags.ucFilter = r.ReadByte();
+                h.flags.ucStrtTrg = r.ReadByte();
+                h.flags.ucStopTrg = r.ReadByte();
+                h.filter.filters = ReadBytes(r);
+                h.strtTrigger.bRetriggered = r.ReadBoolean();
+                h.strtTrigger.preTriggerNo = r.ReadUInt32();
+                h.strtTrigger.postTriggerNo = r.ReadUInt32();
+                h.strtTrigger.triggers = ReadBytes(r);
+                h.stopTrigger.preTriggerNo = r.ReadUInt32();
+                h.stopTrigger.postTriggerNo = r.ReadUInt32();
+                h.stopTrigger.triggers = ReadBytes(r);
+                channel.Header = h;
+                channel.TraceStart = h.dateTime;
+                int count = r.ReadInt32();
+                for (int i = 0; i < count; i++)
+                {
+                    CTraceFrameBuffer f = new CTraceFrameBuffer();
+                    f.Header.FrameId = r.ReadUInt16();
+                    f.Header.ErrorCode = r.ReadUInt16();
+                    f.Header.TimeStampSeconds = r.ReadUInt32();
+                    f.Header.TimeStampNanoSeconds = r.ReadUInt32();
+                    f.Header.Pattern.Vector = r.ReadUInt32();
+                    f.Header.SourceAddress = r.ReadUInt32();
+                    f.Header.DestinationAddress = r.ReadUInt32();
+                    f.Header.FrameNumber = r.ReadUInt32();
+                    f.Header.DataLength = r.ReadUInt16();
+                    f.Data = new byte[256];
+                    r.Read(f.Data, 0, f.Header.DataLength);
+                    channel.Buffer.Add(f);
+                }
+            }
+        }
+        #endregion
+
+        #region snapshots
+        /// <summary>
+        /// A snapshot: its header, the tools whose measurements it holds, the names, the stations
+        /// and the measurement points of the channel, and the diagnosis start and stop time.
+        /// </summary>
+        public static void SaveSnapshot(string path, CHeader header, SimChannel channel)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
+            using (BinaryWriter w = new BinaryWriter(File.Create(path), Encoding.UTF8))
+            {
+                w.Write(SnapshotMagic);
+                w.Write(header.Author ?? string.Empty);
+                w.Write(header.Copyright ?? string.Empty);
+                w.Write(header.NetworkName ?? string.Empty);
+                w.Write(header.ProjectFileName ?? string.Empty);
+                w.Write(header.Version ?? string.Format("{0}.{1}", Recorder.Recorder_Snapshot_Major, Recorder.Recorder_Snapshot_Minor));
+                w.Write(header.LastSelectedMesPointId);
+                w.Write(header.LastTopoSelectedMesPointId);
+                w.Write(header.LastConnectedToolSerialDeviceNumber);
+                w.Write(channel.TakenMeasurements.Count);
+                foreach (REC_ToolType t in channel.TakenMeasurements)
+                {
+                    w.Write((int)t);
+                }
+                w.Write((int)channel.LastConnectedTool);
+                w.Write(channel.DiagStart.Ticks);
+                w.Write((channel.DiagRunning ? DateTime.Now : channel.DiagStop).Ticks);
+                w.Write(channel.Names.Count);
+                foreach (KeyValuePair<int, string> name in channel.Names)
+                {
+                    w.Write(name.Key);
+                    w.Write(name.Value ?? string.Empty);
+                }
+                w.Write(channel.Stations.Count);
+                foreach (CDiagGetStationInfo s in channel.Stations)
+                {
+                    w.Write(s.Address);
+                    w.Write(s.DeviceName ?? string.Empty);
+                    w.Write(s.IdentNumber);
+                    w.Write(s.Distance);
+                    w.Write(s.IsVisible);
+                    w.Write(s.IsMaster);
+                    w.Write(s.IsDoubleAddress);
+                    w.Write((int)s.StationState);
+                }
+                w.Write(channel.MesPoints.Count);
+                foreach (CDiagGetMesPointInfo m in channel.MesPoints)
+                {
+                    w.Write(m.MesName ?? string.Empty);
+                    w.Write(m.MesLocation);
+                    w.Write(m.MesId);
+                    w.Write(m.SegName ?? string.Empty);
+                    w.Write(m.sLoggerFileName ?? string.Empty);
+                }
+            }
+        }
+
+        public static CHeader LoadSnapshot(string path, SimChannel channel)
+        {
+            using (BinaryReader r = new BinaryReader(File.OpenRead(path), Encoding.UTF8))
+            {
+                if (r.ReadString() != SnapshotMagic)
+                {
+                    throw new InvalidDataException(path);
+                }
+                CHeader h = new CHeader();
+                h.Author = r.ReadString();
+                h.Copyright = r.ReadString();
+                h.NetworkName = r.ReadString();
+                h.ProjectFileName = r.ReadString();
+                h.Version = r.ReadString();
+                h.LastSelectedMesPointId = r.ReadUInt16();
+                h.LastTopoSelectedMesPointId = r.ReadUInt16();
+                h.LastConnectedToolSerialDeviceNumber = r.ReadUInt32();
+                if (channel == null)
+                {
+                    channel = new SimChannel();
+                }
+                channel.TakenMeasurements.Clear();
+                for (int n = r.ReadInt32(); n > 0; n--)
+                {
+                    channel.TakenMeasurements.Add((REC_ToolType)r.ReadInt32());
+                }
+                channel.LastConnectedTool = (REC_ToolType)r.ReadInt32();
+                channel.DiagStart = new DateTime(r.ReadInt64());
+                channel.DiagStop = new DateTime(r.ReadInt64());
+                channel.Names.Clear();
+                for (int n = r.ReadInt32(); n > 0; n--)
+                {
+                    int key = r.ReadInt32();
+                    channel.Names[key] = r.ReadString();
+                }
+                channel.Stations = new List<CDiagGetStationInfo>();
+                for (int n = r.ReadInt32(); n > 0; n--)
+                {
+                    CDiagGetStationInfo s = new CDiagGetStationInfo();
+                    s.Address = r.ReadUInt16();
+                    s.DeviceName = r.ReadString();
+                    s.IdentNumber = r.ReadUInt16();
+                    s.Distance = r.ReadUInt16();
+                    s.IsVisible = r.ReadByte();
+                    s.IsMaster = r.ReadByte();
+                    s.IsDoubleAddress = r.ReadByte();
+                    s.StationState = (REC_StationState)r.ReadInt32();
+                    channel.Stations.Add(s);
+                }
+                channel.MesPoints = new List<CDiagGetMesPointInfo>();
+                for (int n = r.ReadInt32(); n > 0; n--)
+                {
+                    CDiagGetMesPointInfo m = SimChannel.NewMesPoint(0);
+                    m.MesName = r.ReadString();
+                    m.MesLocation = r.ReadByte();
+                    m.MesId = r.ReadUInt16();
+                    m.SegName = r.ReadString();
+                    m.sLoggerFileName = r.ReadString();
+                    channel.MesPoints.Add(m);
+                }
+                return h;
+            }
+        }
+        #endregion
+
+        private static void WriteBytes(BinaryWriter w, byte[] bytes)
+        {
+            w.Write(bytes != null ? bytes.Length : -1);
+            if (bytes != null)
+            {
+                w.Write(bytes);
+            }
+        }
+
+        private static byte[] ReadBytes(BinaryReader r)
+        {
+            int n = r.ReadInt32();
+            return n < 0 ? null : r.ReadBytes(n);
+        }
+    }
+}
