@@ -25,5 +25,13 @@ namespace Recording
       /// </summary>
       [MarshalAs(UnmanagedType.ByValArray, SizeConst=127)]
       public REC_DeviceColours[] SlaveColours;
+
+      /// <summary>
+      /// the addresses of the slaves whose bits are set in SlaveAddresses, ascending
+      /// </summary>
+      public System.Collections.Generic.List<byte> GetSlaveAddresses()
+      {
+         return CDiagGetLiveList.AddressesOf(SlaveAddresses);
+      }
    }
 }

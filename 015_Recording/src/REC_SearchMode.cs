@@ -3,13 +3,11 @@ using System;
 namespace Recording
 {
     /// <summary>
-    /// Direction of a frame search from the last position.
+    /// Direction of a frame search from the last position (the values of SearchFrameMode, which is cast to it).
     /// </summary>
     public enum REC_SearchMode : ushort
     {
-        SEARCH_NEXT = 0,
-        SEARCH_PREVIOUS = 1,
-        SEARCH_FIRST = 2,
-        SEARCH_LAST = 3
+        SEARCH_PREVIOUS = 0,
+        SEARCH_NEXT = 1
     }
 }

@@ -12,8 +12,6 @@ namespace Recording
         private static readonly Dictionary<ushort, Dictionary<int, CErrChannelClient>> ErrClients =
             new Dictionary<ushort, Dictionary<int, CErrChannelClient>>();
 
-        private static bool s_tracing;
-
         /// <summary>
         /// The open channel, or null for an unknown id.
         /// </summary>
@@ -36,9 +34,11 @@ namespace Recording
             return On(channelId, c => c.Online ? action(c) : REC_Result.REC_NotSupported);
         }
 
+        /// <summary>
+        /// The native libraries start their trace output here; the stand-in writes no trace.
+        /// </summary>
         public static void InitTracing()
         {
-            s_tracing = true;
         }
 
         /// <summary>
@@ -48,7 +48,6 @@ namespace Recording
         {
             ChannelManager.CloseAll();
             DeviceManager.StopDeviceInquiry();
-            s_tracing = false;
         }
 
         /// <summary>
@@ -61,10 +60,8 @@ namespace Recording
             {
                 return REC_Result.E_SC6X0_INVALID_HANDLE;
             }
-            SimChannel channel = new SimChannel();
-            channel.Device = device;
+            SimChannel channel = new SimChannel(device);
             channel.OpenMode = openParams.uiOpenParam;
-            channel.LastConnectedTool = device.ToolType;
             return ChannelManager.OpenChannel(channel, ref channelId);
         }
 
@@ -77,7 +74,7 @@ namespace Recording
             {
                 return REC_Result.REC_FileError;
             }
-            SimChannel channel = new SimChannel();
+            SimChannel channel = new SimChannel(null);
             channel.FileName = fileName;
             channel.FileOpenMode = openMode;
             try
@@ -224,7 +221,7 @@ namespace Recording
 
         public static REC_Result GetTakenMeasurements(string snapshotFilePath, ref List<REC_ToolType> toolTypes)
         {
-            SimChannel channel = new SimChannel();
+            SimChannel channel = new SimChannel(null);
             try
             {
                 SimFiles.LoadSnapshot(snapshotFilePath, channel);
@@ -239,7 +236,7 @@ namespace Recording
 
         public static REC_Result GetLastTakenMeasurement(string snapshotFilePath, ref REC_ToolType toolType)
         {
-            SimChannel channel = new SimChannel();
+            SimChannel channel = new SimChannel(null);
             try
             {
                 SimFiles.LoadSnapshot(snapshotFilePath, channel);

@@ -92,21 +92,21 @@ namespace Recording
                         (s.IsMaster != 0 ? masters : slaves).Add((byte)s.Address);
                     }
                 }
-                masters.Sort();
-                slaves.Sort();
+                list.MasterAddresses = new byte[16];
                 for (int i = 0; i < masters.Count; i++)
                 {
                     CDiagMasterState m = new CDiagMasterState();
                     m.MasterColor = REC_DeviceColours.DIAG_DEVICE_COLOUR_GREEN;
-                    m.SlaveAddresses = i == 0 ? slaves.ToArray() : new byte[0];
+                    m.SlaveAddresses = new byte[16];
                     m.SlaveColours = new REC_DeviceColours[127];
-                    foreach (byte a in m.SlaveAddresses)
+                    foreach (byte a in i == 0 ? slaves : new List<byte>())
                     {
+                        m.SlaveAddresses[a / 8] |= (byte)(1 << (a % 8));
                         m.SlaveColours[a] = REC_DeviceColours.DIAG_DEVICE_COLOUR_GREEN;
                     }
                     list.MasterState[masters[i]] = m;
+                    list.MasterAddresses[masters[i] / 8] |= (byte)(1 << (masters[i] % 8));
                 }
-                list.MasterAddresses = masters.ToArray();
                 foreach (KeyValuePair<int, string> n in c.Names)
                 {
                     names[n.Key] = n.Value;

@@ -9,7 +9,7 @@ namespace Recording
 {
     public partial class Recorder
     {
-        /// <summary>the measurement point a quality, topology or logger measurement last used</summary>
+        /// <summary>channels with an upload running, to the measurement point it goes to; DiagSAMeasStopUpload ends it</summary>
         private static readonly Dictionary<ushort, ushort> UploadChannels = new Dictionary<ushort, ushort>();
 
         private static CpbDiagTimeStamp Now(SimChannel c)
@@ -224,8 +224,8 @@ namespace Recording
         }
 
         /// <summary>
-        /// The data of the stations after lastStationAddress (all of them in one call); the address of
-        /// the last station returned comes back in it.
+        /// The current data of every station; the address of the last station comes back in
+        /// lastStationAddress (the control byte of the last station the tester measured).
         /// </summary>
         private static REC_Result StationsAfter<T>(ushort channelId, out List<T> list, ref ushort lastStationAddress,
                                                    Func<SimChannel, ushort, T> data, Func<T, ushort> address)
@@ -236,10 +236,7 @@ namespace Recording
             {
                 foreach (SimStation s in SimNetwork.Stations)
                 {
-                    if (s.Address > last || last == 0)
-                    {
-                        r.Add(data(c, s.Address));
-                    }
+                    r.Add(data(c, s.Address));
                 }
                 if (r.Count > 0)
                 {
@@ -455,7 +452,7 @@ namespace Recording
             CBC600PlugVoltageInfo i = info;
             REC_Result ret = Online(channelId, c =>
             {
-                i.m_eMode = EPlugVoltageMode.ePLVM_Normal;
+                i.m_eMode = c.PlugVoltageMode;
                 i.m_eState = c.PlugVoltage;
                 return REC_Result.OK;
             });
@@ -468,6 +465,7 @@ namespace Recording
             return Online(channelId, c =>
             {
                 c.PlugVoltage = command == EPlugVoltageCommand.ePLVC_Switch_Off ? EPlugVoltageState.ePLVS_Off : EPlugVoltageState.ePLVS_On;
+                c.PlugVoltageMode = command == EPlugVoltageCommand.ePLVC_Switch_Auto ? EPlugVoltageMode.ePLVM_Auto : EPlugVoltageMode.ePLVM_Normal;
                 return REC_Result.OK;
             });
         }

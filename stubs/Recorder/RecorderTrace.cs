@@ -240,20 +240,13 @@ namespace Recording
             {
                 List<CTraceFrameBuffer> view = c.View();
                 Predicate<CTraceFrameBuffer> match = x => SimNetwork.Passes(s.pFilterParams.filters, x);
-                switch (s.pSearchMode)
+                if (s.pSearchMode == REC_SearchMode.SEARCH_PREVIOUS)
                 {
-                    case REC_SearchMode.SEARCH_FIRST:
-                        s.iPos = view.FindIndex(match);
-                        break;
-                    case REC_SearchMode.SEARCH_LAST:
-                        s.iPos = view.FindLastIndex(match);
-                        break;
-                    case REC_SearchMode.SEARCH_PREVIOUS:
-                        s.iPos = s.lastFramePos > 0 ? view.FindLastIndex(Math.Min(s.lastFramePos, view.Count) - 1, match) : -1;
-                        break;
-                    default:
-                        s.iPos = s.lastFramePos + 1 < view.Count ? view.FindIndex(Math.Max(0, s.lastFramePos + 1), match) : -1;
-                        break;
+                    s.iPos = s.lastFramePos > 0 ? view.FindLastIndex(Math.Min(s.lastFramePos, view.Count) - 1, match) : -1;
+                }
+                else
+                {
+                    s.iPos = s.lastFramePos + 1 < view.Count ? view.FindIndex(Math.Max(0, s.lastFramePos + 1), match) : -1;
                 }
                 return REC_Result.OK;
             });

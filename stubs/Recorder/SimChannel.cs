@@ -51,22 +51,27 @@ namespace Recording
         public DateTime OsciStart = DateTime.Now;
         public CCriticalThresholdsPA Thresholds;
         public EPlugVoltageState PlugVoltage = EPlugVoltageState.ePLVS_On;
+        public EPlugVoltageMode PlugVoltageMode = EPlugVoltageMode.ePLVM_Normal;
         public string NetworkPath;
         public bool MasterSimulator;
         #endregion
 
-        public SimChannel()
+        /// <summary>
+        /// A channel on a tester knows the stations of the network it is plugged into; one on a
+        /// file knows those of the snapshot loaded into it.
+        /// </summary>
+        public SimChannel(SimDevice device)
         {
+            Device = device;
             Header.flags = new FltTrgFlags();
-            // a fresh channel knows the stations of the network it is plugged into
-            foreach (SimStation s in SimNetwork.Stations)
+            if (device != null)
             {
-                Stations.Add(StationInfo(s, REC_StationState.Unchanged));
+                LastConnectedTool = device.ToolType;
+                foreach (SimStation s in SimNetwork.Stations)
+                {
+                    Stations.Add(StationInfo(s, REC_StationState.Unchanged));
+                }
             }
-            CDiagGetMesPointInfo point = NewMesPoint(1);
-            point.MesName = "MP 1";
-            MesPoints.Add(point);
-            LastMesId = 1;
         }
 
         /// <summary>

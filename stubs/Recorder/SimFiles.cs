@@ -205,7 +205,7 @@ namespace Recording
                 h.LastConnectedToolSerialDeviceNumber = r.ReadUInt32();
                 if (channel == null)
                 {
-                    channel = new SimChannel();
+                    channel = new SimChannel(null);
                 }
                 channel.TakenMeasurements.Clear();
                 for (int n = r.ReadInt32(); n > 0; n--)
