@@ -45,6 +45,10 @@ namespace Recording
             if (deviceId == BC700)
             {
                 Measurements.Add(Entry(2, E_SAMeasType.eSAMT_Cable, start.AddDays(2), start.AddDays(2).AddMinutes(1)));
+                // the network the measurements were taken in, as a download left it
+                DeviceObjects.Add(new CDevObject { eType = E_DevObjType.eOBJ_NW, idObj = 0, idParent = -1, sName = "Network 1" });
+                DeviceObjects.Add(new CDevObject { eType = E_DevObjType.eOBJ_SEG, idObj = 1, idParent = 0, sName = SimNetwork.SegmentName });
+                DeviceObjects.Add(new CDevObjectTL { eType = E_DevObjType.eOBJ_TL, idObj = 2, idParent = 0, sName = "MP 1", idSegment = 1, addrDev = 0xFF });
             }
         }
 
@@ -79,6 +83,10 @@ namespace Recording
             entry.Type = type;
             entry.StartTime = Rtc(start);
             entry.EndTime = Rtc(end);
+            entry.uiFileSize = (uint)(end - start).TotalSeconds * 16;
+            entry.idNW = 0;
+            entry.idSEG = 1;
+            entry.idTL = 2;
             return entry;
         }
 
