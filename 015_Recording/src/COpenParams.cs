@@ -1,4 +1,5 @@
 using System;
+using TorsaZo.Configuration;
 
 namespace Recording
 {
@@ -8,10 +9,7 @@ namespace Recording
     public class COpenParams
     {
         public UInt16 uiBoardNumber;
-        /// <summary>
-        /// device id (DEVICE_ID_TYPE) of the device
-        /// </summary>
-        public UInt16 uiDeviceHWType;
+        public DEVICE_ID_TYPE uiDeviceHWType;
         public PbDiagOpenMode uiOpenParam;
         public bool bImportMode;
     }

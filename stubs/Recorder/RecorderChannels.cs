@@ -56,7 +56,7 @@ namespace Recording
         public static REC_Result Open(ref ushort channelId, COpenParams openParams)
         {
             SimDevice device = SimDevice.ByBoard(openParams.uiBoardNumber);
-            if (device == null || device.DeviceId != openParams.uiDeviceHWType)
+            if (device == null || device.DeviceId != (ushort)openParams.uiDeviceHWType)
             {
                 return REC_Result.E_SC6X0_INVALID_HANDLE;
             }
