@@ -5,13 +5,14 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using DeviceManagement;
+using TorsaZo.Configuration;
 
 namespace Recording
 {
     internal class SimDevice
     {
-        public const ushort BC600 = 69;     // DEVICE_ID_TYPE of the BC-600
-        public const ushort BC700 = 70;     // DEVICE_ID_TYPE of the BC-700
+        public const ushort BC600 = (ushort)DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB;
+        public const ushort BC700 = (ushort)DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB;
         public const ushort FirmwareBaseVersion = 0x0200;
 
         public static readonly SimDevice[] All =
