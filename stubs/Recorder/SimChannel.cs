@@ -184,7 +184,14 @@ namespace Recording
             lock (Buffer)
             {
                 uint due = (uint)Math.Min((DateTime.Now - TraceStart).Ticks * 100 / SimNetwork.FrameSpacingNs, int.MaxValue);
-                uint capacity = Inst.bufferSize > 0 ? Inst.bufferSize : 1024 * 1024;
+                uint size = RecMode == REC_Mode.RecModeLong ? LongTerm.ulFileSize : Inst.bufferSize;
+                uint capacity = size > 0 ? size : 1024 * 1024;
+                bool ring = RecMode == REC_Mode.RecModeLong || Inst.ringBuffer;
+                if (ring && m_started && !StopTrigger.HasValue && due - m_generated > capacity / 32)
+                {
+                    // a ring keeps only the newest frames: older ones need not be made at all
+                    m_generated = due - capacity / 32;
+                }
                 for (; m_generated < due && !BufferFull; m_generated++)
                 {
                     CTraceFrameBuffer frame = SimNetwork.Frame(m_generated);
@@ -208,7 +215,7 @@ namespace Recording
                         }
                         continue;
                     }
-                    Add(frame, capacity, RecMode == REC_Mode.RecModeLong || Inst.ringBuffer);
+                    Add(frame, capacity, ring);
                     if (m_postLeft < 0 && StopTrigger.HasValue && HasAddress(StopTrigger.Value.triggers)
                         && SimNetwork.Passes(StopTrigger.Value.triggers, frame))
                     {
