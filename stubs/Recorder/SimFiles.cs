@@ -132,7 +132,8 @@ namespace Recording
         #region snapshots
         /// <summary>
         /// A snapshot: its header, the tools whose measurements it holds, the names, the stations
-        /// and the measurement points of the channel, and the diagnosis start and stop time.
+        /// and the measurement points (with the measurements taken there) of the channel, the
+        /// diagnosis start and stop time, and the topology measured at each point.
         /// </summary>
         public static void SaveSnapshot(string path, CHeader header, SimChannel channel)
         {
@@ -182,6 +183,29 @@ namespace Recording
                     w.Write(m.MesId);
                     w.Write(m.SegName ?? string.Empty);
                     w.Write(m.sLoggerFileName ?? string.Empty);
+                    w.Write(m.bSQualMeasured);
+                    w.Write(m.SQualStartTime.Ticks);
+                    w.Write(m.SQualStopTime.Ticks);
+                    CQualityDisturbLogger[] flags = m.MesFlags.QualDisturbLogger ?? new CQualityDisturbLogger[0];
+                    w.Write(flags.Length);
+                    foreach (CQualityDisturbLogger f in flags)
+                    {
+                        w.Write(f.bQuality);
+                        WriteStamp(w, f.QualityTimeStamp);
+                        w.Write(f.bDisturbancy);
+                        WriteStamp(w, f.DisturbancyTimeStamp);
+                    }
+                }
+                w.Write(channel.Topo.Count);
+                foreach (KeyValuePair<ushort, CDiagGetPBT3TopoInfo> t in channel.Topo)
+                {
+                    w.Write(t.Key);
+                    w.Write(t.Value.bIsTopoMeasured);
+                    w.Write(t.Value.TopoStartTimeRef.Ticks);
+                    w.Write(t.Value.TopoStopTimeRef.Ticks);
+                    WriteWords(w, t.Value.TopoData.Distances);
+                    WriteWords(w, t.Value.TopoData.Progresses);
+                    WriteWords(w, t.Value.TopoData.Status);
                 }
             }
         }
@@ -244,12 +268,69 @@ namespace Recording
                     m.MesId = r.ReadUInt16();
                     m.SegName = r.ReadString();
                     m.sLoggerFileName = r.ReadString();
+                    m.bSQualMeasured = r.ReadBoolean();
+                    m.SQualStartTime = new DateTime(r.ReadInt64());
+                    m.SQualStopTime = new DateTime(r.ReadInt64());
+                    m.MesFlags.QualDisturbLogger = new CQualityDisturbLogger[r.ReadInt32()];
+                    for (int i = 0; i < m.MesFlags.QualDisturbLogger.Length; i++)
+                    {
+                        m.MesFlags.QualDisturbLogger[i].bQuality = r.ReadBoolean();
+                        m.MesFlags.QualDisturbLogger[i].QualityTimeStamp = ReadStamp(r);
+                        m.MesFlags.QualDisturbLogger[i].bDisturbancy = r.ReadBoolean();
+                        m.MesFlags.QualDisturbLogger[i].DisturbancyTimeStamp = ReadStamp(r);
+                    }
                     channel.MesPoints.Add(m);
+                }
+                channel.Topo.Clear();
+                for (int n = r.ReadInt32(); n > 0; n--)
+                {
+                    ushort mesId = r.ReadUInt16();
+                    CDiagGetPBT3TopoInfo t = new CDiagGetPBT3TopoInfo();
+                    t.bIsTopoMeasured = r.ReadInt32();
+                    t.TopoStartTimeRef = new DateTime(r.ReadInt64());
+                    t.TopoStopTimeRef = new DateTime(r.ReadInt64());
+                    t.TopoData.Distances = ReadWords(r);
+                    t.TopoData.Progresses = ReadWords(r);
+                    t.TopoData.Status = ReadWords(r);
+                    channel.Topo[mesId] = t;
                 }
                 return h;
             }
         }
         #endregion
+
+        private static void WriteStamp(BinaryWriter w, CpbDiagTimeStamp stamp)
+        {
+            w.Write(stamp.Seconds);
+            w.Write(stamp.NanoSeconds);
+        }
+
+        private static CpbDiagTimeStamp ReadStamp(BinaryReader r)
+        {
+            CpbDiagTimeStamp stamp = new CpbDiagTimeStamp();
+            stamp.Seconds = r.ReadUInt32();
+            stamp.NanoSeconds = r.ReadUInt32();
+            return stamp;
+        }
+
+        private static void WriteWords(BinaryWriter w, ushort[] words)
+        {
+            w.Write(words != null ? words.Length : 0);
+            foreach (ushort word in words ?? new ushort[0])
+            {
+                w.Write(word);
+            }
+        }
+
+        private static ushort[] ReadWords(BinaryReader r)
+        {
+            ushort[] words = new ushort[r.ReadInt32()];
+            for (int i = 0; i < words.Length; i++)
+            {
+                words[i] = r.ReadUInt16();
+            }
+            return words;
+        }
 
         private static void WriteBytes(BinaryWriter w, byte[] bytes)
         {
