@@ -13,7 +13,7 @@ namespace Recording
             {
                 if (c.TraceRunning)
                 {
-                    return REC_Result.ERR_RECORDER_STOPPED;
+                    return REC_Result.REC_NotSupported;
                 }
                 c.RecMode = mode;
                 return REC_Result.OK;
