@@ -5,10 +5,8 @@ using System.Linq;
 using TorsaZo.Common.Resources;
 using TorsaZo.Configuration;
 using TorsaZo.Configuration.Definitions;
-using TorsaZo.Configuration.Formatting;
 using TorsaZo.Core.CustomEventArgs;
 using TorsaZo.Core.Recorder;
-using TorsaZo.Extensions;
 using TorsaZo.Resources;
 using TorsaZo.Utils.Helpers;
 

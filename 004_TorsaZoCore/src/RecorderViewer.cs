@@ -6,18 +6,13 @@ using System.Windows.Forms;
 using System.IO;
 using TorsaZo.Configuration;
 using TorsaZo.Configuration.Definitions;
-using TorsaZo.Core.Parameters;
 using TorsaZo.Core.Recorder;
 using TorsaZo.Core.CustomEventArgs;
-using TorsaZo.Core.Help;
 using TorsaZo.Core.Viewers;
 using TorsaZo.Core.Exceptions;
-using TorsaZo.Core.Options;
 using TorsaZo.Utils.Helpers;
 using TorsaZo.Core.Reports;
-using TorsaZo.Core.Update;
 using Microsoft.Win32;
-using TorsaZo.Core.Dialogs;
 
 namespace TorsaZo.Core
 {

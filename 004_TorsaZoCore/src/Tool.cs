@@ -5,7 +5,6 @@ using System.Resources;
 
 using TorsaZo.Resources;
 
-using TorsaZo.Utils.Converters;
 
 using TorsaZo.Logger;
 

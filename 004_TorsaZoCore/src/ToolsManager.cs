@@ -4,10 +4,7 @@ using System.Windows.Forms;
 
 using TorsaZo.Configuration;
 using TorsaZo.Configuration.Definitions;
-using TorsaZo.Configuration.Serialization;
 using TorsaZo.Core.Exceptions;
-using TorsaZo.Core.ExtendedBaseClasses;
-using TorsaZo.Core.Resources;
 using TorsaZo.Core.CustomEventArgs;
 using TorsaZo.Logger;
 using TorsaZo.Core.Viewers;

@@ -4,7 +4,6 @@ namespace TorsaZo.Core
     using System.Windows.Forms;
     using TorsaZo.Configuration;
     using TorsaZo.Core.CustomEventArgs;
-    using TorsaZo.Core.Messages;
     using TorsaZo.Core.Viewers;
     using TorsaZo.Logger;
 

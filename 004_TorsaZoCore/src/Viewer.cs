@@ -4,7 +4,6 @@ namespace TorsaZo.Core
     using System.ComponentModel;
     using System.Drawing.Design;
     using System.Windows.Forms;
-    using TorsaZo.Configuration.Attributes;
     using TorsaZo.Configuration.Definitions;
     using TorsaZo.Core.CustomEventArgs;
     using TorsaZo.Core.MultiLanguage;

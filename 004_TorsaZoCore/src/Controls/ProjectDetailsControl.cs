@@ -6,7 +6,6 @@ using System.IO;
 using System.Windows.Forms;
 
 using TorsaZo.Configuration.Definitions;
-using TorsaZo.Configuration.Definitions.Analysis;
 using TorsaZo.Logger;
 using TorsaZo.Resources;
 using TorsaZo.Utils.Helpers;

@@ -10,8 +10,6 @@ using TorsaZo.Core.Recorder;
 using TorsaZo.Core.Forms;
 using TorsaZo.Core.Controls;
 using TorsaZo.Core.MultiLanguage;
-using TorsaZo.Core.RecorderExceptions;
-using TorsaZo.Core.Resources;
 using TorsaZo.Resources;
 
 namespace TorsaZo.Core.Forms

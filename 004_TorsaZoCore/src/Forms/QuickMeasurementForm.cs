@@ -4,11 +4,9 @@ namespace TorsaZo.Core.Forms
     using System.Windows.Forms;
     using TorsaZo.Configuration;
     using TorsaZo.Configuration.Definitions;
-    using TorsaZo.Core.Common;
     using TorsaZo.Core.CustomEventArgs;
     using TorsaZo.Core.Recorder;
     using System.ComponentModel;
-    using Calrito.Diagnostic.Interop.SessionLayer;
     using TorsaZo.Logger;
     using System.Drawing;
 

@@ -1,5 +1,4 @@
 using TorsaZo.Configuration;
-using TorsaZo.Configuration.Projects;
 using TorsaZo.Core.Recorder;
 using TorsaZo.Logger;
 using System;

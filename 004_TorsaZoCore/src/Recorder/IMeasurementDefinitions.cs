@@ -1,5 +1,4 @@
 using System;
-using TorsaZo.Utils;
 
 
 namespace TorsaZo.Core.Recorder

@@ -1,4 +1,3 @@
-using TorsaZo.Core.SerializerFactory;
 using System;
 using System.IO;
 

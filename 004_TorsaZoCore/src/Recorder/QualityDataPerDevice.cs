@@ -1,4 +1,3 @@
-using TorsaZo.Core.SerializerFactory;
 using System;
 
 namespace TorsaZo.Core.Recorder

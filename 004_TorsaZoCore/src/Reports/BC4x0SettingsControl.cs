@@ -1,10 +1,8 @@
 namespace TorsaZo.Core.Reports
 {
-	using TorsaZo.Common.DataSource.BC4x0;
 	using TorsaZo.Configuration.Definitions;
 	using TorsaZo.Core.Forms;
 	using TorsaZo.Core.Recorder;
-	using TorsaZo.Core.Recorder.Interfaces;
 	using TorsaZo.Core.Recorder.TreeObjects;
 	using TorsaZo.Logger;
 	using TorsaZo.Resources;

@@ -2,7 +2,6 @@ using System;
 using TorsaZo.Core.Recorder;
 using TorsaZo.Configuration.Definitions;
 using TorsaZo.Resources;
-using TorsaZo.Core.Utils;
 using TorsaZo.Logger;
 using TorsaZo.Utils.Helpers;
 using TorsaZo.Core.MultiLanguage;

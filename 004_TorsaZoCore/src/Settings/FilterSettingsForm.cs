@@ -6,13 +6,10 @@ using TorsaZo.Configuration;
 using TorsaZo.Configuration.Definitions;
 using TorsaZo.Configuration.UserData;
 using TorsaZo.Core.CustomEventArgs;
-using TorsaZo.Core.Entities;
 using TorsaZo.Core.Forms;
 using TorsaZo.Logger;
-using TorsaZo.Core.Resources;
 using TorsaZo.Resources;
 using TorsaZo.Utils.Helpers;
-using Calrito.Common.Storage;
 
 namespace TorsaZo.Core.Settings
 {

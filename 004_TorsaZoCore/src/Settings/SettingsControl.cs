@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using TorsaZo.Configuration;
 using TorsaZo.Configuration.Definitions;
-using TorsaZo.Configuration.Data;
 using TorsaZo.Logger;
 using TorsaZo.Core.CustomEventArgs;
 using TorsaZo.Resources;

@@ -7,7 +7,6 @@ using TorsaZo.Configuration.Definitions;
 using TorsaZo.Configuration.UserData;
 using TorsaZo.Core.CustomEventArgs;
 using TorsaZo.Core.Forms;
-using TorsaZo.Core.Settings.Files;
 using TorsaZo.Logger;
 using TorsaZo.Resources;
 using TorsaZo.Utils.Helpers;

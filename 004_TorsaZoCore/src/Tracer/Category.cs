@@ -1,4 +1,3 @@
-using TorsaZo.Utils.TabItem;
 using TorsaZo.Resources;
 using System.ComponentModel;
 using System.Drawing;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using TorsaZo.Logger;
-using TorsaZo.Logger.Data;
 using TorsaZo.Resources;
 using System.Windows.Forms;
 

@@ -1,5 +1,4 @@
  using System.Collections.Generic;
-using Calrito.Tracer.Registry;
 
 namespace TorsaZo.Core.Tracer
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Reflection;
 using System.ComponentModel;
 using System.Drawing;
-using TorsaZo.Utils.CommonUtils;
 using TorsaZo.Configuration;
 using TorsaZo.Core.MultiLanguage;
 

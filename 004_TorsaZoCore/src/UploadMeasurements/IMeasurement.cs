@@ -1,5 +1,4 @@
 using System;
-using TorsaZo.Utils;
 using TorsaZo.Core.Recorder;
 
 namespace TorsaZo.Core.UploadMeasurements

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using TorsaZo.Utils;
 using TorsaZo.Core.Recorder;
 
 namespace TorsaZo.Core.UploadMeasurements

@@ -2,14 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using TorsaZo.Utils;
-using TorsaZo.Core.Reporting;
 using TorsaZo.Configuration;
 using System.Drawing;
-using TorsaZo.Core.Gui;
 using TorsaZo.Core.Recorder;
 using TorsaZo.Resources;
-using TorsaZo.Core.Utils;
 using TorsaZo.Core.Forms;
 using TorsaZo.Core.Exceptions;
 
