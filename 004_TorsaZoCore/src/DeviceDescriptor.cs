@@ -434,13 +434,13 @@ namespace TorsaZo.Core
         {
             if (m_isAvailable)
             {
-                DeviceState state = (this.DeviceState & ~DeviceState.ToolStateBoardNotFound) | DeviceState.ToolStateAvailable;
+                DeviceState state = (this.DeviceState & ~DeviceState.ToolStateNotAvailable) | DeviceState.ToolStateAvailable;
 
                 // Uninitialized is cleared only when other flags remain besides Available. A plain
                 // Available state is kept exactly as it is.
                 if (state != DeviceState.ToolStateAvailable)
                 {
-                    state &= ~DeviceState.ToolStateUninitialized;
+                    state &= ~DeviceState.ToolStateNone;
                 }
 
                 if (!IsDeviceTypeSupported())
@@ -448,10 +448,10 @@ namespace TorsaZo.Core
                     // An unsupported type is assigned outright, so every other flag is dropped.
                     this.DeviceState = DeviceState.ToolStateNotAvailableConnected;
                 }
-                else if  (this.DeviceId == DEVICE_ID_TYPE.DEVICE_ID_HW410 && this.DeviceModeInfo == 0) {
+                else if  (this.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_450_PB && this.DeviceModeInfo == 0) {
                     this.DeviceState = (this.DeviceState & ~DeviceState.ToolStateAvailable) | DeviceState.ToolStateNotAvailable;
                 }
-                else if  (this.DeviceId == DEVICE_ID_TYPE.DEVICE_ID_HW410 && this.DeviceModeInfo == 0x8000) {
+                else if  (this.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_450_PB && this.DeviceModeInfo == 0x8000) {
                     this.DeviceState = (this.DeviceState & ~DeviceState.ToolStateAvailable) | DeviceState.ToolStateNotAvailable;
                 }
                 else
@@ -495,8 +495,8 @@ namespace TorsaZo.Core
             {
                 return false;
             }
-            else if ((DeviceId < DEVICE_ID_TYPE.DEVICE_ID_HW400) || 
-                     (DeviceId == DEVICE_ID_TYPE.DEVICE_ID_HW420) || 
+            else if ((DeviceId < DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_400_PB) || 
+                     (DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_502_PB) || 
                      ((int)DeviceId == 163))
             {
                 return false;
@@ -509,9 +509,9 @@ namespace TorsaZo.Core
         public bool IsValnetecDeviceTypeSupported()
         {
             if (((int)DeviceId == 163) ||
-                (DeviceId == DEVICE_ID_TYPE.DEVICE_ID_INSIDER) ||
-                (DeviceId == DEVICE_ID_TYPE.DEVICE_ID_OUTSIDER) ||
-                (DeviceId == DEVICE_ID_TYPE.DEVICE_ID_DROP))
+                (DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_PROFI_TM_DP) ||
+                (DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_PROFI_TM_DP_PA) ||
+                (DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_PROFI_TM_PROF))
                 {
                     return false;
                 }
@@ -526,7 +526,7 @@ namespace TorsaZo.Core
         /// </summary>
         public void CheckLicenseSerialNumber()
         {
-            if ((DeviceId == DEVICE_ID_TYPE.DEVICE_ID_HW400) || (DeviceId == DEVICE_ID_TYPE.DEVICE_ID_HW410))
+            if ((DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_400_PB) || (DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_450_PB))
             {
                 uint serialNumber = BitConverter.ToUInt32(m_licenseInformation.Key, 16);
 

@@ -86,7 +86,7 @@ namespace TorsaZo.Core
             }
             catch (System.Exception ex)
             {
-                m_logger.Publish(ex, Configuration.Definitions.ExceptionTraceLevel.Extended, Configuration.Definitions.TraceClass.Gui);
+                m_logger.Publish(ex, Configuration.Definitions.ExceptionTraceLevel.Warning, Configuration.Definitions.TraceClass.BCTraceApplicationLevel);
             }
         }
     }

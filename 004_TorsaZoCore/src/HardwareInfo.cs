@@ -136,7 +136,7 @@ namespace TorsaZo.Core
 			m_firmwareVersionString = GetFirmwareBootBlock(VersionString);
 
 			// For this device type the boot block string is not decoded and stays empty.
-			if (deviceDescriptor.DeviceId == DEVICE_ID_TYPE.DEVICE_ID_TORSAZO)
+			if (deviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_PBT3)
 			{
 				m_bootblockVersionString = GetFirmwareBootBlock(VersionStringText, false);
 			}
@@ -177,7 +177,7 @@ namespace TorsaZo.Core
 			}
 			catch (Exception ex)
 			{
-				m_logger.Publish(ex, ExceptionTraceLevel.TraceError, TraceClass.TORSAZO_PRESENTATION);
+				m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
 			}
 			return result;
 		}

@@ -10,6 +10,7 @@ using TorsaZo.Core.Recorder;
 using TorsaZo.Configuration.Definitions;
 using TorsaZo.Common.Resources;
 using TorsaZo.Resources;
+using Translation = TorsaZo.Resources.Translation;
 using TorsaZo.Core.Forms;
 
 /*
@@ -426,13 +427,13 @@ namespace TorsaZo.Core
         {
             get
             {
-                // Without a connected tool that has a baudrate provider, BaudText is reported
+                // Without a connected tool that has a baudrate provider, AUTO_BAUD is reported
                 // whatever value is stored.
                 if (m_connectedTool != null && m_connectedTool.ToolDefinition != null && m_connectedTool.ToolDefinition.BaudrateProvider != null)
                 {
                     return this.m_networkSettings.BaudrateIndex;
                 }
-                else { return BaudrateIndex.BaudText; }
+                else { return BaudrateIndex.AUTO_BAUD; }
             }
             set
             {
@@ -504,7 +505,7 @@ namespace TorsaZo.Core
             get
             {
                 // Check whether only is allowed to start download, if a BusScope measurement tool is selected.
-                return ToolsManager.Instance.SelectedTool != null && ToolsManager.Instance.SelectedTool.DeviceDescriptor != null && (ToolsManager.Instance.SelectedTool.DeviceDescriptor.DeviceState == DeviceState.ToolStateAvailable || ToolsManager.Instance.SelectedTool.DeviceDescriptor.DeviceState == DeviceState.ToolStateConnected) && ToolsManager.Instance.SelectedTool.DeviceDescriptor.DeviceId == (DEVICE_ID_TYPE)(TorsaZo.Configuration.Const.DeviceIdType.BusScope2);
+                return ToolsManager.Instance.SelectedTool != null && ToolsManager.Instance.SelectedTool.DeviceDescriptor != null && (ToolsManager.Instance.SelectedTool.DeviceDescriptor.DeviceState == DeviceState.ToolStateAvailable || ToolsManager.Instance.SelectedTool.DeviceDescriptor.DeviceState == DeviceState.ToolStateConnected) && ToolsManager.Instance.SelectedTool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB;
             }
         }
         public bool CanSwitchMeasurement
@@ -953,9 +954,9 @@ namespace TorsaZo.Core
                     NetworkSettings.Write(result.NetworkPath, result.m_networkSettings);
                 }
             }
-            // The default network is always set to BaudText. The setter writes the settings only
+            // The default network is always set to AUTO_BAUD. The setter writes the settings only
             // if the stored value differs.
-            result.BaudrateIndex = BaudrateIndex.BaudText;
+            result.BaudrateIndex = BaudrateIndex.AUTO_BAUD;
             return result;
         }
         #endregion Static methods 
@@ -1080,7 +1081,7 @@ namespace TorsaZo.Core
                 {
                     // Any channel with a running measurement disables the selection. The dialog is
                     // still shown, but an OK result is then ignored.
-                    if (channel != null && channel.RunningMeasurement != RunningMeasurement.Undefined)
+                    if (channel != null && channel.RunningMeasurement != RunningMeasurement.None)
                     {
                         isEnabled = false;
                         break;

@@ -8,6 +8,7 @@ using TorsaZo.Configuration.Definitions;
 using TorsaZo.Core.CustomEventArgs;
 using TorsaZo.Core.Recorder;
 using TorsaZo.Resources;
+using Translation = TorsaZo.Resources.Translation;
 using TorsaZo.Utils.Helpers;
 
 namespace TorsaZo.Core

@@ -595,10 +595,10 @@ namespace TorsaZo.Core
                 // because signal quality alone needs a station.
                 if (visibleStationsCount == 0 &&
                     m_recorderChannel.
-                        ProvidesMeasurement(RunningMeasurement.BabPbt3Data))
+                        ProvidesMeasurement(RunningMeasurement.SignalQuality))
                 {
                     if (m_recorderChannel.
-                        ProvidesMeasurement(RunningMeasurement.BC600Data))
+                        ProvidesMeasurement(RunningMeasurement.Diagnose))
                     {
                         // if station list is empty ask user for confirmation to enter
                         // the measurement module
@@ -622,13 +622,13 @@ namespace TorsaZo.Core
                 // Diagnosis starts whenever it is offered, even when signal quality is skipped
                 // later.
                 if (m_recorderChannel.
-                        ProvidesMeasurement(RunningMeasurement.BC600Data))
+                        ProvidesMeasurement(RunningMeasurement.Diagnose))
                 {
                     m_recorderChannel.StartDiagnose();
                 }
 
                 if (m_recorderChannel.
-                        ProvidesMeasurement(RunningMeasurement.BabPbt3Data) &&
+                        ProvidesMeasurement(RunningMeasurement.SignalQuality) &&
                     visibleStationsCount > 0)
                 {
                     // Signal quality and the refresh timer need a current measuring point. Without
@@ -646,8 +646,8 @@ namespace TorsaZo.Core
             {
                 m_logger.Publish(
                         ex,
-                        ExceptionTraceLevel.TraceException,
-                        TraceClass.CoreEx);
+                        ExceptionTraceLevel.Error,
+                        TraceClass.BCTraceApplicationLevel);
 
                 ExceptionMessageBox.ShowFriendlyErrorMessage(
                     Resources.Translation.MsgErrorCaption,
@@ -657,8 +657,8 @@ namespace TorsaZo.Core
             {
                 m_logger.Publish(
                         ex,
-                        ExceptionTraceLevel.TraceException,
-                        TraceClass.CoreEx);
+                        ExceptionTraceLevel.Error,
+                        TraceClass.BCTraceApplicationLevel);
 
                 ExceptionMessageBox.ShowFriendlyErrorMessage(
                     Resources.Translation.MsgErrorCaption,
@@ -677,10 +677,10 @@ namespace TorsaZo.Core
                 // StartSignalLevel in place of the PBT3 signal quality measurement.
                 if (visibleStationsCount == 0 &&
                     m_recorderChannel.
-                        ProvidesMeasurement(RunningMeasurement.LevelCheck))
+                        ProvidesMeasurement(RunningMeasurement.SignalLevel))
                 {
                     if (m_recorderChannel.
-                        ProvidesMeasurement(RunningMeasurement.BC600Data))
+                        ProvidesMeasurement(RunningMeasurement.Diagnose))
                     {
                         // if station list is empty ask user for confirmation to enter
                         // the measurement module
@@ -702,13 +702,13 @@ namespace TorsaZo.Core
                 }
 
                 if (m_recorderChannel.
-                        ProvidesMeasurement(RunningMeasurement.BC600Data))
+                        ProvidesMeasurement(RunningMeasurement.Diagnose))
                 {
                     m_recorderChannel.StartDiagnose();
                 }
 
                 if (m_recorderChannel.
-                        ProvidesMeasurement(RunningMeasurement.LevelCheck) &&
+                        ProvidesMeasurement(RunningMeasurement.SignalLevel) &&
                     visibleStationsCount > 0)
                 {
                     if (m_recorderChannel.CurrentMeasPoint != null)
@@ -724,8 +724,8 @@ namespace TorsaZo.Core
             {
                 m_logger.Publish(
                         ex,
-                        ExceptionTraceLevel.TraceException,
-                        TraceClass.CoreEx);
+                        ExceptionTraceLevel.Error,
+                        TraceClass.BCTraceApplicationLevel);
 
                 ExceptionMessageBox.ShowFriendlyErrorMessage(
                     Resources.Translation.MsgErrorCaption,
@@ -735,8 +735,8 @@ namespace TorsaZo.Core
             {
                 m_logger.Publish(
                         ex,
-                        ExceptionTraceLevel.TraceException,
-                        TraceClass.CoreEx);
+                        ExceptionTraceLevel.Error,
+                        TraceClass.BCTraceApplicationLevel);
 
                 ExceptionMessageBox.ShowFriendlyErrorMessage(
                     Resources.Translation.MsgErrorCaption,
@@ -909,8 +909,8 @@ namespace TorsaZo.Core
             {
                 m_logger.Publish(
                        ex,
-                       ExceptionTraceLevel.TraceException,
-                       TraceClass.CoreEx);
+                       ExceptionTraceLevel.Error,
+                       TraceClass.BCTraceApplicationLevel);
 
                 ExceptionMessageBox.ShowFriendlyErrorMessage(
                     Resources.Translation.MsgErrorCaption,
@@ -924,16 +924,16 @@ namespace TorsaZo.Core
 
             // The confirmation text depends on which data kinds the channel offers. When neither
             // is offered the text stays empty, but the dialog is still shown.
-            if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.BC600Data) &&
-                m_recorderChannel.ProvidesMeasurement(RunningMeasurement.BabPbt3Data))
+            if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Diagnose) &&
+                m_recorderChannel.ProvidesMeasurement(RunningMeasurement.SignalQuality))
             {
                 resetNetworkStateConfirmMsg = Resources.Translation.MsgResetBC4x0Pbt3NetworkStateConfirm;
             }
-            else if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.BC600Data))
+            else if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Diagnose))
             {
                 resetNetworkStateConfirmMsg = Resources.Translation.MsgResetBC4x0NetworkStateConfirm;
             }
-            else if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.BabPbt3Data))
+            else if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.SignalQuality))
             {
                 resetNetworkStateConfirmMsg = Resources.Translation.MsgResetPbt3NetworkStateConfirm;
             }
@@ -946,13 +946,13 @@ namespace TorsaZo.Core
                     MessageBoxIcon.Question))
             {
                 if (m_recorderChannel.
-                    ProvidesMeasurement(RunningMeasurement.BC600Data))
+                    ProvidesMeasurement(RunningMeasurement.Diagnose))
                 {
                     m_recorderChannel.DDBResetBC4xData();
                 }
 
                 if (m_recorderChannel.
-                    ProvidesMeasurement(RunningMeasurement.BabPbt3Data))
+                    ProvidesMeasurement(RunningMeasurement.SignalQuality))
                 {
                     m_recorderChannel.DDBResetPBT3Data();
                     // Only the PBT3 reset triggers an on-demand refresh. The BC reset relies on
@@ -1009,7 +1009,7 @@ namespace TorsaZo.Core
             // The deferred start from StartOnlineMeasurementInternal happens here. The flag is
             // cleared first so that a later DiagAutoSequence stop does not start a second
             // measurement.
-            if (measurement == RunningMeasurement.DiagAutoSequence && m_isPendingStartMeasurement)
+            if (measurement == RunningMeasurement.StationScan && m_isPendingStartMeasurement)
             {
                 m_isPendingStartMeasurement = false;
 
@@ -1776,8 +1776,8 @@ namespace TorsaZo.Core
             {
                 m_logger.Publish(
                         ex,
-                        ExceptionTraceLevel.TraceException,
-                        TraceClass.CoreEx);
+                        ExceptionTraceLevel.Error,
+                        TraceClass.BCTraceApplicationLevel);
 
                 ExceptionMessageBox.ShowFriendlyErrorMessage(
                     Resources.Translation.MsgErrorCaption,
@@ -1787,8 +1787,8 @@ namespace TorsaZo.Core
             {
                 m_logger.Publish(
                         ex,
-                        ExceptionTraceLevel.TraceException,
-                        TraceClass.CoreEx);
+                        ExceptionTraceLevel.Error,
+                        TraceClass.BCTraceApplicationLevel);
 
                 ExceptionMessageBox.ShowFriendlyErrorMessage(
                     Resources.Translation.MsgErrorCaption,
@@ -1826,8 +1826,8 @@ namespace TorsaZo.Core
             {
                 m_logger.Publish(
                         ex,
-                        ExceptionTraceLevel.TraceInfo,
-                        TraceClass.CoreEx);
+                        ExceptionTraceLevel.Warning,
+                        TraceClass.BCTraceApplicationLevel);
 
                 ExceptionMessageBox.ShowFriendlyErrorMessage(
                     Resources.Translation.MsgInfoCaption,
@@ -1838,8 +1838,8 @@ namespace TorsaZo.Core
             {
                 m_logger.Publish(
                         ex,
-                        ExceptionTraceLevel.TraceException,
-                        TraceClass.CoreEx);
+                        ExceptionTraceLevel.Error,
+                        TraceClass.BCTraceApplicationLevel);
 
                 ExceptionMessageBox.ShowFriendlyErrorMessage(
                     Resources.Translation.MsgErrorCaption,
@@ -1849,8 +1849,8 @@ namespace TorsaZo.Core
             {
                 m_logger.Publish(
                         ex,
-                        ExceptionTraceLevel.TraceException,
-                        TraceClass.CoreEx);
+                        ExceptionTraceLevel.Error,
+                        TraceClass.BCTraceApplicationLevel);
 
                 ExceptionMessageBox.ShowFriendlyErrorMessage(
                     Resources.Translation.MsgErrorCaption,
@@ -1870,8 +1870,8 @@ namespace TorsaZo.Core
                 {
                     m_logger.Publish(
                             ex,
-                            ExceptionTraceLevel.TraceException,
-                            TraceClass.CoreEx);
+                            ExceptionTraceLevel.Error,
+                            TraceClass.BCTraceApplicationLevel);
                 }
             }
         }
@@ -1886,7 +1886,7 @@ namespace TorsaZo.Core
                 // The baud rate can change only while no measurement runs and the network allows
                 // it. Online functionality is a precondition supplied by the caller.
                 tsMenuItemMeasurementSetBaudrate.Enabled =
-                    m_recorderChannel.RunningMeasurement == RunningMeasurement.Nothing
+                    m_recorderChannel.RunningMeasurement == RunningMeasurement.None
                     && toolInfo.Tool.AssignedNetwork.CanChangeBaudrate;
             }
             else
@@ -1913,8 +1913,8 @@ namespace TorsaZo.Core
 
                 // Online reports decide by the connected device id. Offline reports decide by the
                 // last tool type recorded in the channel.
-                if (tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.BC600V2 ||
-                    tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.BC700V2PA)
+                if (tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB ||
+                    tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB)
                 {
                     return true;
                 }
@@ -1924,9 +1924,9 @@ namespace TorsaZo.Core
                 // Offline reports dereference the channel without a null check.
                 RecorderToolType tool = m_recorderChannel.GetLastConnectedTool();
 
-                if (tool == RecorderToolType.PBD01 ||
-                    tool == RecorderToolType.BC600 ||
-                    tool == RecorderToolType.BC700V2PA)
+                if (tool == RecorderToolType.Tool_PBT3 ||
+                    tool == RecorderToolType.Tool_BC_600_PB ||
+                    tool == RecorderToolType.Tool_BC_700_PB_PA)
                 {
                     return true;
                 }
@@ -1943,8 +1943,8 @@ namespace TorsaZo.Core
                 // Online reports also require the protocol analyser channel. Offline reports only
                 // check the recorded tool type.
                 if ((m_recorderChannel != null) &&
-                    (m_recorderChannel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.PROTOCOL_ANALYSER) &&
-                    (tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.BC700V2PA))
+                    (m_recorderChannel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.DP) &&
+                    (tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB))
                 {
                     return true;
                 }
@@ -1953,7 +1953,7 @@ namespace TorsaZo.Core
             {
                 RecorderToolType tool = m_recorderChannel.GetLastConnectedTool();
 
-                if (tool == RecorderToolType.BC700V2PA)
+                if (tool == RecorderToolType.Tool_BC_700_PB_PA)
                 {
                     return true;
                 }
@@ -1966,7 +1966,7 @@ namespace TorsaZo.Core
             // Save is enabled only while nothing runs, while only Diagnose runs, or during a
             // station scan. Any other running measurement disables it. With a null channel it is
             // always disabled.
-            tsBtnMainSaveNetworkState.Enabled = m_recorderChannel != null && (!(m_recorderChannel.RunningMeasurement != RunningMeasurement.Nothing
+            tsBtnMainSaveNetworkState.Enabled = m_recorderChannel != null && (!(m_recorderChannel.RunningMeasurement != RunningMeasurement.None
                 && m_recorderChannel.RunningMeasurement != RunningMeasurement.Diagnose) || m_recorderChannel.RunningMeasurement == RunningMeasurement.StationScan);
             // Save As follows Save exactly. Its EnabledChanged handler then passes the state on to
             // the matching menu item.
@@ -1983,11 +1983,11 @@ namespace TorsaZo.Core
             {
                 // Load needs an idle channel or a station scan. It is stricter than Save because
                 // loading replaces the data shown while a measurement runs.
-                tsBtnMainLoadNetworkState.Enabled = m_recorderChannel != null && (m_recorderChannel.RunningMeasurement == RunningMeasurement.Nothing
+                tsBtnMainLoadNetworkState.Enabled = m_recorderChannel != null && (m_recorderChannel.RunningMeasurement == RunningMeasurement.None
                     || m_recorderChannel.RunningMeasurement == RunningMeasurement.StationScan);
                 // Reset uses the same rule as Save: enabled when nothing runs, when Diagnose runs,
                 // or during a station scan.
-                tsBtnMainResetNetworkState.Enabled = m_recorderChannel != null && (!(m_recorderChannel.RunningMeasurement != RunningMeasurement.Nothing
+                tsBtnMainResetNetworkState.Enabled = m_recorderChannel != null && (!(m_recorderChannel.RunningMeasurement != RunningMeasurement.None
                     && m_recorderChannel.RunningMeasurement != RunningMeasurement.Diagnose) || m_recorderChannel.RunningMeasurement == RunningMeasurement.StationScan);
             }
 
@@ -1995,8 +1995,8 @@ namespace TorsaZo.Core
             // Both device ids count as the BC600 type here. They decide whether the plug voltage
             // submenu is shown at all.
             m_isBC600Type = m_recorderChannel != null && toolInfo != null && toolInfo.Tool != null
-                && toolInfo.Tool.DeviceDescriptor != null && (toolInfo.Tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.BC600V2 ||
-                toolInfo.Tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.BC700V2PA);
+                && toolInfo.Tool.DeviceDescriptor != null && (toolInfo.Tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB ||
+                toolInfo.Tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB);
             // Plug voltage can be changed only while the channel is not running. The visibility on
             // the next line ignores the running state, so the item can be visible but disabled.
             tsMenuItemMeasurementSetPlugVoltage.Enabled = m_recorderChannel != null && !m_recorderChannel.IsRunning && m_isBC600Type;
@@ -2005,7 +2005,7 @@ namespace TorsaZo.Core
             // PBT3 devices have no frame delay readout. This flag hides the labels and also
             // suppresses the frame delay query in GetCurrentFrameDelayStatusInfo.
             m_isPBT3Type = m_recorderChannel != null && toolInfo != null && toolInfo.Tool != null
-                && toolInfo.Tool.DeviceDescriptor != null && toolInfo.Tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.PBT3;
+                && toolInfo.Tool.DeviceDescriptor != null && toolInfo.Tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_PBT3;
 
             tsLblCurFrameDelay.Visible = !m_isPBT3Type;
             tsLblCurFrameDelayVal.Visible = !m_isPBT3Type;
@@ -2015,7 +2015,7 @@ namespace TorsaZo.Core
         {
             // With a file open and the channel idle, the status text is cleared so the file view
             // shows no live status.
-            if (m_recorderChannel != null && (m_file == null || m_recorderChannel.RunningMeasurement != RunningMeasurement.Nothing))
+            if (m_recorderChannel != null && (m_file == null || m_recorderChannel.RunningMeasurement != RunningMeasurement.None))
             {
                 tsStatusRunningMeasurements.Text =
                     Resources.Translation.MainStatusStripRunningMeasTxtFormat(
@@ -2032,7 +2032,7 @@ namespace TorsaZo.Core
             // This uses the same file and idle rule as the status text and also skips PBT3
             // devices. When the rule fails, the previous value stays in the label.
             if (m_recorderChannel != null
-                && (m_file == null || m_recorderChannel.RunningMeasurement != RunningMeasurement.Nothing)
+                && (m_file == null || m_recorderChannel.RunningMeasurement != RunningMeasurement.None)
                 && !m_isPBT3Type)
             {
                 tsLblCurFrameDelayVal.Text = m_recorderChannel.GetCurrentFrameDelay();

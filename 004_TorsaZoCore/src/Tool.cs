@@ -241,7 +241,7 @@ namespace TorsaZo.Core
                 {
                     if (threownException != null)
                     {
-                        m_logger.Publish(threownException, "Error when reopen just after close", ExceptionTraceLevel.LevelSevere, TraceClass.Exception);
+                        m_logger.Publish(threownException, "Error when reopen just after close", ExceptionTraceLevel.Fatal, TraceClass.BCTraceApplicationLevel);
                     }
                     // If the call returned null without throwing, threownException is still null
                     // here.
@@ -361,7 +361,7 @@ namespace TorsaZo.Core
                 {
                     if (threownException != null)
                     {
-                        m_logger.Publish(threownException, "Error when reopen just after close", ExceptionTraceLevel.LevelSevere, TraceClass.Exception);
+                        m_logger.Publish(threownException, "Error when reopen just after close", ExceptionTraceLevel.Fatal, TraceClass.BCTraceApplicationLevel);
                     }
                     return null;
                 }
@@ -385,14 +385,14 @@ namespace TorsaZo.Core
         /// </summary>
         public virtual void StartMasterSimulator()
         {
-            if (m_toolRecorderChannels.ContainsKey(DEVICE_CHANNEL_TYPE.DeviceChTypeMasterSimulator))
+            if (m_toolRecorderChannels.ContainsKey(DEVICE_CHANNEL_TYPE.DP))
             {
-                IRecorderChannel channel = m_toolRecorderChannels[DEVICE_CHANNEL_TYPE.DeviceChTypeMasterSimulator];
+                IRecorderChannel channel = m_toolRecorderChannels[DEVICE_CHANNEL_TYPE.DP];
                 if (m_assignedNetwork != null)
                 {
                     // The simulator will not start at 10k; the user must change the baud rate or
                     // cancel, and the prompt repeats while it stays at 10k.
-                    while (m_assignedNetwork.BaudrateIndex == BaudrateIndex.Baudrate10k)
+                    while (m_assignedNetwork.BaudrateIndex == BaudrateIndex.KBAUD_9_6)
                     {
                         if (DialogResult.Cancel == ExceptionMessageBox.ShowFriendlyMessage(Translation.MsgInfoCaption,
                                                       Translation.ToolSelectMasterSimulatorBaudrateTxt,
@@ -405,7 +405,7 @@ namespace TorsaZo.Core
                         m_assignedNetwork.ChangeBaudrate();
                     }
 
-                    m_toolRecorderChannels[DEVICE_CHANNEL_TYPE.DeviceChTypeMasterSimulator].StartMasterSimulator();
+                    m_toolRecorderChannels[DEVICE_CHANNEL_TYPE.DP].StartMasterSimulator();
                 }
             }
         }
@@ -421,9 +421,9 @@ namespace TorsaZo.Core
 
         public virtual void StopMasterSimulator()
         {
-            if (m_toolRecorderChannels.ContainsKey(DEVICE_CHANNEL_TYPE.DeviceChTypeMasterSimulator))
+            if (m_toolRecorderChannels.ContainsKey(DEVICE_CHANNEL_TYPE.DP))
             {
-                m_toolRecorderChannels[DEVICE_CHANNEL_TYPE.DeviceChTypeMasterSimulator].StopMasterSimulator();
+                m_toolRecorderChannels[DEVICE_CHANNEL_TYPE.DP].StopMasterSimulator();
             }
         }
 

@@ -610,7 +610,7 @@ namespace TorsaZo.Core
             {
                 // Exceptions are logged as warnings and swallowed, so a failing handler never
                 // propagates back into the RecorderManager that raised the notification.
-                m_logger.Publish(ex, ExceptionTraceLevel.WARNING, TraceClass.NOCLASS);
+                m_logger.Publish(ex, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
             }
         }
 
@@ -629,7 +629,7 @@ namespace TorsaZo.Core
             }
             catch (Exception ex)
             {
-                this.m_logger.Publish(ex, ExceptionTraceLevel.WARNING, TraceClass.NOCLASS);
+                this.m_logger.Publish(ex, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
             }
         }
 

@@ -83,7 +83,7 @@ namespace TorsaZo.Core
 						}
 						catch (Exception ex)
 						{
-                            m_logger.Publish(ex, ExceptionTraceLevel.Max, TraceClass.Normal);
+                            m_logger.Publish(ex, ExceptionTraceLevel.Fatal, TraceClass.BCTraceApplicationLevel);
 						}
 					}
                 }

@@ -203,7 +203,7 @@ namespace TorsaZo.Core.Controls
                 }
                 catch (Exception ex)
                 {
-                    m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.Logic);
+                    m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                     ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption, Translation.MsgNetwrkSaveNameChangesEx);
                     return false;
                 }

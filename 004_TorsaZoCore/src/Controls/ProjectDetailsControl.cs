@@ -350,12 +350,12 @@ namespace TorsaZo.Core.Controls {
 					this.m_project.EndEdit();
 				}  catch (IOException ex) {
 
-					m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.Logic);
+					m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
 					Utils.Helpers.ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption, Translation.MsgPrjSaveNameChangesEx);
 					return false;
 				} catch (Exception ex) {
 
-					m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.Logic);
+					m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
 					Utils.Helpers.ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption, Translation.MsgPrjSaveChangesEx);
 					return false;
 				}

@@ -74,7 +74,7 @@ namespace TorsaZo.Core.Forms
         /// <summary>
         /// Shows the control as the content of the dialog and sizes the dialog to it.
         /// </summary>
-        protected void HostControl(Control control)
+        public void HostControl(Control control)
         {
             pnlContent.SuspendLayout();
             pnlContent.Controls.Clear();

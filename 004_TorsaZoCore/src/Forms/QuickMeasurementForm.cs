@@ -49,7 +49,7 @@ namespace TorsaZo.Core.Forms
             lblQualityScanCompleted.Text = Resources.Translation.QMFrmLblCompletedTxt;
             lblQualityScanText.Text = Resources.Translation.QMFrmLblQualityScanTxt;
             // PA channels label the second group as a signal level check.
-            if (m_recorderChannel != null && m_recorderChannel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.DEVICE_CHANNEL_TYPE_PA) {
+            if (m_recorderChannel != null && m_recorderChannel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.PA) {
                 lblQualityScanText.Text = Resources.Translation.QMFrmLblSignalScanTxt;
             }
             lblProtocolScanText.Text = Resources.Translation.QMFrmLblProtocolScanTxt;
@@ -77,7 +77,7 @@ namespace TorsaZo.Core.Forms
         private bool m_isPendingStartMeasurement = false;
         void OnActionStopped(RunningMeasurement measurement)
         {
-            if (measurement == RunningMeasurement.RM_STATION_SCAN)
+            if (measurement == RunningMeasurement.StationScan)
             {
                 if (m_isPendingStartMeasurement)
                 {
@@ -112,7 +112,7 @@ namespace TorsaZo.Core.Forms
             this.tblContent.SuspendLayout();
 
             int row = 0;
-            if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.RM_STATION_SCAN))
+            if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.StationScan))
             {
                 // Called directly so the labels are filled at once instead of after the first 1000
                 // ms tick.
@@ -134,7 +134,7 @@ namespace TorsaZo.Core.Forms
             }
 
 
-            if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.RM_DIAG_SHORT))
+            if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Diagnose))
             {
                 this.gbProtocolScan.SuspendLayout();
 
@@ -146,8 +146,8 @@ namespace TorsaZo.Core.Forms
                 this.gbProtocolScan.PerformLayout();
             }
 
-            if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.RM_SIGNAL_QUALITY)
-                || m_recorderChannel.ProvidesMeasurement(RunningMeasurement.RM_SIGNAL_LEVEL))
+            if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.SignalQuality)
+                || m_recorderChannel.ProvidesMeasurement(RunningMeasurement.SignalLevel))
             {
                 this.gbQualityScan.SuspendLayout();
 
@@ -181,13 +181,13 @@ namespace TorsaZo.Core.Forms
                 {
                     // The sequence did not start although a station scan is available, so the scan
                     // row shows the stations already known.
-                    if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.RM_STATION_SCAN))
+                    if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.StationScan))
                     {
                         ShowStationScanCompletedLabel(Resources.Translation.QMFrmLblNoStationScanTxtFormat(m_recorderChannel.StationInfoList.Count));
                     }
                 }
             }
-			if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.RM_DIAG_SHORT))
+			if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Diagnose))
 			{
 				m_recorderChannel.StartDiagnose();
 				timRefresh.Start();
@@ -196,7 +196,7 @@ namespace TorsaZo.Core.Forms
 			// Both branches prefer the current measuring point and fall back to the first one.
 			// Nothing starts when the list is empty.
 			if (IsPAMode()) {
-				if (m_recorderChannel.ProvidesMeasurement (RunningMeasurement.RM_SIGNAL_LEVEL) && m_recorderChannel.MeasPointList.Count > 0) {
+				if (m_recorderChannel.ProvidesMeasurement (RunningMeasurement.SignalLevel) && m_recorderChannel.MeasPointList.Count > 0) {
 					if (m_recorderChannel.CurrentMeasPoint != null) {
 						m_recorderChannel.StartSignalLevel (m_recorderChannel.CurrentMeasPoint.Id);
 					} else {
@@ -205,7 +205,7 @@ namespace TorsaZo.Core.Forms
 					timRefresh.Start ();
 				}
 			} else {
-				if (m_recorderChannel.ProvidesMeasurement (RunningMeasurement.RM_SIGNAL_QUALITY) && m_recorderChannel.MeasPointList.Count > 0) {
+				if (m_recorderChannel.ProvidesMeasurement (RunningMeasurement.SignalQuality) && m_recorderChannel.MeasPointList.Count > 0) {
 					if (m_recorderChannel.CurrentMeasPoint != null) {
 						m_recorderChannel.StartSignalQuality (m_recorderChannel.CurrentMeasPoint.Id);
 					} else {
@@ -294,11 +294,11 @@ namespace TorsaZo.Core.Forms
 		{
 			// PA mode needs both a PA channel and a connected tool with the PA device id. Any
 			// missing link in the chain yields false, and the quality check is used.
-			return m_recorderChannel != null && m_recorderChannel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.DEVICE_CHANNEL_TYPE_PA
+			return m_recorderChannel != null && m_recorderChannel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.PA
 				&& m_recorderChannel.Network != null
 				&& m_recorderChannel.Network.ConnectedTool != null
 				&& m_recorderChannel.Network.ConnectedTool.DeviceDescriptor != null
-				&& m_recorderChannel.Network.ConnectedTool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.BC3_DEVICE_ID_BASE_PA;
+				&& m_recorderChannel.Network.ConnectedTool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB;
 		}
 
         #region Actions (override)
@@ -329,23 +329,23 @@ namespace TorsaZo.Core.Forms
             // Each measurement is stopped only if its bit in RunningMeasurement is still set, so
             // nothing that already ended is stopped twice.
             m_recorderChannel.CheckAutomaticMeasurementState();
-            if (((m_recorderChannel.RunningMeasurement & RunningMeasurement.RM_STATION_SCAN)) == RunningMeasurement.RM_STATION_SCAN)
+            if (((m_recorderChannel.RunningMeasurement & RunningMeasurement.StationScan)) == RunningMeasurement.StationScan)
             {
                 m_recorderChannel.StopStationScan();
             }
-            if (((m_recorderChannel.RunningMeasurement & RunningMeasurement.RM_DIAG_SHORT)) == RunningMeasurement.RM_DIAG_SHORT)
+            if (((m_recorderChannel.RunningMeasurement & RunningMeasurement.Diagnose)) == RunningMeasurement.Diagnose)
             {
                 m_recorderChannel.StopDiagnose();
             }
 			// The same PA test as StartActions decides whether the level or the quality check is
 			// stopped, so the one that was started is the one stopped.
 			if (IsPAMode ()) {
-				if (((m_recorderChannel.RunningMeasurement & RunningMeasurement.RM_SIGNAL_LEVEL)) == RunningMeasurement.RM_SIGNAL_LEVEL)
+				if (((m_recorderChannel.RunningMeasurement & RunningMeasurement.SignalLevel)) == RunningMeasurement.SignalLevel)
 				{
 					m_recorderChannel.StopSignalLevel();
 				}
 			} else {
-				if (((m_recorderChannel.RunningMeasurement & RunningMeasurement.RM_SIGNAL_QUALITY)) == RunningMeasurement.RM_SIGNAL_QUALITY)
+				if (((m_recorderChannel.RunningMeasurement & RunningMeasurement.SignalQuality)) == RunningMeasurement.SignalQuality)
 				{
 					m_recorderChannel.StopSignalQuality();
 				}
@@ -365,7 +365,7 @@ namespace TorsaZo.Core.Forms
 			var busState = m_recorderChannel.GetNetworkStateData ().BusStateValue;
 			// On a PA channel the two static bus states use PA-specific resource keys. All other
 			// states use the enum name as the key.
-			if (m_recorderChannel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.DEVICE_CHANNEL_TYPE_PA && (busState == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE || busState == BusstatePBT3.SANA_BUSSTATE_STATIC))
+			if (m_recorderChannel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.PA && (busState == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE || busState == BusstatePBT3.SANA_BUSSTATE_STATIC))
 			{
 				switch (busState)
 				{
@@ -384,7 +384,7 @@ namespace TorsaZo.Core.Forms
 
 
             // The master simulator is shown as running only while its bit is set.
-            this.lblMasterSimulatorState.Text = (m_recorderChannel.RunningMeasurement & RunningMeasurement.RM_MASTER_SIMULATOR) == RunningMeasurement.RM_MASTER_SIMULATOR ?
+            this.lblMasterSimulatorState.Text = (m_recorderChannel.RunningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator ?
                     Resources.Translation.QMFrmMasterSimulatorRunningTxt : Resources.Translation.QMFrmMasterSimulatorNotRunningTxt;
         }
 
@@ -392,24 +392,24 @@ namespace TorsaZo.Core.Forms
 		{
 			// The diagnosis counts as done when the channel does not provide it, when it runs and
 			// reports complete, or when its running bit is already clear.
-			bool isMeasurementComplete = !m_recorderChannel.ProvidesMeasurement(RunningMeasurement.RM_DIAG_SHORT)
-				|| ((m_recorderChannel.RunningMeasurement & RunningMeasurement.RM_DIAG_SHORT) == RunningMeasurement.RM_DIAG_SHORT
+			bool isMeasurementComplete = !m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Diagnose)
+				|| ((m_recorderChannel.RunningMeasurement & RunningMeasurement.Diagnose) == RunningMeasurement.Diagnose
 					&& m_recorderChannel.IsDiagShortMeasurementComplete)
-				|| (m_recorderChannel.RunningMeasurement & RunningMeasurement.RM_DIAG_SHORT) == 0;
+				|| (m_recorderChannel.RunningMeasurement & RunningMeasurement.Diagnose) == 0;
 
 			bool isPA = IsPAMode ();
 
 			bool isQualityMeasurementComplete = false;
 			if (isPA) {
-				isQualityMeasurementComplete = !m_recorderChannel.ProvidesMeasurement (RunningMeasurement.RM_SIGNAL_LEVEL)
-					|| ((m_recorderChannel.RunningMeasurement & RunningMeasurement.RM_SIGNAL_LEVEL) == RunningMeasurement.RM_SIGNAL_LEVEL
+				isQualityMeasurementComplete = !m_recorderChannel.ProvidesMeasurement (RunningMeasurement.SignalLevel)
+					|| ((m_recorderChannel.RunningMeasurement & RunningMeasurement.SignalLevel) == RunningMeasurement.SignalLevel
 						&& m_recorderChannel.IsLastActionScanStatusComplete)
-					|| (m_recorderChannel.RunningMeasurement & RunningMeasurement.RM_SIGNAL_LEVEL) == 0;
+					|| (m_recorderChannel.RunningMeasurement & RunningMeasurement.SignalLevel) == 0;
 			} else {
-				isQualityMeasurementComplete = !m_recorderChannel.ProvidesMeasurement (RunningMeasurement.RM_SIGNAL_QUALITY)
-					|| ((m_recorderChannel.RunningMeasurement & RunningMeasurement.RM_SIGNAL_QUALITY) == RunningMeasurement.RM_SIGNAL_QUALITY
+				isQualityMeasurementComplete = !m_recorderChannel.ProvidesMeasurement (RunningMeasurement.SignalQuality)
+					|| ((m_recorderChannel.RunningMeasurement & RunningMeasurement.SignalQuality) == RunningMeasurement.SignalQuality
 						&& m_recorderChannel.IsLastActionScanStatusComplete)
-					|| (m_recorderChannel.RunningMeasurement & RunningMeasurement.RM_SIGNAL_QUALITY) == 0;
+					|| (m_recorderChannel.RunningMeasurement & RunningMeasurement.SignalQuality) == 0;
 			}
 
 			if (isMeasurementComplete && isQualityMeasurementComplete)
@@ -417,20 +417,20 @@ namespace TorsaZo.Core.Forms
 				this.timRefresh.Stop();
 				// Label and stop apply only while the bit is still set. A diagnosis that ended by
 				// itself keeps its progress bar in place.
-				if ((m_recorderChannel.RunningMeasurement & RunningMeasurement.RM_DIAG_SHORT) == RunningMeasurement.RM_DIAG_SHORT)
+				if ((m_recorderChannel.RunningMeasurement & RunningMeasurement.Diagnose) == RunningMeasurement.Diagnose)
 				{
 					ShowProtocolCompletedLabel();
 					m_recorderChannel.StopDiagnose();
 				}
 
 				if (isPA) {
-					if ((m_recorderChannel.RunningMeasurement & RunningMeasurement.RM_SIGNAL_LEVEL) == RunningMeasurement.RM_SIGNAL_LEVEL)
+					if ((m_recorderChannel.RunningMeasurement & RunningMeasurement.SignalLevel) == RunningMeasurement.SignalLevel)
 					{
 						ShowQualityCompletedLabel();
 						m_recorderChannel.StopSignalLevel();
 					}
 				} else {
-					if ((m_recorderChannel.RunningMeasurement & RunningMeasurement.RM_SIGNAL_QUALITY) == RunningMeasurement.RM_SIGNAL_QUALITY)
+					if ((m_recorderChannel.RunningMeasurement & RunningMeasurement.SignalQuality) == RunningMeasurement.SignalQuality)
 					{
 						ShowQualityCompletedLabel();
 						m_recorderChannel.StopSignalQuality();
@@ -463,7 +463,7 @@ namespace TorsaZo.Core.Forms
         {
             // The timer stops itself once the scan bit clears. The bar is only animated while the
             // scan runs.
-            if ((m_recorderChannel.RunningMeasurement & RunningMeasurement.RM_STATION_SCAN) == RunningMeasurement.RM_STATION_SCAN)
+            if ((m_recorderChannel.RunningMeasurement & RunningMeasurement.StationScan) == RunningMeasurement.StationScan)
             {
                 prgStationScan.Value = (prgStationScan.Value + PROGRESS_INCREMENT) % prgStationScan.Maximum;
             }

@@ -204,26 +204,26 @@ namespace TorsaZo.Core.Forms
             {
                 switch (deviceDescriptor.DeviceId)
                 {
-                    case DEVICE_ID_TYPE.BC_400_PC:
+                    case DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_400_PB:
                         Icon = Icon.FromHandle(TorsaZo.Resources.Images.BC_400_PB.GetHicon());
                         break;
-                    case DEVICE_ID_TYPE.BC_450:
+                    case DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_450_PB:
                         Icon = Icon.FromHandle(TorsaZo.Resources.Images.BC_450_PB.GetHicon());
                         break;
-                    case DEVICE_ID_TYPE.BC_502_PC:
+                    case DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_502_PB:
                         Icon = Icon.FromHandle(TorsaZo.Resources.Images.BC_502_PB.GetHicon());
                         break;
-                    case DEVICE_ID_TYPE.BC_600_PC:
+                    case DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB:
                         Icon = Icon.FromHandle(TorsaZo.Resources.Images.BC_600_PB.GetHicon());
                         break;
-                    case DEVICE_ID_TYPE.BC_700_PC:
+                    case DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB:
                         Icon = Icon.FromHandle(TorsaZo.Resources.Images.BC_700_PB.GetHicon());
                         break;
                     // This device shares the BC_450 image.
-                    case DEVICE_ID_TYPE.BC_PCD_One:
+                    case DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_PCI:
                         Icon = Icon.FromHandle(TorsaZo.Resources.Images.BC_450_PB.GetHicon());
                         break;
-                    case DEVICE_ID_TYPE.BC_PBT_Three_PC:
+                    case DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_PBT3:
                         Icon = Icon.FromHandle(TorsaZo.Resources.Images.BC_PBT3_PB.GetHicon());
                         break;
                 }

@@ -252,7 +252,7 @@ namespace TorsaZo.Core.Forms {
                 }
             }
             catch(Exception ex) {
-                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.Forms);
+                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
             }
         }
 

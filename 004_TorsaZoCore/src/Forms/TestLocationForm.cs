@@ -200,7 +200,7 @@ namespace TorsaZo.Core.Forms
             txtNetworkName.Text = network.Name;
 
             ChannelDefinition channelDefinition =
-                TorsaZoConfiguration.Core.GetChannelDefinition(DEVICE_CHANNEL_TYPE.CAN);
+                TorsaZoConfiguration.Core.GetChannelDefinition(DEVICE_CHANNEL_TYPE.DP);
 
             string networkStateExtension = channelDefinition.NetworkStateFileExtension;
 
@@ -306,7 +306,7 @@ namespace TorsaZo.Core.Forms
             txtNetworkName.Text = network.Name;
 
             ChannelDefinition channelDefinition =
-                TorsaZoConfiguration.Core.GetChannelDefinition(DEVICE_CHANNEL_TYPE.CAN);
+                TorsaZoConfiguration.Core.GetChannelDefinition(DEVICE_CHANNEL_TYPE.DP);
 
             string networkStateExtension = channelDefinition.NetworkStateFileExtension;
 

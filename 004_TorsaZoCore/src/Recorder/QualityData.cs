@@ -11,10 +11,10 @@ namespace TorsaZo.Core.Recorder
         #region Fields
 
         /// <summary>
-        /// Both timestamps may stay null if the caller passes null. Nothing here validates them.
+        /// The timestamps are taken as the caller passes them. Nothing here validates them.
         /// </summary>
-        private DiagTimeStamp m_minQualityTimestamp = null;
-        private DiagTimeStamp m_maxQualityTimestamp = null;
+        private DiagTimeStamp m_minQualityTimestamp;
+        private DiagTimeStamp m_maxQualityTimestamp;
         private UInt16 m_quality = 0;
         private UInt16 m_minQuality = 0;
         private UInt16 m_maxQuality = 0;

@@ -10,8 +10,8 @@ namespace TorsaZo.Core.Recorder
     {
         #region Fields
 
-        private DiagTimeStamp m_minQualityTimestamp = null;
-        private DiagTimeStamp m_maxQualityTimestamp = null;
+        private DiagTimeStamp m_minQualityTimestamp;
+        private DiagTimeStamp m_maxQualityTimestamp;
         private UInt16 m_avgQuality = 0;
         private UInt16 m_minQuality = 0;
         private UInt16 m_maxQuality = 0;

@@ -205,7 +205,7 @@ namespace TorsaZo.Core.Reports
             }
             catch (Exception ex)
             {
-                m_logger.Publish(ex, ExceptionTraceLevel.TrError, TraceClass.TrUnhandled);
+                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
             }
         }
 
@@ -220,7 +220,7 @@ namespace TorsaZo.Core.Reports
             }
             catch (Exception ex)
             {
-                m_logger.Publish(ex, ExceptionTraceLevel.TrError, TraceClass.TrUnhandled);
+                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
             }
         }
 
@@ -235,7 +235,7 @@ namespace TorsaZo.Core.Reports
             }
             catch (Exception ex)
             {
-                m_logger.Publish(ex, ExceptionTraceLevel.TrError, TraceClass.TrUnhandled);
+                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
             }
         }
 

@@ -5,6 +5,7 @@ using TorsaZo.Common.Resources;
 using TorsaZo.Configuration.Definitions;
 using TorsaZo.Core.Forms;
 using TorsaZo.Resources;
+using Translation = TorsaZo.Resources.Translation;
 
 namespace TorsaZo.Core.Reports
 {

@@ -182,7 +182,7 @@ namespace TorsaZo.Core.Reports
       {
         switch (extension.FileType)
         {
-          case FileType.RecordFile:
+          case FileType.RecordsFile:
             // Assumes a non-null recorder channel for record files.
             RecordingFileHeader recordingFileHeader = m_recorderChannel.GetFileHeader();
             m_deviceType = recordingFileHeader.HardwareType;
@@ -192,7 +192,7 @@ namespace TorsaZo.Core.Reports
           case FileType.SnapshotFile:
             RecorderToolType recorderTool = m_recorderChannel.GetLastConnectedTool();
             // No device data is shown when no tool is recorded, or for the TitanLinux tool type.
-            if (recorderTool != RecorderToolType.None && recorderTool != RecorderToolType.TitanLinux)
+            if (recorderTool != RecorderToolType.Tool_NOT_DETECTED && recorderTool != RecorderToolType.Tool_FILE_TYPE)
             {
               DEVICE_ID_TYPE deviceId = recorderTool.GetDeviceIdTypeFromToolType();
               m_deviceType = TorsaZoConfiguration.GetDeviceIdTypeName(deviceId);

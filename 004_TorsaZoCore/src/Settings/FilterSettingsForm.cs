@@ -220,7 +220,7 @@ namespace TorsaZo.Core.Settings
                                                          Path.GetFileName(m_filterSettingsForm.m_filterFileName));
             m_filterSettingsForm.Icon = Icon.FromHandle(Images.DisplayFilter.GetHicon());
             break;
-          case (FilterMode.ViewRecording):
+          case (FilterMode.View):
             // View modes return false so Initialize disables every tab control, and Open and Save
             // are switched off here.
             bEnablePanel = false;

@@ -1424,7 +1424,7 @@ namespace TorsaZo.Core.Settings
                 bool isStartStop = true;
                 switch (m_triggerMode)
                 {
-                    case TriggerMode.StartTrigger:
+                    case TriggerMode.Start:
                         {
                             // The separator is "-" only when a file is named. For example,
                             // "Triggers\a.trg" gives "<start text> - a.trg", while no file gives
@@ -1435,7 +1435,7 @@ namespace TorsaZo.Core.Settings
                             m_triggerSettingsForm.Icon = Icon.FromHandle(Images.StartTrigger.GetHicon());
                             break;
                         }
-                    case TriggerMode.StopTrigger:
+                    case TriggerMode.Stop:
                         {
                             m_triggerSettingsForm.m_title = string.Format("{0} {1} {2}", Translation.StgTriggerEditStopTxt,
                                 (!String.IsNullOrEmpty(m_triggerSettingsForm.m_triggerFileName))? "-":" ",
@@ -1444,7 +1444,7 @@ namespace TorsaZo.Core.Settings
                             break;
                         }
 
-                    case TriggerMode.ViewStartTrigger:
+                    case TriggerMode.View:
                         {
                             isStartStop = false;
                             m_triggerSettingsForm.m_title = Translation.StgTriggerViewStartTxt;
@@ -1479,8 +1479,8 @@ namespace TorsaZo.Core.Settings
             {
                 switch (m_triggerMode)
                 {
-                    case TriggerMode.StartTrigger:
-                    case TriggerMode.StopTrigger:
+                    case TriggerMode.Start:
+                    case TriggerMode.Stop:
                         {
                             // The local holds the live settings, not a copy. Only the address and
                             // service bytes are compared with the last used trigger file. A
@@ -1502,7 +1502,7 @@ namespace TorsaZo.Core.Settings
             {
                 switch (m_triggerMode)
                 {
-                    case TriggerMode.StartTrigger:
+                    case TriggerMode.Start:
                         {
                             m_triggerSettingsForm.m_triggerFileName = triggerFileName;
                             m_triggerSettingsForm.m_title = String.Format("{0} {1} {2}", Translation.StgTriggerEditStartTxt,
@@ -1511,7 +1511,7 @@ namespace TorsaZo.Core.Settings
                             m_triggerSettingsForm.Text = m_triggerSettingsForm.m_title;
                             break;
                         }
-                    case TriggerMode.StopTrigger:
+                    case TriggerMode.Stop:
                         {
                             m_triggerSettingsForm.m_triggerFileName = triggerFileName;
                             m_triggerSettingsForm.m_title = String.Format("{0} {1} {2}", Translation.StgTriggerEditStopTxt,
@@ -1544,8 +1544,8 @@ namespace TorsaZo.Core.Settings
 
                 switch (m_triggerMode)
                 {
-                    case TriggerMode.StartTrigger:
-                    case TriggerMode.StopTrigger:
+                    case TriggerMode.Start:
+                    case TriggerMode.Stop:
                         {
                             result = m_triggerSettingsForm.SaveToFile(m_triggerSettingsForm.m_triggerSettings, m_triggerSettingsForm.m_triggerFileName);
                             break;

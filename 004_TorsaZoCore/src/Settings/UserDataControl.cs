@@ -34,9 +34,9 @@ namespace TorsaZo.Core.Settings
 
         private readonly ExceptionPublisher m_logger = new ExceptionPublisher(typeof(UserDataControl));
 
-        private readonly EnumDescriptor[] m_dataType = { new EnumDescriptor(ColumnDataType.STRING), new EnumDescriptor(ColumnDataType.INTEGER) };
-        private readonly EnumDescriptor[] m_operator = { new EnumDescriptor(ColumnOperator.AND), new EnumDescriptor(ColumnOperator.OR) };
-        private readonly EnumDescriptor[] m_type = { new EnumDescriptor(ColumnType.ASCII), new EnumDescriptor(ColumnType.HEX) };
+        private readonly EnumDescriptor[] m_dataType = { new EnumDescriptor(ColumnDataType.DATA_TYPE_UINT8), new EnumDescriptor(ColumnDataType.DATA_TYPE_UINT16) };
+        private readonly EnumDescriptor[] m_operator = { new EnumDescriptor(ColumnOperator.OPERATOR_IN_RANGE), new EnumDescriptor(ColumnOperator.OPERATOR_OUT_OF_RANGE) };
+        private readonly EnumDescriptor[] m_type = { new EnumDescriptor(ColumnType.TYPE_INPUT), new EnumDescriptor(ColumnType.TYPE_OUTPUT) };
 
         private UserDataSettings m_bkpUserDataSettings;
 
@@ -191,7 +191,7 @@ namespace TorsaZo.Core.Settings
             catch (Exception exception)
             {
                 // Any failure is logged and reported as a failed validation.
-                m_logger.Publish(exception, ExceptionTraceLevel.Error, TraceClass.UserInterface, new int[0]);
+                m_logger.Publish(exception, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel, new int[0]);
                 return false;
             }
 
@@ -390,7 +390,7 @@ namespace TorsaZo.Core.Settings
 
             // A new rule starts checked and active.
             userData.X = true;
-            userData.Active = ColumnActive.YES;
+            userData.Active = ColumnActive.ACTIVE_YES;
 
             // SelectedValue is the descriptor's EnumValue because ValueMember is set in the
             // Set...Source methods. Those must have run first, or SelectedValue is null.
@@ -645,12 +645,12 @@ namespace TorsaZo.Core.Settings
                                 userDataGrid.Rows[e.RowIndex].Cells[e.ColumnIndex + 1].Value = Translation.ACTIVE_NO;
                                 // e.RowIndex is also used as the settings index, which relies on
                                 // grid rows and UserDataArray staying in the same order.
-                                m_userDataSettings.UserDataArray[e.RowIndex].Active = ColumnActive.NO;
+                                m_userDataSettings.UserDataArray[e.RowIndex].Active = ColumnActive.ACTIVE_NO;
                             }
                             else
                             {
                                 userDataGrid.Rows[e.RowIndex].Cells[e.ColumnIndex + 1].Value = Translation.ACTIVE_YES;
-                                m_userDataSettings.UserDataArray[e.RowIndex].Active = ColumnActive.YES;
+                                m_userDataSettings.UserDataArray[e.RowIndex].Active = ColumnActive.ACTIVE_YES;
                             }
 
                             // The grid is ReadOnly, so the checkbox cell does not toggle itself;
@@ -665,7 +665,7 @@ namespace TorsaZo.Core.Settings
             }
             catch (Exception exception)
             {
-                m_logger.Publish(exception, ExceptionTraceLevel.Error, TraceClass.UserInterface, new int[0]);
+                m_logger.Publish(exception, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel, new int[0]);
             }
         }
 

@@ -300,7 +300,7 @@ namespace TorsaZo.Core.UploadMeasurements
             {
                 // BC_700 devices get their own incomplete-input message; every other device, or a
                 // missing tool or descriptor, gets the general one.
-                if (m_importViewModel.Tool != null && m_importViewModel.Tool.DeviceDescriptor != null && m_importViewModel.Tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.BC_700)
+                if (m_importViewModel.Tool != null && m_importViewModel.Tool.DeviceDescriptor != null && m_importViewModel.Tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB)
                 {
                     MessageBox.Show(Translation.UplMeasDlgInputDataIncomplete700Msg, Translation.MsgErrorCaption);
                 }

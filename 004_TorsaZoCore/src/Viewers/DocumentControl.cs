@@ -328,7 +328,7 @@ namespace TorsaZo.Core.Viewers
 
                         Viewer viewer = m_documentInfo.CreateViewer(viewerDef);
 
-                        if ((viewer != null) && ((viewerDef.RecorderToolType == lastConnectedTool) || (viewerDef.RecorderToolType == RecorderToolType.Nothing)))
+                        if ((viewer != null) && ((viewerDef.RecorderToolType == lastConnectedTool) || (viewerDef.RecorderToolType == RecorderToolType.Tool_NOT_DETECTED)))
                         {
                             childControl = viewer;
 

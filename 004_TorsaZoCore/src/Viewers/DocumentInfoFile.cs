@@ -38,7 +38,7 @@ namespace TorsaZo.Core.Viewers
             {
 
                 Extension ext = TorsaZoConfiguration.Core.GetFileExtension(m_file.FileInfo.Extension);
-                if (ext.FileType == FileType.Excel || ext.FileType == FileType.Pdf)
+                if (ext.FileType == FileType.XlsFile || ext.FileType == FileType.PdfFile)
                 {
                     m_canOpenDocument = true;
                 }
@@ -70,7 +70,7 @@ namespace TorsaZo.Core.Viewers
         public override void OpenDocument()
         {
             Extension ext = TorsaZoConfiguration.Core.GetFileExtension(m_file.FileInfo.Extension);
-            if (ext.FileType == FileType.Excel || ext.FileType == FileType.Pdf)
+            if (ext.FileType == FileType.XlsFile || ext.FileType == FileType.PdfFile)
             {
                 try
                 {
@@ -86,10 +86,10 @@ namespace TorsaZo.Core.Viewers
                     {
                         switch (ext.FileType)
                         {
-                            case FileType.Excel:
+                            case FileType.XlsFile:
                                 ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption, Translation.ExcelMissingMsg);
                                 break;
-                            case FileType.Pdf:
+                            case FileType.PdfFile:
                                 ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption, Translation.AdobeMissingMsg);
                                 break;
                         }
@@ -127,7 +127,7 @@ namespace TorsaZo.Core.Viewers
 #pragma warning restore HAA501
             Extension ext = TorsaZoConfiguration.Core.GetFileExtension(m_file.FileInfo.Extension);
             // Other file types need no channel, and initialisation still succeeds for them.
-            if (ext != null && (ext.FileType == FileType.File || ext.FileType == FileType.SnapShot))
+            if (ext != null && (ext.FileType == FileType.RecordsFile || ext.FileType == FileType.SnapshotFile))
             {
                 m_usesRecorderChannel = true;
                 m_recorderChannel = ToolsManager.Instance.DefaultTool.RecorderManager.GetRecorderChannel(m_file.FileInfo.FullName);
@@ -144,12 +144,12 @@ namespace TorsaZo.Core.Viewers
                 if (channelDefinition == null)
                 {
                     // without header info we check against CAN
-                    channelDefinition = TorsaZoConfiguration.Core.GetChannelDefinition(DEVICE_CHANNEL_TYPE.DEVICE_TYPE_CAN);
+                    channelDefinition = TorsaZoConfiguration.Core.GetChannelDefinition(DEVICE_CHANNEL_TYPE.PA);
                 }
 
                 m_recorderChannel.ChannelDefinition = channelDefinition;
 
-                if (ext.FileType == FileType.SnapShot)
+                if (ext.FileType == FileType.SnapshotFile)
                 {
                     //snapshots must be loaded now
                     return !(((IRecorderChannelDiagnose)m_recorderChannel).LoadSnapshot(m_file.FileInfo.FullName) == null);
@@ -166,7 +166,7 @@ namespace TorsaZo.Core.Viewers
             if (m_usesRecorderChannel && m_recorderChannel != null && !m_recorderChannel.IsDisposed)
             {
                 Extension ext = TorsaZoConfiguration.Core.GetFileExtension(m_file.FileInfo.Extension);
-                if (ext != null && ext.FileType == FileType.SnapShot)
+                if (ext != null && ext.FileType == FileType.SnapshotFile)
                 {
                     ((IRecorderChannelDiagnose)m_recorderChannel).SaveSnapshotAs(m_file.FileInfo.FullName, true);
                 }
@@ -180,7 +180,7 @@ namespace TorsaZo.Core.Viewers
         {
             // With a recorder tool type set, the viewer is offered only if the file actually
             // contains that kind of measurement.
-            if (vDef != null && vDef.RecorderToolType != RecorderToolType.NotDefined && m_recorderChannel != null)
+            if (vDef != null && vDef.RecorderToolType != RecorderToolType.Tool_NOT_DETECTED && m_recorderChannel != null)
             {
                 var allowedViewers = m_recorderChannel.GetExistingMeasurements();
                 if (!allowedViewers.Contains(vDef.RecorderToolType))

@@ -166,7 +166,7 @@ namespace TorsaZo.Core.Viewers
                     // Other channel types never match a case, so they are always rebuilt.
                     switch (m_recorderChannel.ChannelDefinition.ChannelType)
                     {
-                        case DEVICE_CHANNEL_TYPE.DEVICE_TYPE_CAN:
+                        case DEVICE_CHANNEL_TYPE.PA:
 
                             if (m_tool.DeviceDescriptor.DeviceModeInfo == 2)
                             {
@@ -174,7 +174,7 @@ namespace TorsaZo.Core.Viewers
                             }
                             break;
 
-                        case DEVICE_CHANNEL_TYPE.DEVICE_TYPE_LIN:
+                        case DEVICE_CHANNEL_TYPE.DP:
 
                             if (m_tool.DeviceDescriptor.DeviceModeInfo == 1)
                             {
