@@ -197,7 +197,7 @@ namespace TorsaZo.Controls
 				{
 					// Any licence other than BASIC shows its type. The measurement count line is
 					// added only when the count is non-zero.
-					if (dd.LicenseInformation.Type != LicenseInformation.ELicenseType.BASIC)
+					if (dd.LicenseInformation.Type != LicenseInformation.ELicenseType.Normal)
 					{
 						if (dd.MeasAvailCount != 0)
 						{
