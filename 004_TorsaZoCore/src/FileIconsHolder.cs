@@ -45,7 +45,7 @@ namespace TorsaZo.Core
                 extension = extension.ToLower();
                 if (! m_iconsList.ContainsKey(extension))
                 {
-                    Icon iconDef = IconHelper.GetIcon(extension, IconSize.Standard);
+                    Icon iconDef = IconHelper.GetIcon(extension, IconSize.Large);
                     // A clone is cached because the original is released on the next line.
                     m_iconsList.Add(extension, (Icon)iconDef.Clone());
                     IconHelper.ReleaseIcon(iconDef);

@@ -501,7 +501,7 @@ namespace TorsaZo.Core.Reports
             }
             catch (Exception ex)
             {
-                m_logger.Publish(ex, ExceptionTraceLevel.Detailed, TraceClass.Error);
+                m_logger.Publish(ex, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
             }
         }
         #endregion
@@ -620,7 +620,7 @@ namespace TorsaZo.Core.Reports
             }
             catch (Exception ex)
             {
-                m_logger.Publish(ex, ExceptionTraceLevel.Detailed, TraceClass.Error);
+                m_logger.Publish(ex, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
             }
         }
 
@@ -636,7 +636,7 @@ namespace TorsaZo.Core.Reports
             }
             catch (Exception ex)
             {
-                m_logger.Publish(ex, ExceptionTraceLevel.Detailed, TraceClass.Error);
+                m_logger.Publish(ex, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
             }
         }
 

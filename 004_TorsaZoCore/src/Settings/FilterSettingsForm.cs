@@ -220,7 +220,7 @@ namespace TorsaZo.Core.Settings
                                                          Path.GetFileName(m_filterSettingsForm.m_filterFileName));
             m_filterSettingsForm.Icon = Icon.FromHandle(Images.DisplayFilter.GetHicon());
             break;
-          case (FilterMode.View):
+          case (FilterMode.View | FilterMode.Recording):
             // View modes return false so Initialize disables every tab control, and Open and Save
             // are switched off here.
             bEnablePanel = false;
@@ -229,7 +229,7 @@ namespace TorsaZo.Core.Settings
             m_filterSettingsForm.tsBtnOpen.Enabled = false;
             m_filterSettingsForm.tsBtnSave.Enabled = false;
             break;
-          case (FilterMode.ViewResult):
+          case (FilterMode.View | FilterMode.Display):
             bEnablePanel = false;
             m_filterSettingsForm.m_title = Translation.StgFilterViewDisplayTxt;
             m_filterSettingsForm.Icon = Icon.FromHandle(Images.DisplayFilter.GetHicon());

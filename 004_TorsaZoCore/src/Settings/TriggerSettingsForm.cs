@@ -1444,7 +1444,7 @@ namespace TorsaZo.Core.Settings
                             break;
                         }
 
-                    case TriggerMode.View:
+                    case TriggerMode.View | TriggerMode.Start:
                         {
                             isStartStop = false;
                             m_triggerSettingsForm.m_title = Translation.StgTriggerViewStartTxt;
@@ -1458,7 +1458,7 @@ namespace TorsaZo.Core.Settings
 
                             break;
                         }
-                    case TriggerMode.ViewStopTrigger:
+                    case TriggerMode.View | TriggerMode.Stop:
                         {
                             isStartStop = false;
                             m_triggerSettingsForm.m_title = Translation.StgTriggerViewStopTxt;
