@@ -15,7 +15,8 @@ namespace TorsaZo.Core.Forms
     public class WaitingForm : Form
     {
         private readonly BackgroundWorker m_worker = new BackgroundWorker();
-        private readonly WaitingEventArgs m_args = new WaitingEventArgs();
+        private WaitingEventArgs m_args;
+        private object m_param;
         private Exception m_error;
         private PictureBox picImage;
         private Label lblText;
@@ -53,8 +54,8 @@ namespace TorsaZo.Core.Forms
         /// </summary>
         public object Param
         {
-            get { return m_args.Param; }
-            set { m_args.Param = value; }
+            get { return m_param; }
+            set { m_param = value; }
         }
 
         /// <summary>
@@ -62,7 +63,7 @@ namespace TorsaZo.Core.Forms
         /// </summary>
         public int RetCode
         {
-            get { return m_args.RetCode; }
+            get { return m_args != null ? m_args.RetCode : 0; }
         }
 
         /// <summary>
@@ -84,7 +85,7 @@ namespace TorsaZo.Core.Forms
         private bool Run(bool canAbort)
         {
             btnAbort.Visible = canAbort;
-            m_args.BkgWorkerTask = m_worker;
+            m_args = new WaitingEventArgs(m_worker, m_param);
             ShowDialog();
             // An exception of the work is rethrown to the caller once the dialog is gone.
             if (m_error != null)
