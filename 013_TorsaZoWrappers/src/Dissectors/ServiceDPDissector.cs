@@ -61,7 +61,7 @@ namespace TorsaZo.Wrappers.Dissectors
 		{
 			// Returning null means no service node is added, either for frames below the
 			// application level or for frames whose service name is empty.
-			if( ( m_displayFrame.Protocol != ProtocolLevel.Application ) || ( m_displayFrame.ServiceName == String.Empty ) )
+			if( ( m_displayFrame.Protocol != ProtocolLevel.DP ) || ( m_displayFrame.ServiceName == String.Empty ) )
 				return null;		
 
 			TreeNodeInfo serviceNode = new TreeNodeInfo( FRAME_NODE_KEYS.FNK_DP_SERVICE );
