@@ -1,0 +1,191 @@
+extern alias core;
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Recording;
+using TorsaZo.Configuration;
+using core::TorsaZo.Core.Recorder;
+using core::TorsaZo.Core.Recorder.TreeObjects;
+using TorsaZo.Wrappers;
+using TorsaZo.Wrappers.DateTimeFormatters;
+using Xunit;
+
+namespace TorsaZo.Tests
+{
+    public class WrappersTests : IDisposable
+    {
+        private const string CompactGsd = @"#Profibus_DP
+Vendor_Name = ""Test Vendor""
+Model_Name = ""Compact Slave""
+Ident_Number = 0x7A11
+Modular_Station = 0
+User_Prm_Data_Len = 1
+Ext_User_Prm_Data_Ref(0) = 1
+PrmText = 1
+Text(0) = ""Off""
+Text(1) = ""On""
+EndPrmText
+ExtUserPrmData = 1 ""Mode""
+Bit(0) 0 0-1
+Prm_Text_Ref = 1
+EndExtUserPrmData
+Unit_Diag_Bit(1) = ""Overtemperature""
+Unit_Diag_Bit(2) = ""Undervoltage""
+";
+
+        private const string ModularGsd = @"#Profibus_DP
+Vendor_Name = ""Test Vendor""
+Model_Name = ""Modular Slave""
+Ident_Number = 0x7A12
+Modular_Station = 1
+Max_Module = 4
+Module = ""8 DI"" 0x10
+EndModule
+Module = ""8 DO"" 0x20
+EndModule
+";
+
+        private readonly string[] m_gsdFiles;
+        private readonly CultureInfo m_culture = Thread.CurrentThread.CurrentCulture;
+
+        public WrappersTests()
+        {
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            Directory.CreateDirectory(TorsaZoConfiguration.GsdsRootPath);
+            m_gsdFiles = new[] { Path.Combine(TorsaZoConfiguration.GsdsRootPath, "test7a11.gsd"), Path.Combine(TorsaZoConfiguration.GsdsRootPath, "test7a12.gsd") };
+            File.WriteAllText(m_gsdFiles[0], CompactGsd);
+            File.WriteAllText(m_gsdFiles[1], ModularGsd);
+        }
+
+        public void Dispose()
+        {
+            Thread.CurrentThread.CurrentCulture = m_culture;
+            Array.ForEach(m_gsdFiles, File.Delete);
+        }
+
+        /// <summary>A recorded frame turned into a display frame as RecorderChannel does it.</summary>
+        private static IDisplayFrame Frame(byte format, byte fdl, uint source, uint destination, ushort error, ulong nanoSeconds, params byte[] data)
+        {
+            var buffer = new CTraceFrameBuffer { Data = new byte[256] };
+            buffer.Header.Pattern.ServiceType1 = 5;
+            buffer.Header.Pattern.ServiceType2 = fdl;
+            buffer.Header.Pattern.ServiceType3 = format;
+            buffer.Header.Pattern.ServiceType4 = fdl;
+            buffer.Header.SourceAddress = source;
+            buffer.Header.DestinationAddress = destination;
+            buffer.Header.ErrorCode = error;
+            buffer.Header.TimeStampSeconds = (uint)(nanoSeconds / 1000000000);
+            buffer.Header.TimeStampNanoSeconds = (uint)(nanoSeconds % 1000000000);
+            buffer.Header.DataLength = (ushort)data.Length;
+            data.CopyTo(buffer.Data, 0);
+            MethodInfo translate = typeof(PBWrapper).Assembly.GetType("TorsaZo.Wrappers.Dissectors.FrameDissector").GetMethod("TranslateTFrame");
+            return (IDisplayFrame)translate.Invoke(null, new object[] { buffer });
+        }
+
+        /// <summary>Runs one of the internal GSD dissectors the way RecorderChannel does: set the data, dissect.</summary>
+        private static List<TreeNodeInfo> Dissect(string dissector, string setter, params object[] data)
+        {
+            Type type = typeof(PBWrapper).Assembly.GetType("TorsaZo.Wrappers.Dissectors.Diagnose." + dissector);
+            object instance = Activator.CreateInstance(type, true);
+            type.GetMethod(setter).Invoke(instance, data);
+            return (List<TreeNodeInfo>)type.GetMethod("DissectCustom").Invoke(instance, null);
+        }
+
+        private static List<string> Texts(IEnumerable<TreeNodeInfo> nodes)
+        {
+            return nodes.SelectMany(n => new[] { n.ToString() }.Concat(Texts(n.Nodes))).ToList();
+        }
+
+        [Fact]
+        public void DiagnosisFrame_DecodesStationBytesAndUnitDiagBitsFromTheGsd()
+        {
+            // Slave 5 (SAP 60) answers master 2 (SAP 62): ext. diagnosis, ident 7A11, device block with bit 1 set.
+            IDisplayFrame frame = Frame(1, 13, 0x3C05, 0x3E02, 0, 0, 0x08, 0x0C, 0x00, 0x02, 0x7A, 0x11, 0x02, 0x02);
+            List<string> texts = Texts(new[] { frame.AdditionalInformationRoot });
+
+            Assert.Contains(texts, t => t.Contains("Compact Slave") && t.Contains("Test Vendor"));
+            Assert.Contains(texts, t => t.Contains("Overtemperature"));
+            Assert.DoesNotContain(texts, t => t.Contains("Undervoltage"));
+        }
+
+        [Fact]
+        public void SlaveParameters_DecodeWatchdogGroupsAndGsdParameterTexts()
+        {
+            var parameters = new CDiagGetSlaveParameters { LastPrmDataLength = 1 };
+            parameters.LastPrmData.StationStatus = 0x88;
+            parameters.LastPrmData.WdFact1 = 10;
+            parameters.LastPrmData.WdFact2 = 20;
+            parameters.LastPrmData.IdentNumberHighByte = 0x7A;
+            parameters.LastPrmData.IdentNumberLowByte = 0x11;
+            parameters.LastPrmData.GroupIdent = 0x05;
+            parameters.LastPrmData.UsrPrmData = new byte[] { 0x01 };
+            var configuration = new CDiagGetSlaveConfiguration { CfgData = new byte[] { 0x11 }, CfgDataLength = 1 };
+
+            List<string> texts = Texts(Dissect("ParametersDissector", "SetParametersData", parameters, configuration));
+
+            Assert.Contains(texts, t => t.Contains("2000 ms"));
+            Assert.Contains(texts, t => t.Contains("1 3"));
+            Assert.Contains(texts, t => t.Contains("Mode") && t.Contains("On"));
+        }
+
+        [Fact]
+        public void SlaveConfiguration_OfAModularSlave_NamesTheGsdModulePerSlot()
+        {
+            var configuration = new CDiagGetSlaveConfiguration { CfgData = new byte[] { 0x10, 0x20 }, CfgDataLength = 2 };
+
+            List<string> texts = Texts(Dissect("ConfigurationDissector", "SetConfigurationData", configuration, 0x7A12u));
+
+            Assert.Contains(texts, t => t.Contains("01") && t.Contains("\"8 DI\""));
+            Assert.Contains(texts, t => t.Contains("02") && t.Contains("\"8 DO\""));
+        }
+
+        [Fact]
+        public void TokenFrame_ShowsItsTypeAndNoDpService()
+        {
+            List<string> texts = Texts(new[] { Frame(2, 0, 0xFF01, 0xFF03, 0, 0).AdditionalInformationRoot });
+
+            Assert.Contains(texts, t => t.Contains("TOKEN"));
+            Assert.DoesNotContain(texts, t => t.Contains("FNK_DP_SERVICE"));
+        }
+
+        [Fact]
+        public void ErrorFrame_NamesItsErrorType()
+        {
+            IDisplayFrame frame = Frame(1, 3, 0xFF01, 0xFF03, 1, 0, 0x00);
+
+            Assert.True(frame.IsErrorFrame);
+            Assert.Contains(Texts(new[] { frame.AdditionalInformationRoot }), t => t.Contains("SPIKE_ERROR"));
+        }
+
+        [Fact]
+        public void TimeFormatters_FormatKnownTimeStamps()
+        {
+            IDisplayFrame first = Frame(1, 3, 0x3C05, 0x3E02, 0, 1000000000, 1, 2, 3, 4);
+            IDisplayFrame second = Frame(1, 3, 0x3C05, 0x3E02, 0, 1001000000);
+            IDisplayFrame late = Frame(1, 3, 0x3C05, 0x3E02, 0, 3725250000000);
+
+            Assert.Equal("10:00:01.001000", new TimeOfDayFormater(new DateTime(2026, 1, 1, 10, 0, 0)).Format(second, first));
+            Assert.Equal("01:02:05.250000", new TimeFromStartOfRecFormater().Format(late, null));
+            Assert.Equal("00:00:00.001000", new TimeDeltaSecondsFormatter().Format(second, first));
+            Assert.Equal("12,000", new TimeDeltaBitsFormatter(DateTime.Today, 12000000).Format(second, first));
+            Assert.Equal("01/01/2026 10:00:02.500000", new TimeLongFormatter(new DateTime(2026, 1, 1, 10, 0, 0)).Format(2, 500000000));
+        }
+
+        [Fact]
+        public void IdleTime_IsTheGapLessThePreviousFrameOnTheBus()
+        {
+            // The previous frame: 4 data bytes, SD2 with SAPs, so 15 bytes of 11 bits at 1.5 MBit/s = 110 us.
+            IDisplayFrame first = Frame(1, 3, 0x3C05, 0x3E02, 0, 1000000000, 1, 2, 3, 4);
+            IDisplayFrame second = Frame(1, 3, 0x3C05, 0x3E02, 0, 1001000000);
+
+            Assert.Equal("00:00:00.000890", new TimeIdleSecondsFormatter(DateTime.Today, 1500000).Format(second, first));
+            Assert.Equal("1335", new TimeIdleBitsFormatter(DateTime.Today, 1500000).Format(second, first));
+            // At 500 kBit/s a byte counts 8 bits: 15 * 8 / 500000 = 240 us.
+            Assert.Equal("00:00:00.000760", new TimeIdleSecondsFormatter(DateTime.Today, 500000).Format(second, first));
+        }
+    }
+}
