@@ -1,6 +1,7 @@
 extern alias core;
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -8,10 +9,13 @@ using System.Reflection;
 using System.Threading;
 using Recording;
 using TorsaZo.Configuration;
+using core::TorsaZo.Core;
 using core::TorsaZo.Core.Recorder;
 using core::TorsaZo.Core.Recorder.TreeObjects;
+using core::TorsaZo.Core.UploadMeasurements;
 using TorsaZo.Wrappers;
 using TorsaZo.Wrappers.DateTimeFormatters;
+using TorsaZo.Wrappers.UploadMeasurements;
 using Xunit;
 
 namespace TorsaZo.Tests
@@ -186,6 +190,55 @@ EndModule
             Assert.Equal("1335", new TimeIdleBitsFormatter(DateTime.Today, 1500000).Format(second, first));
             // At 500 kBit/s a byte counts 8 bits: 15 * 8 / 500000 = 240 us.
             Assert.Equal("00:00:00.000760", new TimeIdleSecondsFormatter(DateTime.Today, 500000).Format(second, first));
+        }
+        private class ListManager : IUploadManager<Measurement>
+        {
+            public readonly List<Measurement> List;
+            public Measurement[] Started;
+
+            public ListManager(params Measurement[] measurements)
+            {
+                List = measurements.ToList();
+            }
+
+            public List<Measurement> GetMeasurementList(Tool tool) => List;
+
+            public void StartUpload(Tool tool, Measurement[] measurements, BackgroundWorker worker, DoWorkEventArgs e) => Started = measurements;
+
+            public void StopUpload()
+            {
+            }
+        }
+
+        [Fact]
+        public void UploadChoices_PointAtTheFirstImportWithoutTarget_OrTheFirstUnselectedWhenNothingIsChosen()
+        {
+            var ready = new Measurement { Action = MeasurementActionType.Import, Network = new Network(null), TestLocation = new MeasuringPointInformation() };
+            var noTarget = new Measurement { Action = MeasurementActionType.Import };
+            var idle = new Measurement { Action = MeasurementActionType.None };
+
+            Assert.Equal(-1, new BC600UploadMeasurementViewModel(null, new ListManager(ready, idle)).AllMeasurementsValid());
+            Assert.Equal(1, new BC600UploadMeasurementViewModel(null, new ListManager(ready, noTarget)).AllMeasurementsValid());
+            Assert.Equal(0, new BC600UploadMeasurementViewModel(null, new ListManager(idle, idle)).AllMeasurementsValid());
+            Assert.False(new BC600UploadMeasurementViewModel(null, new ListManager(idle)).IsAnyMeasurementSelected());
+        }
+
+        [Fact]
+        public void StartUpload_QueuesActiveChosenMeasurements_AndCountsImportsAndDeletesByTheirActions()
+        {
+            var both = new Measurement { IsActive = true, Action = MeasurementActionType.ImportDelete, Status = MeasurementStatus.UplMeasDlgMeasurementStatusEmpty };
+            var delete = new Measurement { IsActive = true, Action = MeasurementActionType.Delete };
+            var inactive = new Measurement { IsActive = false, Action = MeasurementActionType.Import, Status = MeasurementStatus.UplMeasDlgMeasurementStatusEmpty };
+            var manager = new ListManager(both, delete, inactive);
+            var model = new BC600UploadMeasurementViewModel(null, manager);
+
+            model.StartUpload(null, null);
+
+            Assert.Equal(new[] { both, delete }, manager.Started);
+            Assert.Equal(MeasurementStatus.UplMeasDlgMeasurementStatusInit, both.Status);
+            Assert.Equal(MeasurementStatus.UplMeasDlgMeasurementStatusEmpty, inactive.Status);
+            Assert.Equal(2, model.ImportedMeasCount);
+            Assert.Equal(2, model.DeletedMeasCount);
         }
     }
 }
