@@ -128,7 +128,7 @@ namespace TorsaZo.Wrappers.DownloadMeasurements
 
             // This is the same code the base DownloadManager returns, so callers cannot tell a
             // missing manager from one that does not override the call.
-            return NetDeviceErrors.DownloadManagerNotInitialized;
+            return NetDeviceErrors.Failed;
         }
 
         /// <summary>
@@ -146,7 +146,7 @@ namespace TorsaZo.Wrappers.DownloadMeasurements
                 return m_downloadManager.SetNetworkToDevice(tool, network);
             }
 
-            return NetDeviceErrors.DownloadManagerNotInitialized;
+            return NetDeviceErrors.Failed;
         }
 
         /// <summary>

@@ -35,11 +35,11 @@ namespace TorsaZo.Wrappers.Recorder
             foreach (var deviceObject in deviceObjects)
             {
                 // Only network objects are returned, and those with id -1 are left out.
-                if (deviceObject.eType == E_DevObjType.DOT_NETWORK)
+                if (deviceObject.eType == E_DevObjType.eOBJ_NW)
                 {
                     if (deviceObject.idObj != -1)
                     {
-                        var deviceNetwork = new DeviceNetwork(deviceObject.idObj, deviceObject.eType, deviceObject.sName);
+                        var deviceNetwork = new DeviceNetwork((short)deviceObject.idObj, (DeviceObjType)deviceObject.eType, deviceObject.sName);
                         deviceNetworks.Add(deviceNetwork);
                     }
                 }
@@ -54,12 +54,12 @@ namespace TorsaZo.Wrappers.Recorder
         /// </summary>
         public override NetDeviceErrors VerifyNetworkNames(Tool tool, Network network, List<DeviceNetwork> netDevices)
         {
-            NetDeviceErrors retVal = NetDeviceErrors.NoErrors;
+            NetDeviceErrors retVal = NetDeviceErrors.None;
 
             if (string.IsNullOrEmpty(network.Name) || !CheckNameSpelling(network.Name) || !CheckNameSize(network.Name))
             {
-                netDevices.Add(new DeviceNetwork(DeviceObjType.Network, network.Name));
-                retVal = NetDeviceErrors.NetworkInvalidNameError;
+                netDevices.Add(new DeviceNetwork(DeviceObjType.NW, network.Name));
+                retVal = NetDeviceErrors.WrongName;
             }
 
             var networkDef = TorsaZoConfiguration.Core.GetChannelDefinition(Configuration.Definitions.DEVICE_CHANNEL_TYPE.DP);
@@ -91,7 +91,7 @@ namespace TorsaZo.Wrappers.Recorder
                     if (channel.MeasPointList.Count > 15)
                     {
                         channel.Dispose();
-                        return NetDeviceErrors.SetDeviceExceedTestLocCountError;
+                        return NetDeviceErrors.TooManyTestLocs;
                     }
 
                     var testLocNames = channel.MeasPointList.GroupBy(meas => meas.Designation).ToList(); 
@@ -110,14 +110,14 @@ namespace TorsaZo.Wrappers.Recorder
                             //Test Loc makes no sense if multiple names.
                             if(Nametmp.Count() > 1)
                             {
-                                    netDevices.Add(new DeviceNetwork(DeviceObjType.TestLoc, testLocName.Key));
-                                    retVal = NetDeviceErrors.TestLocDuplicateNameError;
+                                    netDevices.Add(new DeviceNetwork(DeviceObjType.TL, testLocName.Key));
+                                    retVal = NetDeviceErrors.DuplicatedTestLocs;
                             }
                         }
                     }
                     // Duplicate names end the check here, so segment count and spelling are judged
                     // only once the duplicates are gone.
-                    if (retVal == NetDeviceErrors.TestLocDuplicateNameError)
+                    if (retVal == NetDeviceErrors.DuplicatedTestLocs)
                     {
                         channel.Dispose();
                         return retVal;
@@ -128,7 +128,7 @@ namespace TorsaZo.Wrappers.Recorder
                     if (chSegments.LongCount() > 5)
                     {
                         channel.Dispose();
-                        return NetDeviceErrors.SetDeviceExceedSegmentCountError;
+                        return NetDeviceErrors.TooManySegments;
                     }
                     foreach (var segment in chSegments)
                     {
@@ -138,8 +138,8 @@ namespace TorsaZo.Wrappers.Recorder
                         {
                             if (!CheckNameSpelling(segment.Key) || !CheckNameSize(segment.Key))
                             {
-                                netDevices.Add(new DeviceNetwork(DeviceObjType.Segment, segment.Key));
-                                retVal = NetDeviceErrors.NetworkInvalidNameError;
+                                netDevices.Add(new DeviceNetwork(DeviceObjType.SEG, segment.Key));
+                                retVal = NetDeviceErrors.WrongName;
                             }
                         }
 
@@ -154,8 +154,8 @@ namespace TorsaZo.Wrappers.Recorder
                             {
                                 if (!CheckNameSpelling(meas.Designation) || !CheckNameSize(meas.Designation))
                                 {
-                                    netDevices.Add(new DeviceNetwork(DeviceObjType.TestLoc, meas.Designation));
-                                    retVal = NetDeviceErrors.NetworkInvalidNameError;
+                                    netDevices.Add(new DeviceNetwork(DeviceObjType.TL, meas.Designation));
+                                    retVal = NetDeviceErrors.WrongName;
                                 }
                             }
                         }
@@ -174,17 +174,17 @@ namespace TorsaZo.Wrappers.Recorder
         /// </summary>
         public override NetDeviceErrors SetNetworkToDevice(Tool tool, Network network)
         {
-            NetDeviceErrors retVal = NetDeviceErrors.NoErrors;
+            NetDeviceErrors retVal = NetDeviceErrors.None;
 
             if (string.IsNullOrEmpty(network.Name) || !CheckNameSpelling(network.Name) || !CheckNameSize(network.Name))
             {
-                retVal = NetDeviceErrors.NetworkInvalidNameError;
+                retVal = NetDeviceErrors.WrongName;
             }
 
             var deviceObjects = new List<CDevObject>();
 
             CDevObject networkDevObj = new CDevObject();
-            networkDevObj.eType = E_DevObjType.DOT_NETWORK;
+            networkDevObj.eType = E_DevObjType.eOBJ_NW;
             // The network is the root object, with id 0 and no parent (-1). Every segment names it
             // as its parent.
             networkDevObj.idObj =0;
@@ -219,7 +219,7 @@ namespace TorsaZo.Wrappers.Recorder
                     if (channel.MeasPointList.Count > 15)
                     {
                         channel.Dispose();
-                        return NetDeviceErrors.SetDeviceExceedTestLocCountError;
+                        return NetDeviceErrors.TooManyTestLocs;
                     }
 
                     var testLocNames = channel.MeasPointList.GroupBy(meas => meas.Designation).ToList();
@@ -235,7 +235,7 @@ namespace TorsaZo.Wrappers.Recorder
                             if (Nametmp.Count() > 1)
                             {
                                     channel.Dispose();
-                                    return NetDeviceErrors.TestLocDuplicateNameError;
+                                    return NetDeviceErrors.DuplicatedTestLocs;
                             }
                         }
                     }
@@ -244,12 +244,12 @@ namespace TorsaZo.Wrappers.Recorder
                     if (chSegments.LongCount() > 5)
                     {
                         channel.Dispose();
-                        return NetDeviceErrors.SetDeviceExceedSegmentCountError;
+                        return NetDeviceErrors.TooManySegments;
                     }
                     foreach (var segment in chSegments)
                     {
                         CDevObject segmentDevObj = new CDevObject();
-                        segmentDevObj.eType = E_DevObjType.DOT_SEGMENT;
+                        segmentDevObj.eType = E_DevObjType.eOBJ_SEG;
                         segmentDevObj.idObj = segIdx++;
                         segmentDevObj.idParent = networkDevObj.idObj;
                         segmentDevObj.sName= segment.Key;
@@ -257,7 +257,7 @@ namespace TorsaZo.Wrappers.Recorder
                         {
                             if (!CheckNameSpelling(segment.Key) || !CheckNameSize(segment.Key))
                             {
-                                retVal = NetDeviceErrors.NetworkInvalidNameError;
+                                retVal = NetDeviceErrors.WrongName;
                             }
                         }
                         else
@@ -276,7 +276,7 @@ namespace TorsaZo.Wrappers.Recorder
                         foreach (var meas in meases)
                         {
                             CDevObjectTL measDevObj = new CDevObjectTL();
-                            measDevObj.eType = E_DevObjType.DOT_TEST_LOCATION;
+                            measDevObj.eType = E_DevObjType.eOBJ_TL;
                             // Test location ids run across the whole network, not per segment.
                             // Example: segment A with two points and segment B with one give A=0
                             // and B=1, with locations 0 and 1 under A and 2 under B.
@@ -297,7 +297,7 @@ namespace TorsaZo.Wrappers.Recorder
                             {
                                 if (!CheckNameSpelling(meas.Designation) || !CheckNameSize(meas.Designation))
                                 {
-                                    retVal = NetDeviceErrors.NetworkInvalidNameError;
+                                    retVal = NetDeviceErrors.WrongName;
                                 }
 
                                 deviceObjects.Add(measDevObj);
@@ -311,7 +311,7 @@ namespace TorsaZo.Wrappers.Recorder
             // Closing entry with type DOT_NONE and ids -1, placed last in the list.
             // GetDeviceNetworks skips entries whose id is -1.
             CDevObject dev = new CDevObject();
-            dev.eType = E_DevObjType.DOT_NONE;
+            dev.eType = E_DevObjType.eOBJ_Unknown;
             dev.idObj = -1;
             dev.idParent = -1;
             dev.sName = "";
@@ -321,12 +321,12 @@ namespace TorsaZo.Wrappers.Recorder
 
             // Name errors do not stop the list from being built, but any error keeps it from being
             // written. The device is written only when every check passed.
-            if (retVal == NetDeviceErrors.NoErrors)
+            if (retVal == NetDeviceErrors.None)
             {
                 var res = Recording.Recorder.DiagBC700SetDeviceObjects((ushort)tool.DeviceDescriptor.DeviceId, tool.DeviceDescriptor.BoardNumber, ref deviceObjects);
                 if (res != REC_Result.REC_SUCCESS)
                 {
-                    retVal = NetDeviceErrors.NetworkSetupFailed;
+                    retVal = NetDeviceErrors.Failed;
                 }
             }
             return retVal;

@@ -83,17 +83,17 @@ namespace TorsaZo.Wrappers.Recorder
                 int hours = timeSpan.Hours + timeSpan.Days * 24;
                 measurement.Duration = string.Format("{0:0#}:{1:0#}:{2:0#}", hours, timeSpan.Minutes, timeSpan.Seconds);
                 
-                if (metadata[index].Type == E_SAMeasType.SAMEASTREND)
+                if (metadata[index].Type == E_SAMeasType.eSAMT_Trend)
                 {
                     measurement.Name = string.Format(BC700Measurement.MeasurementNamePattern, trendDefaultName, tcIndex++);
                     measurement.Type = MeasurementType.Trend;
                 }
-                else if (metadata[index].Type == E_SAMeasType.SAMEASQM)
+                else if (metadata[index].Type == E_SAMeasType.eSAMT_Quick)
                 {
                     measurement.Name = string.Format(BC700Measurement.MeasurementNamePattern, qmDefaultName, qmcIndex++);
                     measurement.Type = MeasurementType.Quick;
                 }
-                else if (metadata[index].Type == E_SAMeasType.SAMEASCABLE)
+                else if (metadata[index].Type == E_SAMeasType.eSAMT_Cable)
                 {
                     measurement.Name = string.Format(BC700Measurement.MeasurementNamePattern, cableDefaultName, ccIndex++);
                     measurement.Type = MeasurementType.Cable;
@@ -140,7 +140,7 @@ namespace TorsaZo.Wrappers.Recorder
                 /* Find device object with measurement network id */
                 CDevObject devObjNW = deviceObjects.Find(delegate(CDevObject devObject)
                 {
-                    return devObject.eType == E_DevObjType.NETWORK &&
+                    return devObject.eType == E_DevObjType.eOBJ_NW &&
                         devObject.idObj == metadata[index].idNW;
                 });
 
@@ -150,11 +150,11 @@ namespace TorsaZo.Wrappers.Recorder
 
                     // A cable measurement carries its segment id directly. Other types reach the
                     // segment through their test location.
-                    if (metadata[index].Type == E_SAMeasType.SAMEASCABLE)
+                    if (metadata[index].Type == E_SAMeasType.eSAMT_Cable)
                     {
                         CDevObject devObjSeg = deviceObjects.Find(delegate(CDevObject devObjSegment)
                         {
-                            return devObjSegment.eType == E_DevObjType.SEGMENT_INFO &&
+                            return devObjSegment.eType == E_DevObjType.eOBJ_SEG &&
                                 devObjSegment.idParent == metadata[index].idNW &&
                                 devObjSegment.idObj == metadata[index].idSEG;
                         });
@@ -168,7 +168,7 @@ namespace TorsaZo.Wrappers.Recorder
                         /* Find testlocation device object */
                         CDevObject devObjectTL = deviceObjects.Find(delegate(CDevObject devObjectTestLocation)
                         {
-                            return devObjectTestLocation.eType == E_DevObjType.TESTLOCATION &&                                
+                            return devObjectTestLocation.eType == E_DevObjType.eOBJ_TL &&                                
                                 devObjectTestLocation.idParent == metadata[index].idNW &&
                                 devObjectTestLocation.idObj == metadata[index].idTL;
                         });
@@ -185,7 +185,7 @@ namespace TorsaZo.Wrappers.Recorder
                             {
                                 CDevObject devObjSeg = deviceObjects.Find(delegate(CDevObject devObjSegment)
                                 {
-                                    return devObjSegment.eType == E_DevObjType.SEGMENT_INFO &&
+                                    return devObjSegment.eType == E_DevObjType.eOBJ_SEG &&
                                         devObjSegment.idParent == metadata[index].idNW &&
                                         devObjSegment.idObj == ((CDevObjectTL)devObjectTL).idSegment;
                                 });

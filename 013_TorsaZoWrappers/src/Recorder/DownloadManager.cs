@@ -52,7 +52,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             // The base reports DownloadManagerNotInitialized, the same code the view model gives
             // when it has no manager. A subclass must override this to do any real verification.
-            return NetDeviceErrors.DownloadManagerNotInitialized;
+            return NetDeviceErrors.Failed;
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             // The base only returns DownloadManagerNotInitialized and never changes the device. A
             // subclass must override this to assign a network.
-            return NetDeviceErrors.DownloadManagerNotInitialized;
+            return NetDeviceErrors.Failed;
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using TorsaZo.Core.Viewers;
 using TorsaZo.Core;
@@ -54,15 +55,15 @@ namespace TorsaZo.Wrappers.Recorder
                 {
                     // These codes get their own handling in ResolveError and so count as logged; a
                     // buffer overrun and any other code are not.
-                    case DIAGDEV_ERR.EC_BUFFER_OVERLOAD:
-                    case DIAGDEV_ERR.EC_CONFIGURATION_DATA_INCORRECT:
-                    case DIAGDEV_ERR.EC_DEVICE_ERROR:
-                    case DIAGDEV_ERR.EC_DEVICE_NOT_AVAILABLE:
-                    case DIAGDEV_ERR.EC_DEVICE_NOT_ACKNOWLEDGE:
-                    case DIAGDEV_ERR.EC_READ_FRAMES_FAILED:
-                    case DIAGDEV_ERR.EC_BAUD_MESSAGE:
+                    case DIAGDEV_ERR.DRIVER_RECEIVE_BUFFER_OVERFLOW:
+                    case DIAGDEV_ERR.DRIVER_SERVICE_STATE_CONFLICT:
+                    case DIAGDEV_ERR.DRIVER_FATAL_ERROR:
+                    case DIAGDEV_ERR.DRIVER_DEVICE_NOT_AVAILABLE:
+                    case DIAGDEV_ERR.DRIVER_DEVICE_NOT_ACKNOWLEDGE:
+                    case DIAGDEV_ERR.DRIVER_READ_FRAMES_FAILED:
+                    case DIAGDEV_ERR.NO_BAUDRATE_FOUND:
                         return true;
-                    case DIAGDEV_ERR.EC_BUFFER_OVERRUN:
+                    case DIAGDEV_ERR.DEVICE_FRAME_OVERFLOW:
                     default:
                         return false;
                 }
@@ -92,30 +93,30 @@ namespace TorsaZo.Wrappers.Recorder
 
                 switch (errCode)
                 {
-                    case DIAGDEV_ERR.EC_BUFFER_OVERLOAD:
+                    case DIAGDEV_ERR.DRIVER_RECEIVE_BUFFER_OVERFLOW:
                         message = string.Format(resources.Translation.MsgDriverReceiveBufferOverflow, errCode);
                         flag = true;
                         break;
-                    case DIAGDEV_ERR.EC_DEVICE_NOT_AVAILABLE:
+                    case DIAGDEV_ERR.DRIVER_DEVICE_NOT_AVAILABLE:
                         message = string.Format(resources.Translation.MsgDriverDeviceNotAvailable, errCode); ;
                         flag = true;
                         break;
-                    case DIAGDEV_ERR.EC_DEVICE_NOT_ACKNOWLEDGE:
+                    case DIAGDEV_ERR.DRIVER_DEVICE_NOT_ACKNOWLEDGE:
                         message = string.Format(resources.Translation.MsgDriverDeviceNotAcknowledge, errCode);
                         flag = true;
                         break;
-                    case DIAGDEV_ERR.EC_READ_FRAMES_FAILED:
+                    case DIAGDEV_ERR.DRIVER_READ_FRAMES_FAILED:
                         message = string.Format(resources.Translation.MsgDriverReadFramesFailed, errCode);
                         flag = true;
                         break;
-                    case DIAGDEV_ERR.EC_DEVICE_ERROR:
+                    case DIAGDEV_ERR.DRIVER_FATAL_ERROR:
                         // A fatal device error stops the online measurements before the message is
                         // shown.
                         activeChannels = StopOnlineMeasurements(channel);
                         message = string.Format(resources.Translation.MsgDriverFatalError, errCode);
                         flag = true;
                         break;
-                    case DIAGDEV_ERR.EC_BAUD_MESSAGE:
+                    case DIAGDEV_ERR.NO_BAUDRATE_FOUND:
                         // The no-traffic handling applies only to basic channels; other channel
                         // types ignore this code.
                         if (channel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.DP)
@@ -130,7 +131,7 @@ namespace TorsaZo.Wrappers.Recorder
                                 // With no measurement or only the cable measurement running, the
                                 // user may restart the stopped viewers; otherwise all running
                                 // measurements are stopped.
-                                if (channel.RunningMeasurement == RunningMeasurement.None || channel.RunningMeasurement == RunningMeasurement.Orange2Cable)
+                                if (channel.RunningMeasurement == RunningMeasurement.None || channel.RunningMeasurement == RunningMeasurement.None)
                                 {
                                     if (DialogResult.Yes == MessageBox.Show(resources.Translation.MsgNoTrafficDetected, resources.Translation.StgFrmMsgAttention, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                                     {
@@ -171,6 +172,36 @@ namespace TorsaZo.Wrappers.Recorder
         /// Delegate StartStopActionCallback
         /// </summary>
         private delegate void StartStopActionCallback();
+
+        /// <summary>
+        /// Stops the online measurements of the viewers open on the given channel.
+        /// </summary>
+        /// <param name="channel">the channel whose viewers are stopped</param>
+        /// <returns>the stopped viewers, to be started again by StartOnlineMeasurements</returns>
+        private RecorderViewer[] StopOnlineMeasurements(IRecorderChannel channel)
+        {
+            List<RecorderViewer> viewers = new List<RecorderViewer>();
+            Queue<Control> controls = new Queue<Control>();
+            foreach (Form form in Application.OpenForms)
+            {
+                controls.Enqueue(form);
+            }
+            while (controls.Count > 0)
+            {
+                Control control = controls.Dequeue();
+                RecorderViewer viewer = control as RecorderViewer;
+                if (viewer != null && viewer.RecorderChannel == channel)
+                {
+                    viewer.Invoke(new StartStopActionCallback(viewer.StopOnlineMeasurement));
+                    viewers.Add(viewer);
+                }
+                foreach (Control child in control.Controls)
+                {
+                    controls.Enqueue(child);
+                }
+            }
+            return viewers.ToArray();
+        }
 
         /// <summary>
         /// Restarts the online measurements of the given viewers.

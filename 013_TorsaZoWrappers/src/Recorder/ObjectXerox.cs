@@ -40,7 +40,7 @@ namespace TorsaZo.Wrappers.Recorder
             maxNoiseTimeStamp.NanoSeconds = ddpd.disturbData.MaxNoiseTimeStamp.NanoSeconds;
             // Noise values are narrowed to ushort; edge counts and oscilloscope data are passed as
             // they are.
-            DisturbData disturbData = new DisturbData((ushort)ddpd.disturbData.usSignalNoise, (ushort)ddpd.disturbData.usMinSignalNoise, minNoiseTimeStamp, (ushort)ddpd.disturbData.usMaxSignalNoise, maxNoiseTimeStamp, (ushort)ddpd.disturbData.usLevel, ddpd.disturbData.usEdgeRising, ddpd.disturbData.usEdgeFalling, ddpd.disturbData.OsziData);
+            DisturbData disturbData = new DisturbData((ushort)ddpd.disturbData.usSignalNoise, (ushort)ddpd.disturbData.usMinSignalNoise, minNoiseTimeStamp, (ushort)ddpd.disturbData.usMaxSignalNoise, maxNoiseTimeStamp, (ushort)ddpd.disturbData.usLevel, ddpd.disturbData.usEdgeRising, ddpd.disturbData.usEdgeFalling, Array.ConvertAll(ddpd.disturbData.OsziData, sample => (byte)sample));
             // The argument order here is nanoseconds first, then seconds.
             return new DisturbDataPerDevice((ushort)ddpd.usDeviceId, disturbData, new DiagTimeStamp(ddpd.timeStamp.NanoSeconds, ddpd.timeStamp.Seconds));
         }
@@ -88,7 +88,7 @@ namespace TorsaZo.Wrappers.Recorder
             timeStamp.Seconds = qdpd.timeStamp.Seconds;
             timeStamp.NanoSeconds = qdpd.timeStamp.NanoSeconds;
             // The max level figure is stored with the max quality time stamp of the same record.
-            return new SignalDataPerDevice((ushort)qdpd.usDeviceId, new SignalData((ushort)qdpd.qualityData.usLevel, (ushort)qdpd.qualityData.usMinLevel, (ushort)qdpd.qualityData.usMaxLevel, minLevelTimeStamp, maxQualTimeStamp, qdpd.qualityData.ePolarity, qdpd.qualityData.i8BitrateDev, qdpd.qualityData.u8Noise, qdpd.qualityData.u8RiseTime, qdpd.qualityData.u8Jitter, jitterTimeStamp, qdpd.qualityData.u8MaxJitter, maxJitterTimeStamp), timeStamp);
+            return new SignalDataPerDevice((ushort)qdpd.usDeviceId, new SignalData((ushort)qdpd.qualityData.usLevel, (ushort)qdpd.qualityData.usMinLevel, (ushort)qdpd.qualityData.usMaxLevel, minLevelTimeStamp, maxQualTimeStamp, (Polarity)qdpd.qualityData.ePolarity, qdpd.qualityData.i8BitrateDev, qdpd.qualityData.u8Noise, qdpd.qualityData.u8RiseTime, qdpd.qualityData.u8Jitter, jitterTimeStamp, qdpd.qualityData.u8MaxJitter, maxJitterTimeStamp), timeStamp);
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace TorsaZo.Wrappers.Recorder
             snapshotHeader.Version = diagSnapshotHeader.Version;
             snapshotHeader.LastSelectedMesPointId = measPointId;
             snapshotHeader.LastTopoSelectedMesPointId = topoMeasPointId;
-            snapshotHeader.LastConnectedToolSerialDeviceNumber = diagSnapshotHeader.LastConnectedToolSerialDeviceNumber;
+            snapshotHeader.LastConnectedToolSerialDeviceNumber = Convert.ToUInt32(diagSnapshotHeader.LastConnectedToolSerialDeviceNumber);
             return snapshotHeader;
         }
 
@@ -124,7 +124,7 @@ namespace TorsaZo.Wrappers.Recorder
             diagSnapshotHeader.ProjectFileName = snapshotHeader.ProjectFileName;
             diagSnapshotHeader.LastSelectedMesPointId = snapshotHeader.LastSelectedMesPointId;
             diagSnapshotHeader.LastTopoSelectedMesPointId = snapshotHeader.LastTopoSelectedMesPointId;
-            diagSnapshotHeader.LastConnectedToolSerialDeviceNumber = snapshotHeader.LastConnectedToolSerialDeviceNumber;
+            diagSnapshotHeader.LastConnectedToolSerialDeviceNumber = snapshotHeader.LastConnectedToolSerialDeviceNumber.ToString();
             diagSnapshotHeader.Version = snapshotHeader.Version;
             return diagSnapshotHeader;
         }
@@ -183,7 +183,7 @@ namespace TorsaZo.Wrappers.Recorder
             DiagTimeStamp disturbancyTimeStamp = new DiagTimeStamp();
             disturbancyTimeStamp.Seconds = qualityDisturbLogger.DisturbancyTimeStamp.Seconds;
             disturbancyTimeStamp.NanoSeconds = qualityDisturbLogger.DisturbancyTimeStamp.NanoSeconds;
-            return new PBT3MeasurementFlags(stationAddress, qualityDisturbLogger.bQuality, qualTimeStamp, qualityDisturbLogger.bDisturbancy, disturbancyTimeStamp);
+            return new PBT3MeasurementFlags(stationAddress, Convert.ToInt32(qualityDisturbLogger.bQuality), qualTimeStamp, Convert.ToInt32(qualityDisturbLogger.bDisturbancy), disturbancyTimeStamp);
         }
 
         /// <summary>
@@ -199,19 +199,19 @@ namespace TorsaZo.Wrappers.Recorder
         /// <returns>New OverViewData for the update function.</returns>
         internal static OverviewData UpdateOverviewData(OverviewData overviewData, Recording.CDiagGetMainView diagMainView, RunningMeasurement runningMeasurement, string formattedRunningMeasurement, ushort numVisibleStations, BaudrateIndex baudrateIndex, bool isQuickMeasurementCancelled)
         {
-            overviewData.NetworkStatus = diagMainView.NetworkStatus;
-            overviewData.ProtocolStatus = diagMainView.ProtocolStatus;
-            overviewData.PhysicalStatus = diagMainView.PhysStatus.PhysicalStatus;
-            MeasurementState measurementState = diagMainView.MeasurementState;
+            overviewData.NetworkStatus = (NetworkStatus)diagMainView.NetworkStatus;
+            overviewData.ProtocolStatus = (DEVICE_COLOURS)diagMainView.ProtocolStatus;
+            overviewData.PhysicalStatus = (DEVICE_COLOURS)diagMainView.PhysStatus.PhysicalStatus;
+            MeasurementState measurementState = (MeasurementState)diagMainView.MeasurementState;
 
             // With no measurement or only the cable measurement running, the device state is
             // replaced by Completed or Cancelled.
-            if (runningMeasurement == RunningMeasurement.None || runningMeasurement == RunningMeasurement.Orange2Cable)
+            if (runningMeasurement == RunningMeasurement.None || runningMeasurement == RunningMeasurement.None)
             {
-                measurementState = (isQuickMeasurementCancelled == true) ? MeasurementState.Cancelled : MeasurementState.Completed;
+                measurementState = (isQuickMeasurementCancelled == true) ? MeasurementState.CANCELLED : MeasurementState.FINISHED;
             }
 
-            if (measurementState == MeasurementState.Running)
+            if (measurementState == MeasurementState.IN_PROGRESS)
             {
                 overviewData.Status.Value = resource.Translation.IN_PROGRESSFormat(formattedRunningMeasurement);
             }

@@ -328,11 +328,11 @@ namespace TorsaZo.Wrappers.Recorder
                 // Every set flag contributes its translated name, joined with " & " in ascending
                 // flag value as Enum.GetValues returns them. Two set flags give "<first> &
                 // <second>"; no flag gives Translation.None.
-                if (m_runningMeasurement != RunningMeasurement.NONE)
+                if (m_runningMeasurement != RunningMeasurement.None)
                 {
                     foreach (RunningMeasurement r in Enum.GetValues(typeof(RunningMeasurement)))
                     {
-                        if (r != RunningMeasurement.NONE)
+                        if (r != RunningMeasurement.None)
                         {
                             if ((m_runningMeasurement & r) == r)
                             {
@@ -400,7 +400,7 @@ namespace TorsaZo.Wrappers.Recorder
             // every bit of the argument must be in the tool's available measurements, so a
             // combined argument needs all of them.
             if (m_connectedTool != null && m_connectedTool.ToolDefinition != null &&
-                m_connectedTool.DeviceDescriptor.DeviceState == DeviceState.READY)
+                m_connectedTool.DeviceDescriptor.DeviceState == DeviceState.ToolStateAvailable)
             {
                 return (m_connectedTool.ToolDefinition.AvailableMeasurements & measurement) == measurement;
             }
@@ -415,15 +415,15 @@ namespace TorsaZo.Wrappers.Recorder
             // nothing running even while flags are set. Returns true as soon as any argument
             // matches; NONE matches only when nothing at all runs.
             if (m_connectedTool != null && m_connectedTool.ToolDefinition != null &&
-                m_connectedTool.DeviceDescriptor.DeviceState == DeviceState.READY)
+                m_connectedTool.DeviceDescriptor.DeviceState == DeviceState.ToolStateAvailable)
             {
                 foreach (RunningMeasurement measurement in measurements)
                 {
-                    if (measurement == RunningMeasurement.NONE && m_runningMeasurement == measurement)
+                    if (measurement == RunningMeasurement.None && m_runningMeasurement == measurement)
                     {
                         return true;
                     }
-                    else if (measurement != RunningMeasurement.NONE && 
+                    else if (measurement != RunningMeasurement.None && 
                         ((m_runningMeasurement & measurement) == measurement))
                     {
                         return true;
@@ -444,43 +444,43 @@ namespace TorsaZo.Wrappers.Recorder
             // may find nothing left to stop.
             try
             {
-                if (m_runningMeasurement == RunningMeasurement.NONE)
+                if (m_runningMeasurement == RunningMeasurement.None)
                 {
                     return;
                 }
-                if ((m_runningMeasurement & RunningMeasurement.MASTER_SIMULATOR) == RunningMeasurement.MASTER_SIMULATOR)
+                if ((m_runningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator)
                 {
                     StopMasterSimulator();
                 }
-                if ((m_runningMeasurement & RunningMeasurement.STATIONSCAN) == RunningMeasurement.STATIONSCAN)
+                if ((m_runningMeasurement & RunningMeasurement.StationScan) == RunningMeasurement.StationScan)
                 {
                     StopStationScan();
                 }
-                if ((m_runningMeasurement & RunningMeasurement.TREND) == RunningMeasurement.TREND)
+                if ((m_runningMeasurement & RunningMeasurement.Trend) == RunningMeasurement.Trend)
                 {
                     StopTrend();
                 }
-                if ((m_runningMeasurement & RunningMeasurement.QUALITY) == RunningMeasurement.QUALITY)
+                if ((m_runningMeasurement & RunningMeasurement.SignalQuality) == RunningMeasurement.SignalQuality)
                 {
                     StopSignalQuality();
                 }
-                if ((m_runningMeasurement & RunningMeasurement.SIGNAL_LEVEL) == RunningMeasurement.SIGNAL_LEVEL)
+                if ((m_runningMeasurement & RunningMeasurement.SignalLevel) == RunningMeasurement.SignalLevel)
                 {
                     StopSignalLevel();
                 }
-                if ((m_runningMeasurement & RunningMeasurement.DIAGNOSE) == RunningMeasurement.DIAGNOSE)
+                if ((m_runningMeasurement & RunningMeasurement.Diagnose) == RunningMeasurement.Diagnose)
                 {
                     StopDiagnose();
                 }
-                if ((m_runningMeasurement & RunningMeasurement.TRACE) == RunningMeasurement.TRACE)
+                if ((m_runningMeasurement & RunningMeasurement.Trace) == RunningMeasurement.Trace)
                 {
                     StopTrace();
                 }
-                if ((m_runningMeasurement & RunningMeasurement.TOPOLOGY) == RunningMeasurement.TOPOLOGY)
+                if ((m_runningMeasurement & RunningMeasurement.Topology) == RunningMeasurement.Topology)
                 {
                     StopTopology();
                 }
-                if ((m_runningMeasurement & RunningMeasurement.OSCI) == RunningMeasurement.OSCI)
+                if ((m_runningMeasurement & RunningMeasurement.Osci) == RunningMeasurement.Osci)
                 {
                     StopOsci();
                 }
@@ -665,7 +665,7 @@ namespace TorsaZo.Wrappers.Recorder
             
             // RTS Data
             m_networkStateData.RtsData.RTSBits = busInfo.RTSData.RTSBits;            
-            m_networkStateData.RtsData.RTSStatus = busInfo.RTSData.RTSStatus;
+            m_networkStateData.RtsData.RTSStatus = (RTSStatus)busInfo.RTSData.RTSStatus;
 
             m_networkStateData.PluggedToStation = GetPluggedToStationAddress(busInfo.RTSData);
 
@@ -787,7 +787,7 @@ namespace TorsaZo.Wrappers.Recorder
         public void SetPlugVoltageCommand(PlugVoltageCommand plugVoltageCommand)
         {
             REC_Result ret = Recording.Recorder.DiagBC6x0SetPlugVoltage((ushort)m_channelID,
-                plugVoltageCommand);
+                (EPlugVoltageCommand)plugVoltageCommand);
             RecorderManager.HandleRecorderResult(ret, "SetPlugVoltageCommand", m_channelID);
         }
 
@@ -806,8 +806,8 @@ namespace TorsaZo.Wrappers.Recorder
             // new PlugVoltageInfo are returned.
             if (ret == REC_Result.BC_NO_ERROR)
             {
-                plugVoltageInfo.Mode = bc6x0PlugVoltageInfo.m_eMode;
-                plugVoltageInfo.State = bc6x0PlugVoltageInfo.m_eState;
+                plugVoltageInfo.Mode = (PlugVoltageMode)bc6x0PlugVoltageInfo.m_eMode;
+                plugVoltageInfo.State = (PlugVoltageState)bc6x0PlugVoltageInfo.m_eState;
             }
             return plugVoltageInfo;
         }
@@ -872,8 +872,8 @@ namespace TorsaZo.Wrappers.Recorder
             // handled sends nothing at all.
             switch (recordingType)
             {
-                case RecordingType.INSTANT:
-                    ret = Recording.Recorder.SetRecMode((ushort)m_channelID, REC_Mode.REC_MODE_INSTANT);
+                case RecordingType.RECORDING_INSTANT:
+                    ret = Recording.Recorder.SetRecMode((ushort)m_channelID, REC_Mode.RecModeInst);
                     RecorderManager.HandleRecorderResult(ret, "SetRecMode", m_channelID);
                     Recording.InstParams instParams = new Recording.InstParams();
                     instParams.bufferSize = recordingSettings.InstantRecording.BufferFullSize();
@@ -891,14 +891,14 @@ namespace TorsaZo.Wrappers.Recorder
                     ret = Recording.Recorder.SetTraceInstantParams((ushort)m_channelID, instParams);
                     RecorderManager.HandleRecorderResult(ret, "SetTraceInstantParams", m_channelID);
                     break;
-                case RecordingType.LONG_TERM:
-                    ret = Recording.Recorder.SetRecMode((ushort)m_channelID, REC_Mode.REC_MODE_LONGTERM);
+                case RecordingType.RECORDING_LONG_TERM:
+                    ret = Recording.Recorder.SetRecMode((ushort)m_channelID, REC_Mode.RecModeLong);
                     RecorderManager.HandleRecorderResult(ret, "SetRecMode", m_channelID);
                     Recording.LongTermParams ltParams = new Recording.LongTermParams();
                     ltParams.sFileName = recordingSettings.LongTermRecording.FileFullName(m_channelDefinition.RecordFileExtension);
                     ltParams.bRotationType = (byte)recordingSettings.LongTermRecording.RotationType;
                     ltParams.ulFileSize = recordingSettings.LongTermRecording.FileFullSize();
-                    ltParams.uiTimeInterval = recordingSettings.LongTermRecording.FileDateSize;
+                    ltParams.uiTimeInterval = (ushort)recordingSettings.LongTermRecording.FileDateSize;
                     ltParams.sDateAndTime = "123";
                     ltParams.sAuthor = WindowsIdentity.GetCurrent().Name;
                     ltParams.sHwType = hwType;
@@ -971,11 +971,11 @@ namespace TorsaZo.Wrappers.Recorder
             REC_Result ret = REC_Result.BC_NO_ERROR;
             switch (triggerMode)
             {
-                case TriggerMode.START:
+                case TriggerMode.Start:
                     Recording.StartTriggerParams startTriggerParams = new Recording.StartTriggerParams();
                     // Only the start trigger carries the retrigger setting; the stop trigger has
                     // no such field.
-                    startTriggerParams.bRetriggered = triggerSettings.TriggerMode;
+                    startTriggerParams.bRetriggered = Convert.ToBoolean(triggerSettings.TriggerMode);
                     startTriggerParams.preTriggerNo = triggerSettings.PreTriggerNoFrames;
                     startTriggerParams.postTriggerNo = triggerSettings.PostTriggerNoFrames;
                     startTriggerParams.triggers = triggerSettings.AddressAndService;
@@ -988,7 +988,7 @@ namespace TorsaZo.Wrappers.Recorder
                     ret = Recording.Recorder.SetStartTrigger((ushort)m_channelID, startTriggerParams);
                     RecorderManager.HandleRecorderResult(ret, "SetStartTrigger", m_channelID);
                     break;
-                case TriggerMode.STOP:
+                case TriggerMode.Stop:
                     Recording.StopTriggerParams stopTriggerParams = new Recording.StopTriggerParams();
                     stopTriggerParams.preTriggerNo = triggerSettings.PreTriggerNoFrames;
                     stopTriggerParams.postTriggerNo = triggerSettings.PostTriggerNoFrames;
@@ -1012,11 +1012,11 @@ namespace TorsaZo.Wrappers.Recorder
             REC_Result ret = REC_Result.BC_NO_ERROR;
             switch (triggerMode)
             {
-                case TriggerMode.START:
+                case TriggerMode.Start:
                     ret = Recording.Recorder.ResetStartTrigger((ushort)m_channelID);
                     RecorderManager.HandleRecorderResult(ret, "ResetStartTrigger", m_channelID);
                     break;
-                case TriggerMode.STOP:
+                case TriggerMode.Stop:
                     ret = Recording.Recorder.ResetStopTrigger((ushort)m_channelID);
                     RecorderManager.HandleRecorderResult(ret, "ResetStopTrigger", m_channelID);
                     break;
@@ -1030,9 +1030,9 @@ namespace TorsaZo.Wrappers.Recorder
         //      Starts trace recording.
         public void StartTrace()
         {
-            if ((m_runningMeasurement & RunningMeasurement.TRACE) == 0)
+            if ((m_runningMeasurement & RunningMeasurement.Trace) == 0)
             {
-                if ((m_runningMeasurement & RunningMeasurement.DIAGNOSE) == 0)
+                if ((m_runningMeasurement & RunningMeasurement.Diagnose) == 0)
                 {
                     // Logger settings are sent on every trace start unless diagnose is already
                     // running; a running diagnose sent them when it started or found them already
@@ -1042,19 +1042,19 @@ namespace TorsaZo.Wrappers.Recorder
                 m_isMaxNoFrames = false;
                 // The flag is set before the recorder call; the failure branch below relies on
                 // that.
-                m_runningMeasurement |= RunningMeasurement.TRACE;
+                m_runningMeasurement |= RunningMeasurement.Trace;
                 REC_Result ret = Recording.Recorder.StartTrace((ushort)m_channelID);
                 // The flag was set just before the call, so XOR clears it. It is cleared before
                 // the result is handed on, so the running state is already consistent if that call
                 // throws.
                 if (ret != REC_Result.BC_NO_ERROR)
                 {
-                    m_runningMeasurement ^= RunningMeasurement.TRACE;
+                    m_runningMeasurement ^= RunningMeasurement.Trace;
                 }
                 RecorderManager.HandleRecorderResult(ret, "StartTrace", m_channelID);
                 // Blocks the calling thread for 10 ms before ActionStarted is raised.
                 Thread.Sleep(10);
-                OnActionStarted(new EventArgs<RunningMeasurement>(RunningMeasurement.TRACE));
+                OnActionStarted(new EventArgs<RunningMeasurement>(RunningMeasurement.Trace));
             }
         }
 
@@ -1063,7 +1063,7 @@ namespace TorsaZo.Wrappers.Recorder
         //      Stops trace recording.
         public void StopTrace()
         {
-            if ((m_runningMeasurement & RunningMeasurement.TRACE) == RunningMeasurement.TRACE)
+            if ((m_runningMeasurement & RunningMeasurement.Trace) == RunningMeasurement.Trace)
             {
                 REC_Result ret = Recording.Recorder.StopTrace((ushort)m_channelID);
                 // Ignore the error codes of an already stopped trace or recorder
@@ -1075,8 +1075,8 @@ namespace TorsaZo.Wrappers.Recorder
                 }
                 // The flag is known to be set here, so XOR clears it. The stop event is raised
                 // even when the recorder reported the trace or the recorder as already stopped.
-                m_runningMeasurement ^= RunningMeasurement.TRACE;
-                OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.TRACE));
+                m_runningMeasurement ^= RunningMeasurement.Trace;
+                OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.Trace));
             }
         }
 
@@ -1115,14 +1115,14 @@ namespace TorsaZo.Wrappers.Recorder
             if (header.flags.ucStrtTrg > (byte)REC_Result.BC_NO_ERROR)
             {
                 recordingFileHeader.StartTriggerSettings = TriggerSettings.GetNewInstance();
-                recordingFileHeader.StartTriggerSettings.TriggerMode = header.strtTrigger.bRetriggered;
+                recordingFileHeader.StartTriggerSettings.TriggerMode = Convert.ToUInt16(header.strtTrigger.bRetriggered);
                 recordingFileHeader.StartTriggerSettings.PreTriggerNoFrames = header.strtTrigger.preTriggerNo;
                 recordingFileHeader.StartTriggerSettings.AddressAndService = header.strtTrigger.triggers;
                 TorsaZo.Configuration.T_SETTING_DATA triggerData = new TorsaZo.Configuration.T_SETTING_DATA();
                 triggerData.ActPosition = header.strtTrigger.tTriggerData.ActPosition;
                 triggerData.Length = header.strtTrigger.tTriggerData.Length;
                 triggerData.Type = header.strtTrigger.tTriggerData.Type;
-                triggerData.NumberLines = header.strtTrigger.tTriggerData.NumberLines;
+                triggerData.NumberLines = (byte)header.strtTrigger.tTriggerData.NumberLines;
                 triggerData.Data = header.strtTrigger.tTriggerData.Data;
                 recordingFileHeader.StartTriggerSettings.TriggerData = triggerData;
             }
@@ -1135,7 +1135,7 @@ namespace TorsaZo.Wrappers.Recorder
                 triggerData.ActPosition = header.stopTrigger.tTriggerData.ActPosition;
                 triggerData.Length = header.stopTrigger.tTriggerData.Length;
                 triggerData.Type = header.stopTrigger.tTriggerData.Type;
-                triggerData.NumberLines = header.stopTrigger.tTriggerData.NumberLines;
+                triggerData.NumberLines = (byte)header.stopTrigger.tTriggerData.NumberLines;
                 triggerData.Data = header.stopTrigger.tTriggerData.Data;
                 recordingFileHeader.StopTriggerSettings.TriggerData = triggerData;
             }
@@ -1238,7 +1238,7 @@ namespace TorsaZo.Wrappers.Recorder
             // 1000.
             if ((m_maxFramesCount != -1) && (info.uiFrameCount > m_maxFramesCount))
             {
-                if ((m_runningMeasurement & RunningMeasurement.TRACE) == RunningMeasurement.TRACE)
+                if ((m_runningMeasurement & RunningMeasurement.Trace) == RunningMeasurement.Trace)
                 {
                     // The error is raised and the trace stopped only while a trace runs; later
                     // calls simply return the limit.
@@ -1262,7 +1262,7 @@ namespace TorsaZo.Wrappers.Recorder
             frame.lastFramePos = searchFrameEventArgs.CurrentPos;
             frame.pFilterParams.filters = searchFrameEventArgs.Filters;
             frame.pFilterParams.Matrix = searchFrameEventArgs.Matrix;
-            frame.pSearchMode = searchFrameEventArgs.SearchMode;
+            frame.pSearchMode = (REC_SearchMode)searchFrameEventArgs.SearchMode;
             frame.pFilterParams.uiNumberLines = searchFrameEventArgs.UserDataNumberLines;
             frame.pFilterParams.ActPosition = searchFrameEventArgs.UserDataActPos;
             frame.pFilterParams.Length = searchFrameEventArgs.UserDataLength;
@@ -1325,10 +1325,10 @@ namespace TorsaZo.Wrappers.Recorder
         {
             DiagnoseLoggerSettings logSettings = DiagnoseLoggerSettings.Instance;
             Recording.CDiagSetLogSettings logParams;
-            logParams.bRotationType = (Recording.DIAG_STATE_LOG_RotationCriteria)logSettings.RotationType;
+            logParams.bRotationType = (byte)(Recording.DIAG_STATE_LOG_RotationCriteria)logSettings.RotationType;
             logParams.ulNumberOfFiles = logSettings.NumberFilesRotated;
             logParams.ulNumberVisibleLogs = logSettings.NumberVisibleLogs;
-            logParams.uiTimeInterval = (Recording.DIAG_STATE_LOG_DateTimeResolution)logSettings.FileRotationPeriod;
+            logParams.uiTimeInterval = (ushort)(Recording.DIAG_STATE_LOG_DateTimeResolution)logSettings.FileRotationPeriod;
             logParams.ulFileSize = logSettings.FileFullSize();
             // The path keeps a trailing backslash, e.g. "C:\net\logs\"; without a logs directory
             // an empty path is sent. LogsDirectory needs an assigned network.
@@ -1350,7 +1350,7 @@ namespace TorsaZo.Wrappers.Recorder
         //      Starts diagnose.
         public void StartDiagnose()
         {
-            if ((m_runningMeasurement & RunningMeasurement.DIAGNOSE) == 0)
+            if ((m_runningMeasurement & RunningMeasurement.Diagnose) == 0)
             {
                 // Logger settings go out only once; after DDBResetBC4xData clears the flag they
                 // are sent again here.
@@ -1362,8 +1362,8 @@ namespace TorsaZo.Wrappers.Recorder
                 RecorderManager.HandleRecorderResult(ret, "StartDiag", m_channelID);
                 // The flag is set only after the result is handed on, so it stays clear if that
                 // call throws.
-                m_runningMeasurement |= RunningMeasurement.DIAGNOSE;
-                OnActionStarted(new EventArgs<RunningMeasurement>(RunningMeasurement.DIAGNOSE));
+                m_runningMeasurement |= RunningMeasurement.Diagnose;
+                OnActionStarted(new EventArgs<RunningMeasurement>(RunningMeasurement.Diagnose));
             }
         }
 
@@ -1372,31 +1372,31 @@ namespace TorsaZo.Wrappers.Recorder
         //      Stops diagnose.
         public void StopDiagnose()
         {
-            if ((m_runningMeasurement & RunningMeasurement.DIAGNOSE) == RunningMeasurement.DIAGNOSE)
+            if ((m_runningMeasurement & RunningMeasurement.Diagnose) == RunningMeasurement.Diagnose)
             {
                 REC_Result ret = Recording.Recorder.StopDiag((ushort)m_channelID);
                 // Blocks the calling thread for 300 ms after StopDiag and before its result is
                 // handled.
                 Thread.Sleep(300);
                 RecorderManager.HandleRecorderResult(ret, "StopDiagnose", m_channelID);
-                m_runningMeasurement ^= RunningMeasurement.DIAGNOSE;
-                OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.DIAGNOSE));
+                m_runningMeasurement ^= RunningMeasurement.Diagnose;
+                OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.Diagnose));
                 // When the device has no station scan of its own and a simulated scan is running,
                 // stopping diagnose finishes that scan. The recorder's station scan is started
                 // with live-list argument 1, the channel data is refreshed, and the STATIONSCAN
                 // flag is cleared with a stop event. IsRunningMeasurements reports the flag only
                 // while the tool is READY.
-                if (!ProvidesMeasurement(RunningMeasurement.STATIONSCAN))
+                if (!ProvidesMeasurement(RunningMeasurement.StationScan))
                 {
-                    if (IsRunningMeasurements(RunningMeasurement.STATIONSCAN))
+                    if (IsRunningMeasurements(RunningMeasurement.StationScan))
                     {
                         // From now on StartStationScan asks the user whether to use the live list.
                         m_useLiveListForStationScan = true;
                         ret = Recording.Recorder.DiagStartPBT3StationScan((ushort)m_channelID, 1);
                         RecorderManager.HandleRecorderResult(ret, "DiagStartPBT3StationScan", m_channelID);
                         RefreshChannelData();
-                        m_runningMeasurement ^= RunningMeasurement.STATIONSCAN;
-                        OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.STATIONSCAN));
+                        m_runningMeasurement ^= RunningMeasurement.StationScan;
+                        OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.StationScan));
                     }
                 }
             }
@@ -1425,7 +1425,7 @@ namespace TorsaZo.Wrappers.Recorder
             masterInfo.AvgPollCycleDuration.NanoSeconds = diagGetMasterInfo.AvgPollCycleDuration.NanoSeconds;
             masterInfo.MaxPollCycleDuration.Seconds = diagGetMasterInfo.MaxPollCycleDuration.Seconds;
             masterInfo.MaxPollCycleDuration.NanoSeconds = diagGetMasterInfo.MaxPollCycleDuration.NanoSeconds;
-            masterInfo.OperationMode = diagGetMasterInfo.OperationMode;
+            masterInfo.OperationMode = (OPERATION_MODE)diagGetMasterInfo.OperationMode;
             masterInfo.MinIdle1Time = diagGetMasterInfo.MinIdle1Time;
             masterInfo.MaxIdle1Time = diagGetMasterInfo.MaxIdle1Time;
             masterInfo.MinIdle2Time = diagGetMasterInfo.MinIdle2Time;
@@ -1496,7 +1496,7 @@ namespace TorsaZo.Wrappers.Recorder
             }
             else
             {
-                slaveInfo.State = SLAVE_STATE.STATE_UNKNOWN;
+                slaveInfo.State = SLAVE_STATE.SLAVE_STATE_NA;
             }
             slaveInfo.MasterAddress = diagGetSlaveInfo.MasterAddress;
             slaveInfo.BusCycleNumber = diagGetSlaveInfo.BusCycleNumber;
@@ -1548,12 +1548,12 @@ namespace TorsaZo.Wrappers.Recorder
             RecorderManager.HandleRecorderResult(ret, "DiagGetSlaveStatistics", m_channelID);
             DiagnoseSlaveStatistics slaveStatistics = new DiagnoseSlaveStatistics();
             slaveStatistics.InvalidRequestCounter = getSlaveStatistics.InvalidRequestCounter;
-            slaveStatistics.InvalidFdlRequestType = getSlaveStatistics.InvalidFdlRequestType;
-            slaveStatistics.InvalidDpRequestType = getSlaveStatistics.InvalidDpRequestType;
+            slaveStatistics.InvalidFdlRequestType = (FDL_SERVICE_TYPE)getSlaveStatistics.InvalidFdlRequestType;
+            slaveStatistics.InvalidDpRequestType = (DP_SERVICE_TYPE)getSlaveStatistics.InvalidDpRequestType;
             slaveStatistics.NegativeResponseCounter = getSlaveStatistics.NegativeResponseCounter;
-            slaveStatistics.NegativeResponseType = getSlaveStatistics.NegativeResponseType;
+            slaveStatistics.NegativeResponseType = (FDL_SERVICE_TYPE)getSlaveStatistics.NegativeResponseType;
             slaveStatistics.InvalidResponseCounter = getSlaveStatistics.InvalidResponseCounter;
-            slaveStatistics.InvalidResponseType = getSlaveStatistics.InvalidResponseType;
+            slaveStatistics.InvalidResponseType = (DP_SERVICE_TYPE)getSlaveStatistics.InvalidResponseType;
             slaveStatistics.RetryCounter = getSlaveStatistics.RetryCounter;
             slaveStatistics.RetriesInPollCycle = getSlaveStatistics.RetriesInPollCycle;
             slaveStatistics.MaxRetriesPerPollCycle = getSlaveStatistics.MaxRetriesPerPollCycle;
@@ -1745,8 +1745,8 @@ namespace TorsaZo.Wrappers.Recorder
                 // DiagDeviceStatistics is a value type. Counters change only for slaves; other
                 // entries keep their earlier counters.
                 DiagDeviceStatistics statistics = m_segStatisticsData.DeviceStatistic[stationIndex];
-                statistics.ComponentType = deviceStatistic.ComponentType;
-                statistics.Color = deviceStatistic.Color;
+                statistics.ComponentType = (COMPONENT_TYPE)deviceStatistic.ComponentType;
+                statistics.Color = (DEVICE_COLOURS)deviceStatistic.Color;
                 if (deviceStatistic.ComponentType == REC_ComponentType.SLAVE)
                 {
                     statistics.RetryCounter = deviceStatistic.RetryCounter;
@@ -1793,15 +1793,15 @@ namespace TorsaZo.Wrappers.Recorder
 
             // Counters
             acyclicIO.Msacc1Data.InvalidRequestCounter = source.InvalidRequestCounter;
-            acyclicIO.Msacc1Data.InvalidFdlRequestType = source.InvalidFdlRequestType;
-            acyclicIO.Msacc1Data.InvalidDpRequestType = source.InvalidDpRequestType;
+            acyclicIO.Msacc1Data.InvalidFdlRequestType = (FDL_SERVICE_TYPE)source.InvalidFdlRequestType;
+            acyclicIO.Msacc1Data.InvalidDpRequestType = (DP_SERVICE_TYPE)source.InvalidDpRequestType;
             acyclicIO.Msacc1Data.InvalidResponseCounter = source.InvalidResponseCounter;
-            acyclicIO.Msacc1Data.InvalidResponseType = source.InvalidResponseType;
+            acyclicIO.Msacc1Data.InvalidResponseType = (DP_SERVICE_TYPE)source.InvalidResponseType;
             acyclicIO.Msacc1Data.ReadPollCounter = source.ReadPollCounter;
-            acyclicIO.Msacc1Data.MaxRetriesPerPollCycle = source.MaxRetriesPerPollCycle;
-            acyclicIO.Msacc1Data.MinRetriesPerPollCycle = source.MinRetriesPerPollCycle;
+            acyclicIO.Msacc1Data.MaxRetriesPerPollCycle = (ushort)source.MaxRetriesPerPollCycle;
+            acyclicIO.Msacc1Data.MinRetriesPerPollCycle = (ushort)source.MinRetriesPerPollCycle;
             acyclicIO.Msacc1Data.NegativeResponseCounter = source.NegativeResponseCounter;
-            acyclicIO.Msacc1Data.NegativeResponseType = source.NegativeResponseType;
+            acyclicIO.Msacc1Data.NegativeResponseType = (FDL_SERVICE_TYPE)source.NegativeResponseType;
 
             // Read request and response
             acyclicIO.Msacc1Data.ReadReq = new DiagnoseSlaveReadWrite();
@@ -1822,7 +1822,7 @@ namespace TorsaZo.Wrappers.Recorder
             readRes.SlotNumber = source.ReadRes.SlotNumber;
             acyclicIO.Msacc1Data.ReadResTimeStamp.Seconds = source.ReadResTimeStamp.Seconds;
             acyclicIO.Msacc1Data.ReadResTimeStamp.NanoSeconds = source.ReadResTimeStamp.NanoSeconds;
-            acyclicIO.Msacc1Data.RetriesInPollCycle = source.RetriesInPollCycle;
+            acyclicIO.Msacc1Data.RetriesInPollCycle = (ushort)source.RetriesInPollCycle;
             acyclicIO.Msacc1Data.RetryCounter = source.RetryCounter;
 
             if (Enum.IsDefined(typeof(SLAVE_STATE), (SLAVE_STATE)source.State))
@@ -1831,7 +1831,7 @@ namespace TorsaZo.Wrappers.Recorder
             }
             else
             {
-                acyclicIO.Msacc1Data.State = SLAVE_STATE.STATE_UNKNOWN;
+                acyclicIO.Msacc1Data.State = SLAVE_STATE.SLAVE_STATE_NA;
             }
 
             // Write request and response
@@ -1883,7 +1883,7 @@ namespace TorsaZo.Wrappers.Recorder
             {
                 slaveNode.Vendor = SlaveDBFileHelper.ReadProperty(slaveInfo.RealIdentNumber, SlaveDBFileHelper.EntryOption.Vendor);
                 slaveNode.Model = SlaveDBFileHelper.ReadProperty(slaveInfo.RealIdentNumber, SlaveDBFileHelper.EntryOption.Model);
-                slaveNode.GSDFile = SlaveDBFileHelper.ReadProperty(slaveInfo.RealIdentNumber, SlaveDBFileHelper.EntryOption.GSDFile);
+                slaveNode.GSDFile = SlaveDBFileHelper.ReadProperty(slaveInfo.RealIdentNumber, SlaveDBFileHelper.EntryOption.Gsd);
             }
         }
 
@@ -1915,16 +1915,16 @@ namespace TorsaZo.Wrappers.Recorder
                 // default entry.
                 switch (slaveInfo.State)
                 {
-                    case (int)SLAVE_STATE.STATE_DIAG:
-                    case (int)SLAVE_STATE.STATE_DIAG_HOST:
-                        desc = SlaveDBFileHelper.ReadProperty(slaveInfo.RealIdentNumber, SlaveDBFileHelper.EntryOption.BitmapDiag);
+                    case (int)SLAVE_STATE.SLAVE_STATE_DIAG:
+                    case (int)SLAVE_STATE.SLAVE_STATE_DIAG1:
+                        desc = SlaveDBFileHelper.ReadProperty(slaveInfo.RealIdentNumber, SlaveDBFileHelper.EntryOption.Diag);
                         break;
-                    case (int)SLAVE_STATE.STATE_DIAG_ERROR_NO_DESC:
-                    case (int)SLAVE_STATE.STATE_DIAG_ERROR:
-                        desc = SlaveDBFileHelper.ReadProperty(slaveInfo.RealIdentNumber, SlaveDBFileHelper.EntryOption.BitmapDiagError);
+                    case (int)SLAVE_STATE.SLAVE_STATE_PRM_ERROR:
+                    case (int)SLAVE_STATE.SLAVE_STATE_CFG_ERROR:
+                        desc = SlaveDBFileHelper.ReadProperty(slaveInfo.RealIdentNumber, SlaveDBFileHelper.EntryOption.SF);
                         break;
                     default:
-                        desc = SlaveDBFileHelper.ReadProperty(slaveInfo.RealIdentNumber, SlaveDBFileHelper.EntryOption.BitmapDefault);
+                        desc = SlaveDBFileHelper.ReadProperty(slaveInfo.RealIdentNumber, SlaveDBFileHelper.EntryOption.Device);
                         break;
                 }
 
@@ -1962,8 +1962,8 @@ namespace TorsaZo.Wrappers.Recorder
 
             if (m_liveListRoot == null)
             {
-                m_liveListRoot = new TreeNodeLiveList(null, TreeNodeLiveList.NodeType.BUS_SEGMENT);
-                m_liveListRoot.ImageIndex = (int)TreeNodeLiveList.ImageType.BUS_SEGMENT;
+                m_liveListRoot = new TreeNodeLiveList(null, TreeNodeLiveList.NodeType.Segment);
+                m_liveListRoot.ImageIndex = (int)LIVE_LIST_IMAGE_INDEXES.SEGMENT;
             }
 
             // Key -1 holds the custom name of the bus segment; all other keys are station
@@ -1988,7 +1988,7 @@ namespace TorsaZo.Wrappers.Recorder
                 TreeNodeLiveList master = m_liveListRoot.FindNode(masterAddress);
                 if (master == null)
                 {
-                    master = new TreeNodeLiveList(masterAddress, TreeNodeLiveList.NodeType.MASTER);
+                    master = new TreeNodeLiveList(masterAddress, TreeNodeLiveList.NodeType.Master);
                 }
 
                 if (customNames.ContainsKey(masterAddress))
@@ -2013,7 +2013,7 @@ namespace TorsaZo.Wrappers.Recorder
                         }
                         else
                         {
-                            slaveNode = new TreeNodeLiveList(slaveAddress, TreeNodeLiveList.NodeType.SLAVE);
+                            slaveNode = new TreeNodeLiveList(slaveAddress, TreeNodeLiveList.NodeType.Slave);
                             m_slaveDictionary.Add(slaveAddress, slaveNode);
                         }
 
@@ -2060,19 +2060,19 @@ namespace TorsaZo.Wrappers.Recorder
         {
             switch (deviceColor)
             {
-                case REC_DeviceColours.EQUAL_LAST:
-                    return (int)TreeNodeLiveList.ImageType.INACTIVE;
-                case REC_DeviceColours.TX_LAST:
-                    return (int)TreeNodeLiveList.ImageType.ACTIVE;
-                case REC_DeviceColours.NOT_RESP:
-                    return (int)TreeNodeLiveList.ImageType.ERROR;
-                case REC_DeviceColours.STAT:
-                    return (int)TreeNodeLiveList.ImageType.STATIONSCAN;
-                case REC_DeviceColours.TOPO:
-                    return (int)TreeNodeLiveList.ImageType.TOPOLOGY;
+                case REC_DeviceColours.DIAG_DEVICE_COLOUR_YELLOW:
+                    return (int)LIVE_LIST_IMAGE_INDEXES.YELLOW;
+                case REC_DeviceColours.DIAG_DEVICE_COLOUR_GREEN:
+                    return (int)LIVE_LIST_IMAGE_INDEXES.GREEN;
+                case REC_DeviceColours.DIAG_DEVICE_COLOUR_RED:
+                    return (int)LIVE_LIST_IMAGE_INDEXES.RED;
+                case REC_DeviceColours.DIAG_DEVICE_COLOUR_BLUE:
+                    return (int)LIVE_LIST_IMAGE_INDEXES.BLUE;
+                case REC_DeviceColours.DIAG_DEVICE_COLOUR_ORANGE:
+                    return (int)LIVE_LIST_IMAGE_INDEXES.ORANGE;
                 // Any other colour maps to the UNKNOWN image.
                 default:
-                    return (int)TreeNodeLiveList.ImageType.UNKNOWN;
+                    return (int)LIVE_LIST_IMAGE_INDEXES.NOT_AVAILABLE;
             }
         }
 
@@ -2149,7 +2149,7 @@ namespace TorsaZo.Wrappers.Recorder
                 // cannot be split.
                 return (SnapshotVersionCheck)Recording.Recorder.CheckVersion((int)mainVersion, (int)subVersion);
             }
-            return SnapshotVersionCheck.UNKNOWN;
+            return SnapshotVersionCheck.Unknown;
         }
 
 
@@ -2166,8 +2166,8 @@ namespace TorsaZo.Wrappers.Recorder
                 // version, refuses.
                 switch (Recording.Recorder.CheckVersion(mainVersion, subVersion))
                 {
-                    case E_SnapshotVersionCheck.SUCCESS:
-                    case E_SnapshotVersionCheck.MODIFIED:
+                    case E_SnapshotVersionCheck.eSVC_Ok:
+                    case E_SnapshotVersionCheck.eSVC_OkOld:
                         return true;
                 }
             }
@@ -2194,7 +2194,7 @@ namespace TorsaZo.Wrappers.Recorder
                 stationInfo.IsVisible = cStation.IsVisible > 0;
                 stationInfo.IsMaster = cStation.IsMaster > 0;
                 stationInfo.IsDoubleAddress = cStation.IsDoubleAddress > 0;
-                stationInfo.State = cStation.StationState;
+                stationInfo.State = (REC_STATION_STATE)cStation.StationState;
                 if (cStation.IsVisible > 0)
                 {
                     m_visibleStationsCounter++;
@@ -2222,14 +2222,14 @@ namespace TorsaZo.Wrappers.Recorder
                 cStation.IsDoubleAddress = (byte)(stationInfo.IsDoubleAddress ? 1 : 0);
                 cStation.Distance = (ushort)stationInfo.Distance;
                 cStation.Address = stationInfo.Address.HasValue ? stationInfo.Address.Value : (ushort)65535;
-                cStation.StationState = stationInfo.State;
+                cStation.StationState = (REC_StationState)stationInfo.State;
                 if (stationInfo.IsVisible)
                 {
                     m_visibleStationsCounter++;
                 }
                 cStations.Add(cStation);
             }
-            REC_Result ret = Recording.Recorder.DiagSetStationInfos((ushort)m_channelID, cStations, eSetStationMode);
+            REC_Result ret = Recording.Recorder.DiagSetStationInfos((ushort)m_channelID, cStations, (E_SetStationMode)eSetStationMode);
             RecorderManager.HandleRecorderResult(ret, "DiagSetStationInfos", m_channelID);
 
             // Reads the table back, so the held lists and change events reflect what the recorder
@@ -2274,7 +2274,7 @@ namespace TorsaZo.Wrappers.Recorder
                 // each write refreshes the channel data.
                 if (isOverwrite)
                 {
-                    SetStationInformationList(m_stationInfoList, ESetStationMode.New);
+                    SetStationInformationList(m_stationInfoList, ESetStationMode.All);
                     SetMeasuringInformationList(m_measPointList);
                 }
                 // At least one measuring point must exist. The getters select the first one if
@@ -2290,13 +2290,13 @@ namespace TorsaZo.Wrappers.Recorder
                         // write nothing.
                         switch(Recording.Recorder.CheckVersion(mainVersion, subVersion))
                         {
-                            case E_SnapshotVersionCheck.SUCCESS:
-                            case E_SnapshotVersionCheck.MODIFIED:
+                            case E_SnapshotVersionCheck.eSVC_Ok:
+                            case E_SnapshotVersionCheck.eSVC_OkOld:
                                 REC_Result ret = Recording.Recorder.DiagSaveSnapshot((ushort)m_channelID,
                                     GetLastSnaphotFileName(), snapshotHeader);
                                 RecorderManager.HandleRecorderResult(ret, "DiagSaveSnapshot", m_channelID);
                                 break;
-                            case E_SnapshotVersionCheck.ERR_TO_OLD:
+                            case E_SnapshotVersionCheck.eSVC_OkNew:
                                 break;
                         }
                     }
@@ -2337,7 +2337,7 @@ namespace TorsaZo.Wrappers.Recorder
             {
                 if (isOverwrite)
                 {
-                    SetStationInformationList(m_stationInfoList, ESetStationMode.New);
+                    SetStationInformationList(m_stationInfoList, ESetStationMode.All);
                     SetMeasuringInformationList(m_measPointList);
                 }
                 CHeader snapshotHeader = ObjectXerox.CreateSnapshotCHeader(diagSnapshotHeader,
@@ -2349,13 +2349,13 @@ namespace TorsaZo.Wrappers.Recorder
                     {
                         switch(Recording.Recorder.CheckVersion(mainVersion, subVersion))
                         {
-                            case E_SnapshotVersionCheck.SUCCESS:
-                            case E_SnapshotVersionCheck.MODIFIED:
+                            case E_SnapshotVersionCheck.eSVC_Ok:
+                            case E_SnapshotVersionCheck.eSVC_OkOld:
                                 REC_Result ret = Recording.Recorder.DiagSaveSnapshot((ushort)m_channelID,
                                     snapshotFileName, snapshotHeader);
                                 RecorderManager.HandleRecorderResult(ret, "DiagSaveSnapshot", m_channelID);
                                 break;
-                            case E_SnapshotVersionCheck.ERR_TO_OLD:
+                            case E_SnapshotVersionCheck.eSVC_OkNew:
                                 break;
                         }
                     }
@@ -2393,7 +2393,7 @@ namespace TorsaZo.Wrappers.Recorder
                 m_diagnoseSnapshotHeader = diagSnapshotHeader;
                 int mainVersion = 0, subVersion = 0;
                 // If the version text cannot be split, the check counts as SUCCESS.
-                E_SnapshotVersionCheck versionCheck = E_SnapshotVersionCheck.SUCCESS;
+                E_SnapshotVersionCheck versionCheck = E_SnapshotVersionCheck.eSVC_Ok;
                 if (Recording.Recorder.ExtractVersions(diagSnapshotHeader.Version, ref mainVersion, ref subVersion))
                 {
                     versionCheck = Recording.Recorder.CheckVersion(mainVersion, subVersion);
@@ -2403,7 +2403,7 @@ namespace TorsaZo.Wrappers.Recorder
                 // returns null.
                 if (Recording.Recorder.CheckSnapshotVersion(cHeader.Version, false))
                 {
-                    if (versionCheck == E_SnapshotVersionCheck.ERR_TO_OLD)
+                    if (versionCheck == E_SnapshotVersionCheck.eSVC_OkNew)
                     {
                         ExceptionMessageBox.ShowFriendlyMessage(Resources.Translation.StgFrmMsgAttention,
                             Resources.Translation.PDSNewerReadonlyMsg, MessageBoxIcon.Warning);
@@ -2415,15 +2415,15 @@ namespace TorsaZo.Wrappers.Recorder
                 {
                     switch(versionCheck)
                     {
-                        case E_SnapshotVersionCheck.UNKNOWN:
+                        case E_SnapshotVersionCheck.eSVC_Unknown:
                             ExceptionMessageBox.ShowFriendlyMessage(Resources.Translation.StgFrmMsgAttention, 
                                 Resources.Translation.PDSUnknowVersionMsg, MessageBoxIcon.Warning);
                             break;
-                        case E_SnapshotVersionCheck.ERR_DATA_CORRPT:
+                        case E_SnapshotVersionCheck.eSVC_Old:
                             ExceptionMessageBox.ShowFriendlyMessage(Resources.Translation.StgFrmMsgAttention, 
                                 Resources.Translation.PDSOldVersionMsg, MessageBoxIcon.Warning);
                             break;
-                        case E_SnapshotVersionCheck.ERR_TO_NEW:
+                        case E_SnapshotVersionCheck.eSVC_New:
                             ExceptionMessageBox.ShowFriendlyMessage(Resources.Translation.StgFrmMsgAttention, 
                                 Resources.Translation.PDSNewVersionMsg, MessageBoxIcon.Warning);
                             break;
@@ -2726,7 +2726,7 @@ namespace TorsaZo.Wrappers.Recorder
         // Remark : measurementId is used as parameter to distinguish different measurement series
         public void StartSignalQuality(ushort measurementId)
         {
-            if ((m_runningMeasurement & RunningMeasurement.QUALITY) == 0)
+            if ((m_runningMeasurement & RunningMeasurement.SignalQuality) == 0)
             {
                 // Signal quality and signal level drive the same recorder scan start and stop
                 // calls; they differ only in the flag and the event raised.
@@ -2735,9 +2735,9 @@ namespace TorsaZo.Wrappers.Recorder
                 RecorderManager.HandleRecorderResult(ret, "DiagPBT3StartQualityScan", m_channelID);
                 // Set only after the result is handed on, so it stays clear if that call throws;
                 // the refresh then picks up the scan start.
-                m_runningMeasurement |= RunningMeasurement.QUALITY;
+                m_runningMeasurement |= RunningMeasurement.SignalQuality;
                 RefreshChannelData();
-                OnActionStarted(new EventArgs<RunningMeasurement>(RunningMeasurement.QUALITY));
+                OnActionStarted(new EventArgs<RunningMeasurement>(RunningMeasurement.SignalQuality));
             }
         }
 
@@ -2746,12 +2746,12 @@ namespace TorsaZo.Wrappers.Recorder
         //      Stops signal quality measurement.
         public void StopSignalQuality()
         {
-            if ((m_runningMeasurement & RunningMeasurement.QUALITY) == RunningMeasurement.QUALITY)
+            if ((m_runningMeasurement & RunningMeasurement.SignalQuality) == RunningMeasurement.SignalQuality)
             {
                 REC_Result ret = Recording.Recorder.DiagPBT3StopQualityScan((ushort)m_channelID);
                 RecorderManager.HandleRecorderResult(ret, "DiagPBT3StopQualityScan", m_channelID);
-                m_runningMeasurement ^= RunningMeasurement.QUALITY;
-                OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.QUALITY));
+                m_runningMeasurement ^= RunningMeasurement.SignalQuality;
+                OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.SignalQuality));
                 RefreshChannelData();
             }
         }
@@ -2800,16 +2800,16 @@ namespace TorsaZo.Wrappers.Recorder
         //      Starts signal level measurement.
         public void StartSignalLevel(ushort measurementId)
         {
-            if ((m_runningMeasurement & RunningMeasurement.SIGNAL_LEVEL) == 0)
+            if ((m_runningMeasurement & RunningMeasurement.SignalLevel) == 0)
             {
                 // Same recorder scan call as StartSignalQuality, tracked under the SIGNAL_LEVEL
                 // flag.
                 REC_Result ret = Recording.Recorder.DiagPBT3StartQualityScan((ushort)m_channelID,
                     measurementId);
                 RecorderManager.HandleRecorderResult(ret, "DiagPBT3StartQualityScan", m_channelID);
-                m_runningMeasurement |= RunningMeasurement.SIGNAL_LEVEL;
+                m_runningMeasurement |= RunningMeasurement.SignalLevel;
                 RefreshChannelData();
-                OnActionStarted(new EventArgs<RunningMeasurement>(RunningMeasurement.SIGNAL_LEVEL));
+                OnActionStarted(new EventArgs<RunningMeasurement>(RunningMeasurement.SignalLevel));
             }
         }
 
@@ -2818,12 +2818,12 @@ namespace TorsaZo.Wrappers.Recorder
         //      Stops signal level measurement.
         public void StopSignalLevel()
         {
-            if ((m_runningMeasurement & RunningMeasurement.SIGNAL_LEVEL) == RunningMeasurement.SIGNAL_LEVEL)
+            if ((m_runningMeasurement & RunningMeasurement.SignalLevel) == RunningMeasurement.SignalLevel)
             {
                 REC_Result ret = Recording.Recorder.DiagPBT3StopQualityScan((ushort)m_channelID);
                 RecorderManager.HandleRecorderResult(ret, "DiagPBT3StopQualityScan", m_channelID);
-                m_runningMeasurement ^= RunningMeasurement.SIGNAL_LEVEL;
-                OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.SIGNAL_LEVEL));
+                m_runningMeasurement ^= RunningMeasurement.SignalLevel;
+                OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.SignalLevel));
                 RefreshChannelData();
             }
         }
@@ -2832,7 +2832,7 @@ namespace TorsaZo.Wrappers.Recorder
         //      Starts trend measurement.
         public void StartTrend(ushort mesPointID, TorsaZo.Core.Recorder.PBT3LoggerParameters logParam)
         {
-            if ((m_runningMeasurement & RunningMeasurement.TREND) == 0)
+            if ((m_runningMeasurement & RunningMeasurement.Trend) == 0)
             {
                 CPBT3LoggerParam cLoggerParam = ObjectXerox.CreateCPBT3LoggerParam(logParam);
                 REC_Result ret = Recording.Recorder.DiagStartPBT3Logger((ushort)m_channelID,
@@ -2840,12 +2840,12 @@ namespace TorsaZo.Wrappers.Recorder
                 RecorderManager.HandleRecorderResult(ret, "DiagStartPBT3Logger", m_channelID);
                 // Diagnose is started with the trend when the tool offers it. StopTrend stops
                 // diagnose before the logger, whatever started it.
-                if (ProvidesMeasurement(RunningMeasurement.DIAGNOSE))
+                if (ProvidesMeasurement(RunningMeasurement.Diagnose))
                 {
                     StartDiagnose();
                 }
-                m_runningMeasurement |= RunningMeasurement.TREND;
-                OnActionStarted(new EventArgs<RunningMeasurement>(RunningMeasurement.TREND));
+                m_runningMeasurement |= RunningMeasurement.Trend;
+                OnActionStarted(new EventArgs<RunningMeasurement>(RunningMeasurement.Trend));
             }
         }
 
@@ -2854,16 +2854,16 @@ namespace TorsaZo.Wrappers.Recorder
         //      Stops trend measurement.
         public void StopTrend()
         {
-            if ((m_runningMeasurement & RunningMeasurement.TREND) == RunningMeasurement.TREND)
+            if ((m_runningMeasurement & RunningMeasurement.Trend) == RunningMeasurement.Trend)
             {
-                if (ProvidesMeasurement(RunningMeasurement.DIAGNOSE))
+                if (ProvidesMeasurement(RunningMeasurement.Diagnose))
                 {
                     StopDiagnose();
                 }
                 REC_Result ret = Recording.Recorder.DiagStopPBT3Logger((ushort)m_channelID);
                 RecorderManager.HandleRecorderResult(ret, "DiagStopPBT3Logger", m_channelID);
-                m_runningMeasurement ^= RunningMeasurement.TREND;
-                OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.TREND));
+                m_runningMeasurement ^= RunningMeasurement.Trend;
+                OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.Trend));
             }
         }
 
@@ -2887,15 +2887,15 @@ namespace TorsaZo.Wrappers.Recorder
             // Cleared on every start; CheckAutomaticMeasurementState sets it when measurements are
             // still running.
             m_isQuickMeasurementCancelled = false;
-            if (ProvidesMeasurement(RunningMeasurement.STATIONSCAN))
+            if (ProvidesMeasurement(RunningMeasurement.StationScan))
             {
                 // The master simulator is offered only on the first sequence of a session, and
                 // only for BC500 when the bus is inactive or shows no traffic. A failure is
                 // reported and the sequence continues.
-                if (m_sessionMeasurements == RunningMeasurement.NONE)
+                if (m_sessionMeasurements == RunningMeasurement.None)
                 {
                     BusstatePBT3 busStatePBT3 = GetNetworkStateData().BusStateValue;
-                    if (ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.DP && (busStatePBT3 == BusstatePBT3.BUS_STATE_INACTIVE || busStatePBT3 == BusstatePBT3.BUS_STATE_NO_TRAFFIC))
+                    if (ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.DP && (busStatePBT3 == BusstatePBT3.SANA_BUSSTATE_STATIC || busStatePBT3 == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE))
                     {
                         if (DialogResult.Yes == MessageBox.Show(Translation.QMFrmMsgNoBusTraficDetected, 
                             Translation.MsgInfoCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
@@ -2916,7 +2916,7 @@ namespace TorsaZo.Wrappers.Recorder
                 }
                 // A scan starts when allowed and either none ran in this session or the station
                 // list is empty. True means a scan was started.
-                if (CanScanStations && (((m_sessionMeasurements & RunningMeasurement.STATIONSCAN) == 0) ||
+                if (CanScanStations && (((m_sessionMeasurements & RunningMeasurement.StationScan) == 0) ||
                     (m_stationInfoList.Count == 0)))
                 {
                     StartStationScan();
@@ -2969,24 +2969,24 @@ namespace TorsaZo.Wrappers.Recorder
             // Without device support the scan is simulated by a diagnose run. The refresh timer
             // later detects its completion through IsDiagShortMeasurementComplete and ends it
             // through StopDiagnose.
-            if (!ProvidesMeasurement(RunningMeasurement.STATIONSCAN))
+            if (!ProvidesMeasurement(RunningMeasurement.StationScan))
             {
                 // Simulation of the station scan using diagnose
                 StartDiagnose();
                 timerRefreshStations.Start();
-                m_runningMeasurement |= RunningMeasurement.STATIONSCAN;
+                m_runningMeasurement |= RunningMeasurement.StationScan;
                 // STATIONSCAN is added to the session flags explicitly on both paths because
                 // OnActionStarted leaves it out.
-                m_sessionMeasurements |= RunningMeasurement.STATIONSCAN;
-                OnActionStarted(new EventArgs<RunningMeasurement>(RunningMeasurement.STATIONSCAN));
+                m_sessionMeasurements |= RunningMeasurement.StationScan;
+                OnActionStarted(new EventArgs<RunningMeasurement>(RunningMeasurement.StationScan));
             }
-            else if ((m_runningMeasurement & RunningMeasurement.STATIONSCAN) == 0)
+            else if ((m_runningMeasurement & RunningMeasurement.StationScan) == 0)
             {
                 REC_Result ret = Recording.Recorder.DiagStartPBT3StationScan((ushort)m_channelID, (byte)(m_useLiveListForStationScan ? 1 : 0));
                 RecorderManager.HandleRecorderResult(ret, "DiagStartPBT3StationScan", m_channelID);
-                m_runningMeasurement |= RunningMeasurement.STATIONSCAN;
-                OnActionStarted(new EventArgs<RunningMeasurement>(RunningMeasurement.STATIONSCAN));
-                m_sessionMeasurements |= RunningMeasurement.STATIONSCAN;
+                m_runningMeasurement |= RunningMeasurement.StationScan;
+                OnActionStarted(new EventArgs<RunningMeasurement>(RunningMeasurement.StationScan));
+                m_sessionMeasurements |= RunningMeasurement.StationScan;
                 timerRefreshStations.Start();
             }
 
@@ -3005,37 +3005,37 @@ namespace TorsaZo.Wrappers.Recorder
         {
             // On the simulated path stopping diagnose ends the scan, as done in StopDiagnose. The
             // device path clears the flag but raises no stop event; the timer tick raises it.
-            if (!ProvidesMeasurement(RunningMeasurement.STATIONSCAN))
+            if (!ProvidesMeasurement(RunningMeasurement.StationScan))
             {
                 StopDiagnose();
             }
-            else if ((m_runningMeasurement & RunningMeasurement.STATIONSCAN) == RunningMeasurement.STATIONSCAN)
+            else if ((m_runningMeasurement & RunningMeasurement.StationScan) == RunningMeasurement.StationScan)
             {
                 REC_Result ret = Recording.Recorder.DiagStopPBT3StationScan((ushort)m_channelID);
                 RecorderManager.HandleRecorderResult(ret, "DiagStopPBT3StationScan", m_channelID);
-                m_runningMeasurement ^= RunningMeasurement.STATIONSCAN;
+                m_runningMeasurement ^= RunningMeasurement.StationScan;
             }
         }
 
         public void StartOsci()
         {
-            if ((m_runningMeasurement & RunningMeasurement.OSCI) == 0)
+            if ((m_runningMeasurement & RunningMeasurement.Osci) == 0)
             {
                 REC_Result ret = Recording.Recorder.StartBC6x0OscilloscopeScan((ushort)m_channelID);
                 RecorderManager.HandleRecorderResult(ret, "StartBC6x0OscilloscopeScan", m_channelID);
-                m_runningMeasurement |= RunningMeasurement.OSCI;
-                OnActionStarted(new EventArgs<RunningMeasurement>(RunningMeasurement.OSCI));
+                m_runningMeasurement |= RunningMeasurement.Osci;
+                OnActionStarted(new EventArgs<RunningMeasurement>(RunningMeasurement.Osci));
             }
         }
 
         public void StopOsci()
         {
-            if ((m_runningMeasurement & RunningMeasurement.OSCI) == RunningMeasurement.OSCI)
+            if ((m_runningMeasurement & RunningMeasurement.Osci) == RunningMeasurement.Osci)
             {
                 REC_Result ret = Recording.Recorder.StopBC6x0OscilloscopeScan((ushort)m_channelID);
                 RecorderManager.HandleRecorderResult(ret, "StopBC6x0OscilloscopeScan", m_channelID);
-                m_runningMeasurement ^= RunningMeasurement.OSCI;
-                OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.OSCI));
+                m_runningMeasurement ^= RunningMeasurement.Osci;
+                OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.Osci));
             }
         }
 
@@ -3054,10 +3054,10 @@ namespace TorsaZo.Wrappers.Recorder
             // keep their previous contents.
             switch (cBC600GetOSCIData.UsedParam.eMode)
             {
-                case E_OsciMode.OSCI_MODE_1CHANNEL:
+                case E_OsciMode.eOM_1Chan:
                     osciData.OsciDataWaves.Mode1C = cBC600GetOSCIData.Data.Mode1C;
                     break;
-                case E_OsciMode.OSCI_MODE_2CHANNEL:
+                case E_OsciMode.eOM_2Chan:
                     osciData.OsciDataWaves.Mode2C_ChannelA = cBC600GetOSCIData.Data.Mode2C_ChannelA;
                     osciData.OsciDataWaves.Mode2C_ChannelB = cBC600GetOSCIData.Data.Mode2C_ChannelB;
                     break;
@@ -3078,36 +3078,36 @@ namespace TorsaZo.Wrappers.Recorder
 
         protected void GetOsciParam(TorsaZo.Core.Recorder.OsciParam osciParam, CBC600OSCIParam param)
         {
-            osciParam.Calibrated = param.bCalibrated;
-            osciParam.Mode = param.eMode;
+            osciParam.Calibrated = Convert.ToInt32(param.bCalibrated);
+            osciParam.Mode = (OsciMode)param.eMode;
             osciParam.TimeInterval = param.fTimeInterval;
-            osciParam.SamplingRate = param.eSamplingRate;
-            osciParam.TriggerMode = param.eTriggerMode;
+            osciParam.SamplingRate = (OsciSamplingRate)param.eSamplingRate;
+            osciParam.TriggerMode = (OsciTriggerMode)param.eTriggerMode;
             switch (param.eTriggerMode)
             {
                 // AUTO reads back the address trigger options.
-                case E_OsciTriggerMode.OSCI_TRIGGER_MODE_AUTO:
-                case E_OsciTriggerMode.OSCI_TRIGGER_MODE_ADDRESS:
+                case E_OsciTriggerMode.eOTM_None:
+                case E_OsciTriggerMode.eOTM_Address:
                     osciParam.TriggerOpts.Address.TriggerPos = param.triggerOpts.Address.u16TriggerPos;
                     osciParam.TriggerOpts.Address.DevAddress = param.triggerOpts.Address.u8DevAddress;
                     break;
-                case E_OsciTriggerMode.OSCI_TRIGGER_MODE_EXTERN:
+                case E_OsciTriggerMode.eOTM_External:
                     osciParam.TriggerOpts.ExtTrigger.RisingEdge = param.triggerOpts.ExtTrigger.bRisingEdge;
                     osciParam.TriggerOpts.ExtTrigger.MinLen = param.triggerOpts.ExtTrigger.u8MinLen;
                     osciParam.TriggerOpts.ExtTrigger.TriggerPos = param.triggerOpts.ExtTrigger.u16TriggerPos;
                     break;
-                case E_OsciTriggerMode.OSCI_TRIGGER_MODE_FRAMERROR:
+                case E_OsciTriggerMode.eOTM_ErrFrame:
                     osciParam.TriggerOpts.FrameErr.TriggerPos = param.triggerOpts.FrameErr.u16TriggerPos;
                     break;
-                case E_OsciTriggerMode.OSCI_TRIGGER_MODE_IMPULS:
+                case E_OsciTriggerMode.eOTM_Pulse:
                     osciParam.TriggerOpts.Impulse.Length = param.triggerOpts.Impulse.u8Length;
                     osciParam.TriggerOpts.Impulse.Mode = param.triggerOpts.Impulse.u8Mode;
                     osciParam.TriggerOpts.Impulse.Postcharge = param.triggerOpts.Impulse.u8Postcharge;
                     osciParam.TriggerOpts.Impulse.Precharge = param.triggerOpts.Impulse.u8Precharge;
                     break;
-                case E_OsciTriggerMode.OSCI_TRIGGER_MODE_VOLTLEVEL:
+                case E_OsciTriggerMode.eOTM_Voltage:
                     osciParam.TriggerOpts.Voltage.Positive = param.triggerOpts.Voltage.bPositive;
-                    osciParam.TriggerOpts.Voltage.Channel = param.triggerOpts.Voltage.eChannel;
+                    osciParam.TriggerOpts.Voltage.Channel = (ChanSelect)param.triggerOpts.Voltage.eChannel;
                     osciParam.TriggerOpts.Voltage.VoltLevel1 = param.triggerOpts.Voltage.i16VoltLevel1;
                     osciParam.TriggerOpts.Voltage.VoltLevel2 = param.triggerOpts.Voltage.i16VoltLevel2;
                     osciParam.TriggerOpts.Voltage.TriggerPos = param.triggerOpts.Voltage.u16TriggerPos;
@@ -3117,38 +3117,38 @@ namespace TorsaZo.Wrappers.Recorder
 
         protected void SetOsciParam(TorsaZo.Core.Recorder.OsciParam osciParam, ref CBC600OSCIParam param)
         {
-            param.eMode = osciParam.Mode;
-            param.eTriggerMode = osciParam.TriggerMode;
+            param.eMode = (E_OsciMode)osciParam.Mode;
+            param.eTriggerMode = (E_OsciTriggerMode)osciParam.TriggerMode;
             param.fTimeInterval = osciParam.TimeInterval;
-            param.eSamplingRate = osciParam.SamplingRate;
+            param.eSamplingRate = (E_OsciSamplingRate)osciParam.SamplingRate;
             // Always sent as calibrated.
-            param.bCalibrated = 1;
+            param.bCalibrated = true;
             switch (osciParam.TriggerMode)
             {
                 // AUTO sends no trigger options.
-                case (TorsaZo.Core.Recorder.OsciTriggerMode.AUTO):
+                case (TorsaZo.Core.Recorder.OsciTriggerMode.OTM_None):
                     break;
-                case (TorsaZo.Core.Recorder.OsciTriggerMode.ADDRESS):
+                case (TorsaZo.Core.Recorder.OsciTriggerMode.OTM_Address):
                     param.triggerOpts.Address.u8DevAddress = osciParam.TriggerOpts.Address.DevAddress;
                     param.triggerOpts.Address.u16TriggerPos = osciParam.TriggerOpts.Address.TriggerPos;
                     break;
-                case TorsaZo.Core.Recorder.OsciTriggerMode.VOLTLEVEL:
+                case TorsaZo.Core.Recorder.OsciTriggerMode.OTM_Voltage:
                     param.triggerOpts.Voltage.i16VoltLevel1 = osciParam.TriggerOpts.Voltage.VoltLevel1;
                     param.triggerOpts.Voltage.i16VoltLevel2 = osciParam.TriggerOpts.Voltage.VoltLevel2;
                     param.triggerOpts.Voltage.bPositive = osciParam.TriggerOpts.Voltage.Positive;
                     param.triggerOpts.Voltage.eChannel = (E_ChanSelect)osciParam.TriggerOpts.Voltage.Channel;
                     param.triggerOpts.Voltage.u16TriggerPos = osciParam.TriggerOpts.Voltage.TriggerPos;
                     break;
-                case TorsaZo.Core.Recorder.OsciTriggerMode.FRAMERROR:
+                case TorsaZo.Core.Recorder.OsciTriggerMode.OTM_ErrFrame:
                     param.triggerOpts.FrameErr.u16TriggerPos = osciParam.TriggerOpts.FrameErr.TriggerPos;
                     break;
-                case TorsaZo.Core.Recorder.OsciTriggerMode.IMPULS:
+                case TorsaZo.Core.Recorder.OsciTriggerMode.OTM_Pulse:
                     param.triggerOpts.Impulse.u8Length = osciParam.TriggerOpts.Impulse.Length;
                     param.triggerOpts.Impulse.u8Mode = osciParam.TriggerOpts.Impulse.Mode;
                     param.triggerOpts.Impulse.u8Precharge = osciParam.TriggerOpts.Impulse.Precharge;
                     param.triggerOpts.Impulse.u8Postcharge = osciParam.TriggerOpts.Impulse.Postcharge;
                     break;
-                case TorsaZo.Core.Recorder.OsciTriggerMode.EXTERN:
+                case TorsaZo.Core.Recorder.OsciTriggerMode.OTM_External:
                     param.triggerOpts.ExtTrigger.bRisingEdge = osciParam.TriggerOpts.ExtTrigger.RisingEdge;
                     param.triggerOpts.ExtTrigger.u8MinLen = osciParam.TriggerOpts.ExtTrigger.MinLen;
                     param.triggerOpts.ExtTrigger.u16TriggerPos = osciParam.TriggerOpts.ExtTrigger.TriggerPos;
@@ -3184,16 +3184,16 @@ namespace TorsaZo.Wrappers.Recorder
             {
                 // With no station scan or quality scan running, or a tool that is not READY, it
                 // reports complete without asking the recorder.
-                if (IsRunningMeasurements(RunningMeasurement.STATIONSCAN, RunningMeasurement.QUALITY))
+                if (IsRunningMeasurements(RunningMeasurement.StationScan, RunningMeasurement.SignalQuality))
                 {
                     bool ret = false;
                     REC_Result state = Recording.Recorder.IsLastActionScanStatusComplete((ushort)m_channelID, out ret);
                     RecorderManager.HandleRecorderResult(state, "IsLastActionScanStatusComplete", m_channelID);
-                    if (ret && IsRunningMeasurements(RunningMeasurement.STATIONSCAN))
+                    if (ret && IsRunningMeasurements(RunningMeasurement.StationScan))
                     {
                         // A completed station scan counts for the session, so
                         // StartAutomaticSequence skips the scan while stations are known.
-                        m_sessionMeasurements |= RunningMeasurement.STATIONSCAN;
+                        m_sessionMeasurements |= RunningMeasurement.StationScan;
                     }
                     return ret;
                 }
@@ -3207,7 +3207,7 @@ namespace TorsaZo.Wrappers.Recorder
             get
             {
                 // True without asking the recorder when diagnose is not running.
-                if ((m_runningMeasurement & RunningMeasurement.DIAGNOSE) == RunningMeasurement.DIAGNOSE)
+                if ((m_runningMeasurement & RunningMeasurement.Diagnose) == RunningMeasurement.Diagnose)
                 {
                     bool ret = false;
                     REC_Result state = Recording.Recorder.IsDiagShortMeasurementComplete((ushort)m_channelID, out ret);
@@ -3281,15 +3281,15 @@ namespace TorsaZo.Wrappers.Recorder
         public void StartTopology(List<byte> stations)
         {
             if
-            ((m_runningMeasurement & RunningMeasurement.TOPOLOGY) == 0 && 
+            ((m_runningMeasurement & RunningMeasurement.Topology) == 0 && 
                 m_currentMeasPoint != null)
             {
                 CPBT3TopoParam cPBT3TopoParam = new CPBT3TopoParam();
                 cPBT3TopoParam.Stations = stations;
                 REC_Result ret = Recording.Recorder.DiagStartPBT3TopoScan((ushort)m_channelID, m_currentTopoMeasPoint.Id, cPBT3TopoParam);
                 RecorderManager.HandleRecorderResult(ret, "DiagStartPBT3TopoScan", m_channelID);
-                m_runningMeasurement |= RunningMeasurement.TOPOLOGY;
-                OnActionStarted(new EventArgs<RunningMeasurement>(RunningMeasurement.TOPOLOGY));
+                m_runningMeasurement |= RunningMeasurement.Topology;
+                OnActionStarted(new EventArgs<RunningMeasurement>(RunningMeasurement.Topology));
             }
         }
 
@@ -3297,12 +3297,12 @@ namespace TorsaZo.Wrappers.Recorder
         //      Stops topology.
         public void StopTopology()
         {
-            if ((m_runningMeasurement & RunningMeasurement.TOPOLOGY) == RunningMeasurement.TOPOLOGY)
+            if ((m_runningMeasurement & RunningMeasurement.Topology) == RunningMeasurement.Topology)
             {
                 REC_Result ret = Recording.Recorder.DiagStopPBT3TopoScan((ushort)m_channelID);
                 RecorderManager.HandleRecorderResult(ret, "DiagStopPBT3TopoScan", m_channelID);
-                m_runningMeasurement ^= RunningMeasurement.TOPOLOGY;
-                OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.TOPOLOGY));
+                m_runningMeasurement ^= RunningMeasurement.Topology;
+                OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.Topology));
                 RefreshChannelData();
             }
         }
@@ -3311,7 +3311,7 @@ namespace TorsaZo.Wrappers.Recorder
         //      Starts master simulator.
         public void StartMasterSimulator()
         {
-            if ((m_runningMeasurement & RunningMeasurement.MASTER_SIMULATOR) == 0)
+            if ((m_runningMeasurement & RunningMeasurement.MasterSimulator) == 0)
             {
                 REC_Result ret = Recording.Recorder.PBT3StartMasterSimulator((ushort)m_channelID);
                 // This result becomes a dedicated exception, thrown before the generic result
@@ -3321,8 +3321,8 @@ namespace TorsaZo.Wrappers.Recorder
                     throw new PBT3StartMasterSimulatorException();
                 }
                 RecorderManager.HandleRecorderResult(ret, "PBT3StartMasterSimulator", m_channelID);
-                m_runningMeasurement |= RunningMeasurement.MASTER_SIMULATOR;
-                OnActionStarted(new EventArgs<RunningMeasurement>(RunningMeasurement.MASTER_SIMULATOR));
+                m_runningMeasurement |= RunningMeasurement.MasterSimulator;
+                OnActionStarted(new EventArgs<RunningMeasurement>(RunningMeasurement.MasterSimulator));
             }
         }
 
@@ -3335,18 +3335,18 @@ namespace TorsaZo.Wrappers.Recorder
             // flag and event change.
             if (m_connectedTool != null &&
                 m_connectedTool.DeviceDescriptor != null &&
-                m_connectedTool.DeviceDescriptor.DeviceState == DeviceState.READY && 
-                (m_runningMeasurement & RunningMeasurement.MASTER_SIMULATOR) == RunningMeasurement.MASTER_SIMULATOR)
+                m_connectedTool.DeviceDescriptor.DeviceState == DeviceState.ToolStateAvailable && 
+                (m_runningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator)
             {
                 REC_Result ret = Recording.Recorder.PBT3StopMasterSimulator((ushort)m_channelID);
                 RecorderManager.HandleRecorderResult(ret, "PBT3StopMasterSimulator", m_channelID);
-                m_runningMeasurement ^= RunningMeasurement.MASTER_SIMULATOR;
-                OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.MASTER_SIMULATOR));
+                m_runningMeasurement ^= RunningMeasurement.MasterSimulator;
+                OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.MasterSimulator));
             }
             else
             {
-                m_runningMeasurement ^= RunningMeasurement.MASTER_SIMULATOR;
-                OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.MASTER_SIMULATOR));
+                m_runningMeasurement ^= RunningMeasurement.MasterSimulator;
+                OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.MasterSimulator));
             }
         }
         #endregion
@@ -3397,11 +3397,11 @@ namespace TorsaZo.Wrappers.Recorder
             REC_Result ret = Recording.Recorder.GetCriticalThresholdsPA((ushort)m_channelID, out cCriticalThresholdsPA);
             RecorderManager.HandleRecorderResult(ret, "GetCriticalThresholdsPA", m_channelID);
             CriticalThresholdsPA thresholds = new CriticalThresholdsPA();
-            thresholds.CritDCVoltageThreshold = cCriticalThresholdsPA.CritDCVoltageThreshold;
-            thresholds.CritDCUnbalanceThreshold = cCriticalThresholdsPA.CritDCUnbalanceThreshold;
+            thresholds.CritDCVoltageThreshold = (byte)cCriticalThresholdsPA.CritDCVoltageThreshold;
+            thresholds.CritDCUnbalanceThreshold = (byte)cCriticalThresholdsPA.CritDCUnbalanceThreshold;
             thresholds.LowerACThreshold = cCriticalThresholdsPA.LowerACThreshold;
             thresholds.UpperACThreshold = cCriticalThresholdsPA.UpperACThreshold;
-            thresholds.CritJitterThreshold = cCriticalThresholdsPA.CritJitterThreshold;
+            thresholds.CritJitterThreshold = (byte)cCriticalThresholdsPA.CritJitterThreshold;
             return thresholds;
         }
 
@@ -3437,7 +3437,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             // Any measurement still running marks the quick measurement as cancelled in the
             // overview.
-            m_isQuickMeasurementCancelled = (m_runningMeasurement != RunningMeasurement.NONE);
+            m_isQuickMeasurementCancelled = (m_runningMeasurement != RunningMeasurement.None);
         }
         #region Handles diagnose station validation and cb shadow
 
@@ -3538,10 +3538,10 @@ namespace TorsaZo.Wrappers.Recorder
             // With no stations held yet, the scan result is accepted without asking.
             if (StationInfoList.Count == 0 && stationInfoList.Count > 0)
             {
-                SetStationInformationList(stationInfoList, ESetStationMode.New);
+                SetStationInformationList(stationInfoList, ESetStationMode.All);
             }
             // Select target stations
-            else if (stationInfoList.Exists(stationInfo => stationInfo.State != REC_STATION_STATE.STATE_NO))
+            else if (stationInfoList.Exists(stationInfo => stationInfo.State != REC_STATION_STATE.Unchanged))
             {
                 // A dialog is shown when any station has a state other than STATE_NO. OK with
                 // ApplyChanges writes the scan result; any other outcome writes back the list held
@@ -3554,14 +3554,14 @@ namespace TorsaZo.Wrappers.Recorder
                         {
                             if (stationInformationForm.ApplyChanges)
                             {
-                                SetStationInformationList(stationInfoList, ESetStationMode.New);
+                                SetStationInformationList(stationInfoList, ESetStationMode.All);
                                 return;
                             }
                         }
                     }
                 }
                 // Restores the previously held list in the recorder.
-                SetStationInformationList(m_stationInfoList, ESetStationMode.New);
+                SetStationInformationList(m_stationInfoList, ESetStationMode.All);
             }
             else
             {
@@ -3890,7 +3890,7 @@ namespace TorsaZo.Wrappers.Recorder
             {
                 // Measurements are stopped before unregistering and closing; their errors are
                 // shown to the user, not thrown.
-                if (m_runningMeasurement != RunningMeasurement.NONE)
+                if (m_runningMeasurement != RunningMeasurement.None)
                 {
                     StopRunningMeasurements();
                 }
@@ -3939,7 +3939,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             try
             {
-                if (ProvidesMeasurement(RunningMeasurement.STATIONSCAN) && IsLastActionScanStatusComplete)
+                if (ProvidesMeasurement(RunningMeasurement.StationScan) && IsLastActionScanStatusComplete)
                 {
                     // The timer is stopped before anything else because ValidateStationScan and
                     // ShowStationsWithDoubleAddress open modal dialogs. Those pump messages, and a
@@ -3949,10 +3949,10 @@ namespace TorsaZo.Wrappers.Recorder
                     ValidateStationScan();
                     // ActionStopped for the device station scan is raised here, after validation
                     // has written the final station list, and not in StopStationScan.
-                    OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.STATIONSCAN));
+                    OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.StationScan));
                     ShowStationsWithDoubleAddress();
                 }
-                else if (!ProvidesMeasurement(RunningMeasurement.STATIONSCAN) && IsDiagShortMeasurementComplete)
+                else if (!ProvidesMeasurement(RunningMeasurement.StationScan) && IsDiagShortMeasurementComplete)
                 {
                     // Without a station scan on the device the scan is simulated by diagnose. Once
                     // the short diagnose measurement is complete, StopDiagnose ends the simulated
@@ -3970,7 +3970,7 @@ namespace TorsaZo.Wrappers.Recorder
                 StopStationScan();
                 MessageBox.Show(Translation.MsgStationScanTimeoutTxt,
                     Translation.MsgInfoCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.STATIONSCAN));
+                OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.StationScan));
             }
         }
 
@@ -4032,7 +4032,7 @@ namespace TorsaZo.Wrappers.Recorder
             // STATIONSCAN is left out here because StartStationScan and
             // IsLastActionScanStatusComplete record it. Session flags are only ever added in this
             // class, never cleared.
-            if (e.Object != RunningMeasurement.STATIONSCAN)
+            if (e.Object != RunningMeasurement.StationScan)
             {
                 m_sessionMeasurements |= e.Object;
             }

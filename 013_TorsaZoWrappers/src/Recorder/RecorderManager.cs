@@ -174,7 +174,7 @@ namespace TorsaZo.Wrappers.Recorder
 
             // Only tool types, hardware version, software version and firmware type are carried
             // over from the native structure.
-            return new FirmwareFileInfo(fileInfo.ToolTypes, fileInfo.HwVersion, fileInfo.SwVersion, fileInfo.FwType);
+            return new FirmwareFileInfo((RecorderToolType)fileInfo.ToolTypes, fileInfo.HwVersion, fileInfo.SwVersion, fileInfo.FwType);
         }
 
         /// <summary>
@@ -377,7 +377,7 @@ namespace TorsaZo.Wrappers.Recorder
             REC_Result recResult = Recording.Recorder.GetLastTakenMeasurement(snapshotFilePath, ref lastTakenToolType);
             HandleRecorderResult(recResult, "GetLastTakenMeasurement");
 
-            return lastTakenToolType;
+            return (RecorderToolType)lastTakenToolType;
         }
 
         /// <summary>
@@ -447,8 +447,8 @@ namespace TorsaZo.Wrappers.Recorder
                 TimeStampMissed = cDevDescriptor.TimeStampMissed,
                 SerialDeviceNumber = cDevDescriptor.DevInfo.SerialDeviceNumber,
                 DeviceId = (DEVICE_ID_TYPE)cDevDescriptor.DevInfo.DeviceId,
-                FirmwareUpdateBehaviour = cDevDescriptor.DevInfo.FWUpdateBehaviour,
-                FirmwareState = cDevDescriptor.DevInfo.State, 
+                FirmwareUpdateBehaviour = (FirmwareUpdateBehaviour)cDevDescriptor.DevInfo.FWUpdateBehaviour,
+                FirmwareState = (FirmwareState)cDevDescriptor.DevInfo.State, 
                 HardwareVersion = cDevDescriptor.DevInfo.HardwareVersion, 
                 HardwareRevision = cDevDescriptor.DevInfo.HardwareRevision, 
                 BootblockVersion = cDevDescriptor.DevInfo.BootblockVersion, 

@@ -142,7 +142,7 @@ namespace TorsaZo.Wrappers.Recorder
                 duration_hours = duration.Hours + (duration.Days * 24);
                 measurement.Duration = string.Format("{0:0#}:{1:0#}:{2:0#}", duration_hours, duration.Minutes, duration.Seconds);
 
-                if (listSAMeas[i].Type == Recording.E_SAMeasType.BC6X0_SAMEAS_TYPE_TREND)
+                if (listSAMeas[i].Type == Recording.E_SAMeasType.eSAMT_Trend)
                 {
                     measurement.Name = string.Format(MeasurementNamePattern, qmBaseName, "");
                     measurement.Type = MeasurementType.Trend;
@@ -153,7 +153,7 @@ namespace TorsaZo.Wrappers.Recorder
 
                     measurement.Index = listSAMeas[i].uiIndex;
                 }
-                else if (listSAMeas[i].Type == Recording.E_SAMeasType.BC6X0_SAMEAS_TYPE_QM)
+                else if (listSAMeas[i].Type == Recording.E_SAMeasType.eSAMT_Quick)
                 {
                     measurement.Name = string.Format(MeasurementNamePattern, trendBaseName, listSAMeas[i].uiIndex + 1);
                     measurement.Type = MeasurementType.Quick;
@@ -503,7 +503,7 @@ namespace TorsaZo.Wrappers.Recorder
                     // The exception is logged and shown for this network only. The loop then goes
                     // on with the next network bucket.
                     m_logger.Publish(ex, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
-                    Helpers.ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption, Translation.MsgRecorderChannelExFormat(ex.Message));
+                    ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption, Translation.MsgRecorderChannelExFormat(ex.Message));
                 }
                 finally
                 {
