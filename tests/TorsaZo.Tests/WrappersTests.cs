@@ -10,11 +10,13 @@ using System.Threading;
 using Recording;
 using TorsaZo.Configuration;
 using core::TorsaZo.Core;
+using core::TorsaZo.Core.Exceptions;
 using core::TorsaZo.Core.Recorder;
 using core::TorsaZo.Core.Recorder.TreeObjects;
 using core::TorsaZo.Core.UploadMeasurements;
 using TorsaZo.Wrappers;
 using TorsaZo.Wrappers.DateTimeFormatters;
+using TorsaZo.Wrappers.Recorder;
 using TorsaZo.Wrappers.UploadMeasurements;
 using Xunit;
 
@@ -239,6 +241,18 @@ EndModule
             Assert.Equal(MeasurementStatus.UplMeasDlgMeasurementStatusEmpty, inactive.Status);
             Assert.Equal(2, model.ImportedMeasCount);
             Assert.Equal(2, model.DeletedMeasCount);
+        }
+        [Fact]
+        public void RecorderResults_ThrowChannelExceptions_TimeoutCodesTheirOwn_AndTimeoutPassesWithAChannel()
+        {
+            Assert.Equal(REC_Result.OK, RecorderManager.HandleRecorderResult(REC_Result.OK, "Call", 3));
+            Assert.Equal(REC_Result.TIMEOUT, RecorderManager.HandleRecorderResult(REC_Result.TIMEOUT, "Call", 3));
+            Assert.Throws<RecorderTimeoutException>(() => RecorderManager.HandleRecorderResult(REC_Result.REC_DataTransfer_TimeOutExeeded, "Call", 3));
+            Assert.Throws<RecorderTimeoutException>(() => RecorderManager.HandleRecorderResult(REC_Result.REC_Timeout_Range_Exceed, "Call", 3));
+            RecorderChannelException error = Assert.Throws<RecorderChannelException>(() => RecorderManager.HandleRecorderResult(REC_Result.REC_FileError, "Call", 3));
+            Assert.Equal((ushort)3, error.ChannelID);
+            Assert.Equal((int)REC_Result.REC_FileError, error.ReturnCode);
+            Assert.Null(Assert.Throws<RecorderChannelException>(() => RecorderManager.HandleRecorderResult(REC_Result.TIMEOUT, "Call")).ChannelID);
         }
     }
 }
