@@ -802,7 +802,7 @@ namespace TorsaZo.Core.Reports
 
         protected override void Dispose(bool disposing)
         {
-            if (this.reportViewer != null)
+            if (disposing && this.reportViewer != null)
             {
                 this.reportViewer.Dispose();
                 // Temp page files are removed after the viewer is disposed, when it no longer
