@@ -23,7 +23,6 @@ namespace TorsaZo.Core.Forms
         public BaseOkCancelForm()
         {
             InitializeComponent();
-            SystemEvents.UserPreferenceChanged += SystemEvents_UserPreferenceChanged;
         }
 
         #region Properties
@@ -89,6 +88,7 @@ namespace TorsaZo.Core.Forms
         {
             base.OnLoad(e);
 
+            SystemEvents.UserPreferenceChanged += SystemEvents_UserPreferenceChanged;
             Translate();
             if (m_editableEntity != null)
             {
