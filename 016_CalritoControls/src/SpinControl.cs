@@ -17,8 +17,8 @@ namespace Calrito.Controls
 
         public SpinControl()
         {
-            InitButton(m_buttonUp, "\u25B2", DockStyle.Top);
-            InitButton(m_buttonDown, "\u25BC", DockStyle.Bottom);
+            InitButton(m_buttonUp, true, DockStyle.Top);
+            InitButton(m_buttonDown, false, DockStyle.Bottom);
             m_buttonUp.Click += delegate { if (ButtonUpPressed != null) ButtonUpPressed(this, EventArgs.Empty); };
             m_buttonDown.Click += delegate { if (ButtonDownPressed != null) ButtonDownPressed(this, EventArgs.Empty); };
         }
@@ -39,14 +39,21 @@ namespace Calrito.Controls
             m_buttonUp.Height = m_buttonDown.Height = Height / 2;
         }
 
-        private void InitButton(Button button, string arrow, DockStyle dock)
+        private void InitButton(Button button, bool isUp, DockStyle dock)
         {
-            button.Text = arrow;
-            button.Font = new Font(Font.FontFamily, 5f);
             button.Padding = Padding.Empty;
             button.Margin = Padding.Empty;
             button.Dock = dock;
             button.Height = Height / 2;
+            // The arrow is drawn over the button, filled while the button is enabled.
+            button.Paint += delegate(object sender, PaintEventArgs e)
+            {
+                int middle = button.Width / 2, top = button.Height / 2 - 2, bottom = button.Height / 2 + 2;
+                Point[] arrow = isUp
+                    ? new Point[] { new Point(middle, top), new Point(middle + 4, bottom), new Point(middle - 4, bottom) }
+                    : new Point[] { new Point(middle - 4, top), new Point(middle + 4, top), new Point(middle, bottom) };
+                e.Graphics.FillPolygon(button.Enabled ? SystemBrushes.ControlText : SystemBrushes.GrayText, arrow);
+            };
             Controls.Add(button);
         }
     }
