@@ -62,11 +62,12 @@ namespace Calrito.Controls
 
         #region DLL Imports
 
-        [DllImport("user32.dll", CharSet = CharSet.Auto)]
-        static extern int GetScrollPos(IntPtr hWnd, Orientation nBar);
+        // user32.dll is missing under Mono: the stand-in in stubs/User32 does the work.
+        static int GetScrollPos(IntPtr hWnd, Orientation nBar)
+            => TreeViewNativeInput.GetScrollPos(hWnd, nBar);
 
-        [DllImport("user32.dll")]
-        static extern int SetScrollPos(IntPtr hWnd, Orientation nBar, int nPos, bool bRedraw);
+        static int SetScrollPos(IntPtr hWnd, Orientation nBar, int nPos, bool bRedraw)
+            => TreeViewNativeInput.SetScrollPos(hWnd, nBar, nPos, bRedraw);
 
         #endregion
         
@@ -1025,8 +1026,8 @@ namespace Calrito.Controls
             LastScrollPosition = scrollArgs.NewValue;
         }
 
-        [DllImport("user32.dll", CharSet = CharSet.Auto)]
-        private static extern Int16 GetKeyState(VirtualKeys nVirtKey);
+        private static Int16 GetKeyState(VirtualKeys nVirtKey)
+            => TreeViewNativeInput.GetKeyState(nVirtKey);
 
         private delegate void AddNodeCallback(ExecuteActionTreeNode parentNode, ExecuteActionTreeNode childNode);
         private delegate void ClearNodesCallback(ExecuteActionTreeNode treeNode);
