@@ -254,5 +254,35 @@ EndModule
             Assert.Equal((int)REC_Result.REC_FileError, error.ReturnCode);
             Assert.Null(Assert.Throws<RecorderChannelException>(() => RecorderManager.HandleRecorderResult(REC_Result.TIMEOUT, "Call")).ChannelID);
         }
+        private class DeviceTool : Tool
+        {
+            public DeviceTool(DeviceDescriptor descriptor)
+            {
+                m_deviceDescriptor = descriptor;
+            }
+        }
+
+        [Fact]
+        public void Bc700MeasurementList_NamesEachTypeByPattern_TakesNetworkAndLocationFromTheDevice_AndFillsEmptySlots()
+        {
+            // The recorder stand-in's BC-700 (board 1) holds a trend, a QM and a cable measurement, 4 slots of each type.
+            var tool = new DeviceTool(new DeviceDescriptor { DeviceId = TorsaZo.Configuration.DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB, BoardNumber = 1 });
+            var recorderManager = (RecorderManager)Activator.CreateInstance(typeof(RecorderManager), true);
+            var manager = (IUploadManager<BC700Measurement>)recorderManager.GetUploadManager(TorsaZo.Configuration.DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB);
+
+            List<BC700Measurement> list = manager.GetMeasurementList(tool);
+
+            Assert.Equal(12, list.Count);
+            Assert.Equal(string.Format(BC700Measurement.MeasurementNamePattern, TorsaZo.Resources.Translation.UplMeasDlgTrendMName, 1), list[0].Name);
+            Assert.Equal("02:00:00", list[0].Duration);
+            Assert.Equal("Network 1", list[0].NetworkName);
+            Assert.Equal("MP 1", list[0].TestLocation.Designation);
+            Assert.Equal(list[0].SegmentName, list[0].TestLocation.SegmentName);
+            Assert.Equal(MeasurementType.Cable, list[2].Type);
+            Assert.Null(list[2].TestLocation);
+            Assert.False(string.IsNullOrEmpty(list[2].SegmentName));
+            Assert.Equal(string.Format(BC700Measurement.MeasurementNamePattern, TorsaZo.Resources.Translation.UplMeasDlgQMName, 4), list[3].Name);
+            Assert.False(list[3].IsActive || list[11].IsActive);
+        }
     }
 }

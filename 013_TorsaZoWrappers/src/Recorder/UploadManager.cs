@@ -132,7 +132,7 @@ namespace TorsaZo.Wrappers.Recorder
             for (int i = 0; i < listSAMeas.Count; i++)
             {
                 T measurement = new T();
-                measurement.Status = MeasurementStatus.UplMeasDlgMeasurementStatusInit;
+                measurement.Status = MeasurementStatus.UplMeasDlgMeasurementStatusEmpty;
                 measurement.Begin = CRTCTimeToDateTime(listSAMeas[i].StartTime);
                 measurement.End = CRTCTimeToDateTime(listSAMeas[i].EndTime);
                 TimeSpan duration = (measurement.End - measurement.Begin);
@@ -198,7 +198,7 @@ namespace TorsaZo.Wrappers.Recorder
                 if (null == newMeasArray[i])
                 {
                     T measurement = new T();
-                    measurement.Status = MeasurementStatus.UplMeasDlgMeasurementStatusInit;
+                    measurement.Status = MeasurementStatus.UplMeasDlgMeasurementStatusEmpty;
 
                     if (i < measurementInfo.uiQMCapacity)
                     {
