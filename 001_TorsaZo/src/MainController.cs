@@ -161,7 +161,7 @@ namespace TorsaZo
 
                 // A channel limit is logged at error level with an info caption. The other
                 // failures below are logged at critical level.
-                m_logger.Publish(e, ExceptionTraceLevel.ErrorLevel, TraceClass.Gui);
+                m_logger.Publish(e, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgInfoCaption, Translation.MsgMaxNoViewersReached);
             }
             catch (RecorderChannelException e)
@@ -172,7 +172,7 @@ namespace TorsaZo
                 }
                 Application.UseWaitCursor = false;
 
-                m_logger.Publish(e, ExceptionTraceLevel.CriticalLevel, TraceClass.Gui);
+                m_logger.Publish(e, ExceptionTraceLevel.Fatal, TraceClass.BCTraceApplicationLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption, Translation.MsgCreateVwrRecorderChannelExFormat(e.Message));
             }
             catch (IOException e)
@@ -183,7 +183,7 @@ namespace TorsaZo
                 }
                 Application.UseWaitCursor = false;
 
-                m_logger.Publish(e, ExceptionTraceLevel.CriticalLevel, TraceClass.Gui);
+                m_logger.Publish(e, ExceptionTraceLevel.Fatal, TraceClass.BCTraceApplicationLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption, Translation.MsgCannotOpenFileEx);
             }
             catch (Exception e)
@@ -194,7 +194,7 @@ namespace TorsaZo
                 }
                 Application.UseWaitCursor = false;
 
-                m_logger.Publish(e, ExceptionTraceLevel.CriticalLevel, TraceClass.Gui);
+                m_logger.Publish(e, ExceptionTraceLevel.Fatal, TraceClass.BCTraceApplicationLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption, Translation.MsgCreateVwrEx);
             }
 
@@ -210,18 +210,18 @@ namespace TorsaZo
         public static bool OpenDocument(DocumentInfoToolMultiChannel documentInfoMultiChannel)
         {
             bool result = true;
-            if (documentInfoMultiChannel.Tool != null && documentInfoMultiChannel.Tool.DeviceDescriptor != null && documentInfoMultiChannel.Tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.NET_EM)
+            if (documentInfoMultiChannel.Tool != null && documentInfoMultiChannel.Tool.DeviceDescriptor != null && documentInfoMultiChannel.Tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB)
             {
                 DocumentInfoTool docInfoToolMultiChannel = null;
                 switch ((DeviceMode)documentInfoMultiChannel.Tool.DeviceDescriptor.DeviceModeInfo)
                 {
-                    case DeviceMode.Dual_MOST50:
-                        docInfoToolMultiChannel = Array.Find<DocumentInfoTool>(documentInfoMultiChannel.AdditionalChannelDocuments, lookupDocInfoTool => lookupDocInfoTool.ChannelType == DEVICE_CHANNEL_TYPE.ELECTRICAL);
+                    case DeviceMode.DP:
+                        docInfoToolMultiChannel = Array.Find<DocumentInfoTool>(documentInfoMultiChannel.AdditionalChannelDocuments, lookupDocInfoTool => lookupDocInfoTool.ChannelType == DEVICE_CHANNEL_TYPE.DP);
                         break;
 
-                    case DeviceMode.Dual_MOST150:
+                    case DeviceMode.PA:
                     default:
-                        docInfoToolMultiChannel = Array.Find<DocumentInfoTool>(documentInfoMultiChannel.AdditionalChannelDocuments, lookupDocInfoTool => lookupDocInfoTool.ChannelType == DEVICE_CHANNEL_TYPE.LIGHT);
+                        docInfoToolMultiChannel = Array.Find<DocumentInfoTool>(documentInfoMultiChannel.AdditionalChannelDocuments, lookupDocInfoTool => lookupDocInfoTool.ChannelType == DEVICE_CHANNEL_TYPE.PA);
                         break;
                 }
 
@@ -333,19 +333,19 @@ namespace TorsaZo
                 }
                 catch (MaxNoOfChannelsReachedException e)
                 {
-                    m_logger.Publish(e, ExceptionTraceLevel.ErrorLevel, TraceClass.Gui);
+                    m_logger.Publish(e, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                     ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgInfoCaption, Translation.MsgMaxNoChannelsReached); 
                     return false;
                 }
                 catch (RecorderChannelException e)
                 {
-                    m_logger.Publish(e, ExceptionTraceLevel.CriticalLevel, TraceClass.Gui);
+                    m_logger.Publish(e, ExceptionTraceLevel.Fatal, TraceClass.BCTraceApplicationLevel);
                     ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption, Translation.MsgCreateVwrRecorderChannelExFormat(e.Message));
                     return false;
                 }
                 catch (Exception e)
                 {
-                    m_logger.Publish(e, ExceptionTraceLevel.CriticalLevel, TraceClass.Gui);
+                    m_logger.Publish(e, ExceptionTraceLevel.Fatal, TraceClass.BCTraceApplicationLevel);
                     ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption, Translation.MsgCreateVwrEx);
                     return false;
                 }
@@ -365,7 +365,7 @@ namespace TorsaZo
         /// </summary>
         public static bool DisconnectTool(Tool tool)
         {
-            if (tool != null && tool.DeviceDescriptor != null && tool.DeviceDescriptor.DeviceState == DeviceState.Connected)
+            if (tool != null && tool.DeviceDescriptor != null && tool.DeviceDescriptor.DeviceState == DeviceState.ToolStateConnected)
             {
                 #region Disconnect
                 try
@@ -374,19 +374,19 @@ namespace TorsaZo
                 }
                 catch (MaxNoOfChannelsReachedException e)
                 {
-                    m_logger.Publish(e, ExceptionTraceLevel.ErrorLevel, TraceClass.Gui);
+                    m_logger.Publish(e, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                     ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgInfoCaption, Translation.MsgMaxNoChannelsReached); 
                     return false;
                 }
                 catch (RecorderChannelException e)
                 {
-                    m_logger.Publish(e, ExceptionTraceLevel.CriticalLevel, TraceClass.Gui);
+                    m_logger.Publish(e, ExceptionTraceLevel.Fatal, TraceClass.BCTraceApplicationLevel);
                     ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption, Translation.MsgCreateVwrRecorderChannelExFormat(e.Message));
                     return false;
                 }
                 catch (Exception e)
                 {
-                    m_logger.Publish(e, ExceptionTraceLevel.CriticalLevel, TraceClass.Gui);
+                    m_logger.Publish(e, ExceptionTraceLevel.Fatal, TraceClass.BCTraceApplicationLevel);
                     ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption, Translation.MsgCreateVwrEx);
                     return false;
                 }

@@ -25,6 +25,7 @@ using TorsaZo.Core.Viewers;
 using TorsaZo.DockContents;
 using TorsaZo.Logger;
 using TorsaZo.Resources;
+using Translation = TorsaZo.Resources.Translation;
 using Calrito.Controls;
 using TorsaZo.Utils.Helpers;
 
@@ -64,6 +65,8 @@ namespace TorsaZo
             ValidateApplicationConfiguration();
 
             InitializeComponent();
+            // DockPanelSuite shows no content without a theme (stubs/DockTheme).
+            dockPanel.Theme = new DockTheme.PlainDockTheme();
             m_keyboardMessageFilter = new KeyboardMessageFilter(this);
 
             m_keyboardMessageFilter.CtrlTabKeyPressed += m_keyboardMessageFilter_KeyPressed;
@@ -309,7 +312,7 @@ namespace TorsaZo
                                         // ConnectionMode. Measurements stop even when the document
                                         // cannot be closed. One message box is shown for each
                                         // affected document.
-                                        case DEVICE_CHANNEL_TYPE.MAIN_CHANNEL:
+                                        case DEVICE_CHANNEL_TYPE.DP:
                                             if (deviceDescriptor.DeviceModeInfo == PaModeInfo.ASICMode)
                                             {
                                                 ch.StopRunningMeasurements();
@@ -320,7 +323,7 @@ namespace TorsaZo
                                                 }
                                             }
                                             break;
-                                        case DEVICE_CHANNEL_TYPE.SPECTRUM_ANALYZER:
+                                        case DEVICE_CHANNEL_TYPE.PA:
                                             if (deviceDescriptor.DeviceModeInfo == PaModeInfo.ConnectionMode)
                                             {
                                                 ch.StopRunningMeasurements();
@@ -392,7 +395,7 @@ namespace TorsaZo
             }
             else
             {
-                if (deviceDescriptor.DeviceState != DeviceState.IN_USE)
+                if (deviceDescriptor.DeviceState != DeviceState.ToolStateConnected)
                 {
                     Tool connectingTool = ToolsManager.Instance.GetTool(deviceDescriptor.SerialDeviceNumber);
                     if (connectingTool != null)
@@ -400,7 +403,7 @@ namespace TorsaZo
                         // A measurement must start and the device must now report IN_USE before
                         // any documents open. A device already IN_USE on entry is skipped.
                         if (ToolsController.ToolStartMeasurement(connectingTool)
-                            && deviceDescriptor.DeviceState == DeviceState.IN_USE)
+                            && deviceDescriptor.DeviceState == DeviceState.ToolStateConnected)
                         {
                             DocumentInfoToolMultiChannel multiChannel = connectingTool.DocumentInfo as DocumentInfoToolMultiChannel;
                             if (multiChannel != null)

@@ -35,7 +35,7 @@ namespace TorsaZo
                 sb.Append(arg);
             }
 
-            m_logger.Publish(sb.ToString(), AppStatusTraceLevel.Debug, TraceClass.Configuration);
+            m_logger.Publish(sb.ToString(), AppStatusTraceLevel.Debug, TraceClass.BCTraceApplicationLevel);
 
             if (args.Length > 0)
             {

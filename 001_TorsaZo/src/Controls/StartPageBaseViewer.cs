@@ -17,6 +17,7 @@ namespace TorsaZo.Controls
     using TorsaZo.DockContents;
     using TorsaZo.Logger;
     using TorsaZo.Resources;
+    using Translation = TorsaZo.Resources.Translation;
     using TorsaZo.Utils.Helpers;
 
     using Calrito.Controls.CustomEventArgs;
@@ -132,7 +133,7 @@ namespace TorsaZo.Controls
 
             if (ToolsManager.Instance.SelectedTool != null
                 && ToolsManager.Instance.SelectedTool.DeviceDescriptor != null
-                && ToolsManager.Instance.SelectedTool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DEVICE_ID_68)
+                && ToolsManager.Instance.SelectedTool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_450_PB)
             {
                 ToolDeviceArea toolDeviceArea = GetProtocolSelections(ToolsManager.Instance.SelectedTool);
                 if (toolDeviceArea != null)
@@ -142,12 +143,12 @@ namespace TorsaZo.Controls
                     // available.
                     if (toolDeviceArea.DP)
                     {
-                        channelTypes.Add(DEVICE_CHANNEL_TYPE.DEVICE_CHANNEL_TYPE_SELECTED_DP);
+                        channelTypes.Add(DEVICE_CHANNEL_TYPE.DP);
                     }
 
                     if (toolDeviceArea.PA)
                     {
-                        channelTypes.Add(DEVICE_CHANNEL_TYPE.DEVICE_CHANNEL_TYPE_SELECTED_PA);
+                        channelTypes.Add(DEVICE_CHANNEL_TYPE.PA);
                     }
                 }
             }
@@ -156,23 +157,23 @@ namespace TorsaZo.Controls
                 // USB-LIN channel depends on the device mode
                 if (ToolsManager.Instance.SelectedTool != null &&
                     ToolsManager.Instance.SelectedTool.DeviceDescriptor != null &&
-                    ToolsManager.Instance.SelectedTool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DEVICE_ID_70)
+                    ToolsManager.Instance.SelectedTool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB)
                 {
                     // Mode value 1 selects CIC1. Any other mode value selects CIC2.
                     if (ToolsManager.Instance.SelectedTool.DeviceDescriptor.DeviceModeInfo == 1) // MASTER
                     {
-                        channelTypes.Add(DEVICE_CHANNEL_TYPE.DEVICE_CHANNEL_TYPE_CIC1);
+                        channelTypes.Add(DEVICE_CHANNEL_TYPE.DP);
                     }
                     else
                     {
-                        channelTypes.Add(DEVICE_CHANNEL_TYPE.DEVICE_CHANNEL_TYPE_CIC2);
+                        channelTypes.Add(DEVICE_CHANNEL_TYPE.PA);
                     }
                 }
                 else // only one channel available
                 {
                     // Also reached when no tool is selected. Outside the DEVICE_ID_68 case the
                     // result therefore always holds exactly one entry.
-                    channelTypes.Add(DEVICE_CHANNEL_TYPE.DEVICE_CHANNEL_TYPE_CIC1);
+                    channelTypes.Add(DEVICE_CHANNEL_TYPE.DP);
                 }
             }
 
@@ -190,36 +191,36 @@ namespace TorsaZo.Controls
 
             // Same rules as the parameterless overload, applied to the given tool instead of the
             // selected one.
-            if (tool != null && tool.DeviceDescriptor != null && tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DEVICE_ID_68)
+            if (tool != null && tool.DeviceDescriptor != null && tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_450_PB)
             {
                 ToolDeviceArea toolDeviceArea = GetProtocolSelections(tool);
                 if (toolDeviceArea != null)
                 {
                     if (toolDeviceArea.DP == true)
                     {
-                        channelTypes.Add(DEVICE_CHANNEL_TYPE.DEVICE_CHANNEL_TYPE_SELECTED_DP);
+                        channelTypes.Add(DEVICE_CHANNEL_TYPE.DP);
                     }
 
                     if (toolDeviceArea.PA == true)
                     {
-                        channelTypes.Add(DEVICE_CHANNEL_TYPE.DEVICE_CHANNEL_TYPE_SELECTED_PA);
+                        channelTypes.Add(DEVICE_CHANNEL_TYPE.PA);
                     }
                 }
             }
-            else if (tool != null && tool.DeviceDescriptor != null && tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DEVICE_ID_70) // USB-LIN channel depends on the device mode
+            else if (tool != null && tool.DeviceDescriptor != null && tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB) // USB-LIN channel depends on the device mode
             {
                 if (tool.DeviceDescriptor.DeviceModeInfo == 1) // MASTER
                 {
-                    channelTypes.Add(DEVICE_CHANNEL_TYPE.DEVICE_CHANNEL_TYPE_CIC1);
+                    channelTypes.Add(DEVICE_CHANNEL_TYPE.DP);
                 }
                 else
                 {
-                    channelTypes.Add(DEVICE_CHANNEL_TYPE.DEVICE_CHANNEL_TYPE_CIC2);
+                    channelTypes.Add(DEVICE_CHANNEL_TYPE.PA);
                 }
             }
             else // only one channel available
             {
-                channelTypes.Add(DEVICE_CHANNEL_TYPE.DEVICE_CHANNEL_TYPE_CIC1);
+                channelTypes.Add(DEVICE_CHANNEL_TYPE.DP);
             }
             
             return channelTypes.ToArray();
@@ -410,29 +411,29 @@ namespace TorsaZo.Controls
 
             switch (deviceId)
             {
-                case TorsaZo.Configuration.DEVICE_ID_TYPE.DEVICE_ID_67:
-                    recorderToolType = RecorderToolType.LINPlus;
+                case TorsaZo.Configuration.DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_400_PB:
+                    recorderToolType = RecorderToolType.Tool_BC_400_PB;
                     break;
-                case TorsaZo.Configuration.DEVICE_ID_TYPE.DEVICE_ID_68:
-                    recorderToolType = RecorderToolType.PLUSIL;
+                case TorsaZo.Configuration.DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_450_PB:
+                    recorderToolType = RecorderToolType.Tool_BC_450_PB_DP;
                     break;
-                case TorsaZo.Configuration.DEVICE_ID_TYPE.DEVICE_ID_104:
-                    recorderToolType = RecorderToolType.CANact;
+                case TorsaZo.Configuration.DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_502_PB:
+                    recorderToolType = RecorderToolType.Tool_BC_502_PB;
                     break;
-                case TorsaZo.Configuration.DEVICE_ID_TYPE.DEVICE_ID_69:
-                    recorderToolType = RecorderToolType.CANusb;
+                case TorsaZo.Configuration.DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB:
+                    recorderToolType = RecorderToolType.Tool_BC_600_PB;
                     break;
-                case TorsaZo.Configuration.DEVICE_ID_TYPE.DEVICE_ID_70:
-                    recorderToolType = RecorderToolType.USBLIN;
+                case TorsaZo.Configuration.DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB:
+                    recorderToolType = RecorderToolType.Tool_BC_700_PB_DP;
                     break;
-                case TorsaZo.Configuration.DEVICE_ID_TYPE.DEVICE_ID_163:
-                    recorderToolType = RecorderToolType.PLUSLI;
+                case TorsaZo.Configuration.DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_INSPEKTOR_PB:
+                    recorderToolType = RecorderToolType.Tool_INSPEKTOR_PB;
                     break;
-                case TorsaZo.Configuration.DEVICE_ID_TYPE.DEVICE_ID_5:
-                    recorderToolType = RecorderToolType.FTDvciusb;
+                case TorsaZo.Configuration.DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_PBT3:
+                    recorderToolType = RecorderToolType.Tool_PBT3;
                     break;
-                case TorsaZo.Configuration.DEVICE_ID_TYPE.DEVICE_ID_66:
-                    recorderToolType = RecorderToolType.BUSstub;
+                case TorsaZo.Configuration.DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_PCI:
+                    recorderToolType = RecorderToolType.Tool_BC_PCI;
                     break;
             }
 
@@ -527,7 +528,7 @@ namespace TorsaZo.Controls
                     {
                         // FORCE searches the firmware folder first. If no matching file is found,
                         // the user is asked to pick one manually.
-                        case FirmwareUpdateBehaviour.FORCE:
+                        case FirmwareUpdateBehaviour.Auto:
 
                             try
                             {
@@ -579,18 +580,18 @@ namespace TorsaZo.Controls
                             {
                                 // Only RecorderChannelException is caught. It is logged and the
                                 // method reports that no update was started.
-                                this.m_logger.Publish(ex, ExceptionTraceLevel.TRACE_ERROR, TraceClass.EXCEPTION, new int[0]);
+                                this.m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel, new int[0]);
                             }
 
                             break;
 
-                        case FirmwareUpdateBehaviour.REQUIRE:
+                        case FirmwareUpdateBehaviour.Manual:
                             ManualDownloadFirmware(t.Name, deviceDescriptor, baseVersion);
                             break;
 
                         // No download is offered. The user is only told that an update is not
                         // allowed.
-                        case FirmwareUpdateBehaviour.FORBIDDEN:
+                        case FirmwareUpdateBehaviour.No:
                             MessageBox.Show(Translation.StartPgNotAllowedFirmwareDeviceMsgFormat(t.Name, FirmwareFormatter.FullVersion(deviceDescriptor.FirmwareVersion)), Translation.StgFrmMsgAttention, MessageBoxButtons.OK);
                             break;
                     }
@@ -627,14 +628,14 @@ namespace TorsaZo.Controls
                     {
                         // The loader runs with old firmware, so the device's configured update
                         // behaviour decides what is offered.
-                        case FirmwareState.LOADER_STARTED_OLD_FIRMWARE:
+                        case FirmwareState.Old:
 
                             firmwareStarted = this.UpdateFirmwareOld(m_deviceDescriptor);
 
                             break;
                         // The loader already has the latest firmware. Only a message is shown. The
                         // state is not FIRMWARE_STARTED, so nothing is started below.
-                        case FirmwareState.LOADER_STARTED_LATEST_FIRMWARE:
+                        case FirmwareState.New:
 
                             Tool t = ToolsManager.Instance.GetTool(m_deviceDescriptor.SerialDeviceNumber);
 
@@ -645,7 +646,7 @@ namespace TorsaZo.Controls
                             }
 
                             break;
-                        case FirmwareState.FIRMWARE_STARTED:
+                        case FirmwareState.Ok:
 
                             // offer compatibility update, if one is available and behaviour is automatic
                             firmwareStarted = this.MaybeUpdateFirmware(m_deviceDescriptor);
@@ -659,7 +660,7 @@ namespace TorsaZo.Controls
                     // here.
                     if (!firmwareStarted)
                     {
-                        if (m_deviceDescriptor != null && m_deviceDescriptor.FirmwareState == FirmwareState.FIRMWARE_STARTED)
+                        if (m_deviceDescriptor != null && m_deviceDescriptor.FirmwareState == FirmwareState.Ok)
                         {
                             if (ToolsManager.Instance.DefaultTool.RecorderManager != null)
                             {
@@ -728,7 +729,7 @@ namespace TorsaZo.Controls
                 }
                 catch (RecorderChannelException ex)
                 {
-                    this.m_logger.Publish(ex, ExceptionTraceLevel.TRACE_ERROR, TraceClass.EXCEPTION, new int[0]);
+                    this.m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel, new int[0]);
                     // Only a RecorderChannelException sets a return code here. DownloadFirmware
                     // treats a negative code as a failed download.
                     e.RetCode = ex.ReturnCode;
@@ -753,7 +754,7 @@ namespace TorsaZo.Controls
                 ToolsManager.Instance.DefaultTool.RecorderManager.StopDeviceListening();
             }
 
-            WaitingForm waitingForm = new WaitingForm(Translation.StartPgDownloadFirmwareMsg, Translation.PrnRptSavingWaitMsg, Translation.BtnAbortText, BrandingSettings.Instance.GetBrandingLanguage().Icon, Images.bc_logo, 100, WaitingControlSelected.ProgressBar);
+            WaitingForm waitingForm = new WaitingForm(Translation.StartPgDownloadFirmwareMsg, Translation.PrnRptSavingWaitMsg, Translation.BtnAbortText, BrandingSettings.Instance.GetBrandingLanguage().Icon, Images.bc_logo, 100, WaitingControlSelected.Progress);
             waitingForm.Param = firmwareFileName;
             waitingForm.WaitingProc += new EventHandler<WaitingEventArgs>(this.OnDownloadFirmwareTask);
             downloaded = waitingForm.StartWithoutAbort();
@@ -768,7 +769,7 @@ namespace TorsaZo.Controls
             // the result of StartWithoutAbort is kept.
             if (waitingForm.RetCode >= 0)
             {
-                deviceDescriptor.FirmwareState = FirmwareState.FIRMWARE_STARTED;
+                deviceDescriptor.FirmwareState = FirmwareState.Ok;
                 if (ToolsManager.Instance.DefaultTool.RecorderManager != null)
                 {
                     ToolsManager.Instance.DefaultTool.RecorderManager.StartDeviceListening();
@@ -804,7 +805,7 @@ namespace TorsaZo.Controls
             bool firmwareStarted = false;
 
             // Only devices with FORCE behaviour are offered a compatibility update here.
-            if (deviceDescriptor != null && deviceDescriptor.FirmwareUpdateBehaviour == FirmwareUpdateBehaviour.FORCE)
+            if (deviceDescriptor != null && deviceDescriptor.FirmwareUpdateBehaviour == FirmwareUpdateBehaviour.Auto)
             {
                 Tool t = ToolsManager.Instance.GetTool(deviceDescriptor.SerialDeviceNumber);
 
@@ -836,7 +837,7 @@ namespace TorsaZo.Controls
                     }
                     catch (RecorderChannelException ex)
                     {
-                        this.m_logger.Publish(ex, ExceptionTraceLevel.TRACE_ERROR, TraceClass.EXCEPTION, new int[0]);
+                        this.m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel, new int[0]);
                     }
                 }
             }
@@ -945,7 +946,7 @@ namespace TorsaZo.Controls
         {
             Network assignedNetwork = null;
 
-            using (SimpleNetworkAssignmentForm snaf = new SimpleNetworkAssignmentForm(NetworkOption.Existing))
+            using (SimpleNetworkAssignmentForm snaf = new SimpleNetworkAssignmentForm(NetworkOption.AllAvailable, false))
             {
                 snaf.Tool = ToolsManager.Instance.SelectedTool;
                 snaf.Initialize();
@@ -1029,7 +1030,7 @@ namespace TorsaZo.Controls
         {
             Network assignedNetwork = null;
             // get project and network name
-            using (SimpleNetworkAssignmentForm snaf = new SimpleNetworkAssignmentForm(NetworkOption.Snapshot))
+            using (SimpleNetworkAssignmentForm snaf = new SimpleNetworkAssignmentForm(NetworkOption.WithStateFile, false))
             {
                 // Snapshots are chosen without a tool bound to the dialog.
                 snaf.Tool = null;

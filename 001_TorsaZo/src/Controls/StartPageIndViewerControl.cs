@@ -131,7 +131,7 @@ namespace TorsaZo.Controls
             }
             catch (Exception ex)
             {
-                m_logger.Publish(ex, ExceptionTraceLevel.Fatal, TraceClass.Error);
+                m_logger.Publish(ex, ExceptionTraceLevel.Fatal, TraceClass.BCTraceApplicationLevel);
                 return false;
             }
 
@@ -169,7 +169,7 @@ namespace TorsaZo.Controls
             rbTool.UseVisualStyleBackColor = true;
             rbTool.Tag = tool;
 
-            if (m_deviceDescriptor.FirmwareState != FirmwareState.None)
+            if (m_deviceDescriptor.FirmwareState != FirmwareState.Ok)
             {
                 rbTool.Enabled = false;
             }
@@ -212,10 +212,10 @@ namespace TorsaZo.Controls
             }
             else
             {
-                var deviceDetected = (deviceDescriptor != null) && (deviceDescriptor.FirmwareState != FirmwareState.None);
-                var isFirmwareVersionSupported = (deviceDescriptor != null) && (deviceDescriptor.FirmwareState == FirmwareState.Supported);
+                var deviceDetected = (deviceDescriptor != null) && (deviceDescriptor.FirmwareState != FirmwareState.Ok);
+                var isFirmwareVersionSupported = (deviceDescriptor != null) && (deviceDescriptor.FirmwareState == FirmwareState.Ok);
                 var isDeviceAvailable = (deviceDescriptor != null) && (deviceDescriptor.IsAvailable);
-                var isDeviceBusy = deviceDescriptor != null && deviceDescriptor.DeviceState == DeviceState.RunningBurstMeasurement;
+                var isDeviceBusy = deviceDescriptor != null && deviceDescriptor.DeviceState == DeviceState.ToolStateNotAvailable;
 
                 if (isDeviceBusy)
                 {

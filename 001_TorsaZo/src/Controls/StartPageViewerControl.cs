@@ -158,7 +158,7 @@ namespace TorsaZo.Controls
             {
                 // On failure the error is logged as a warning, and the handlers subscribed so far
                 // stay attached.
-                m_logger.Publish(te, ExceptionTraceLevel.TraceWarning, TraceClass.UiAction);
+                m_logger.Publish(te, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
                 return false;
             }
             // Only a successful setup registers this control as the instance and runs the base
@@ -202,7 +202,7 @@ namespace TorsaZo.Controls
             rb.Tag = tool;
             // This checks the stored m_deviceDescriptor, not the deviceDescriptor parameter. A new
             // radio button stays disabled unless that stored device is Compatible.
-            if (m_deviceDescriptor.FirmwareState != FirmwareState.Compatible)
+            if (m_deviceDescriptor.FirmwareState != FirmwareState.Ok)
                 rb.Enabled = false;
             rb.CheckedChanged += new System.EventHandler(this.rbTool_CheckedChanged);
             m_controlDevices.Add(rb);
@@ -262,7 +262,7 @@ namespace TorsaZo.Controls
                 measurementEnabled = isEnabled;
 
                 // check for firmware update
-                bool isFirmwareUpdateTime = deviceDescriptor != null && (deviceDescriptor.FirmwareState == FirmwareState.NewFirmwareAvailable);
+                bool isFirmwareUpdateTime = deviceDescriptor != null && (deviceDescriptor.FirmwareState == FirmwareState.Old);
 
                 
                 // The measurement buttons change only when the notified device is the selected
@@ -276,10 +276,10 @@ namespace TorsaZo.Controls
                     // True whenever the firmware state is anything other than Compatible. The
                     // three measurement buttons need it false, so a device with new or unknown
                     // firmware cannot start a measurement.
-                    bool isCompatible = deviceDescriptor != null && deviceDescriptor.FirmwareState != FirmwareState.Compatible;
+                    bool isCompatible = deviceDescriptor != null && deviceDescriptor.FirmwareState != FirmwareState.Ok;
                     // disable the functions WITH measurement for certain devices:
                     if (!deviceDescriptor.IsDeviceTypeSupported() ||
-                        (deviceDescriptor.DeviceId == DEVICE_ID_TYPE.CHIP_J1708 && deviceDescriptor.DeviceModeInfo != 2 && deviceDescriptor.DeviceModeInfo != 1))
+                        (deviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_450_PB && deviceDescriptor.DeviceModeInfo != 2 && deviceDescriptor.DeviceModeInfo != 1))
                     {
                         measurementEnabled = false;
                     }

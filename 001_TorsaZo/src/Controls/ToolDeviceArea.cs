@@ -40,34 +40,34 @@ namespace TorsaZo.Controls
 			{
 				switch (tool.ToolDefinition.DeviceId)
 				{
-					case DEVICE_ID_TYPE.DEVICE_ID_BC_400_USB_PB:
+					case DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_400_PB:
 						clpTool.Icon = TorsaZo.Resources.Images.BC_400_PB;
 						break;
-					case DEVICE_ID_TYPE.DEVICE_ID_BC_450_USB_PB:
+					case DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_450_PB:
 						clpTool.Icon = TorsaZo.Resources.Images.BC_450_PB;
 						lblSelectChannel.Visible = true;
 						cbDP.Visible = true;
 						cbPA.Visible = true;
 						// The channel choice is shown for this model but can only be changed when
 						// its firmware is supported.
-						bool isFirmwareSupported = deviceDescriptor.FirmwareState == FirmwareState.SUPPORTED;
+						bool isFirmwareSupported = deviceDescriptor.FirmwareState == FirmwareState.Ok;
 						lblSelectChannel.Enabled = isFirmwareSupported;
 						cbDP.Enabled = isFirmwareSupported;
 						cbPA.Enabled = isFirmwareSupported;
 						break;
-					case DEVICE_ID_TYPE.DEVICE_ID_BC_502_USB_PB:
+					case DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_502_PB:
 						clpTool.Icon = TorsaZo.Resources.Images.BC_502_PB;
 						break;
-					case DEVICE_ID_TYPE.DEVICE_ID_BC_600_USB_PB:
+					case DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB:
 						clpTool.Icon = TorsaZo.Resources.Images.BC_600_PB;
 						break;
-					case DEVICE_ID_TYPE.DEVICE_ID_BC_700_USB_PB:
+					case DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB:
 						clpTool.Icon = TorsaZo.Resources.Images.BC_700_PB;
 						break;
-					case DEVICE_ID_TYPE.DEVICE_ID_BC_PBT3_USB_PB:
+					case DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_PBT3:
 						clpTool.Icon = TorsaZo.Resources.Images.BC_PBT3_PB;
 						break;
-					case DEVICE_ID_TYPE.DEVICE_ID_INSPEKTOR_USB_PB:
+					case DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_INSPEKTOR_PB:
 						clpTool.Icon = TorsaZo.Resources.Images.PB_INSPEKTOR;
 						break;
 					default:
@@ -183,7 +183,7 @@ namespace TorsaZo.Controls
 					clpTool.Title = TorsaZoConfiguration.GetDeviceIdTypeName(dd.DeviceId);
 					// Resets the icon on every call, so a device leaving PA mode gets its normal
 					// picture back.
-					if (dd.DeviceId == DEVICE_ID_TYPE.DEVICE_ID_BC_700_USB_PB)
+					if (dd.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB)
 					{
 						clpTool.Icon = TorsaZo.Resources.Images.BC_700_PB;
 						if (dd.DeviceModeInfo == (uint)DeviceMode.PA)
@@ -225,23 +225,23 @@ namespace TorsaZo.Controls
 							// While MeasAvailCountReady is not positive, the count gets a trailing
 							// ellipsis, e.g. 12 becomes "12...".
 							string measAvailCount = dd.MeasAvailCountReady > 0 ? dd.MeasAvailCount.ToString() : string.Format("{0}...", dd.MeasAvailCount);
-							if (dd.DeviceId == DEVICE_ID_TYPE.DEVICE_ID_BC_700_USB_PB)
+							if (dd.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB)
 							{
 								switch ((DeviceMode)dd.DeviceModeInfo)
 								{
-									case DeviceMode.INIT_SWITCH: clpTool.Description = string.Format("{0}  {1}\r\n({2} {3})\r\n{4}",
+									case DeviceMode.Invalid: clpTool.Description = string.Format("{0}  {1}\r\n({2} {3})\r\n{4}",
 																	TorsaZo.Common.Resources.Translation.ToolTabSerialNoTxtFormat(dd.SerialDeviceNumber),
 																	TranslationHelper.GetResourceString(Translation.ResourceManager, tool.ToolDefinition.DescriptionTranslationKey),
 																	measAvailCount,
 																	Translation.StgPgToolDeviceMeasurementAvailableTxt,
 																	Translation.StgPgToolSwitchingToPA); break;
-									case DeviceMode.UNDEFINED: clpTool.Description = string.Format("{0}  {1}\r\n({2} {3})\r\n{4}",
+									case DeviceMode.PA_NO_LIC: clpTool.Description = string.Format("{0}  {1}\r\n({2} {3})\r\n{4}",
 																	TorsaZo.Common.Resources.Translation.ToolTabSerialNoTxtFormat(dd.SerialDeviceNumber),
 																	TranslationHelper.GetResourceString(Translation.ResourceManager, tool.ToolDefinition.DescriptionTranslationKey),
 																	measAvailCount,
 																	Translation.StgPgToolDeviceMeasurementAvailableTxt,
 																	Translation.StgPgToolPAModeNotLic); break;
-									case DeviceMode.BASIC:
+									case DeviceMode.DP:
 									case DeviceMode.PA:
 									default: clpTool.Description = string.Format("{0}  {1}\r\n({2} {3})",
 																	TorsaZo.Common.Resources.Translation.ToolTabSerialNoTxtFormat(dd.SerialDeviceNumber),
@@ -263,7 +263,7 @@ namespace TorsaZo.Controls
 						{
 							// Matches only when the state is exactly InUse, unlike the bit test
 							// further down, which matches InUse combined with other flags.
-							if ((dd.DeviceState == DeviceState.InUse) &&
+							if ((dd.DeviceState == DeviceState.ToolStateConnected) &&
 									(!dd.IsDeviceTypeSupported()))
 							{
 								clpTool.Description = string.Format("{0}  {1}\n{2}",
@@ -273,19 +273,19 @@ namespace TorsaZo.Controls
 							}
 							else
 							{
-								if (dd.DeviceId == DEVICE_ID_TYPE.DEVICE_ID_BC_700_USB_PB)
+								if (dd.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB)
 								{
 									switch ((DeviceMode)dd.DeviceModeInfo)
 									{
-										case DeviceMode.INIT_SWITCH: clpTool.Description = string.Format("{0}  {1}\r\n{2}",
+										case DeviceMode.Invalid: clpTool.Description = string.Format("{0}  {1}\r\n{2}",
 																		TorsaZo.Common.Resources.Translation.ToolTabSerialNoTxtFormat(dd.SerialDeviceNumber),
 																		TranslationHelper.GetResourceString(Translation.ResourceManager, tool.ToolDefinition.DescriptionTranslationKey),
 																		Translation.StgPgToolSwitchingToPA); break;
-										case DeviceMode.UNDEFINED: clpTool.Description = string.Format("{0}  {1}\r\n{2}",
+										case DeviceMode.PA_NO_LIC: clpTool.Description = string.Format("{0}  {1}\r\n{2}",
 																		TorsaZo.Common.Resources.Translation.ToolTabSerialNoTxtFormat(dd.SerialDeviceNumber),
 																		TranslationHelper.GetResourceString(Translation.ResourceManager, tool.ToolDefinition.DescriptionTranslationKey),
 																		Translation.StgPgToolPAModeNotLic); break;
-										case DeviceMode.BASIC:
+										case DeviceMode.DP:
 										case DeviceMode.PA:
 										default: clpTool.Description = string.Format("{0}  {1}",
 																		TorsaZo.Common.Resources.Translation.ToolTabSerialNoTxtFormat(dd.SerialDeviceNumber),
@@ -301,7 +301,7 @@ namespace TorsaZo.Controls
 							}
 						}
 					}
-					if (dd.FirmwareState != FirmwareState.SUPPORTED)
+					if (dd.FirmwareState != FirmwareState.Ok)
 					{
 						clpTool.TextColor = Color.DarkGray;
 						clpTool.Remark = Translation.StartPgFirmwareNotSupportedMsg;
@@ -309,7 +309,7 @@ namespace TorsaZo.Controls
 					// This runs after the firmware check and sets TextColor in both branches. The
 					// grey from the firmware check is therefore replaced by the default colour
 					// whenever the device is not in use.
-					if ((dd.DeviceState & DeviceState.InUse) == DeviceState.InUse)
+					if ((dd.DeviceState & DeviceState.ToolStateConnected) == DeviceState.ToolStateConnected)
 					{
 						clpTool.TextColor = Color.DarkGray;
 						lblSelectChannel.ForeColor = Color.DarkGray;

@@ -66,7 +66,7 @@ namespace TorsaZo.Controls
 					dataSources.Add(new AssignedToData(Translation.ToolInfoHardwareStateTxt, TranslationHelper.GetResourceString(Translation.ResourceManager, m_tool.DeviceDescriptor.DeviceState.ToString())));
                     // The network row appears only when the USED flag is set among the state flags
                     // and a network is assigned.
-                    if ((m_tool.DeviceDescriptor != null) && ((m_tool.DeviceDescriptor.DeviceState & DeviceState.USED) == DeviceState.USED) && (m_tool.AssignedNetwork != null))
+                    if ((m_tool.DeviceDescriptor != null) && ((m_tool.DeviceDescriptor.DeviceState & DeviceState.ToolStateConnected) == DeviceState.ToolStateConnected) && (m_tool.AssignedNetwork != null))
                     {
                         string assignedNetwork = null;
 

@@ -11,17 +11,11 @@ using TorsaZo.Core.MultiLanguage;
 using TorsaZo.Core.Recorder;
 using TorsaZo.Core.Viewers;
 using TorsaZo.Forms;
-using TorsaZo.DockContents._Shared;
-using TorsaZo.Utils.Data;
-using TorsaZo.Utils.Data.Messages;
 using TorsaZo.Utils.Helpers;
 using TorsaZo.Resources;
-using TorsaZo.Analysis;
 using WeifenLuo.WinFormsUI.Docking;
 using TorsaZo.Logger;
-using TorsaZo.Core.Trigger;
 using TorsaZo.Core.Settings;
-using TorsaZo.Core.Filters;
 using Calrito.Controls;
 using TorsaZo.Controls;
 using TorsaZo.Core.UseMode;
@@ -210,7 +204,7 @@ namespace TorsaZo.DockContents
 
                 // Overwrites whatever DirectoryActions Initialize gave this directory. The root
                 // passed in by the other overload also ends up with Add, Delete and Rename.
-                directory.DirectoryActions = DirectoryActions.Add | DirectoryActions.Delete | DirectoryActions.Rename;
+                directory.DirectoryActions = DirectoryActions.AddSubDirectory | DirectoryActions.Delete | DirectoryActions.AddSubDirectory;
 
                 try
                 {
@@ -281,7 +275,7 @@ namespace TorsaZo.DockContents
                 // deleted, so no filter, trigger or search items appear for them.
                 if (file.FileInfo.Extension == ".bak")
                 {
-                    file.FileActions = FileActions.Delete | FileActions.Open;
+                    file.FileActions = FileActions.Delete | FileActions.OpenByViewers;
                 }
 
                 return node;
@@ -448,7 +442,7 @@ namespace TorsaZo.DockContents
                 // implements ISettings. The "edit" items depend only on the file's actions.
                 bool isViewerWithFilterFunctionlity = IsSettingsViewerSelected();
                 var settingsViewer = GetViewerSettings();
-                if ((torsaZoFile.FileActions & FileActions.Filter) > 0)
+                if ((torsaZoFile.FileActions & FileActions.OpenByEditFilter) > 0)
                 {
                     tsSepFileApplyFilter.Visible = isViewerWithFilterFunctionlity;
                     tsFileApplyRecFilter.Visible = isViewerWithFilterFunctionlity;
@@ -465,7 +459,7 @@ namespace TorsaZo.DockContents
                     tsFileEditFilter.Visible = false;
                     tsFileSep1.Visible = false;
                 }
-                if ((torsaZoFile.FileActions & FileActions.Trigger) > 0)
+                if ((torsaZoFile.FileActions & FileActions.OpenByEditTrigger) > 0)
                 {
                     tsSepFileApplyTrigger.Visible = isViewerWithFilterFunctionlity;
                     tsFileApplyStartTrigger.Visible = isViewerWithFilterFunctionlity;
@@ -481,7 +475,7 @@ namespace TorsaZo.DockContents
                     tsFileEditTrigger.Visible = false;
                     tsFileSep2.Visible = false;
                 }
-                if ((torsaZoFile.FileActions & FileActions.Search) > 0)
+                if ((torsaZoFile.FileActions & FileActions.OpenByEditSearch) > 0)
                 {
                     tsSepFileApplySearch.Visible = isViewerWithFilterFunctionlity;
                     tsFileUseSearch.Visible = isViewerWithFilterFunctionlity;
@@ -507,7 +501,7 @@ namespace TorsaZo.DockContents
                     tsFileSep4.Visible = false;
                 }
 
-                if ((torsaZoFile.FileActions & FileActions.Open) == FileActions.Open
+                if ((torsaZoFile.FileActions & FileActions.OpenByViewers) == FileActions.OpenByViewers
                     && torsaZoFile.DocumentInfo != null && torsaZoFile.DocumentInfo.CanOpenDocument)
                 {
                     ToolStripMenuItem menuItemOpenDocument = new ToolStripMenuItem();
@@ -946,7 +940,7 @@ namespace TorsaZo.DockContents
             // null DeviceDescriptor matches neither branch and gets no items, so the menu ends
             // disabled.
             if (network.ConnectedTool == null ||
-                (network.ConnectedTool.DeviceDescriptor != null && network.ConnectedTool.DeviceDescriptor.DeviceState != DeviceState.Connected))
+                (network.ConnectedTool.DeviceDescriptor != null && network.ConnectedTool.DeviceDescriptor.DeviceState != DeviceState.ToolStateConnected))
             {
                 FileInfo[] recentSnapshotFiles = Core.Recorder.DiagnoseUtils.GetLastSnaphotFiles(network, ".*");
                 foreach (FileInfo fileInfo in recentSnapshotFiles)
@@ -964,7 +958,7 @@ namespace TorsaZo.DockContents
             else
             {
                 if (network.ConnectedTool != null && network.ConnectedTool.DeviceDescriptor != null &&
-                    network.ConnectedTool.DeviceDescriptor.DeviceState == DeviceState.Connected)
+                    network.ConnectedTool.DeviceDescriptor.DeviceState == DeviceState.ToolStateConnected)
                 {
                     miPrintReports.DropDownItems.AddRange(CreateOnlinePrintReportsMenuItems(network.ConnectedTool).ToArray());
                 }
@@ -1020,7 +1014,7 @@ namespace TorsaZo.DockContents
             Extension extension = TorsaZoConfiguration.Core.GetFileExtension(file.FileInfo.Extension);
             if (extension != null)
             {
-                if (extension.FileType == FileType.RecordFile || extension.FileType == FileType.SnapshotFile)
+                if (extension.FileType == FileType.RecordsFile || extension.FileType == FileType.SnapshotFile)
                 {
                     miPrintReports.Enabled = true;
                     miPrintReports.Visible = true;
@@ -1077,36 +1071,36 @@ namespace TorsaZo.DockContents
         {
             List<ReportLink> reportLinks = new List<ReportLink>();
 
-            bool isAnySupplyVoltage = Array.Exists(toolTypes.ToArray(), recTooType => recTooType == RecorderToolType.PGEM || recTooType == RecorderToolType.PGEL);
-            bool isCable = Array.Exists(toolTypes.ToArray(), recTooType => recTooType == RecorderToolType.CBSS);
+            bool isAnySupplyVoltage = Array.Exists(toolTypes.ToArray(), recTooType => recTooType == RecorderToolType.Tool_BC_700_PB_DP || recTooType == RecorderToolType.Tool_BC_700_PB_PA);
+            bool isCable = Array.Exists(toolTypes.ToArray(), recTooType => recTooType == RecorderToolType.Tool_PBT3);
 
             bool isAnyNetStatusChannel = Array.Exists(toolTypes.ToArray(), recTooType =>
             {
                 return
-                    recTooType == RecorderToolType.NetStatusHi
-                    || recTooType == RecorderToolType.NetStatusLoCan
-                    || recTooType == RecorderToolType.NetStatusHsLoCan
-                    || recTooType == RecorderToolType.NetStatusLin
-                    || recTooType == RecorderToolType.NetStatusFlexRay;
+                    recTooType == RecorderToolType.Tool_BC_600_PB
+                    || recTooType == RecorderToolType.Tool_BC_450_PB_DP
+                    || recTooType == RecorderToolType.Tool_BC_450_PB_PA
+                    || recTooType == RecorderToolType.Tool_BC_400_PB
+                    || recTooType == RecorderToolType.Tool_BC_502_PB;
             });
 
-            bool isZvei = Array.Exists(toolTypes.ToArray(), recTooType => recTooType == RecorderToolType.ZVEI);
+            bool isZvei = Array.Exists(toolTypes.ToArray(), recTooType => recTooType == RecorderToolType.Tool_BC_PCI);
 
             if (isCable)
             {
-                reportLinks = TorsaZoConfiguration.Core.GetToolReports(DEVICE_ID_TYPE.CBSS);
+                reportLinks = TorsaZoConfiguration.Core.GetToolReports(DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_PBT3);
             }
             else if (isAnySupplyVoltage || (isAnyNetStatusChannel && isZvei))
             {
-                reportLinks = TorsaZoConfiguration.Core.GetToolReports(DEVICE_ID_TYPE.CN3ZOE);
+                reportLinks = TorsaZoConfiguration.Core.GetToolReports(DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB);
             }
             else if (isAnyNetStatusChannel)
             {
-                reportLinks = TorsaZoConfiguration.Core.GetToolReports(DEVICE_ID_TYPE.NET);
+                reportLinks = TorsaZoConfiguration.Core.GetToolReports(DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB);
             }
             else if (isZvei)
             {
-                reportLinks = TorsaZoConfiguration.Core.GetToolReports(DEVICE_ID_TYPE.ZVEI);
+                reportLinks = TorsaZoConfiguration.Core.GetToolReports(DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_PCI);
             }
 
             return reportLinks.Count > 0 ? reportLinks[0] : null;
@@ -1158,35 +1152,35 @@ namespace TorsaZo.DockContents
             {
                 switch (toolType)
                 {
-                    case RecorderToolType.NetStatusHi:
-                        reportLinks.AddRange(TorsaZoConfiguration.Core.GetToolReports(DEVICE_ID_TYPE.NET));
+                    case RecorderToolType.Tool_BC_600_PB:
+                        reportLinks.AddRange(TorsaZoConfiguration.Core.GetToolReports(DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB));
                         break;
-                    case RecorderToolType.NetStatusLoCan:
-                    case RecorderToolType.NetStatusHsLoCan:
-                        reportLinks.AddRange(TorsaZoConfiguration.Core.GetToolReports(DEVICE_ID_TYPE.NET_LoCAN));
+                    case RecorderToolType.Tool_BC_450_PB_DP:
+                    case RecorderToolType.Tool_BC_450_PB_PA:
+                        reportLinks.AddRange(TorsaZoConfiguration.Core.GetToolReports(DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_450_PB));
                         break;
-                    case RecorderToolType.NetStatusLin:
-                        reportLinks.AddRange(TorsaZoConfiguration.Core.GetToolReports(DEVICE_ID_TYPE.NET_LIN));
+                    case RecorderToolType.Tool_BC_400_PB:
+                        reportLinks.AddRange(TorsaZoConfiguration.Core.GetToolReports(DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_400_PB));
                         break;
-                    case RecorderToolType.NetStatusFlexRay:
-                        reportLinks.AddRange(TorsaZoConfiguration.Core.GetToolReports(DEVICE_ID_TYPE.NET_FlexRay));
+                    case RecorderToolType.Tool_BC_502_PB:
+                        reportLinks.AddRange(TorsaZoConfiguration.Core.GetToolReports(DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_502_PB));
                         break;
-                    case RecorderToolType.PGEM:
-                        reportLinks.AddRange(TorsaZoConfiguration.Core.GetToolReports(DEVICE_ID_TYPE.CN3ZOE));
+                    case RecorderToolType.Tool_BC_700_PB_DP:
+                        reportLinks.AddRange(TorsaZoConfiguration.Core.GetToolReports(DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB));
                         break;
-                    case RecorderToolType.PGEL:
-                    case RecorderToolType.CBSS:
-                        reportLinks.AddRange(TorsaZoConfiguration.Core.GetToolReports(DEVICE_ID_TYPE.CBSS));
+                    case RecorderToolType.Tool_BC_700_PB_PA:
+                    case RecorderToolType.Tool_PBT3:
+                        reportLinks.AddRange(TorsaZoConfiguration.Core.GetToolReports(DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_PBT3));
                         break;
-                    case RecorderToolType.Oscilloscope:
-                        reportLinks.AddRange(TorsaZoConfiguration.Core.GetToolReports(DEVICE_ID_TYPE.OSC));
+                    case RecorderToolType.Tool_INSPEKTOR_PB:
+                        reportLinks.AddRange(TorsaZoConfiguration.Core.GetToolReports(DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_INSPEKTOR_PB));
                         break;
-                    case RecorderToolType.Snapshot:
+                    case RecorderToolType.Tool_FILE_TYPE:
                         break;
                     default:
                         break;
-                    case RecorderToolType.ZVEI:
-                        reportLinks.AddRange(TorsaZoConfiguration.Core.GetToolReports(DEVICE_ID_TYPE.ZVEI));
+                    case RecorderToolType.Tool_BC_PCI:
+                        reportLinks.AddRange(TorsaZoConfiguration.Core.GetToolReports(DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_PCI));
                         break;
                 }
 
@@ -1206,7 +1200,7 @@ namespace TorsaZo.DockContents
                 {
                     switch (fileType.FileType)
                     {
-                        case FileType.RecordFile:
+                        case FileType.RecordsFile:
                             // Record files use the first report link configured for their
                             // extension; snapshot files derive the link from the measurements
                             // stored in the file.
@@ -1255,7 +1249,7 @@ namespace TorsaZo.DockContents
             {
                 // Reaching the channel limit is logged at Info level and shown under the info
                 // caption, not as an error.
-                m_logger.Publish(ex, ExceptionTraceLevel.Info);
+                m_logger.Publish(ex, ExceptionTraceLevel.Warning);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgInfoCaption, Translation.MsgMaxNoChannelsReached);
             }
             catch (Core.Exceptions.RecorderChannelException ex)
@@ -1319,8 +1313,8 @@ namespace TorsaZo.DockContents
 
             if (folder != null)
             {
-                if (((folder.DirectoryActions & DirectoryActions.Expended) == DirectoryActions.Expended)
-                    || ((folder.DirectoryActions & DirectoryActions.Proteted) == DirectoryActions.Proteted))
+                if (((folder.DirectoryActions & DirectoryActions.CollapseAll) == DirectoryActions.CollapseAll)
+                    || ((folder.DirectoryActions & DirectoryActions.CollapseAll) == DirectoryActions.CollapseAll))
                 {
                     tsFolderDeleteFolder.Visible = false;
                     // For Delete-only folders this Enabled value is not reset, so it stays as the

@@ -4,11 +4,8 @@ using WeifenLuo.WinFormsUI.Docking;
 using TorsaZo.Core.Viewers;
 using TorsaZo.Core.MultiLanguage;
 using System.Drawing;
-using TorsaZo.PGSDProtocol;
 using TorsaZo.Resources;
-using TorsaZo.GenesysProtocol;
 using TorsaZo.Configuration;
-using TorsaZo.J1587Protocol;
 using TorsaZo.Core;
 using TorsaZo.Core.UseMode;
 

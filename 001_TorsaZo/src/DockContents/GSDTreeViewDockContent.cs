@@ -63,7 +63,7 @@ namespace TorsaZo.DockContents
                 #region nodes
                 // The pattern accepts names ending in ".gs" plus one of d, e, g, i, f, p or s, for
                 // example "device.gsd".
-                m_gsdTreeNode = CreateTreeNode(TorsaZoConfiguration.GsdsRootPath, @"\.gs[degifps]$", DirectoryActions.DeviceDescriptionOpenFileDialog, FileActions.DeleteFile);
+                m_gsdTreeNode = CreateTreeNode(TorsaZoConfiguration.GsdsRootPath, @"\.gs[degifps]$", DirectoryActions.None, FileActions.Delete);
                 m_gsdTreeNode.TextItems[0].TranslationKey = "PrjTabGsdNodeTxt";
 
                 if (m_gsdTreeNode != null)
@@ -85,7 +85,7 @@ namespace TorsaZo.DockContents
             {
                 // A failure while building the tree is logged and may leave the panel without the
                 // root node.
-                m_logger.Publish(ex, ExceptionTraceLevel.Fatal, TraceClass.Diagnostics);
+                m_logger.Publish(ex, ExceptionTraceLevel.Fatal, TraceClass.BCTraceApplicationLevel);
             }
 
             #endregion exceptions

@@ -200,7 +200,7 @@ namespace TorsaZo.DockContents
          m_filtersTreeNode = this.CreateTreeNode(TorsaZoConfiguration.FiltersRootPath,
                                                    "\\.fil",
                                                    DirectoryActions.None,
-                                                   FileActions.RecordFilter | FileActions.DisplayFilter);
+                                                   FileActions.OpenByEditFilter | FileActions.OpenByEditFilter);
 
          if (m_filtersTreeNode != null)
          { 
@@ -226,7 +226,7 @@ namespace TorsaZo.DockContents
          m_triggersTreeNode = this.CreateTreeNode(TorsaZoConfiguration.TriggersRootPath,
                                                     "\\.tri",
                                                     DirectoryActions.None,
-                                                    FileActions.StartTrigger | FileActions.StopTrigger);
+                                                    FileActions.OpenByEditTrigger | FileActions.OpenByEditTrigger);
          if (m_triggersTreeNode != null)
          {
             // Translate (triggers root node)
@@ -245,7 +245,7 @@ namespace TorsaZo.DockContents
          m_searchesTreeNode = this.CreateTreeNode(TorsaZoConfiguration.SearchesRootPath, 
                                                     "\\.srch",
                                                     DirectoryActions.None,
-                                                    FileActions.Edit | FileActions.UseSearch);
+                                                    FileActions.OpenByEditSearch | FileActions.OpenByEditSearch);
 
          if (m_searchesTreeNode != null)
          {
@@ -404,15 +404,15 @@ namespace TorsaZo.DockContents
             // DisplayFilter for filters, StopTrigger for triggers, UseSearch for searches. If
             // those flag sets change, this dispatch must change with them, or the default action
             // falls through and does nothing.
-            if ((file.FileActions & FileActions.DisplayFilter) == FileActions.DisplayFilter)
+            if ((file.FileActions & FileActions.OpenByEditFilter) == FileActions.OpenByEditFilter)
             {
                ProjectTreeViewController.EditFilterFile(file);
             }
-            else if ((file.FileActions & FileActions.StopTrigger) == FileActions.StopTrigger)
+            else if ((file.FileActions & FileActions.OpenByEditTrigger) == FileActions.OpenByEditTrigger)
             {
                ProjectTreeViewController.EditTriggerFile(file);
             }
-            else if ((file.FileActions & FileActions.UseSearch) == FileActions.UseSearch)
+            else if ((file.FileActions & FileActions.OpenByEditSearch) == FileActions.OpenByEditSearch)
             {
                ProjectTreeViewController.EditSearchFile(file);
             }

@@ -32,7 +32,7 @@ namespace TorsaZo.DockContents
             FilterSettings filterSettings = FilterSettings.GetLastUsedFilter("default.fil");
             if (filterSettings != null)
             {
-                using (Core.Settings.FilterSettingsForm filterSettingsForm = new Core.Settings.FilterSettingsForm(filterSettings, Core.Forms.EditMode.New))
+                using (Core.Settings.FilterSettingsForm filterSettingsForm = new Core.Settings.FilterSettingsForm(filterSettings, Core.Forms.EditMode.Add))
                 {
                     if (filterSettingsForm.Initialize())
                     {
@@ -77,7 +77,7 @@ namespace TorsaZo.DockContents
             TriggerSettings triggerSettings = TriggerSettings.GetLastUsedTrigger("default.tri");
             if (triggerSettings != null)
             {
-                using (Core.Settings.TriggerSettingsForm triggerSettingsForm = new Core.Settings.TriggerSettingsForm(triggerSettings, Core.Forms.EditMode.New))
+                using (Core.Settings.TriggerSettingsForm triggerSettingsForm = new Core.Settings.TriggerSettingsForm(triggerSettings, Core.Forms.EditMode.Add))
                 {
                     if (triggerSettingsForm.Initialize())
                     {
@@ -116,7 +116,7 @@ namespace TorsaZo.DockContents
             SearchSettings searchSettings = SearchSettings.GetLastUsedSearch("default.srch");
             if (searchSettings != null)
             {
-                using (Core.Settings.SearchSettingsForm searchSettingsForm = new Core.Settings.SearchSettingsForm(searchSettings, Core.Forms.EditMode.New))
+                using (Core.Settings.SearchSettingsForm searchSettingsForm = new Core.Settings.SearchSettingsForm(searchSettings, Core.Forms.EditMode.Add))
                 {
                     if (searchSettingsForm.Initialize())
                     {
@@ -203,7 +203,7 @@ namespace TorsaZo.DockContents
                             }
                             catch (Exception exception)
                             {
-                                m_logger.Publish(exception, ExceptionTraceLevel.Information, TraceClass.Exception);
+                                m_logger.Publish(exception, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
                             }
                         }
                         else
@@ -400,7 +400,7 @@ namespace TorsaZo.DockContents
             }
             catch (Exception exception)
             {
-                m_logger.Publish(exception, ExceptionTraceLevel.Information, TraceClass.Exception);
+                m_logger.Publish(exception, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
                 return false;
             }
             return true;
@@ -413,7 +413,7 @@ namespace TorsaZo.DockContents
         private static Boolean ReadSlaveDbInfo(int identNo, GsdStationInfo gsdInfo)
         {
             UInt16 iIdentNo = (UInt16)identNo;
-            string s = SlaveDBFileHelper.ReadProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.Pnr); //read PNO;
+            string s = SlaveDBFileHelper.ReadProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.Gsd); //read PNO;
             if (s == "")
             {
                 return false;
@@ -422,11 +422,11 @@ namespace TorsaZo.DockContents
             gsdInfo.m_iSlaveFamily = StringToInt(sPNO);
             gsdInfo.m_iIdentNo = identNo;
             gsdInfo.m_sGsdFileName = s;
-            gsdInfo.m_sVendorName = SlaveDBFileHelper.ReadProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.Name); //read Name
-            gsdInfo.m_sModelName = SlaveDBFileHelper.ReadProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.ModelName); //read ModelName
-            gsdInfo.m_sBitmapDevice = SlaveDBFileHelper.ReadProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.BitmapDevice); //read BitmapDevice
-            gsdInfo.m_sBitmapDiag = SlaveDBFileHelper.ReadProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.BitmapDiag); //read BitmapDiag
-            gsdInfo.m_sBitmapSF = SlaveDBFileHelper.ReadProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.BitmapSF); //read BitmapSF
+            gsdInfo.m_sVendorName = SlaveDBFileHelper.ReadProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.Vendor); //read Name
+            gsdInfo.m_sModelName = SlaveDBFileHelper.ReadProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.Model); //read ModelName
+            gsdInfo.m_sBitmapDevice = SlaveDBFileHelper.ReadProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.Device); //read BitmapDevice
+            gsdInfo.m_sBitmapDiag = SlaveDBFileHelper.ReadProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.Diag); //read BitmapDiag
+            gsdInfo.m_sBitmapSF = SlaveDBFileHelper.ReadProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.SF); //read BitmapSF
             return true;
         }
 
@@ -438,12 +438,12 @@ namespace TorsaZo.DockContents
         {
             UInt16 iIdentNo = (UInt16)gsdInfo.m_iIdentNo;
             SlaveDBFileHelper.WriteProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.Family, gsdInfo.m_iSlaveFamily.ToString()); //write family
-            SlaveDBFileHelper.WriteProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.Name, gsdInfo.m_sVendorName); //write Name
-            SlaveDBFileHelper.WriteProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.ModelName, gsdInfo.m_sModelName); //write ModelName
-            SlaveDBFileHelper.WriteProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.Pnr, gsdInfo.m_sGsdFileName); //write PNO
-            SlaveDBFileHelper.WriteProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.BitmapDevice, gsdInfo.m_sBitmapDevice); //write BitmapDevice
-            SlaveDBFileHelper.WriteProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.BitmapDiag, gsdInfo.m_sBitmapDiag); //write BitmapDiag
-            SlaveDBFileHelper.WriteProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.BitmapSF, gsdInfo.m_sBitmapSF); //write BitmapSF
+            SlaveDBFileHelper.WriteProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.Vendor, gsdInfo.m_sVendorName); //write Name
+            SlaveDBFileHelper.WriteProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.Model, gsdInfo.m_sModelName); //write ModelName
+            SlaveDBFileHelper.WriteProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.Gsd, gsdInfo.m_sGsdFileName); //write PNO
+            SlaveDBFileHelper.WriteProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.Device, gsdInfo.m_sBitmapDevice); //write BitmapDevice
+            SlaveDBFileHelper.WriteProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.Diag, gsdInfo.m_sBitmapDiag); //write BitmapDiag
+            SlaveDBFileHelper.WriteProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.SF, gsdInfo.m_sBitmapSF); //write BitmapSF
         }
         #endregion
 

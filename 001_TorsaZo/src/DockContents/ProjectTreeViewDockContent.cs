@@ -184,7 +184,7 @@ namespace TorsaZo.DockContents
 			{
 				// Any failure here is only logged, so the panel may come up with only part of its
 				// tree.
-				m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.UserInterface);
+				m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
 			}
 		}
 
@@ -385,7 +385,7 @@ namespace TorsaZo.DockContents
 			{
 				// This dialog is not disposed after use, unlike AddEditProjectForm in
 				// AddNewProject.
-				AddEditNetworkForm form = new AddEditNetworkForm(EditMode.AddNew);
+				AddEditNetworkForm form = new AddEditNetworkForm(EditMode.Add);
 				form.Network = new Network(project);
 				if (form.ShowDialog() == DialogResult.OK) // created network
 				{
@@ -400,7 +400,7 @@ namespace TorsaZo.DockContents
 					}
 					catch (Exception ex)
 					{
-						m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.UserInterface);
+						m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
 						ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption, Translation.MsgNetwrkCreateEx);
 					}
 				}
@@ -422,7 +422,7 @@ namespace TorsaZo.DockContents
 				// The preset copy texts are marked as unchanged so the dialog does not treat them
 				// as user edits.
 				network.NetworkSettings.IsPropertyChanged = false;
-				AddEditNetworkForm form = new AddEditNetworkForm(EditMode.AddNewCopy) { Network = network };
+				AddEditNetworkForm form = new AddEditNetworkForm(EditMode.AddCopy) { Network = network };
 				if (form.ShowDialog() == DialogResult.OK)
 				{
 					// Unlike AddNewNetwork, this call has no try/catch, so a failure while copying
@@ -476,14 +476,14 @@ namespace TorsaZo.DockContents
 						}
 						catch (IOException ex)
 						{
-							m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.UserInterface);
+							m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
 							ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
 								Translation.MsgFileDeleteInUseExFormat(file.FileInfo.Name));
 							continue;
 						}
 						catch (Exception ex)
 						{
-							m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.UserInterface);
+							m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
 							ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
 								Translation.MsgFileDeleteExFormat(file.FileInfo.Name));
 							continue;
@@ -540,7 +540,7 @@ namespace TorsaZo.DockContents
 			}
 			catch (Exception ex)
 			{
-				m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.UserInterface);
+				m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
 				ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption, Translation.MsgNetwrkClearEx);
 			}
 		}
@@ -556,7 +556,7 @@ namespace TorsaZo.DockContents
 		{
 			// The project object is created before the dialog and filled in by it. Nothing is
 			// written to disk if the user cancels.
-			using (AddEditProjectForm form = new AddEditProjectForm(EditMode.AddNew))
+			using (AddEditProjectForm form = new AddEditProjectForm(EditMode.Add))
 			{
 				Project project = new Project();
 				form.Project = project;
@@ -571,7 +571,7 @@ namespace TorsaZo.DockContents
 					}
 					catch (Exception ex)
 					{
-						m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.UserInterface);
+						m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
 						ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
 							Translation.MsgPrjCreateEx);
 					}
@@ -689,14 +689,14 @@ namespace TorsaZo.DockContents
 										}
 										catch (IOException ex)
 										{
-											m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.UserInterface);
+											m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
 											ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
 												Translation.MsgFileDeleteInUseExFormat(file.FileInfo.Name));
 											continue;
 										}
 										catch (Exception ex)
 										{
-											m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.UserInterface);
+											m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
 											ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
 												Translation.MsgFileDeleteExFormat(file.FileInfo.Name));
 											continue;
@@ -712,7 +712,7 @@ namespace TorsaZo.DockContents
 					}
 					catch (Exception ex)
 					{
-						m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.UserInterface);
+						m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
 						ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
 							Translation.PrjTabMsgDeleteProjExFormat(project.Name));
 					}
@@ -741,7 +741,7 @@ namespace TorsaZo.DockContents
 			}
 			catch (Exception ex)
 			{
-				m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.UserInterface);
+				m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
 			}
 		}
 
@@ -1115,10 +1115,10 @@ namespace TorsaZo.DockContents
 						tvBase.BeginUpdate();
 					}
 
-					DeviceState state = DeviceState.Undefined;
+					DeviceState state = DeviceState.ToolStateNone;
 					// Text items are shown only while the Busy flag is set in the device state.
 					// Any other state, or no tool, counts as idle.
-					if (network.ConnectedTool != null && (network.ConnectedTool.DeviceDescriptor.DeviceState & DeviceState.Bussy) == DeviceState.Bussy)
+					if (network.ConnectedTool != null && (network.ConnectedTool.DeviceDescriptor.DeviceState & DeviceState.ToolStateConnected) == DeviceState.ToolStateConnected)
 					{
 						state = network.ConnectedTool.DeviceDescriptor.DeviceState;
 						// The italic state text and the bold italic device type are added at most

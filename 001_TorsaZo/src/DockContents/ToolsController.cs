@@ -162,7 +162,7 @@ namespace TorsaZo.DockContents
             List<bool> toolAvailable = new List<bool>();
             foreach (DeviceDescriptor devDesc in m_deviceDescriptorNodes.Keys)
             {
-                if (devDesc.DeviceState == DeviceState.Available || devDesc.DeviceState == DeviceState.Connected)
+                if (devDesc.DeviceState == DeviceState.ToolStateAvailable || devDesc.DeviceState == DeviceState.ToolStateConnected)
                 {
                     toolAvailable.Add(true);
                 }
@@ -232,7 +232,7 @@ namespace TorsaZo.DockContents
             {
                 if (tool.ToolRecorderChannels.ContainsKey(channelType))
                 {
-                    tool.AssignedNetwork.BaudrateIndex = BaudrateIndex.bi1m;
+                    tool.AssignedNetwork.BaudrateIndex = BaudrateIndex.AUTO_BAUD;
                     ((IRecorderChannelDiagnose)tool.ToolRecorderChannels[channelType]).DDBResetBC4xData();
                     ((IRecorderStationStatistics)tool.ToolRecorderChannels[channelType]).DDBResetPBT3Data();
                     tool.StartQuickMeasurement(tool.ToolRecorderChannels[channelType]);
@@ -286,7 +286,7 @@ namespace TorsaZo.DockContents
                 
                 if (docInfoTool != null)
                 {
-                    if (docInfoTool.Tool.DeviceDescriptor.DeviceState == DeviceState.Connected || (docInfoTool.Tool.CanStartMeasurement && ToolStartMeasurement(docInfoTool.Tool)))
+                    if (docInfoTool.Tool.DeviceDescriptor.DeviceState == DeviceState.ToolStateConnected || (docInfoTool.Tool.CanStartMeasurement && ToolStartMeasurement(docInfoTool.Tool)))
                     {
                         documentOpen = OpenNetworkViewers(docInfoTool.Tool, docInfoTool.Tool.AssignedNetwork, null);
                     }
@@ -358,7 +358,7 @@ namespace TorsaZo.DockContents
         /// </summary>
         public static Network ToolSelectNetwork(Tool tool)
         {
-            SimpleNetworkAssignmentForm assignForm = new SimpleNetworkAssignmentForm(NetworkOption.NONE, false);
+            SimpleNetworkAssignmentForm assignForm = new SimpleNetworkAssignmentForm(NetworkOption.AllAvailable, false);
             assignForm.Tool = tool;
             assignForm.Initialize();
             if (assignForm.ShowDialog() == DialogResult.OK)
@@ -424,10 +424,10 @@ namespace TorsaZo.DockContents
         {
             switch (state)
             {
-                case DeviceState.Connected:
+                case DeviceState.ToolStateConnected:
                     node.ImageBackColor = Color.Green;
                     break;
-                case DeviceState.Available:
+                case DeviceState.ToolStateAvailable:
                     node.ImageBackColor = Color.LightGreen;
                     break;
                 default:
@@ -509,7 +509,7 @@ namespace TorsaZo.DockContents
                 Tool tool = ToolsManager.Instance.GetTool(deviceDescriptor.SerialDeviceNumber);
                 
                 if (tool != null && tool.ToolDefinition != null && 
-                    (deviceDescriptor.DeviceId == DEVICE_ID_TYPE.DEVICE_RXTX2))
+                    (deviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB))
                 {
                     m_contextMenuProviderDevice.TreeView.BeginUpdate();
 
@@ -528,11 +528,11 @@ namespace TorsaZo.DockContents
                                     {
                                         switch ((DeviceMode)deviceDescriptor.DeviceModeInfo)
                                         {
-                                            case DeviceMode.RxTx2OrCanMode:
-                                                return searchDocInf.ChannelType == DEVICE_CHANNEL_TYPE.DEVICE_CHANNEL_CAN_IDX;
-                                            case DeviceMode.RxTx2OrLinMode:
+                                            case DeviceMode.DP:
+                                                return searchDocInf.ChannelType == DEVICE_CHANNEL_TYPE.DP;
+                                            case DeviceMode.PA:
                                             default:
-                                                return searchDocInf.ChannelType == DEVICE_CHANNEL_TYPE.DEVICE_CHANNEL_LIN_IDX;
+                                                return searchDocInf.ChannelType == DEVICE_CHANNEL_TYPE.PA;
                                         }
                                     });
 
@@ -600,7 +600,7 @@ namespace TorsaZo.DockContents
                 // Connected is tested as a flag bit. The network name is shown only for a
                 // connected tool with an assigned network. A network without a parent project
                 // shows the default-name key.
-                if (tool != null && (tool.DeviceDescriptor.DeviceState & DeviceState.Connected) == DeviceState.Connected && tool.AssignedNetwork != null)
+                if (tool != null && (tool.DeviceDescriptor.DeviceState & DeviceState.ToolStateConnected) == DeviceState.ToolStateConnected && tool.AssignedNetwork != null)
                 {
                     if (tool.AssignedNetwork.ParentProject == null)
                     {
@@ -619,7 +619,7 @@ namespace TorsaZo.DockContents
 
                 // A node is enabled only when the device is available and in this firmware state.
                 // HandleNodeDoubleClick ignores disabled nodes.
-                treeNode.IsEnabled = deviceDescriptor.IsAvailable && deviceDescriptor.FirmwareState == FirmwareState.NewFirmwareNextDatabaseInfo;
+                treeNode.IsEnabled = deviceDescriptor.IsAvailable && deviceDescriptor.FirmwareState == FirmwareState.Ok;
                 treeNode.ExpandAll();
                 
                 UpdateToolNodeImageColor(treeNode, deviceDescriptor.DeviceState);

@@ -52,7 +52,7 @@ namespace TorsaZo.Forms
                     this.Text = Translation.NetwrkAddTxt;
                     break;
 
-                case EditMode.AddCopyDefault:
+                case EditMode.AddCopy:
                     this.Text = Translation.NetwrkAddCopyDefaultTxt;
                     break;
 

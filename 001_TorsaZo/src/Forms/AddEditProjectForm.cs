@@ -35,7 +35,7 @@ namespace TorsaZo.Forms
             m_editMode = editMode;
             // The browse button is shown only when adding a new project; EDIT and READ_ONLY hide
             // it.
-            this.ctrlEditProjectProperties.SetButtonBrowseVisible(m_editMode == EditMode.ADD_NEW);
+            this.ctrlEditProjectProperties.SetButtonBrowseVisible(m_editMode == EditMode.Add);
         }
 
         #endregion CONSTRUCTOR(S)
@@ -73,13 +73,13 @@ namespace TorsaZo.Forms
             // Text as it is.
             switch (this.m_editMode)
             {
-                case EditMode.ADD_NEW:
+                case EditMode.Add:
                     this.Text = TorsaZo.Resources.Translation.PrjAddTxt;
                     break;
-                case EditMode.EDIT:
+                case EditMode.Edit:
                     this.Text = TorsaZo.Resources.Translation.PrjEditPropertiesTxt;
                     break;
-                case EditMode.READ_ONLY:
+                case EditMode.View:
                     // form is intended for read only, no translation required
                     break;
             }

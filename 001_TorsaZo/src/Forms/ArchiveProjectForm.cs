@@ -130,7 +130,7 @@ namespace TorsaZo.Forms
                 BrandingSettings.Instance.GetBrandingLanguage().Icon,
                 TorsaZo.Resources.Images.bc_logo,
                 m_percentage,
-                WaitingControlSelected.PROGRESSBAR);
+                WaitingControlSelected.Progress);
             // The archiving work runs in OnArchiveTask, which receives the waiting form's event
             // arguments for progress and abort.
             wForm.WaitingProc += this.OnArchiveTask;
