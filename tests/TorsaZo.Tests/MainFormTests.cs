@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using TorsaZo.Configuration;
+using TorsaZo.Configuration.Definitions;
+using TorsaZo.DockContents;
+using WeifenLuo.WinFormsUI.Docking;
+using Xunit;
+
+namespace TorsaZo.Tests
+{
+    public class MainFormTests
+    {
+        [Fact]
+        public void Start_ShowsTheFourTreesAndBothStandInDevices()
+        {
+            // With configuration errors or missing files the start asks first; the shipped data has none.
+            Assert.Empty(TorsaZoConfiguration.Core.InitializationExceptions);
+            Assert.Empty(TorsaZoConfiguration.Core.ConfigurationMissingFiles);
+
+            new TorsaZoApplicationContext(new string[0]);
+            MainForm form = Application.OpenForms.OfType<MainForm>().Single();
+            try
+            {
+                List<DockContent> contents = Descendants(form).OfType<DockContent>().ToList();
+                Assert.Contains(contents, c => c is ProjectTreeViewDockContent);
+                Assert.Contains(contents, c => c is GSDTreeViewDockContent);
+                Assert.Contains(contents, c => c is MeasurementSettingsTreeViewDockContent);
+                ToolTreeViewDockContent tools = contents.OfType<ToolTreeViewDockContent>().Single();
+
+                // Shown starts the device-list worker; the new devices reach the tool tree through Invoke.
+                TreeView toolTree = Descendants(tools).OfType<TreeView>().First();
+                DateTime until = DateTime.Now.AddSeconds(30);
+                while (DevicesOf(toolTree, "BC-600-PB") == 0 || DevicesOf(toolTree, "BC-700-PB") == 0)
+                {
+                    Assert.True(DateTime.Now < until, "the stand-in's devices did not reach the tool tree");
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        private static int DevicesOf(TreeView tree, string toolName)
+        {
+            TreeNode toolNode = tree.Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Tag is ToolDefinition && ((ToolDefinition)n.Tag).name == toolName);
+            return toolNode == null ? 0 : toolNode.Nodes.Count;
+        }
+
+        private static IEnumerable<Control> Descendants(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in Descendants(child))
+                {
+                    yield return grandChild;
+                }
+            }
+        }
+    }
+}
