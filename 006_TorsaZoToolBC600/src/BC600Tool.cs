@@ -74,7 +74,7 @@ namespace TorsaZo.ToolBC600
 
 			InitializeNetworkStateImages();
 
-			m_recorderManager = Wrappers.Recorder.RecorderManager.Instance;
+			m_recorderManager = TorsaZo.Wrappers.Recorder.RecorderManager.Instance;
 
 			// Assigned after base.Initialize, so a Translate call made from the base finds no
 			// strip to resize.

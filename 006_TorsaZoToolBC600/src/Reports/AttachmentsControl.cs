@@ -7,17 +7,10 @@ using TorsaZo.Resources;
 using TorsaZo.Configuration;
 using TorsaZo.Configuration.Definitions;
 using TorsaZo.Core;
-using TorsaZo.Core.Base;
 using TorsaZo.Core.MultiLanguage;
-using TorsaZo.Core.MultiLanguage.Components;
 using TorsaZo.Core.Reports;
-using TorsaZo.Core.Reports.Attachments;
-using TorsaZo.Core.Utils;
-using TorsaZo.ToolBC600.Controls;
 using TorsaZo.ToolBC600.Viewers;
 using TorsaZo.ToolBC600.Viewers.Network;
-using TorsaZo.ToolBC600.Viewers.Station;
-using TorsaZo.Wrappers.Excel;
 
 namespace TorsaZo.ToolBC600.Reports
 {

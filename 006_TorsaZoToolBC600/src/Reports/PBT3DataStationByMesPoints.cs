@@ -6,7 +6,6 @@ using TorsaZo.Common.Resources;
 using TorsaZo.Core.MultiLanguage;
 using TorsaZo.Core.Recorder;
 using TorsaZo.ToolBC600.Configuration.Definitions;
-using TorsaZo.ToolBC600.Reports.Templates;
 using TorsaZo.ToolBC600.Viewers.Network;
 
 namespace TorsaZo.ToolBC600.Reports

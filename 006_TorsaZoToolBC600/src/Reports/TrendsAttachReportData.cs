@@ -5,7 +5,6 @@ using TorsaZo.Core.MultiLanguage;
 using TorsaZo.Core.Reports;
 using TorsaZo.ToolBC600.Viewers.Network;
 using TorsaZo.ToolBC600.Resources;
-using TorsaZo.WindowsForms.Controls;
 
 namespace TorsaZo.ToolBC600.Reports
 {

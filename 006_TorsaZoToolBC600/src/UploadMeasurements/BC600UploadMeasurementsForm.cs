@@ -8,7 +8,6 @@ using TorsaZo.Common.Resources;
 using TorsaZo.Core;
 using TorsaZo.Core.Recorder;
 using TorsaZo.Core.UploadMeasurements;
-using TorsaZo.Exceptions;
 using TorsaZo.Logger;
 using TorsaZo.Utils.Helpers;
 using TorsaZo.Wrappers.UploadMeasurements;

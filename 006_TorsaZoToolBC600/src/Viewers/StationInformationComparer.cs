@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using TorsaZo.Configuration.StationDetectors;
 using TorsaZo.Core.Recorder;
 using TorsaZo.ToolBC600.Viewers;
 

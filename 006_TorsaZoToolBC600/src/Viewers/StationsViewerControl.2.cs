@@ -6,7 +6,6 @@ using TorsaZo.Core;
 using TorsaZo.Core.CustomEventArgs;
 using TorsaZo.Core.Recorder;
 using TorsaZo.ToolBC600.Viewers.Network;
-using TorsaZo.ToolBC600.Viewers.TraceData;
 using TorsaZo.Resources;
 using TorsaZo.ToolBC600.Resources;
 using TorsaZo.Utils;

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using TorsaZo.Configuration.Definitions;
 using TorsaZo.Core;
 using TorsaZo.Core.Recorder;
-using TorsaZo.Core.Recorder.Extensions;
-using TorsaZo.ToolBC600.Recorder;
 using TorsaZo.ToolBC600.Resources;
 using TorsaZo.Wrappers;
 using TorsaZo.Wrappers.DateTimeFormatters;

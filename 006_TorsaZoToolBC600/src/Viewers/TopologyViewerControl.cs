@@ -14,8 +14,6 @@ using TorsaZo.Core.Forms;
 using TorsaZo.Core.Recorder;
 using TorsaZo.Core.Viewers;
 using TorsaZo.Wrappers;
-using TorsaZo.Wrappers.CAN;
-using TorsaZo.Wrappers.Definitions;
 using TorsaZo.ToolBC600.Configuration.Definitions;
 using TorsaZo.ToolBC600.Viewers.Topology;
 using TorsaZo.Utils.Helpers;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using TorsaZo.ToolBC600.Resources;
-using TorsaZo.Utility;
 
 namespace TorsaZo.ToolBC600.Viewers.Network
 {

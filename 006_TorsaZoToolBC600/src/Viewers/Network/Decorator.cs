@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Collections.Generic;
-using TorsaZo.Common.Api.Measurement;
 
 namespace TorsaZo.ToolBC600.Viewers.Network
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
-using TorsaZo.Bll.Network;
 using TorsaZo.ToolBC600.Resources;
 
 namespace TorsaZo.ToolBC600.Viewers.Network
