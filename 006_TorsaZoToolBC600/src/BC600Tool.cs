@@ -176,9 +176,9 @@ namespace TorsaZo.ToolBC600
 				return;
 			// Only the CAN1 channel feeds the status line; without it the line falls back to the
 			// default, empty state.
-			if (m_toolRecorderChannels != null && m_toolRecorderChannels.ContainsKey(DEVICE_CHANNEL_TYPE.DEVICE_CHANNEL_CAN1))
+			if (m_toolRecorderChannels != null && m_toolRecorderChannels.ContainsKey(DEVICE_CHANNEL_TYPE.DP))
 			{
-				UpdateNetworkStateData(m_toolRecorderChannels[DEVICE_CHANNEL_TYPE.DEVICE_CHANNEL_CAN1].GetNetworkStateData());
+				UpdateNetworkStateData(m_toolRecorderChannels[DEVICE_CHANNEL_TYPE.DP].GetNetworkStateData());
 			}
 			else
 			{
@@ -239,7 +239,7 @@ namespace TorsaZo.ToolBC600
 
 			// This checks the globally connected tool, not this instance's descriptor. For any
 			// other device the whole line is shown as not connected.
-			if (ToolsManager.Instance.ConnectedTool != null && (ToolsManager.Instance.ConnectedTool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DEVICE_BC600 || ToolsManager.Instance.ConnectedTool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DEVICE_BC630 || ToolsManager.Instance.ConnectedTool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DEVICE_BC640))
+			if (ToolsManager.Instance.ConnectedTool != null && (ToolsManager.Instance.ConnectedTool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB || ToolsManager.Instance.ConnectedTool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB || ToolsManager.Instance.ConnectedTool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB))
 			{
 				// This switch overrides the bus and master icons set from the data above, so those
 				// two assignments only show for the device types excluded here.
@@ -293,17 +293,17 @@ namespace TorsaZo.ToolBC600
 					{
 						// CAN1 is preferred; CAN2 is consulted only when CAN1 is absent.
 						IRecorderChannel channel = null;
-						if (m_toolRecorderChannels.ContainsKey(DEVICE_CHANNEL_TYPE.DEVICE_CHANNEL_CAN1))
+						if (m_toolRecorderChannels.ContainsKey(DEVICE_CHANNEL_TYPE.DP))
 						{
-							channel = m_toolRecorderChannels[DEVICE_CHANNEL_TYPE.DEVICE_CHANNEL_CAN1];
+							channel = m_toolRecorderChannels[DEVICE_CHANNEL_TYPE.DP];
 						}
-						else if (m_toolRecorderChannels.ContainsKey(DEVICE_CHANNEL_TYPE.DEVICE_CHANNEL_CAN2))
+						else if (m_toolRecorderChannels.ContainsKey(DEVICE_CHANNEL_TYPE.PA))
 						{
-							channel = m_toolRecorderChannels[DEVICE_CHANNEL_TYPE.DEVICE_CHANNEL_CAN2];
+							channel = m_toolRecorderChannels[DEVICE_CHANNEL_TYPE.PA];
 						}
 						if (channel != null)
 						{
-							if (!((channel.IsRunningMeasurements(TorsaZo.Configuration.RunningMeasurement.RM_MASTER_SIMULATOR) || ((channel.RunningMeasurement &
+							if (!((channel.IsRunningMeasurements(TorsaZo.Configuration.RunningMeasurement.MasterSimulator) || ((channel.RunningMeasurement &
 																						TorsaZo.Configuration.RunningMeasurement.RM_NETWORKSTATE) !=
 								TorsaZo.Configuration.RunningMeasurement.RM_NETWORKSTATE)) &&
 								(networkStateData.BusStateValue != BusstatePBT3.BS_ILLEGAL) &&
@@ -326,7 +326,7 @@ namespace TorsaZo.ToolBC600
 				// -1 means no station and is shown as "-".
 				tsLblPluggedToStationVal.Text = networkStateData.PluggedToStation == -1 ? "-" : networkStateData.PluggedToStation.ToString();
 				// The station number is greyed while the RTS status is undefined.
-				tsLblPluggedToStationVal.ForeColor = networkStateData.RtsData.RTSStatus == RTSStatus.UNDEFINED ? Color.Gray : Color.Black;
+				tsLblPluggedToStationVal.ForeColor = networkStateData.RtsData.RTSStatus == RTSStatus.RTSS_NotMeasured ? Color.Gray : Color.Black;
 			}
 			else //In not connected situation...
 			{
@@ -410,13 +410,13 @@ namespace TorsaZo.ToolBC600
 			{
 				// These items are hidden for BC630/BC640, and nothing in this class makes them
 				// visible again.
-				if (m_deviceDescriptor.DeviceId == DEVICE_ID_TYPE.DEVICE_BC640 || m_deviceDescriptor.DeviceId == DEVICE_ID_TYPE.DEVICE_BC630)
+				if (m_deviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB || m_deviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB)
 				{
 					tsLblBusCycleTime.Visible = false;
 					tsLblBusCycleTimeVal.Visible = false;
 					toolStripSeparator2.Visible = false;
 				}
-				if (m_deviceDescriptor.DeviceState == DeviceState.CONNECTED)
+				if (m_deviceDescriptor.DeviceState == DeviceState.ToolStateConnected)
 				{
 					// Reset comes before the timer starts, so the first tick builds on restored
 					// labels and translations.
@@ -440,7 +440,7 @@ namespace TorsaZo.ToolBC600
 		protected override IRecorderChannel GetRecorderChannel(IRecorderManager recorderManager, DEVICE_CHANNEL_TYPE channelType)
 		{
 			var recorderChannel = base.GetRecorderChannel(recorderManager, channelType);
-			if (recorderChannel != null && (m_deviceDescriptor.DeviceId == DEVICE_ID_TYPE.DEVICE_BC640 || m_deviceDescriptor.DeviceId == DEVICE_ID_TYPE.DEVICE_BC630))
+			if (recorderChannel != null && (m_deviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB || m_deviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB))
 			{
 				// The setting is cast to ushort unchecked, so values above 65535 wrap, e.g. 70000
 				// becomes 4464.
@@ -452,8 +452,8 @@ namespace TorsaZo.ToolBC600
 		{
 			// Assumes the CAN1 channel implements IRecorderChannelDiagnose; otherwise the cast
 			// throws InvalidCastException.
-			if (m_toolRecorderChannels != null && m_toolRecorderChannels.ContainsKey(DEVICE_CHANNEL_TYPE.DEVICE_CHANNEL_CAN1))
-				((IRecorderChannelDiagnose)m_toolRecorderChannels[DEVICE_CHANNEL_TYPE.DEVICE_CHANNEL_CAN1]).ResetErrorCounter();
+			if (m_toolRecorderChannels != null && m_toolRecorderChannels.ContainsKey(DEVICE_CHANNEL_TYPE.DP))
+				((IRecorderChannelDiagnose)m_toolRecorderChannels[DEVICE_CHANNEL_TYPE.DP]).ResetErrorCounter();
 		}
 
 		/// <summary>
@@ -461,8 +461,8 @@ namespace TorsaZo.ToolBC600
 		/// </summary>
 		private void tsLblNumberErrorFrames_DoubleClick(object sender, EventArgs e)
 		{
-			if (m_toolRecorderChannels != null && m_toolRecorderChannels.ContainsKey(DEVICE_CHANNEL_TYPE.DEVICE_CHANNEL_CAN1))
-				((IRecorderChannelDiagnose)m_toolRecorderChannels[DEVICE_CHANNEL_TYPE.DEVICE_CHANNEL_CAN1]).ResetErrorCounter();
+			if (m_toolRecorderChannels != null && m_toolRecorderChannels.ContainsKey(DEVICE_CHANNEL_TYPE.DP))
+				((IRecorderChannelDiagnose)m_toolRecorderChannels[DEVICE_CHANNEL_TYPE.DP]).ResetErrorCounter();
 		}
 
 		/// <summary>
@@ -475,7 +475,7 @@ namespace TorsaZo.ToolBC600
 												 baudrate.Equals(TorsaZo.Resources.Translation.NotDetected)
 													? Resources.Translation.BC6x0ToolBaudrateNotDetectedTxt
 													: baudrate, AssignedNetwork.BaudrateIndex ==
-																TorsaZo.Configuration.BaudrateIndex.BR_AUTO
+																TorsaZo.Configuration.BaudrateIndex.AUTO_BAUD
 																? TorsaZo.Resources.Translation.
 																	BC6x0ToolSelectedBaudrateAuto
 																: TorsaZo.Resources.Translation.

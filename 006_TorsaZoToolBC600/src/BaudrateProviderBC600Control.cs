@@ -33,46 +33,46 @@ namespace TorsaZo.ToolBC600
       gbBaudrate       .Text = Resources.Translation.Baudrate;
 
       radAuto.Text = TorsaZo.Resources.Translation.BaudrateAutoDetect;
-      radAuto.Tag  = BaudrateIndex.BR_auto;
+      radAuto.Tag  = BaudrateIndex.AUTO_BAUD;
       
-      rad1    .Tag = BaudrateIndex.BR_CAN_0_0096;
+      rad1    .Tag = BaudrateIndex.KBAUD_9_6;
       // Rates 1 to 6 use kbit/s and 7 to 10 use Mbit/s, matching the numbers in the button texts.
       lblUnit1.Text = Common.Resources.Translation.BaudrateKbitPerSec;
       lblMsg1 .Text = string.Empty;
 
-      rad2    .Tag = BaudrateIndex.BR_CAN_0_0192;
+      rad2    .Tag = BaudrateIndex.KBAUD_19_2;
       lblUnit2.Text = Common.Resources.Translation.BaudrateKbitPerSec;
       lblMsg2 .Text = string.Empty;
 
-      rad3    .Tag = BaudrateIndex.BR_CAN_0_0454;
+      rad3    .Tag = BaudrateIndex.KBAUD_45_45;
       lblUnit3.Text = Common.Resources.Translation.BaudrateKbitPerSec;
       lblMsg3 .Text = string.Empty;
 
-      rad4    .Tag = BaudrateIndex.BR_CAN_0_0937;
+      rad4    .Tag = BaudrateIndex.KBAUD_93_75;
       lblUnit4.Text = Common.Resources.Translation.BaudrateKbitPerSec;
       lblMsg4 .Text = string.Empty;
 
-      rad5    .Tag = BaudrateIndex.BR_CAN_0_1875;
+      rad5    .Tag = BaudrateIndex.KBAUD_187_5;
       lblUnit5.Text = Common.Resources.Translation.BaudrateKbitPerSec;
       lblMsg5 .Text = string.Empty;
 
-      rad6    .Tag = BaudrateIndex.BR_CAN_0_5;
+      rad6    .Tag = BaudrateIndex.KBAUD_500;
       lblUnit6.Text = Common.Resources.Translation.BaudrateKbitPerSec;
       lblMsg6 .Text = string.Empty;
 
-      rad7    .Tag = BaudrateIndex.BR_CAN_FD_1_5;
+      rad7    .Tag = BaudrateIndex.MBAUD_1_5;
       lblUnit7.Text = Common.Resources.Translation.BaudrateMbitPerSec;
       lblMsg7 .Text = string.Empty;
 
-      rad8    .Tag = BaudrateIndex.BR_CAN_FD_3;
+      rad8    .Tag = BaudrateIndex.MBAUD_3;
       lblUnit8.Text = Common.Resources.Translation.BaudrateMbitPerSec;
       lblMsg8 .Text = string.Empty;
 
-      rad9    .Tag = BaudrateIndex.BR_CAN_FD_6;
+      rad9    .Tag = BaudrateIndex.MBAUD_6;
       lblUnit9.Text = Common.Resources.Translation.BaudrateMbitPerSec;
       lblMsg9 .Text = string.Empty;
 
-      rad10    .Tag = BaudrateIndex.BR_CAN_FD_12;
+      rad10    .Tag = BaudrateIndex.MBAUD_12;
       lblUnit10.Text = Common.Resources.Translation.BaudrateMbitPerSec;
       lblMsg10 .Text = string.Empty;
 
@@ -81,19 +81,19 @@ namespace TorsaZo.ToolBC600
     public void Initialize()
     {
       // Assign a tag with BaudrateIndex to the display panels
-      radAuto.Tag = BaudrateIndex.BR_auto;
+      radAuto.Tag = BaudrateIndex.AUTO_BAUD;
 
-      rad1.Tag = BaudrateIndex.BR_CAN_0_0096;
-      rad2.Tag = BaudrateIndex.BR_CAN_0_0192;
-      rad3.Tag = BaudrateIndex.BR_CAN_0_0454;
-      rad4.Tag = BaudrateIndex.BR_CAN_0_0937;
-      rad5.Tag = BaudrateIndex.BR_CAN_0_1875;
-      rad6.Tag = BaudrateIndex.BR_CAN_0_5;
+      rad1.Tag = BaudrateIndex.KBAUD_9_6;
+      rad2.Tag = BaudrateIndex.KBAUD_19_2;
+      rad3.Tag = BaudrateIndex.KBAUD_45_45;
+      rad4.Tag = BaudrateIndex.KBAUD_93_75;
+      rad5.Tag = BaudrateIndex.KBAUD_187_5;
+      rad6.Tag = BaudrateIndex.KBAUD_500;
 
-      rad7.Tag = BaudrateIndex.BR_CAN_FD_1_5;
-      rad8.Tag = BaudrateIndex.BR_CAN_FD_3;
-      rad9.Tag = BaudrateIndex.BR_CAN_FD_6;
-      rad10.Tag = BaudrateIndex.BR_CAN_FD_12;
+      rad7.Tag = BaudrateIndex.MBAUD_1_5;
+      rad8.Tag = BaudrateIndex.MBAUD_3;
+      rad9.Tag = BaudrateIndex.MBAUD_6;
+      rad10.Tag = BaudrateIndex.MBAUD_12;
     }
 
     #endregion

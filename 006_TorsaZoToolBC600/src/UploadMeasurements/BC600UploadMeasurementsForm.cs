@@ -64,7 +64,7 @@ namespace TorsaZo.ToolBC600.UploadMeasurements
 			{
 				// Action is a flag set. A row without the Add flag shows nothing in network,
 				// project and test location, and its network and test location cells are locked.
-				if ((meas.Action & MeasurementActionType.Add) != MeasurementActionType.Add)
+				if ((meas.Action & MeasurementActionType.Import) != MeasurementActionType.Import)
 				{
 					if ((this.m_networkColumn != null && this.m_networkColumn.Index == e.ColumnIndex) || 
 						(this.m_projectColumn != null && this.m_projectColumn.Index == e.ColumnIndex) ||
@@ -174,7 +174,7 @@ namespace TorsaZo.ToolBC600.UploadMeasurements
 			if (e.ColumnIndex == this.dgvMeasurements.Columns["Action"].Index)
 			{
 				// Wenn die Aktion ausgewählt wird, soll die weitere Messstelle verfügbar sein
-				bool isAdded = ((IMeasurement)this.dgvMeasurements.Rows[e.RowIndex].DataBoundItem).Action == MeasurementActionType.Add;
+				bool isAdded = ((IMeasurement)this.dgvMeasurements.Rows[e.RowIndex].DataBoundItem).Action == MeasurementActionType.Import;
 				// Network is editable only when the action is exactly Add. CellFormatting instead
 				// tests the Add flag.
 				this.dgvMeasurements.Rows[e.RowIndex].Cells["Network"].ReadOnly = !isAdded;

@@ -218,13 +218,13 @@ namespace TorsaZo.ToolBC600.Viewers
                         m_recorderChannel != null &&
                         m_measuringPointList != null &&
                         m_measuringPointList.Count > 0 &&
-                        (m_recorderChannel.RunningMeasurement == RunningMeasurement.NoMeasurement ||
-                         m_recorderChannel.RunningMeasurement == RunningMeasurement.TestModeSingleMeasurement ||
-                         m_recorderChannel.RunningMeasurement == RunningMeasurement.GetJBusTopology);
+                        (m_recorderChannel.RunningMeasurement == RunningMeasurement.None ||
+                         m_recorderChannel.RunningMeasurement == RunningMeasurement.SignalQuality ||
+                         m_recorderChannel.RunningMeasurement == RunningMeasurement.Topology);
                     tsBtnNewTestLocation.Enabled =
-                        (m_recorderChannel.RunningMeasurement == RunningMeasurement.NoMeasurement ||
-                         m_recorderChannel.RunningMeasurement == RunningMeasurement.TestModeSingleMeasurement ||
-                         m_recorderChannel.RunningMeasurement == RunningMeasurement.GetJBusTopology);
+                        (m_recorderChannel.RunningMeasurement == RunningMeasurement.None ||
+                         m_recorderChannel.RunningMeasurement == RunningMeasurement.SignalQuality ||
+                         m_recorderChannel.RunningMeasurement == RunningMeasurement.Topology);
                 }
                 else
                 {
@@ -236,8 +236,8 @@ namespace TorsaZo.ToolBC600.Viewers
                 // Unlike the other buttons, report settings are disabled during a topology scan.
                 tsBtnReport.Enabled =
                     m_recorderChannel != null &&
-                    (m_recorderChannel.RunningMeasurement == RunningMeasurement.NoMeasurement ||
-                     m_recorderChannel.RunningMeasurement == RunningMeasurement.TestModeSingleMeasurement);
+                    (m_recorderChannel.RunningMeasurement == RunningMeasurement.None ||
+                     m_recorderChannel.RunningMeasurement == RunningMeasurement.SignalQuality);
             }
         }
         
@@ -301,7 +301,7 @@ namespace TorsaZo.ToolBC600.Viewers
 
             catch (Exception e)
             {
-                m_logger.Publish(e, ExceptionTraceLevel.Error, TraceClass.User);
+                m_logger.Publish(e, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(Res.Translation.MsgErrorCaption, Res.Translation.MsgEx);
             }
         }
@@ -525,9 +525,9 @@ namespace TorsaZo.ToolBC600.Viewers
                 {
                     frmTestLocation.InitializeNetworkEditMode(m_recorderChannel, m_measuringPointList.ItemList);
                     frmTestLocation.CanEditRecorderData =
-                        (m_recorderChannel.RunningMeasurement == RunningMeasurement.NoMeasurement ||
-                         m_recorderChannel.RunningMeasurement == RunningMeasurement.TestModeSingleMeasurement) ||
-                        m_recorderChannel.RunningMeasurement == RunningMeasurement.GetJBusTopology;
+                        (m_recorderChannel.RunningMeasurement == RunningMeasurement.None ||
+                         m_recorderChannel.RunningMeasurement == RunningMeasurement.SignalQuality) ||
+                        m_recorderChannel.RunningMeasurement == RunningMeasurement.Topology;
                     if (frmTestLocation.ShowDialog() == DialogResult.OK)
                     {
                         if (frmTestLocation.CanEditRecorderData)
@@ -556,7 +556,7 @@ namespace TorsaZo.ToolBC600.Viewers
             }
             catch (Exception e)
             {
-                m_logger.Publish(e, ExceptionTraceLevel.Error, TraceClass.User);
+                m_logger.Publish(e, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
             }
         }
         
@@ -615,9 +615,9 @@ namespace TorsaZo.ToolBC600.Viewers
                         m_stationInformationList = m_recorderChannel.StationInfoList;
                         form.SetStationInformationList(m_stationInformationList, m_measuringPointList);
                         form.CanEditRecorderData =
-                        (m_recorderChannel.RunningMeasurement == RunningMeasurement.NoMeasurement ||
-                         m_recorderChannel.RunningMeasurement == RunningMeasurement.TestModeSingleMeasurement) ||
-                        m_recorderChannel.RunningMeasurement == RunningMeasurement.GetJBusTopology;
+                        (m_recorderChannel.RunningMeasurement == RunningMeasurement.None ||
+                         m_recorderChannel.RunningMeasurement == RunningMeasurement.SignalQuality) ||
+                        m_recorderChannel.RunningMeasurement == RunningMeasurement.Topology;
 
                         if (form.ShowDialog() == DialogResult.OK)
                         {
@@ -659,7 +659,7 @@ namespace TorsaZo.ToolBC600.Viewers
             }
             catch (Exception e)
             {
-                m_logger.Publish(e, ExceptionTraceLevel.Error, TraceClass.User);
+                m_logger.Publish(e, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
             }
         }
         #endregion
@@ -893,7 +893,7 @@ namespace TorsaZo.ToolBC600.Viewers
             }
             catch (Exception e)
             {
-                m_logger.Publish(e, ExceptionTraceLevel.Error, TraceClass.User);
+                m_logger.Publish(e, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
             }
         }
         #endregion

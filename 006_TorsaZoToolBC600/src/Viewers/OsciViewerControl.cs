@@ -39,7 +39,7 @@ namespace TorsaZo.ToolBC600.Viewers
         {
             OSCILLOSCOPE_REPORT = "Oscilloscope.rdlc";
 
-            OSCI_FILE_EXTENSION = TorsaZoConfiguration.Core.GetFileExtension(FileType.OsciXml);
+            OSCI_FILE_EXTENSION = TorsaZoConfiguration.Core.GetFileExtension(FileType.OsciFile);
         }
 
         public OsciViewerControl()
@@ -149,7 +149,7 @@ namespace TorsaZo.ToolBC600.Viewers
             }
             catch (Exception ex)
             {
-                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.CoreLib);
+                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgErrorCaption, TorsaZo.Resources.Translation.MsgEx);
                 return null;
             }
@@ -162,7 +162,7 @@ namespace TorsaZo.ToolBC600.Viewers
             {
                 if (this.DocumentInfo is IToolInfo)
                 {
-                    if (m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Oscilloscope))
+                    if (m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Osci))
                     {
                         StartOsciParam oscpParam = this.GetOsciStartParam();
                         if (oscpParam != null)
@@ -180,12 +180,12 @@ namespace TorsaZo.ToolBC600.Viewers
             }
             catch (RecorderChannelException recEx)
             {
-                m_logger.Publish(recEx, ExceptionTraceLevel.Error, TraceClass.CoreLib);
+                m_logger.Publish(recEx, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgErrorCaption, TorsaZo.Resources.Translation.MsgRecorderChannelExFormat(recEx.Message));
             }
             catch (Exception ex)
             {
-                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.CoreLib);
+                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgErrorCaption, TorsaZo.Resources.Translation.MsgEx);
             }
         }
@@ -233,7 +233,7 @@ namespace TorsaZo.ToolBC600.Viewers
                 // Both handlers then hold the same value, so NumericUpDown raises no further
                 // ValueChanged.
                 osciStation.TriggerPositionIndex = MAX_SCAN_POINTS - Math.Max(MIN_TRIGGER_VALUE, (int)numTriggerOffset.Value);
-                if (m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Oscilloscope))
+                if (m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Osci))
                 {
                     StartOsciParam param = this.GetOsciStartParam();
                     if (param != null)
@@ -246,12 +246,12 @@ namespace TorsaZo.ToolBC600.Viewers
             }
             catch (RecorderChannelException recEx)
             {
-                m_logger.Publish(recEx, ExceptionTraceLevel.Error, TraceClass.CoreLib);
+                m_logger.Publish(recEx, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgErrorCaption, TorsaZo.Resources.Translation.MsgRecorderChannelExFormat(recEx.Message));
             }
             catch (Exception ex)
             {
-                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.CoreLib);
+                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgErrorCaption, TorsaZo.Resources.Translation.MsgEx);
             }
         }
@@ -409,29 +409,29 @@ namespace TorsaZo.ToolBC600.Viewers
 
         public override void SetButtonState()
         {
-            bool isOscilloscopeLicensed = (m_recorderChannel != null) && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Oscilloscope);
+            bool isOscilloscopeLicensed = (m_recorderChannel != null) && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Osci);
             if (isOscilloscopeLicensed)
             {
                 BusstatePBT3 busState = m_recorderChannel == null ? BusstatePBT3.NoBus : m_recorderChannel.NetworkStateData.BusStateValue;
 
                 tsBtnMainStart.Enabled = isOscilloscopeLicensed && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None) ||
-                                                                (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulation) ||
+                                                                (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator) ||
                                                                 (m_recorderChannel.RunningMeasurement == RunningMeasurement.ClientSimulation) || 
-                                                                (m_recorderChannel.RunningMeasurement == RunningMeasurement.PBT3Measurement));
-                tsBtnMainStop.Enabled = isOscilloscopeLicensed && m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Oscilloscope);
+                                                                (m_recorderChannel.RunningMeasurement == RunningMeasurement.SignalQuality));
+                tsBtnMainStop.Enabled = isOscilloscopeLicensed && m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Osci);
 
-                tsBtnScanStations.Enabled = isOscilloscopeLicensed && (m_recorderChannel.RunningMeasurement == RunningMeasurement.None || m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulation)
+                tsBtnScanStations.Enabled = isOscilloscopeLicensed && (m_recorderChannel.RunningMeasurement == RunningMeasurement.None || m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator)
                                             && busState == BusstatePBT3.ConfiguredPassive;
 
                 // RunningMeasurement is tested as a flag set here, so the button is checked
                 // whenever master simulation is part of the combination.
-                tsBtnMasterSimulator.Checked = (m_recorderChannel != null) && ((m_recorderChannel.RunningMeasurement & RunningMeasurement.MasterSimulation) == RunningMeasurement.MasterSimulation);
+                tsBtnMasterSimulator.Checked = (m_recorderChannel != null) && ((m_recorderChannel.RunningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator);
                 tsBtnMasterSimulator.Enabled = isOscilloscopeLicensed && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None && (busState == BusstatePBT3.ConfiguredOffline
-                                                                        || busState == BusstatePBT3.Unconfigured)) || m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulation);
+                                                                        || busState == BusstatePBT3.Unconfigured)) || m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator);
 
                 tsMenuItemMeasurementSetBaudrate.Enabled = false;
 
-                if (m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Oscilloscope))
+                if (m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Osci))
                 {
                     this.tsBtnHold.Enabled = this.tsMenuItemHold.Enabled = true;
                 }
@@ -451,7 +451,7 @@ namespace TorsaZo.ToolBC600.Viewers
                 // oscilloscope measurement running, so the printed frame cannot change underneath
                 // it.
                 tsBtnReport.Enabled = (m_osciData != null) && ((m_recorderChannel == null) ||
-                        ((m_recorderChannel != null) && (tsBtnHold.Checked || ((m_recorderChannel.RunningMeasurement & RunningMeasurement.Oscilloscope) == 0))));
+                        ((m_recorderChannel != null) && (tsBtnHold.Checked || ((m_recorderChannel.RunningMeasurement & RunningMeasurement.Osci) == 0))));
 
                 base.EnableSetBaudrateMenuItem(isOscilloscopeLicensed);
                 
@@ -559,12 +559,12 @@ namespace TorsaZo.ToolBC600.Viewers
             }
             catch (RecorderChannelException recEx)
             {
-                m_logger.Publish(recEx, ExceptionTraceLevel.Error, TraceClass.CoreLib);
+                m_logger.Publish(recEx, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgErrorCaption, TorsaZo.Resources.Translation.MsgRecorderChannelExFormat(recEx.Message));
             }
             catch (Exception ex)
             {
-                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.CoreLib);
+                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgErrorCaption, TorsaZo.Resources.Translation.MsgEx);
             }
         }
@@ -584,12 +584,12 @@ namespace TorsaZo.ToolBC600.Viewers
             }
             catch (RecorderChannelException recEx)
             {
-                m_logger.Publish(recEx, ExceptionTraceLevel.Error, TraceClass.CoreLib);
+                m_logger.Publish(recEx, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgErrorCaption, TorsaZo.Resources.Translation.MsgRecorderChannelExFormat(recEx.Message));
             }
             catch (Exception ex)
             {
-                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.CoreLib);
+                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgErrorCaption, TorsaZo.Resources.Translation.MsgEx);
             }
         }
@@ -618,7 +618,7 @@ namespace TorsaZo.ToolBC600.Viewers
             }
             catch (Exception ex)
             {
-                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.CoreLib);
+                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgErrorCaption, TorsaZo.Resources.Translation.MsgEx);
             }
         }
@@ -650,7 +650,7 @@ namespace TorsaZo.ToolBC600.Viewers
             // Saving is enabled only when no oscilloscope capture runs (None or one of the
             // simulations alone) and the data came from the recorder.
             this.tsBtnMainSaveNetworkState.Enabled = m_recorderChannel != null
-                && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulation)
+                && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator)
                     || (m_recorderChannel.RunningMeasurement == RunningMeasurement.None)
                     || (m_recorderChannel.RunningMeasurement == RunningMeasurement.ClientSimulation));
             this.tsBtnMainSaveNetworkState.Enabled = tsBtnMainSaveNetworkState.Enabled
@@ -677,7 +677,7 @@ namespace TorsaZo.ToolBC600.Viewers
             {
                 // A formatting failure is logged and yields an empty timestamp instead of an error
                 // dialog, because this runs on every refresh.
-                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.CoreLib);
+                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                 return string.Empty;
             }
         }
@@ -714,7 +714,7 @@ namespace TorsaZo.ToolBC600.Viewers
             }
             catch (Exception ex)
             {
-                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.CoreLib);
+                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
             }
         }
 

@@ -66,7 +66,7 @@ namespace TorsaZo.ToolBC600.Viewers
         /// <summary>
         /// Contains the configurated file extension of the osci file.
         /// </summary>
-        private static readonly Extension OSCI_FILE_EXTENSION = TorsaZoConfiguration.Core.GetFileExtension(FileType.Scope);
+        private static readonly Extension OSCI_FILE_EXTENSION = TorsaZoConfiguration.Core.GetFileExtension(FileType.OsciFile);
 
         /// <summary>
         /// The hertz conversion.
@@ -114,7 +114,7 @@ namespace TorsaZo.ToolBC600.Viewers
         /// <summary>
         /// Contains the oscilloscope mode. 
         /// </summary>
-        private OsciMode m_osciMode = OsciMode.OsciMode1Trc;
+        private OsciMode m_osciMode = OsciMode.OM_1Chan;
 
         /// <summary>
         /// Contains the information whether osciData is from the recorder (true), or from file (false)
@@ -410,7 +410,7 @@ namespace TorsaZo.ToolBC600.Viewers
                     RecorderToolType lastConnectedTool = m_recorderChannel.GetLastConnectedTool();
                     // The frame error trigger is offered only for BC700 and BC750. Otherwise
                     // radError keeps its designer state, which is hidden.
-                    if (lastConnectedTool == RecorderToolType.BC700 || lastConnectedTool == RecorderToolType.BC750)
+                    if (lastConnectedTool == RecorderToolType.Tool_BC_700_PB_DP || lastConnectedTool == RecorderToolType.Tool_BC_700_PB_PA)
                     {
                         radError.Visible = true;
                     }
@@ -421,7 +421,7 @@ namespace TorsaZo.ToolBC600.Viewers
                     if (Enum.TryParse<DEVICE_CHANNEL_TYPE>(DisableOnChannel, out disabledChannelType))
                     {
                         // Oscilloscope is not available on this channel type
-                        if (disabledChannelType == DEVICE_CHANNEL_TYPE.PROFINET && m_recorderChannel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.PROFINET)
+                        if (disabledChannelType == DEVICE_CHANNEL_TYPE.PA && m_recorderChannel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.PA)
                         {
                             // Returning keeps the setup below from running on a closed view.
                             base.Close();
@@ -470,7 +470,7 @@ namespace TorsaZo.ToolBC600.Viewers
                     {
                         // The same tool check as in OnDocumentInfoChanged, here using the tool
                         // stored in the file.
-                        if (m_osciData.LastConnectedTool == RecorderToolType.BC700 || m_osciData.LastConnectedTool == RecorderToolType.BC750)
+                        if (m_osciData.LastConnectedTool == RecorderToolType.Tool_BC_700_PB_DP || m_osciData.LastConnectedTool == RecorderToolType.Tool_BC_700_PB_PA)
                         {
                             radError.Visible = true;
                         }
@@ -613,7 +613,7 @@ namespace TorsaZo.ToolBC600.Viewers
                     osciFileData.TimeCursor2Value = osciStation.TimeCursor2Position;
                     osciFileData.TimeScrollPosition = osciStation.TimeScrollPosition;
 
-                    osciFileData.Mode = this.radOneWave.Checked ? OsciMode.OsciMode1Trc : OsciMode.OsciMode2Trc;
+                    osciFileData.Mode = this.radOneWave.Checked ? OsciMode.OM_1Chan : OsciMode.OM_2Chan;
 
                     // For file saving!
                     osciFileData.SamplingRate = osciStation.SamplingRate / MHZ_MULTIPLIER;
@@ -628,23 +628,23 @@ namespace TorsaZo.ToolBC600.Viewers
                     // left as it is.
                     if (this.radNotActive.Checked)
                     {
-                        osciFileData.TriggerMode = OsciTriggerMode.NotActive;
+                        osciFileData.TriggerMode = OsciTriggerMode.OTM_None;
                     }
                     else if (this.radAddress.Checked)
                     {
-                        osciFileData.TriggerMode = OsciTriggerMode.Address;
+                        osciFileData.TriggerMode = OsciTriggerMode.OTM_Address;
                     }
                     else if (this.radVoltageLevel.Checked)
                     {
-                        osciFileData.TriggerMode = OsciTriggerMode.Voltage;
+                        osciFileData.TriggerMode = OsciTriggerMode.OTM_Voltage;
                     }
                     else if (this.radExternal.Checked)
                     {
-                        osciFileData.TriggerMode = OsciTriggerMode.ExtTriggerIn;
+                        osciFileData.TriggerMode = OsciTriggerMode.OTM_External;
                     }
                     else if (this.radError.Checked)
                     {
-                        osciFileData.TriggerMode = OsciTriggerMode.Error;
+                        osciFileData.TriggerMode = OsciTriggerMode.OTM_ErrFrame;
                     }
 
                     // Save station information if target address is configured correctly
@@ -686,7 +686,7 @@ namespace TorsaZo.ToolBC600.Viewers
             public override void SetButtonState()
             {
                 // Check if data can be displayed...
-                bool isOsciDataAvailable = (m_recorderChannel != null) && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.OSCILLOSCOPE_MEASUREMENT);
+                bool isOsciDataAvailable = (m_recorderChannel != null) && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Osci);
 
                 // Enable buttons in osci viewer
                 if (isOsciDataAvailable)
@@ -698,36 +698,36 @@ namespace TorsaZo.ToolBC600.Viewers
                     BusstatePBT3 busstate = (m_recorderChannel == null) ? BusstatePBT3.NOT_DETECTED : m_recorderChannel.NetworkStateData.BusStateValue;
 
                     // Enable/diable main toolbar start/stop buttons...
-                    tsBtnMainStart.Enabled = (isOsciDataAvailable && (this.m_recorderChannel.RunningMeasurement == RunningMeasurement.ONLINE_MEASUREMENT
-                        || this.m_recorderChannel.RunningMeasurement == RunningMeasurement.MASTERSIMULATOR
+                    tsBtnMainStart.Enabled = (isOsciDataAvailable && (this.m_recorderChannel.RunningMeasurement == RunningMeasurement.SignalQuality
+                        || this.m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator
                         || this.m_recorderChannel.RunningMeasurement == RunningMeasurement.NETWORKSTATE_MEASUREMENT
-                        || this.m_recorderChannel.RunningMeasurement == (RunningMeasurement.NETWORKSTATE_MEASUREMENT | RunningMeasurement.MASTERSIMULATOR)));
+                        || this.m_recorderChannel.RunningMeasurement == (RunningMeasurement.NETWORKSTATE_MEASUREMENT | RunningMeasurement.MasterSimulator)));
                     // Start (above) is allowed only for the listed RunningMeasurement values. They
                     // are compared with ==, so any other flag combination disables it. Stop is
                     // allowed only while the oscilloscope measurement runs.
-                    tsBtnMainStop.Enabled = (isOsciDataAvailable && this.m_recorderChannel.IsRunningMeasurements(RunningMeasurement.OSCILLOSCOPE_MEASUREMENT));
+                    tsBtnMainStop.Enabled = (isOsciDataAvailable && this.m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Osci));
                     
                     // Enable/diable 'Scan' button
                     this.tsBtnScanStations.Enabled = (this.radAddress.Checked
                         && isOsciDataAvailable != false
-                        && (this.m_recorderChannel.RunningMeasurement == RunningMeasurement.ONLINE_MEASUREMENT || this.m_recorderChannel.RunningMeasurement == RunningMeasurement.MASTERSIMULATOR)
+                        && (this.m_recorderChannel.RunningMeasurement == RunningMeasurement.SignalQuality || this.m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator)
                         && busstate == BusstatePBT3.NORMAL_OPERATION);
 
                     // Enable/diable master simulator start/stop button...
-                    this.tsBtnMasterSimulator.Checked = (this.m_recorderChannel != null && (this.m_recorderChannel.RunningMeasurement & RunningMeasurement.MASTERSIMULATOR) == RunningMeasurement.MASTERSIMULATOR);
+                    this.tsBtnMasterSimulator.Checked = (this.m_recorderChannel != null && (this.m_recorderChannel.RunningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator);
                     // The simulator can be started only in an online measurement without master or
                     // traffic, and stopped while it runs alone.
                     this.tsBtnMasterSimulator.Enabled = (isOsciDataAvailable
-                        && ((this.m_recorderChannel.RunningMeasurement == RunningMeasurement.ONLINE_MEASUREMENT
+                        && ((this.m_recorderChannel.RunningMeasurement == RunningMeasurement.SignalQuality
                             && (busstate == BusstatePBT3.NO_MASTER || busstate == BusstatePBT3.NO_TRAFFIC))
-                        || (this.m_recorderChannel.RunningMeasurement == RunningMeasurement.MASTERSIMULATOR)));
+                        || (this.m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator)));
 
                     // Switched off here and decided again by EnableSetBaudrateMenuItem at the end
                     // of this branch.
                     tsMenuItemMeasurementSetBaudrate.Enabled = false;
 
                     // Enable/diable hold button...
-                    bool isMeasurementRunning = isOsciDataAvailable && m_recorderChannel.IsRunningMeasurements(RunningMeasurement.OSCILLOSCOPE_MEASUREMENT);
+                    bool isMeasurementRunning = isOsciDataAvailable && m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Osci);
                     tsMenuItemHold.Enabled =
                         tsBtnHold.Enabled = isMeasurementRunning;
 
@@ -754,12 +754,12 @@ namespace TorsaZo.ToolBC600.Viewers
                     // oscilloscope measurement runs.
                     tsBtnReport.Enabled = m_osciData != null
                         && (m_recorderChannel == null
-                            || (m_recorderChannel != null && (tsBtnHold.Checked || (m_recorderChannel.RunningMeasurement & RunningMeasurement.OSCILLOSCOPE_MEASUREMENT) == 0)));
+                            || (m_recorderChannel != null && (tsBtnHold.Checked || (m_recorderChannel.RunningMeasurement & RunningMeasurement.Osci) == 0)));
 
                     base.EnableSetBaudrateMenuItem(isOsciDataAvailable);
 
                     // Remove/add the master information from/to the list
-                    MasterSimulatorRunning((m_recorderChannel.RunningMeasurement & RunningMeasurement.MASTERSIMULATOR) == RunningMeasurement.MASTERSIMULATOR);
+                    MasterSimulatorRunning((m_recorderChannel.RunningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator);
                 }
                 else
                 {
@@ -976,19 +976,19 @@ namespace TorsaZo.ToolBC600.Viewers
                             // Evaluate trigger sample index
                             switch (m_osciData.OsciParam.TriggerMode)
                             {
-                                case OsciTriggerMode.Address:
+                                case OsciTriggerMode.OTM_Address:
                                     triggerSamplePosition = m_osciData.OsciParam.TriggerOpts.Address.TriggerPos;
                                     break;
 
-                                case OsciTriggerMode.Voltage:
+                                case OsciTriggerMode.OTM_Voltage:
                                     triggerSamplePosition = m_osciData.OsciParam.TriggerOpts.Voltage.TriggerPos;
                                     break;
 
-                                case OsciTriggerMode.ExtTriggerIn:
+                                case OsciTriggerMode.OTM_External:
                                     triggerSamplePosition = m_osciData.OsciParam.TriggerOpts.ExtTrigger.TriggerPos;
                                     break;
 
-                                case OsciTriggerMode.Error:
+                                case OsciTriggerMode.OTM_ErrFrame:
                                     triggerSamplePosition = m_osciData.OsciParam.TriggerOpts.FrameErr.TriggerPos;
                                     break;
                             }
@@ -1167,7 +1167,7 @@ namespace TorsaZo.ToolBC600.Viewers
 
                         switch (m_osciData.OsciParam.Mode)
                         {
-                            case OsciMode.OsciMode1Trc:
+                            case OsciMode.OM_1Chan:
                                 // A point without data for its mode shows an empty screen instead
                                 // of the previous point's waves.
                                 if (m_osciData.Data == null)
@@ -1176,7 +1176,7 @@ namespace TorsaZo.ToolBC600.Viewers
                                 }
                                 break;
 
-                            case OsciMode.OsciMode2Trc:
+                            case OsciMode.OM_2Chan:
                                 if (m_osciData.DataChan1 == null || m_osciData.DataChan2 == null)
                                 {
                                     osciStation.ClearWavesData();
@@ -1249,7 +1249,7 @@ namespace TorsaZo.ToolBC600.Viewers
                     if (m_recorderChannel != null)
                     {
                         // Remove/add the master information from/to the list
-                        MasterSimulatorRunning((m_recorderChannel.RunningMeasurement & RunningMeasurement.MASTERSIMULATOR) == RunningMeasurement.MASTERSIMULATOR);
+                        MasterSimulatorRunning((m_recorderChannel.RunningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator);
                     }
                 }
                 catch (Exception ex)
@@ -1276,7 +1276,7 @@ namespace TorsaZo.ToolBC600.Viewers
                     lock (m_osciData)
                     {
                         // Set oscilloscope mode
-                        retValue.OsciParam.Mode = this.radOneWave.Checked ? OsciMode.OsciMode1Trc : OsciMode.OsciMode2Trc;
+                        retValue.OsciParam.Mode = this.radOneWave.Checked ? OsciMode.OM_1Chan : OsciMode.OM_2Chan;
 
                         // This has a side effect on the display even when null is returned further
                         // down.
@@ -1289,7 +1289,7 @@ namespace TorsaZo.ToolBC600.Viewers
                         float triggerPosition = osciStation.GetTriggerPosition();
 
                         // Set trigger mode of the oscilloscope
-                        retValue.OsciParam.TriggerMode = OsciTriggerMode.NotActive;
+                        retValue.OsciParam.TriggerMode = OsciTriggerMode.OTM_None;
 
                         if (this.radAddress.Checked)
                         {
@@ -1302,7 +1302,7 @@ namespace TorsaZo.ToolBC600.Viewers
                                 return null;
                             }
 
-                            retValue.OsciParam.TriggerMode = OsciTriggerMode.Address;
+                            retValue.OsciParam.TriggerMode = OsciTriggerMode.OTM_Address;
                             // Only entries with an address get here, and the address is narrowed
                             // to a byte.
                             retValue.OsciParam.TriggerOpts.Address.DevAddress = (byte)station.Address.Value;
@@ -1312,7 +1312,7 @@ namespace TorsaZo.ToolBC600.Viewers
                         }
                         else if (this.radVoltageLevel.Checked)
                         {
-                            retValue.OsciParam.TriggerMode = OsciTriggerMode.Voltage;
+                            retValue.OsciParam.TriggerMode = OsciTriggerMode.OTM_Voltage;
                             // The input is in volts and the device value in millivolts, so 4.00 V
                             // becomes 4000. UpdateUsedSettings divides by 1000 to show it again as
                             // "4.00".
@@ -1323,14 +1323,14 @@ namespace TorsaZo.ToolBC600.Viewers
                         }
                         else if (this.radExternal.Checked)
                         {
-                            retValue.OsciParam.TriggerMode = OsciTriggerMode.ExtTriggerIn;
+                            retValue.OsciParam.TriggerMode = OsciTriggerMode.OTM_External;
                             retValue.OsciParam.TriggerOpts.ExtTrigger.MinLen = 0;
                             retValue.OsciParam.TriggerOpts.ExtTrigger.RisingEdge = true;
                             retValue.OsciParam.TriggerOpts.ExtTrigger.TriggerPos = (ushort)triggerPosition;
                         }
                         else if (this.radError.Checked)
                         {
-                            retValue.OsciParam.TriggerMode = OsciTriggerMode.Error;
+                            retValue.OsciParam.TriggerMode = OsciTriggerMode.OTM_ErrFrame;
                             retValue.OsciParam.TriggerOpts.FrameErr.TriggerPos = (ushort)triggerPosition;
                         }
                     }
@@ -1358,7 +1358,7 @@ namespace TorsaZo.ToolBC600.Viewers
                         // Parameters are resent only for a live device view while an oscilloscope
                         // measurement runs. In file views and when stopped this does nothing, so
                         // every control handler can call it.
-                        if (m_recorderChannel.IsRunningMeasurements(RunningMeasurement.OSCILLOSCOPE_MEASUREMENT))
+                        if (m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Osci))
                         {
                             StartOsciParam osciStartParam = GetOsciStartParam();
                             if (osciStartParam != null)
@@ -1457,7 +1457,7 @@ namespace TorsaZo.ToolBC600.Viewers
                 switch ((uint)samplingRate)
                 {
                     case (uint)SAMPLING_RATE_AUTO_BOTH:
-                        ret = OsciSamplingRate.OsciSRAutoBoth;
+                        ret = OsciSamplingRate.SR_Auto;
                         break;
 
                     case (uint)SAMPLING_RATE_AUTO_AB:
@@ -1465,59 +1465,59 @@ namespace TorsaZo.ToolBC600.Viewers
                         break;
 
                     case 96000000:
-                        ret = OsciSamplingRate.OsciSRate96MHz;
+                        ret = OsciSamplingRate.SR_96MHz;
                         break;
 
                     case 48000000:
-                        ret = OsciSamplingRate.OsciSRate48MHz;
+                        ret = OsciSamplingRate.SR_48MHz;
                         break;
 
                     case 24000000:
-                        ret = OsciSamplingRate.OsciSRate24MHz;
+                        ret = OsciSamplingRate.SR_24MHz;
                         break;
 
                     case 12000000:
-                        ret = OsciSamplingRate.OsciSRate12MHz;
+                        ret = OsciSamplingRate.SR_12MHz;
                         break;
 
                     case 6000000:
-                        ret = OsciSamplingRate.OsciSRate6MHz;
+                        ret = OsciSamplingRate.SR_6MHz;
                         break;
 
                     case 3000000:
-                        ret = OsciSamplingRate.OsciSRate3MHz;
+                        ret = OsciSamplingRate.SR_3MHz;
                         break;
 
                     case 1500000:
-                        ret = OsciSamplingRate.OsciSRate1500KHz;
+                        ret = OsciSamplingRate.SR_1_5MHz;
                         break;
 
                     case 750000:
-                        ret = OsciSamplingRate.OsciSRate750KHz;
+                        ret = OsciSamplingRate.SR_750KHz;
                         break;
 
                     case 375000:
-                        ret = OsciSamplingRate.OsciSRate375KHz;
+                        ret = OsciSamplingRate.SR_375KHz;
                         break;
 
                     case 187500:
-                        ret = OsciSamplingRate.OsciSRate187500Hz;
+                        ret = OsciSamplingRate.SR_187KHz;
                         break;
 
                     case 93750:
-                        ret = OsciSamplingRate.OsciSRate93750Hz;
+                        ret = OsciSamplingRate.SR_93KHz;
                         break;
 
                     case 46875:
-                        ret = OsciSamplingRate.OsciSRate46875Hz;
+                        ret = OsciSamplingRate.SR_46KHz;
                         break;
 
                     case 23438:
-                        ret = OsciSamplingRate.OsciSRate23437500MilliHz;
+                        ret = OsciSamplingRate.SR_23KHz;
                         break;
 
                     case 11719:
-                        ret = OsciSamplingRate.OsciSRate11719Hz;
+                        ret = OsciSamplingRate.SR_11KHz;
                         break;
                 }
 
@@ -1536,7 +1536,7 @@ namespace TorsaZo.ToolBC600.Viewers
 
                 switch (samplingRate)
                 {
-                    case OsciSamplingRate.OsciSRAutoBoth:
+                    case OsciSamplingRate.SR_Auto:
                         ret = SAMPLING_RATE_AUTO_BOTH;
                         break;
 
@@ -1544,61 +1544,61 @@ namespace TorsaZo.ToolBC600.Viewers
                         ret = SAMPLING_RATE_AUTO_AB;
                         break;
 
-                    case OsciSamplingRate.OsciSRate96MHz:
+                    case OsciSamplingRate.SR_96MHz:
                         ret = 96000000;
                         break;
 
-                    case OsciSamplingRate.OsciSRate48MHz:
+                    case OsciSamplingRate.SR_48MHz:
                         ret = 48000000;
                         break;
 
-                    case OsciSamplingRate.OsciSRate24MHz:
+                    case OsciSamplingRate.SR_24MHz:
                         ret = 24000000;
                         break;
 
-                    case OsciSamplingRate.OsciSRate12MHz:
+                    case OsciSamplingRate.SR_12MHz:
                         ret = 12000000;
                         break;
 
-                    case OsciSamplingRate.OsciSRate6MHz:
+                    case OsciSamplingRate.SR_6MHz:
                         ret = 6000000;
                         break;
 
-                    case OsciSamplingRate.OsciSRate3MHz:
+                    case OsciSamplingRate.SR_3MHz:
                         ret = 3000000;
                         break;
 
-                    case OsciSamplingRate.OsciSRate1500KHz:
+                    case OsciSamplingRate.SR_1_5MHz:
                         ret = 1500000;
                         break;
 
-                    case OsciSamplingRate.OsciSRate750KHz:
+                    case OsciSamplingRate.SR_750KHz:
                         ret = 750000;
                         break;
 
-                    case OsciSamplingRate.OsciSRate375KHz:
+                    case OsciSamplingRate.SR_375KHz:
                         ret = 375000;
                         break;
 
-                    case OsciSamplingRate.OsciSRate187500Hz:
+                    case OsciSamplingRate.SR_187KHz:
                         ret = 187500;
                         break;
 
-                    case OsciSamplingRate.OsciSRate93750Hz:
+                    case OsciSamplingRate.SR_93KHz:
                         ret = 93750;
                         break;
 
-                    case OsciSamplingRate.OsciSRate46875Hz:
+                    case OsciSamplingRate.SR_46KHz:
                         ret = 46875;
                         break;
 
-                    case OsciSamplingRate.OsciSRate23437500MilliHz:
+                    case OsciSamplingRate.SR_23KHz:
                         // These values are the same literals as the keys in m_hertzRates, so the
                         // dictionary lookup matches exactly.
                         ret = 23437.5f;
                         break;
 
-                    case OsciSamplingRate.OsciSRate11719Hz:
+                    case OsciSamplingRate.SR_11KHz:
                         ret = 11718.75f;
                         break;
                 }
@@ -1618,19 +1618,19 @@ namespace TorsaZo.ToolBC600.Viewers
                 ushort triggerPos = 0;
                 switch (m_osciData.OsciParam.TriggerMode)
                 {
-                    case OsciTriggerMode.Address:
+                    case OsciTriggerMode.OTM_Address:
                         triggerPos = m_osciData.OsciParam.TriggerOpts.Address.TriggerPos;
                         break;
 
-                    case OsciTriggerMode.Voltage:
+                    case OsciTriggerMode.OTM_Voltage:
                         triggerPos = m_osciData.OsciParam.TriggerOpts.Voltage.TriggerPos;
                         break;
 
-                    case OsciTriggerMode.ExtTriggerIn:
+                    case OsciTriggerMode.OTM_External:
                         triggerPos = m_osciData.OsciParam.TriggerOpts.ExtTrigger.TriggerPos;
                         break;
 
-                    case OsciTriggerMode.Error:
+                    case OsciTriggerMode.OTM_ErrFrame:
                         triggerPos = m_osciData.OsciParam.TriggerOpts.FrameErr.TriggerPos;
                         break;
                 }
@@ -1687,7 +1687,7 @@ namespace TorsaZo.ToolBC600.Viewers
 
                 // Saving is possible only in these exact running states and only for recorder
                 // data.
-                tsBtnMainSaveNetworkState.Enabled = (m_recorderChannel != null && (m_recorderChannel.RunningMeasurement == RunningMeasurement.ONLINE_MEASUREMENT || m_recorderChannel.RunningMeasurement == RunningMeasurement.MASTERSIMULATOR || m_recorderChannel.RunningMeasurement == RunningMeasurement.NETWORKSTATE_MEASUREMENT));
+                tsBtnMainSaveNetworkState.Enabled = (m_recorderChannel != null && (m_recorderChannel.RunningMeasurement == RunningMeasurement.SignalQuality || m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator || m_recorderChannel.RunningMeasurement == RunningMeasurement.NETWORKSTATE_MEASUREMENT));
                 tsBtnMainSaveNetworkState.Enabled &= (m_osciData != null && m_isRecorderData) ? true : false;
             }
 
@@ -1767,19 +1767,19 @@ namespace TorsaZo.ToolBC600.Viewers
                     {
                         // Checking a radio runs its CheckedChanged handler, which updates the
                         // label and enabling and calls ResetOsciParam.
-                        case OsciTriggerMode.NotActive:
+                        case OsciTriggerMode.OTM_None:
                             radNotActive.Checked = true;
                             break;
-                        case OsciTriggerMode.Address:
+                        case OsciTriggerMode.OTM_Address:
                             radAddress.Checked = true;
                             break;
-                        case OsciTriggerMode.Voltage:
+                        case OsciTriggerMode.OTM_Voltage:
                             radVoltageLevel.Checked = true;
                             break;
-                        case OsciTriggerMode.ExtTriggerIn:
+                        case OsciTriggerMode.OTM_External:
                             radExternal.Checked = true;
                             break;
-                        case OsciTriggerMode.Error:
+                        case OsciTriggerMode.OTM_ErrFrame:
                             radError.Checked = true;
                             break;
                     }
@@ -1861,12 +1861,12 @@ namespace TorsaZo.ToolBC600.Viewers
                     // Switch mode
                     switch (m_osciData.OsciParam.Mode)
                     {
-                        case OsciMode.OsciMode1Trc:
+                        case OsciMode.OM_1Chan:
                             osciStation.ResetWavesData(m_osciData.Data);
                             radOneWave.Checked = true;
                             break;
 
-                        case OsciMode.OsciMode2Trc:
+                        case OsciMode.OM_2Chan:
                             osciStation.ResetWavesData(m_osciData.DataChan1, m_osciData.DataChan2);
                             radTwoWaves.Checked = true;
                             break;
@@ -1926,29 +1926,29 @@ namespace TorsaZo.ToolBC600.Viewers
 
                             switch (this.m_osciData.OsciParam.TriggerMode)
                             {
-                                case OsciTriggerMode.NotActive:
+                                case OsciTriggerMode.OTM_None:
                                     // The third value is sampling rate over baudrate: 12000000 Hz
                                     // at 1500000 baud gives 8. A baudrate of 0 shows 0 instead of
                                     // dividing.
-                                    osciStation.UsedSettings = Translation.OscivwUsedSettingsLblNoneFormat(m_osciData.OsciParam.Mode == OsciMode.OsciMode1Trc ? this.radOneWave.Text : this.radTwoWaves.Text, m_hertzRates[samplingRate], osciStation.Baudrate != 0 ? (samplingRate / osciStation.Baudrate) : 0);
+                                    osciStation.UsedSettings = Translation.OscivwUsedSettingsLblNoneFormat(m_osciData.OsciParam.Mode == OsciMode.OM_1Chan ? this.radOneWave.Text : this.radTwoWaves.Text, m_hertzRates[samplingRate], osciStation.Baudrate != 0 ? (samplingRate / osciStation.Baudrate) : 0);
                                     break;
 
-                                case OsciTriggerMode.Address:
-                                    osciStation.UsedSettings = Translation.OscivwUsedSettingsAddressLblFormat(m_osciData.OsciParam.Mode == OsciMode.OsciMode1Trc ? this.radOneWave.Text : this.radTwoWaves.Text, m_hertzRates[samplingRate], osciStation.Baudrate != 0 ? (samplingRate / osciStation.Baudrate) : 0, m_osciData.OsciParam.TriggerOpts.Address.DevAddress, usedTriggerPos);
+                                case OsciTriggerMode.OTM_Address:
+                                    osciStation.UsedSettings = Translation.OscivwUsedSettingsAddressLblFormat(m_osciData.OsciParam.Mode == OsciMode.OM_1Chan ? this.radOneWave.Text : this.radTwoWaves.Text, m_hertzRates[samplingRate], osciStation.Baudrate != 0 ? (samplingRate / osciStation.Baudrate) : 0, m_osciData.OsciParam.TriggerOpts.Address.DevAddress, usedTriggerPos);
                                     break;
 
-                                case OsciTriggerMode.Voltage:
+                                case OsciTriggerMode.OTM_Voltage:
                                     // Millivolts are shown as volts with two decimals: 4000
                                     // becomes "4.00".
-                                    osciStation.UsedSettings = Translation.OscivwUsedSettingsVoltageLblFormat(m_osciData.OsciParam.Mode == OsciMode.OsciMode1Trc ? this.radOneWave.Text : this.radTwoWaves.Text, m_hertzRates[samplingRate], osciStation.Baudrate != 0 ? (samplingRate / osciStation.Baudrate) : 0, string.Format("{0:F2}", (m_osciData.OsciParam.TriggerOpts.Voltage.VoltLevel1 / 1000f)), usedTriggerPos);
+                                    osciStation.UsedSettings = Translation.OscivwUsedSettingsVoltageLblFormat(m_osciData.OsciParam.Mode == OsciMode.OM_1Chan ? this.radOneWave.Text : this.radTwoWaves.Text, m_hertzRates[samplingRate], osciStation.Baudrate != 0 ? (samplingRate / osciStation.Baudrate) : 0, string.Format("{0:F2}", (m_osciData.OsciParam.TriggerOpts.Voltage.VoltLevel1 / 1000f)), usedTriggerPos);
                                     break;
 
-                                case OsciTriggerMode.ExtTriggerIn:
-                                    osciStation.UsedSettings = Translation.OscivwUsedSettingsExternalLblFormat(m_osciData.OsciParam.Mode == OsciMode.OsciMode1Trc ? this.radOneWave.Text : this.radTwoWaves.Text, m_hertzRates[samplingRate], osciStation.Baudrate != 0 ? (samplingRate / osciStation.Baudrate) : 0, usedTriggerPos);
+                                case OsciTriggerMode.OTM_External:
+                                    osciStation.UsedSettings = Translation.OscivwUsedSettingsExternalLblFormat(m_osciData.OsciParam.Mode == OsciMode.OM_1Chan ? this.radOneWave.Text : this.radTwoWaves.Text, m_hertzRates[samplingRate], osciStation.Baudrate != 0 ? (samplingRate / osciStation.Baudrate) : 0, usedTriggerPos);
                                     break;
 
-                                case OsciTriggerMode.Error:
-                                    osciStation.UsedSettings = Translation.OscivwUsedSettingsErrorLblFormat(m_osciData.OsciParam.Mode == OsciMode.OsciMode1Trc ? this.radOneWave.Text : this.radTwoWaves.Text , m_hertzRates[samplingRate], osciStation.Baudrate != 0 ? (samplingRate / osciStation.Baudrate) : 0, usedTriggerPos);
+                                case OsciTriggerMode.OTM_ErrFrame:
+                                    osciStation.UsedSettings = Translation.OscivwUsedSettingsErrorLblFormat(m_osciData.OsciParam.Mode == OsciMode.OM_1Chan ? this.radOneWave.Text : this.radTwoWaves.Text , m_hertzRates[samplingRate], osciStation.Baudrate != 0 ? (samplingRate / osciStation.Baudrate) : 0, usedTriggerPos);
                                     break;
                             }
                         }
@@ -2110,7 +2110,7 @@ namespace TorsaZo.ToolBC600.Viewers
                     // while the oscilloscope runs.
                     if (DocumentInfo is IToolInfo)
                     {
-                        if (m_recorderChannel.IsRunningMeasurements(RunningMeasurement.OSCILLOSCOPE_MEASUREMENT))
+                        if (m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Osci))
                         {
                             StartOsciParam osciStartParam = GetOsciStartParam();
                             if (osciStartParam != null)
@@ -2195,7 +2195,7 @@ namespace TorsaZo.ToolBC600.Viewers
                     osciStation.TriggerLinePercentage = (float)numTriggerOffset.Value;
                     osciStation.TriggerLinePositionChanged += this.osciStation_TriggerLinePositionChanged;
 
-                    if (m_recorderChannel.IsRunningMeasurements(RunningMeasurement.OSCILLOSCOPE_MEASUREMENT))
+                    if (m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Osci))
                     {
                         StartOsciParam osciStartParam = GetOsciStartParam();
                         if (osciStartParam != null)
@@ -2289,7 +2289,7 @@ namespace TorsaZo.ToolBC600.Viewers
 
                 // The mode is recorded after sending. Together with the cleared flag above,
                 // RefreshDataFromRecorder waits for data in this mode.
-                m_osciMode = this.radOneWave.Checked ? OsciMode.OsciMode1Trc : OsciMode.OsciMode2Trc;
+                m_osciMode = this.radOneWave.Checked ? OsciMode.OM_1Chan : OsciMode.OM_2Chan;
                 m_osciCenterWave = true;
             }
 
@@ -2303,11 +2303,11 @@ namespace TorsaZo.ToolBC600.Viewers
                 {
                     // The point count comes from m_osciData's arrays: Data must be set for one
                     // trace, DataChan1 for two.
-                    osciStation.SetMaxOsciPoints(osciData.OsciParam.Mode == OsciMode.OsciMode1Trc ? m_osciData.Data.Length : m_osciData.DataChan1.Length);
-                    osciStation.SetOsciMode(osciData.OsciParam.Mode == OsciMode.OsciMode1Trc ? OsciModeType.OSCI_MODE_TERMINAL : OsciModeType.OSCI_MODE_DIFFERENTIAL);
+                    osciStation.SetMaxOsciPoints(osciData.OsciParam.Mode == OsciMode.OM_1Chan ? m_osciData.Data.Length : m_osciData.DataChan1.Length);
+                    osciStation.SetOsciMode(osciData.OsciParam.Mode == OsciMode.OM_1Chan ? OsciModeType.OSCI_MODE_TERMINAL : OsciModeType.OSCI_MODE_DIFFERENTIAL);
 
                     // Clear wave data if length changed (+recorder channel / online viewer)...
-                    if (m_recorderChannel != null && m_recorderChannel.IsRunningMeasurements(RunningMeasurement.OSCILLOSCOPE_MEASUREMENT))
+                    if (m_recorderChannel != null && m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Osci))
                     {
                         // While measuring, old waves are dropped so that lengths of different
                         // modes are not mixed.

@@ -137,7 +137,7 @@ namespace TorsaZo.ToolBC600.Viewers
 
             // While a continuous quality measurement runs, the times come from the measuring
             // point, and the formatter counts from its start.
-            if (m_recorderChannel.IsRunningMeasurements(RunningMeasurement.PBT3ContinuousQualityMeasurement))
+            if (m_recorderChannel.IsRunningMeasurements(RunningMeasurement.SignalQuality))
             {
                 m_measurementStartDate = m_recorderChannel.CurrentMeasPoint.QualStartTime;
                 m_measurementStopDate = m_recorderChannel.CurrentMeasPoint.QualStopTime;
@@ -204,25 +204,25 @@ namespace TorsaZo.ToolBC600.Viewers
             tsBtnProtocolSettings.Enabled = true;
             tsBtnSignalSettings.Enabled = true;
 
-            if (m_recorderChannel != null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.PBT3SignalMeasurement))
+            if (m_recorderChannel != null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.SignalQuality))
             {
                 // Start needs at least one measuring point and none of the listed actions running.
                 tsBtnMainStart.Enabled = tsBtnMainStartInstMes.Enabled = m_recorderChannel.MeasPointList.Count > 0 && !m_recorderChannel.IsRunningMeasurements(
-                    RunningMeasurement.PBT3ProtocolSignalMeasurement, RunningMeasurement.PBT3ContinuousQualityMeasurement, RunningMeasurement.PBT3GenerateMasterProfile,
-                    RunningMeasurement.PBT3MasterSimulatorOpenProject, RunningMeasurement.PBT3SimulateMaster, RunningMeasurement.PBT3SwitchMasterSimulator);
+                    RunningMeasurement.SignalQuality, RunningMeasurement.SignalQuality, RunningMeasurement.PBT3GenerateMasterProfile,
+                    RunningMeasurement.PBT3MasterSimulatorOpenProject, RunningMeasurement.MasterSimulator, RunningMeasurement.MasterSimulator);
             }
             else
             {
                 tsBtnMainStart.Enabled = tsBtnMainStartInstMes.Enabled = false;
             }
 
-            if (m_recorderChannel != null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.PBT3SignalMeasurement))
+            if (m_recorderChannel != null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.SignalQuality))
             {
                 // Stop is offered while a protocol/signal or continuous quality measurement runs,
                 // but not while a master profile is generated or the simulator is being switched.
-                tsBtnMainStop.Enabled = m_recorderChannel.IsRunningMeasurements(RunningMeasurement.PBT3ProtocolSignalMeasurement,
-                    RunningMeasurement.PBT3ContinuousQualityMeasurement) && !m_recorderChannel.IsRunningMeasurements(RunningMeasurement.PBT3GenerateMasterProfile,
-                    RunningMeasurement.PBT3SwitchMasterSimulator);
+                tsBtnMainStop.Enabled = m_recorderChannel.IsRunningMeasurements(RunningMeasurement.SignalQuality,
+                    RunningMeasurement.SignalQuality) && !m_recorderChannel.IsRunningMeasurements(RunningMeasurement.PBT3GenerateMasterProfile,
+                    RunningMeasurement.MasterSimulator);
             }
             else
             {
@@ -230,20 +230,20 @@ namespace TorsaZo.ToolBC600.Viewers
             }
 
             // Scanning needs an idle channel (or only setup running) and a bus in OPERATE state.
-            tsBtnScanStations.Enabled = m_recorderChannel != null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.PBT3SignalMeasurement) &&
-                                (m_recorderChannel.RunningMeasurement == RunningMeasurement.none || m_recorderChannel.RunningMeasurement == RunningMeasurement.PBT3MeasurementSetupPre) &&
+            tsBtnScanStations.Enabled = m_recorderChannel != null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.SignalQuality) &&
+                                (m_recorderChannel.RunningMeasurement == RunningMeasurement.None || m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator) &&
                                 m_recorderChannel.NetworkStateData.BusStateValue == BusstatePBT3.OPERATE;
             // Bit test, so the button shows checked while setup is running even together with
             // other measurements. Enabled, below, needs setup to be the only running measurement
             // or nothing running on a CLEAR or PRE_OPERATE bus.
-            tsBtnMasterSimulator.Checked = (m_recorderChannel.RunningMeasurement & RunningMeasurement.PBT3MeasurementSetupPre) == RunningMeasurement.PBT3MeasurementSetupPre;
-            tsBtnMasterSimulator.Enabled = m_recorderChannel != null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.PBT3SignalMeasurement) &&
-                                ((m_recorderChannel.RunningMeasurement == RunningMeasurement.none && (m_recorderChannel.NetworkStateData.BusStateValue == BusstatePBT3.CLEAR ||
+            tsBtnMasterSimulator.Checked = (m_recorderChannel.RunningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator;
+            tsBtnMasterSimulator.Enabled = m_recorderChannel != null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.SignalQuality) &&
+                                ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None && (m_recorderChannel.NetworkStateData.BusStateValue == BusstatePBT3.CLEAR ||
                                     m_recorderChannel.NetworkStateData.BusStateValue == BusstatePBT3.PRE_OPERATE)) ||
-                                m_recorderChannel.RunningMeasurement == RunningMeasurement.PBT3MeasurementSetupPre);
+                                m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator);
 
             base.SetButtonState();
-            EnableSetBaudrateMenuItem(m_recorderChannel != null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.PBT3SignalMeasurement));
+            EnableSetBaudrateMenuItem(m_recorderChannel != null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.SignalQuality));
 
             // Both save buttons share one rule, taken from the channel.
             bool btnSaveAllowed = m_recorderChannel != null && m_recorderChannel.IsSaveSnapshotAllowed();
@@ -502,16 +502,16 @@ namespace TorsaZo.ToolBC600.Viewers
         {
             switch (protocolStatus)
             {
-                case DEVICE_COLOURS.RED:
+                case DEVICE_COLOURS.DIAG_DEVICE_COLOUR_RED:
                     pbComm.Image = Images.TrafficLightRed;
                     break;
-                case DEVICE_COLOURS.YELLOW:
+                case DEVICE_COLOURS.DIAG_DEVICE_COLOUR_YELLOW:
                     pbComm.Image = Images.TrafficLightYellow;
                     break;
-                case DEVICE_COLOURS.ORANGE:
+                case DEVICE_COLOURS.DIAG_DEVICE_COLOUR_ORANGE:
                     pbComm.Image = Images.TrafficLightOrange;
                     break;
-                case DEVICE_COLOURS.GREEN:
+                case DEVICE_COLOURS.DIAG_DEVICE_COLOUR_GREEN:
                     pbComm.Image = Images.TrafficLightGreen;
                     break;
             }
@@ -524,13 +524,13 @@ namespace TorsaZo.ToolBC600.Viewers
         {
             switch (physicsStatus)
             {
-                case DEVICE_COLOURS.GREEN:
+                case DEVICE_COLOURS.DIAG_DEVICE_COLOUR_GREEN:
                     pbPhysics.Image = Images.TrafficLightGreen;
                     break;
-                case DEVICE_COLOURS.YELLOW:
+                case DEVICE_COLOURS.DIAG_DEVICE_COLOUR_YELLOW:
                     pbPhysics.Image = Images.TrafficLightYellow;
                     break;
-                case DEVICE_COLOURS.RED:
+                case DEVICE_COLOURS.DIAG_DEVICE_COLOUR_RED:
                     pbPhysics.Image = Images.TrafficLightRed;
                     break;
             }
@@ -543,22 +543,22 @@ namespace TorsaZo.ToolBC600.Viewers
             // error. Colours not listed leave the previous verdict shown.
             switch (protocolStatus)
             {
-                case DEVICE_COLOURS.GREEN:
+                case DEVICE_COLOURS.DIAG_DEVICE_COLOUR_GREEN:
                     switch (physicsStatus)
                     {
-                        case DEVICE_COLOURS.GREEN:
+                        case DEVICE_COLOURS.DIAG_DEVICE_COLOUR_GREEN:
                             SetValidationOKCtrls();
                             break;
-                        case DEVICE_COLOURS.YELLOW:
+                        case DEVICE_COLOURS.DIAG_DEVICE_COLOUR_YELLOW:
                             SetValidationWarningCtrls();
                             break;
-                        case DEVICE_COLOURS.RED:
+                        case DEVICE_COLOURS.DIAG_DEVICE_COLOUR_RED:
                             SetValidationErrorCtrls();
                             break;
                     }
                     break;
-                case DEVICE_COLOURS.YELLOW:
-                    if (physicsStatus == DEVICE_COLOURS.RED)
+                case DEVICE_COLOURS.DIAG_DEVICE_COLOUR_YELLOW:
+                    if (physicsStatus == DEVICE_COLOURS.DIAG_DEVICE_COLOUR_RED)
                     {
                         SetValidationErrorCtrls();
                     }
@@ -567,8 +567,8 @@ namespace TorsaZo.ToolBC600.Viewers
                         SetValidationWarningCtrls();
                     }
                     break;
-                case DEVICE_COLOURS.RED:
-                case DEVICE_COLOURS.ORANGE:
+                case DEVICE_COLOURS.DIAG_DEVICE_COLOUR_RED:
+                case DEVICE_COLOURS.DIAG_DEVICE_COLOUR_ORANGE:
                     SetValidationErrorCtrls();
                     break;
             }
@@ -783,7 +783,7 @@ namespace TorsaZo.ToolBC600.Viewers
                 {
                     // Closes only when DisableOnChannel names DPV0 and the channel is DPV0. Any
                     // other parsed value keeps the viewer open.
-                    if (disableOnChannel == DEVICE_CHANNEL_TYPE.DPV0 && m_recorderChannel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.DPV0)
+                    if (disableOnChannel == DEVICE_CHANNEL_TYPE.DP && m_recorderChannel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.DP)
                     {
                         Close(); return; // there is no point of continuing
                     }
@@ -794,7 +794,7 @@ namespace TorsaZo.ToolBC600.Viewers
             numQualityThreshold.Increment = (decimal)(float)StationViewerSettings.Instance.CritQualityLevel.Increment;
             // The spinner is only usable on channels that provide signal measurement. The text box
             // colour follows it so it looks disabled too.
-            numQualityThreshold.Enabled = m_recorderChannel != null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.PBT3SignalMeasurement);
+            numQualityThreshold.Enabled = m_recorderChannel != null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.SignalQuality);
             txtQualityThreshold.BackColor = numQualityThreshold.Enabled ? Color.White : SystemColors.Control;
             base.OnDocumentInfoChanged(e);
         }
@@ -853,7 +853,7 @@ namespace TorsaZo.ToolBC600.Viewers
 
             // The periodic refresh only runs for these two measurements. Other actions refresh
             // once on demand.
-            if (measurement == RunningMeasurement.PBT3ProtocolSignalMeasurement || measurement == RunningMeasurement.PBT3ContinuousQualityMeasurement)
+            if (measurement == RunningMeasurement.SignalQuality || measurement == RunningMeasurement.SignalQuality)
             {
                 timRefreshData.Stop();
                 UpdateData();
@@ -872,8 +872,8 @@ namespace TorsaZo.ToolBC600.Viewers
         {
             base.OnActionStarted(measurement);
 
-            if (measurement == RunningMeasurement.PBT3ProtocolSignalMeasurement ||
-                measurement == RunningMeasurement.PBT3ContinuousQualityMeasurement)
+            if (measurement == RunningMeasurement.SignalQuality ||
+                measurement == RunningMeasurement.SignalQuality)
             {
                 timRefreshData.Start();
             }

@@ -44,10 +44,10 @@ namespace TorsaZo.ToolBC600.Viewers
         /// The recording in progress is written under "last" followed by this extension value. That
         /// file is deleted on each document info change of a recording channel.
         /// </summary>
-        private static readonly TorsaZo.Configuration.Definitions.Extension TREND_FILE_EXTENSION = TorsaZoConfiguration.Core.GetFileExtension(FileType.STATE_TRENDS);
+        private static readonly TorsaZo.Configuration.Definitions.Extension TREND_FILE_EXTENSION = TorsaZoConfiguration.Core.GetFileExtension(FileType.TrendFile);
         private static readonly string TREND_FILE_DEFAULT_NAME = string.Format("last{0}", TREND_FILE_EXTENSION.value);
 
-        private static readonly TorsaZo.Configuration.Definitions.Extension SNAPSHOT_FILE_EXTENSION = TorsaZoConfiguration.Core.GetFileExtension(FileType.STATE_TRENDS);
+        private static readonly TorsaZo.Configuration.Definitions.Extension SNAPSHOT_FILE_EXTENSION = TorsaZoConfiguration.Core.GetFileExtension(FileType.TrendFile);
         private static readonly string SNAPSHOT_FILE_DEFAULT_NAME = string.Format("last{0}", SNAPSHOT_FILE_EXTENSION.value);
 
         /// <summary>
@@ -163,7 +163,7 @@ namespace TorsaZo.ToolBC600.Viewers
                 DEVICE_CHANNEL_TYPE v = default(DEVICE_CHANNEL_TYPE);
                 if (Enum.TryParse(DisableOnChannel, out v))
                 {
-                    if ((v == DEVICE_CHANNEL_TYPE.SECOND) && (m_recorderChannel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.SECOND))
+                    if ((v == DEVICE_CHANNEL_TYPE.PA) && (m_recorderChannel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.PA))
                     {
                         // Close disabled control
                         Close();
@@ -180,11 +180,11 @@ namespace TorsaZo.ToolBC600.Viewers
                 // except BC600L2, BC600LE and BCTWINCAN. The entry is removed from both the list
                 // and the combo. They must stay in step because combo indexes are taken from
                 // m_availableLoggerIntervals.FindIndex throughout.
-                if (toolinfo.Tool.DeviceDescriptor.DeviceState == DeviceState.OPERATING &&
-                    toolinfo.Tool.DeviceDescriptor.FirmwareState == FirmwareState.RUNNING &&
-                    toolinfo.Tool.DeviceDescriptor.DeviceId != DEVICE_ID_TYPE.BC600L2 &&
-                    toolinfo.Tool.DeviceDescriptor.DeviceId != DEVICE_ID_TYPE.BC600LE &&
-                    toolinfo.Tool.DeviceDescriptor.DeviceId != DEVICE_ID_TYPE.BCTWINCAN)
+                if (toolinfo.Tool.DeviceDescriptor.DeviceState == DeviceState.ToolStateConnected &&
+                    toolinfo.Tool.DeviceDescriptor.FirmwareState == FirmwareState.Ok &&
+                    toolinfo.Tool.DeviceDescriptor.DeviceId != DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB &&
+                    toolinfo.Tool.DeviceDescriptor.DeviceId != DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB &&
+                    toolinfo.Tool.DeviceDescriptor.DeviceId != DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB)
                 {
                     LoggerInterval loggerIntervalAuto = m_availableLoggerIntervals.Find
                     (
@@ -209,7 +209,7 @@ namespace TorsaZo.ToolBC600.Viewers
                 }
             }
 
-            if ((m_recorderChannel != null) && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.TREND))
+            if ((m_recorderChannel != null) && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Trend))
             {
                 // A leftover file with the default recording name is deleted from the channel's
                 // trends directory whenever the document info changes on a recording channel.
@@ -245,7 +245,7 @@ namespace TorsaZo.ToolBC600.Viewers
                 m_logFileReader = null;
                 // A trend file opened directly is loaded, and the measuring-point controls are
                 // hidden for it.
-                if (fileExtension != null && fileExtension.FileType == FileType.STATE_TRENDS)
+                if (fileExtension != null && fileExtension.FileType == FileType.TrendFile)
                 {
                     m_currentLogFilePath = m_file.FileInfo.FullName;
 
@@ -366,8 +366,8 @@ namespace TorsaZo.ToolBC600.Viewers
                     // starting the trend. OnActionStopped repeats the call once the STATION_SCAN
                     // measurement has stopped.
                     if (!m_isPendingStationScan &&
-                        !m_recorderChannel.ProvidesMeasurement(RunningMeasurement.STATION_SCAN) &&
-                       (((m_recorderChannel.SessionMeasurements & RunningMeasurement.STATION_SCAN) != RunningMeasurement.STATION_SCAN) ||
+                        !m_recorderChannel.ProvidesMeasurement(RunningMeasurement.StationScan) &&
+                       (((m_recorderChannel.SessionMeasurements & RunningMeasurement.StationScan) != RunningMeasurement.StationScan) ||
                        (m_recorderChannel.StationInfoList.Count == 0)))
                     {
                         m_recorderChannel.StartStationScan();
@@ -410,8 +410,8 @@ namespace TorsaZo.ToolBC600.Viewers
                                 // point.
                                 m_logger.Publish(
                                     ex,
-                                    ExceptionTraceLevel.ERROR,
-                                    TraceClass.CORE);
+                                    ExceptionTraceLevel.Error,
+                                    TraceClass.BCTraceApplicationLevel);
                             }
                             // The new path is stored on the measuring point, where
                             // OnCurrentMesPointChanged and the next OnDocumentInfoChanged read it
@@ -480,8 +480,8 @@ namespace TorsaZo.ToolBC600.Viewers
                 // one. Both are logged.
                 m_logger.Publish(
                     ex,
-                    ExceptionTraceLevel.ERROR,
-                    TraceClass.CORE);
+                    ExceptionTraceLevel.Error,
+                    TraceClass.BCTraceApplicationLevel);
 
                 ExceptionMessageBox.ShowFriendlyErrorMessage(
                     TorsaZo.Resources.Translation.MsgErrorCaption,
@@ -491,8 +491,8 @@ namespace TorsaZo.ToolBC600.Viewers
             {
                 m_logger.Publish(
                     ex,
-                    ExceptionTraceLevel.ERROR,
-                    TraceClass.CORE);
+                    ExceptionTraceLevel.Error,
+                    TraceClass.BCTraceApplicationLevel);
 
                 ExceptionMessageBox.ShowFriendlyErrorMessage(
                     TorsaZo.Resources.Translation.MsgErrorCaption,
@@ -507,7 +507,7 @@ namespace TorsaZo.ToolBC600.Viewers
             // it is still true, the scan branch there is skipped, so the deferred start goes
             // straight to the station-list check instead of requesting a second scan. Clearing it
             // first would start the scan again after every finished scan.
-            if ((measurement == RunningMeasurement.STATION_SCAN) && (m_isPendingStationScan))
+            if ((measurement == RunningMeasurement.StationScan) && (m_isPendingStationScan))
             {
                 StartOnlineMeasurement();
                 m_isPendingStationScan = false;
@@ -545,8 +545,8 @@ namespace TorsaZo.ToolBC600.Viewers
             {
                 m_logger.Publish(
                     ex,
-                    ExceptionTraceLevel.ERROR,
-                    TraceClass.CORE);
+                    ExceptionTraceLevel.Error,
+                    TraceClass.BCTraceApplicationLevel);
 
                 ExceptionMessageBox.ShowFriendlyErrorMessage(
                     TorsaZo.Resources.Translation.MsgErrorCaption,
@@ -556,8 +556,8 @@ namespace TorsaZo.ToolBC600.Viewers
             {
                 m_logger.Publish(
                     ex,
-                    ExceptionTraceLevel.ERROR,
-                    TraceClass.CORE);
+                    ExceptionTraceLevel.Error,
+                    TraceClass.BCTraceApplicationLevel);
 
                 ExceptionMessageBox.ShowFriendlyErrorMessage(
                     TorsaZo.Resources.Translation.MsgErrorCaption,
@@ -709,7 +709,7 @@ namespace TorsaZo.ToolBC600.Viewers
         {
             // A recording channel saves from its recording. Otherwise the displayed file is
             // copied, and the dialog opens in that file's directory.
-            if ((m_recorderChannel != null) && (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.TREND)))
+            if ((m_recorderChannel != null) && (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Trend)))
             {
                 SaveTrendFile();
             }
@@ -797,7 +797,7 @@ namespace TorsaZo.ToolBC600.Viewers
 
                 // The bar moves only while a trend is running; otherwise it is set back to its
                 // minimum.
-                if (m_recorderChannel != null && m_recorderChannel.IsRunningMeasurements(RunningMeasurement.TREND))
+                if (m_recorderChannel != null && m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Trend))
                 {
                     // m_intervalProcent counts calls, not percent, and m_intervalRange is the
                     // percent added per call. The counter advances until it equals the interval in
@@ -1029,7 +1029,7 @@ namespace TorsaZo.ToolBC600.Viewers
         {
             // Only recording channels or unsaved data lead to a save dialog; otherwise null is
             // returned straight away.
-            if ((((m_recorderChannel != null) && (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.TREND)))) || (m_isChanged))
+            if ((((m_recorderChannel != null) && (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Trend)))) || (m_isChanged))
             {
                 // The proposed name is the network name, a dot, the configured time stamp and then
                 // the extension value. For a network named Line1 it starts with "Line1." followed
@@ -1071,7 +1071,7 @@ namespace TorsaZo.ToolBC600.Viewers
                 // Without a channel network name or a header network name, the dialog starts with
                 // an empty file name.
                 string fileName = string.Empty;
-                if ((m_recorderChannel != null) && (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.TREND)))
+                if ((m_recorderChannel != null) && (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Trend)))
                 {
                     fileName = String.Format("{0}.{1}{2}", m_recorderChannel.Network.Name, TorsaZoConfiguration.TimeStampForFileName, TREND_FILE_EXTENSION.value);
                 }
@@ -1168,7 +1168,7 @@ namespace TorsaZo.ToolBC600.Viewers
         private void LoadTrendFile ()
         {
             // Loading is offered only on recording channels.
-            if ((m_recorderChannel != null) && (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.TREND)))
+            if ((m_recorderChannel != null) && (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Trend)))
             {
                 string fileName = Open();
                 if (!String.IsNullOrEmpty(fileName))
@@ -1281,42 +1281,42 @@ namespace TorsaZo.ToolBC600.Viewers
         public override void SetButtonState ()
         {
             bool isRec = false;
-            isRec = (m_recorderChannel != null) && (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.TREND));
+            isRec = (m_recorderChannel != null) && (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Trend));
             BusstatePBT3 busstatePBT3 = (m_recorderChannel == null) ? BusstatePBT3.UNKNOWN : m_recorderChannel.NetworkStateData.BusStateValue;
 
             // Start needs a recording channel, at least one measuring point, and no running
             // measurement other than MASTER or STOPPING.
-            tsBtnMainStart.Enabled = isRec && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.NONE) || (m_recorderChannel.RunningMeasurement == RunningMeasurement.MASTER)
+            tsBtnMainStart.Enabled = isRec && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None) || (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator)
                 || (m_recorderChannel.RunningMeasurement == RunningMeasurement.STOPPING)) && (m_recorderChannel.MeasPointList.Count > 0);
-            tsBtnMainStop.Enabled = isRec && (m_recorderChannel.IsRunningMeasurements(RunningMeasurement.TREND));
+            tsBtnMainStop.Enabled = isRec && (m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Trend));
             // A scan is allowed when the channel is idle or only the master runs. If the channel
             // provides scanning, the bus must also be initialized.
-            tsBtnScanStations.Enabled = isRec && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.NONE) || (m_recorderChannel.RunningMeasurement == RunningMeasurement.MASTER)) && (((m_recorderChannel.ProvidesMeasurement(RunningMeasurement.STATION_SCAN)) && (busstatePBT3 == BusstatePBT3.BUS_INITIALIZED)) || (!m_recorderChannel.ProvidesMeasurement(RunningMeasurement.STATION_SCAN)));
+            tsBtnScanStations.Enabled = isRec && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None) || (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator)) && (((m_recorderChannel.ProvidesMeasurement(RunningMeasurement.StationScan)) && (busstatePBT3 == BusstatePBT3.BUS_INITIALIZED)) || (!m_recorderChannel.ProvidesMeasurement(RunningMeasurement.StationScan)));
 
             tsBtnProtocolSettings.Enabled = false;
             tsBtnSignalSettings.Enabled = m_recorderChannel != null;
             // A report is available for a recording channel that is not trending, or for an opened
             // trend file.
-            tsBtnReport.Enabled = (isRec && !m_recorderChannel.IsRunningMeasurements(RunningMeasurement.TREND)) || ((m_file != null) && (TorsaZoConfiguration.Core.GetFileExtension(m_file.FileInfo.Extension).FileType == FileType.STATE_TRENDS));
+            tsBtnReport.Enabled = (isRec && !m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Trend)) || ((m_file != null) && (TorsaZoConfiguration.Core.GetFileExtension(m_file.FileInfo.Extension).FileType == FileType.TrendFile));
 
-            tsBtnMasterSimulator.Checked = (m_recorderChannel != null) && ((m_recorderChannel.RunningMeasurement & RunningMeasurement.MASTER) == RunningMeasurement.MASTER);
+            tsBtnMasterSimulator.Checked = (m_recorderChannel != null) && ((m_recorderChannel.RunningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator);
             // The master toggle is checked while MASTER runs. It can be switched on only when the
             // channel is idle on a bus that is not initialized or has no master, and switched off
             // while the master runs.
-            tsBtnMasterSimulator.Enabled = isRec && (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.MASTER)) && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.NONE && ((busstatePBT3 == BusstatePBT3.BUS_NOT_INITIALIZED) || (busstatePBT3 == BusstatePBT3.BUS_NO_MASTER))) || (m_recorderChannel.RunningMeasurement == RunningMeasurement.MASTER));
+            tsBtnMasterSimulator.Enabled = isRec && (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.MasterSimulator)) && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None && ((busstatePBT3 == BusstatePBT3.BUS_NOT_INITIALIZED) || (busstatePBT3 == BusstatePBT3.BUS_NO_MASTER))) || (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator));
 
             // The measuring point can be changed only with points present and the channel idle, in
             // master mode or stopping. A new test location additionally excludes master mode.
-            tsCmbMeasuringPoint.Enabled = m_recorderChannel != null && m_measuringPointList != null && (m_measuringPointList.Count > 0) && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.NONE) || (m_recorderChannel.RunningMeasurement == RunningMeasurement.MASTER) || (m_recorderChannel.RunningMeasurement == RunningMeasurement.STOPPING));
-            tsBtnNewTestLocation.Enabled = tsCmbMeasuringPoint.Enabled && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.NONE) || (m_recorderChannel.RunningMeasurement == RunningMeasurement.STOPPING));
+            tsCmbMeasuringPoint.Enabled = m_recorderChannel != null && m_measuringPointList != null && (m_measuringPointList.Count > 0) && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None) || (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator) || (m_recorderChannel.RunningMeasurement == RunningMeasurement.STOPPING));
+            tsBtnNewTestLocation.Enabled = tsCmbMeasuringPoint.Enabled && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None) || (m_recorderChannel.RunningMeasurement == RunningMeasurement.STOPPING));
             tsMenuItemMeasurementSetBaudrate.Enabled = false;
             // The interval is fixed while a trend runs, because it is sent to the device at start.
-            tsCmbLoggerInterval.Enabled = isRec && ((m_recorderChannel.RunningMeasurement & RunningMeasurement.TREND) != RunningMeasurement.TREND);
+            tsCmbLoggerInterval.Enabled = isRec && ((m_recorderChannel.RunningMeasurement & RunningMeasurement.Trend) != RunningMeasurement.Trend);
 
-            tsBtnMainSaveAsNetworkState.Enabled = (isRec && (((m_recorderChannel.RunningMeasurement & RunningMeasurement.TREND) != RunningMeasurement.TREND) && File.Exists(m_currentLogFilePath))) || (File.Exists(m_currentLogFilePath));
+            tsBtnMainSaveAsNetworkState.Enabled = (isRec && (((m_recorderChannel.RunningMeasurement & RunningMeasurement.Trend) != RunningMeasurement.Trend) && File.Exists(m_currentLogFilePath))) || (File.Exists(m_currentLogFilePath));
             // Loading a trend file is blocked while a trend runs and is offered only on recording
             // channels.
-            tsBtnMainLoadNetworkState.Enabled = isRec && ((m_recorderChannel.RunningMeasurement & RunningMeasurement.TREND) != RunningMeasurement.TREND);
+            tsBtnMainLoadNetworkState.Enabled = isRec && ((m_recorderChannel.RunningMeasurement & RunningMeasurement.Trend) != RunningMeasurement.Trend);
             tsBtnMainResetNetworkState.Enabled = false;
             tsBtnMainSaveNetworkState.Visible = false;
             tsMenuItemMeasurementSaveNetworkState.Visible = false;
@@ -1419,7 +1419,7 @@ namespace TorsaZo.ToolBC600.Viewers
                                 }
                                 break;
 
-                            case TorsaZo.Configuration.Definitions.DEVICE_CHANNEL_TYPE.SECOND:
+                            case TorsaZo.Configuration.Definitions.DEVICE_CHANNEL_TYPE.PA:
                                 if (toolinfo.Tool.DeviceDescriptor.DeviceModeInfo == 1)
                                 {
                                     peViewer = true;
@@ -1429,10 +1429,10 @@ namespace TorsaZo.ToolBC600.Viewers
                     }
                 }
 
-                if (((m_recorderChannel != null) && (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.TREND))) || (peViewer))
+                if (((m_recorderChannel != null) && (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Trend))) || (peViewer))
                 {
                     // A running trend is stopped before the recording is offered for saving.
-                    if (m_recorderChannel.IsRunningMeasurements(RunningMeasurement.TREND))
+                    if (m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Trend))
                     {
                         m_recorderChannel.StopTrend();
                     }
@@ -1590,7 +1590,7 @@ namespace TorsaZo.ToolBC600.Viewers
             DateTime updateDate = DateTime.Now;
             int updateInterval = 0;
             string measurementData = string.Empty;
-            RecorderToolType recorderToolInfo = RecorderToolType.UNKNOWN;
+            RecorderToolType recorderToolInfo = RecorderToolType.Tool_NOT_DETECTED;
 
             // The live recording is preferred when a channel and the recording file exist.
             // Otherwise the loaded file's header is used. With neither, the date is now, the
@@ -1622,17 +1622,17 @@ namespace TorsaZo.ToolBC600.Viewers
                                         updateDate,
                                         updateInterval,
                                         m_recorderChannel != null ? m_recorderChannel.GetQualityThreshold() : (ushort)2500,
-                                        recorderToolInfo == RecorderToolType.PBT3_1_HS ||
-                                        recorderToolInfo == RecorderToolType.PBT3_1_QS ||
-                                        recorderToolInfo == RecorderToolType.PBT3_1_LIN ||
-                                        recorderToolInfo == RecorderToolType.PBT3_2_LIN ||
-                                        recorderToolInfo == RecorderToolType.PBT3_2_HS ||
-                                        recorderToolInfo == RecorderToolType.PBT3_2_QS ||
-                                        recorderToolInfo == RecorderToolType.PBT3_1_2_FR ||
-                                        recorderToolInfo == RecorderToolType.PBT3_2_SIM,
-                                        recorderToolInfo == RecorderToolType.PBT3_1_HS ||
-                                        recorderToolInfo == RecorderToolType.PBT3_2_HS ||
-                                        recorderToolInfo == RecorderToolType.BC600_HS);
+                                        recorderToolInfo == RecorderToolType.Tool_PBT3 ||
+                                        recorderToolInfo == RecorderToolType.Tool_PBT3 ||
+                                        recorderToolInfo == RecorderToolType.Tool_PBT3 ||
+                                        recorderToolInfo == RecorderToolType.Tool_PBT3 ||
+                                        recorderToolInfo == RecorderToolType.Tool_PBT3 ||
+                                        recorderToolInfo == RecorderToolType.Tool_PBT3 ||
+                                        recorderToolInfo == RecorderToolType.Tool_PBT3 ||
+                                        recorderToolInfo == RecorderToolType.Tool_PBT3,
+                                        recorderToolInfo == RecorderToolType.Tool_PBT3 ||
+                                        recorderToolInfo == RecorderToolType.Tool_PBT3 ||
+                                        recorderToolInfo == RecorderToolType.Tool_BC_600_PB);
 
             // The progress bar and the check box are captured as they are currently drawn on
             // screen.

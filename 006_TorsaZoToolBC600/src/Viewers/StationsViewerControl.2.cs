@@ -173,39 +173,39 @@ namespace TorsaZo.ToolBC600.Viewers
 
             // m_recorderChannel is dereferenced here before the null checks below, so those checks
             // cannot guard this call.
-            if (m_recorderChannel.ProvidesMeasurement (RunningMeasurement.Disturbance | RunningMeasurement.ReverseSimulation))
+            if (m_recorderChannel.ProvidesMeasurement (RunningMeasurement.SignalQuality | RunningMeasurement.ReverseSimulation))
             {
                 hasInstallationMeasurement      = (m_recorderChannel != null) &&
-                                                  m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Installation);
+                                                  m_recorderChannel.ProvidesMeasurement(RunningMeasurement.SignalQuality);
 
                 tsBtnMainStartInstMes.Enabled   = hasInstallationMeasurement && !m_recorderChannel.IsRunningMeasurements(
-                                                        RunningMeasurement.Disturbance, RunningMeasurement.Surveillance,
-                                                        RunningMeasurement.Scan, RunningMeasurement.Activation,
+                                                        RunningMeasurement.SignalQuality, RunningMeasurement.SignalQuality,
+                                                        RunningMeasurement.StationScan, RunningMeasurement.Activation,
                                                         RunningMeasurement.ForwardSimulation, RunningMeasurement.ReverseSimulation) &&
                                                         m_recorderChannel.MeasPointList.Count > 0;
 
                 tsBtnMainStop.Enabled           = hasInstallationMeasurement &&
                                                         m_recorderChannel.IsRunningMeasurements(
-                                                            RunningMeasurement.Disturbance, RunningMeasurement.Surveillance) &&
+                                                            RunningMeasurement.SignalQuality, RunningMeasurement.SignalQuality) &&
                                                         !m_recorderChannel.IsRunningMeasurements(
-                                                            RunningMeasurement.Scan, RunningMeasurement.ReverseSimulation);
+                                                            RunningMeasurement.StationScan, RunningMeasurement.ReverseSimulation);
             }
             else
             {
                 hasInstallationMeasurement      = (m_recorderChannel != null) &&
-                                                  m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Surveillance);
+                                                  m_recorderChannel.ProvidesMeasurement(RunningMeasurement.SignalQuality);
 
                 tsBtnMainStartInstMes.Enabled   = hasInstallationMeasurement && !m_recorderChannel.IsRunningMeasurements(
-                                                          RunningMeasurement.Surveillance,
-                                                          RunningMeasurement.Scan, RunningMeasurement.Activation,
+                                                          RunningMeasurement.SignalQuality,
+                                                          RunningMeasurement.StationScan, RunningMeasurement.Activation,
                                                           RunningMeasurement.ForwardSimulation, RunningMeasurement.ReverseSimulation) &&
                                                           m_recorderChannel.MeasPointList.Count > 0;
 
                 tsBtnMainStop.Enabled           = hasInstallationMeasurement &&
                                                         m_recorderChannel.IsRunningMeasurements(
-                                                            RunningMeasurement.Surveillance) &&
+                                                            RunningMeasurement.SignalQuality) &&
                                                         !m_recorderChannel.IsRunningMeasurements(
-                                                            RunningMeasurement.Scan, RunningMeasurement.ReverseSimulation);
+                                                            RunningMeasurement.StationScan, RunningMeasurement.ReverseSimulation);
             }
 
 
@@ -215,11 +215,11 @@ namespace TorsaZo.ToolBC600.Viewers
             // Scanning needs an idle channel, or one running only master simulation, and a bus
             // reported as Disturbed.
             tsBtnScanStations.Enabled           = hasInstallationMeasurement
-                                                        && (m_recorderChannel.RunningMeasurement == RunningMeasurement.None || m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulation)
+                                                        && (m_recorderChannel.RunningMeasurement == RunningMeasurement.None || m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator)
                                                         && nwBusStatePbt3 == BusstatePBT3.Disturbed;
             // Checked reflects the MasterSimulation flag even when it is combined with other
             // measurements.
-            tsBtnMasterSimulator.Checked        = (m_recorderChannel.RunningMeasurement & RunningMeasurement.MasterSimulation) == RunningMeasurement.MasterSimulation;
+            tsBtnMasterSimulator.Checked        = (m_recorderChannel.RunningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator;
             // Enabled either to start simulation on an idle channel whose bus is Idle or Failure,
             // or to stop it while it runs alone.
             tsBtnMasterSimulator.Enabled        = hasInstallationMeasurement
@@ -229,7 +229,7 @@ namespace TorsaZo.ToolBC600.Viewers
                                                                  && (nwBusStatePbt3 == BusstatePBT3.Idle || nwBusStatePbt3 == BusstatePBT3.Failure)
                                                                 )
                                                                 ||
-                                                                (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulation)
+                                                                (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator)
                                                            );
             // The base runs after this class sets its buttons, so any button state the base also
             // sets wins.

@@ -325,7 +325,7 @@ namespace TorsaZo.ToolBC600.Viewers
             }
             catch (Exception e)
             {
-                m_logger.Publish(e, ExceptionTraceLevel.TraceError, TraceClass.TcUtility);
+                m_logger.Publish(e, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
             }
         }
 
@@ -448,7 +448,7 @@ namespace TorsaZo.ToolBC600.Viewers
             }
             catch (Exception e)
             {
-                m_logger.Publish(e, ExceptionTraceLevel.TraceError, TraceClass.TcUtility);
+                m_logger.Publish(e, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
             }
         }
 
@@ -555,7 +555,7 @@ namespace TorsaZo.ToolBC600.Viewers
                 }
             } catch(Exception e)
             {
-                m_logger.Publish(e, ExceptionTraceLevel.TraceError, TraceClass.TcUtility);
+                m_logger.Publish(e, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
             }
         }
 
@@ -582,7 +582,7 @@ namespace TorsaZo.ToolBC600.Viewers
             {
                 // On a formatting error the exception is logged and an empty string is returned
                 // instead of "-", so the field is blank rather than dashed.
-                m_logger.Publish(e, ExceptionTraceLevel.TraceError, TraceClass.TcUtility);
+                m_logger.Publish(e, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                 return String.Empty;
             }
         }

@@ -189,7 +189,7 @@ namespace TorsaZo.ToolBC600.Viewers
             base.OnActionStopped(measurement);
 
             // Reloads only after a station scan, and not while refreshes are suppressed.
-            if (measurement == RunningMeasurement.SCAN)
+            if (measurement == RunningMeasurement.StationScan)
             {
                 if (IsHandleCreated && !m_isRefreshStopped)
                 {
@@ -229,7 +229,7 @@ namespace TorsaZo.ToolBC600.Viewers
 
                 // Ends the run automatically once the recorder reports the topology as measured
                 // while a topology measurement is still flagged as running.
-                if (m_pbt3TopoInfo != null && (m_recorderChannel.RunningMeasurement & RunningMeasurement.TOPOLOGY) == RunningMeasurement.TOPOLOGY && m_pbt3TopoInfo.IsTopoMeasured)
+                if (m_pbt3TopoInfo != null && (m_recorderChannel.RunningMeasurement & RunningMeasurement.Topology) == RunningMeasurement.Topology && m_pbt3TopoInfo.IsTopoMeasured)
                 {
                     StopOnlineMeasurement();
                 }
@@ -244,7 +244,7 @@ namespace TorsaZo.ToolBC600.Viewers
 
             if (m_pbt3TopoInfo != null)
             {
-                topologiesListEditor.SetGlobalTopology((m_recorderChannel.CurrentTopoMeasPoint.Id == m_recorderChannel.MeasIdGlobal) ? TopologyMode.Global : TopologyMode.MeasPoint);
+                topologiesListEditor.SetGlobalTopology((m_recorderChannel.CurrentTopoMeasPoint.Id == m_recorderChannel.MeasIdGlobal) ? TopologyMode.Global : TopologyMode.Other);
                 topologiesListEditor.Initialize(m_pbt3TopoInfo.TopologyInfoList);
                 topologyControl.SetNetworkData(m_pbt3TopoInfo.TopologyInfoList, m_measuringPointList);
             }
@@ -303,7 +303,7 @@ namespace TorsaZo.ToolBC600.Viewers
                         topologiesListEditor.Initialize(m_pbt3TopoInfo.TopologyInfoList);
                         topologyControl.SetNetworkData(m_pbt3TopoInfo.TopologyInfoList, m_measuringPointList);
                         topologiesListEditor.IsEditable = true;
-                        topologiesListEditor.SetGlobalTopology((isGlobalMesPoint) ? TopologyMode.Global : TopologyMode.MeasPoint);
+                        topologiesListEditor.SetGlobalTopology((isGlobalMesPoint) ? TopologyMode.Global : TopologyMode.Other);
 
                         // Copy to Global applies only to non-global points on a BC600 PBT3 tool.
                         btnCopyToGlobal.Visible = (!isGlobalMesPoint && m_isBC600_PBT3);
@@ -342,7 +342,7 @@ namespace TorsaZo.ToolBC600.Viewers
                             topologiesListEditor.Initialize(m_pbt3TopoInfo.TopologyInfoList);
                             topologyControl.SetNetworkData(m_pbt3TopoInfo.TopologyInfoList, m_measuringPointList);
                         }
-                        topologiesListEditor.SetGlobalTopology((mi.Id == m_recorderChannel.MeasIdGlobal) ? TopologyMode.Global : TopologyMode.MeasPoint);
+                        topologiesListEditor.SetGlobalTopology((mi.Id == m_recorderChannel.MeasIdGlobal) ? TopologyMode.Global : TopologyMode.Other);
                         
                         btnCopyToGlobal.Visible = (mi.Id != m_recorderChannel.MeasIdGlobal && m_isBC600_PBT3);
                     }
@@ -361,7 +361,7 @@ namespace TorsaZo.ToolBC600.Viewers
                     topologiesListEditor.Initialize(m_pbt3TopoInfo.TopologyInfoList);
                     topologyControl.SetNetworkData(m_pbt3TopoInfo.TopologyInfoList, m_measuringPointList);
                     topologiesListEditor.IsEditable = true;
-                    topologiesListEditor.SetGlobalTopology((isGlobalMesPoint) ? TopologyMode.Global : TopologyMode.MeasPoint);
+                    topologiesListEditor.SetGlobalTopology((isGlobalMesPoint) ? TopologyMode.Global : TopologyMode.Other);
 
                     ShowTopologyMarkers();
                     ShowStartDateTime();
@@ -443,7 +443,7 @@ namespace TorsaZo.ToolBC600.Viewers
 
                 // Remembered so that StopOnlineMeasurement, or a cancel below, starts the
                 // simulator again.
-                m_restartMasterSimulator = ((m_recorderChannel.RunningMeasurement & RunningMeasurement.SIM) == RunningMeasurement.SIM);
+                m_restartMasterSimulator = ((m_recorderChannel.RunningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator);
                 BusstatePBT3 busState = BusstatePBT3.Invalid;
                 if (m_restartMasterSimulator)
                 {
@@ -509,17 +509,17 @@ namespace TorsaZo.ToolBC600.Viewers
             }
             catch (RecorderChannelException rcE)
             {
-                m_logger.Publish(rcE, ExceptionTraceLevel.ERROR, TraceClass.APPLICATION);
+                m_logger.Publish(rcE, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgErrorCaption, TorsaZo.Resources.Translation.MsgRecorderChannelExFormat(rcE.Message));
             }
             catch (PBT3StartMasterSimulatorException tecE)
             {
-                m_logger.Publish(tecE, ExceptionTraceLevel.DEVELOP, TraceClass.APPLICATION);
+                m_logger.Publish(tecE, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgInfoCaption, TorsaZo.Resources.Translation.PBT3StartMasterSimulator);
             }
             catch (Exception ex)
             {
-                m_logger.Publish(ex, ExceptionTraceLevel.ERROR, TraceClass.APPLICATION);
+                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgErrorCaption, TorsaZo.Resources.Translation.MsgEx);
             }
         }
@@ -551,17 +551,17 @@ namespace TorsaZo.ToolBC600.Viewers
             }
             catch (RecorderChannelException rcE)
             {
-                m_logger.Publish(rcE, ExceptionTraceLevel.ERROR, TraceClass.APPLICATION);
+                m_logger.Publish(rcE, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgErrorCaption, TorsaZo.Resources.Translation.MsgRecorderChannelExFormat(rcE.Message));
             }
             catch (PBT3StartMasterSimulatorException tecE)
             {
-                m_logger.Publish(tecE, ExceptionTraceLevel.ERROR, TraceClass.APPLICATION);
+                m_logger.Publish(tecE, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgInfoCaption, TorsaZo.Resources.Translation.PBT3StartMasterSimulator);
             }
             catch (Exception ex)
             {
-                m_logger.Publish(ex, ExceptionTraceLevel.ERROR, TraceClass.APPLICATION);
+                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgErrorCaption, TorsaZo.Resources.Translation.MsgEx);
             }
         }
@@ -572,7 +572,7 @@ namespace TorsaZo.ToolBC600.Viewers
         /// </summary>
         protected override void SaveNetworkState()
         {
-            SaveStationInformationChanges(ESetStationMode.ALL);
+            SaveStationInformationChanges(ESetStationMode.All);
             SaveTopologiesInfo();
 
             base.SaveNetworkState();
@@ -581,7 +581,7 @@ namespace TorsaZo.ToolBC600.Viewers
 
         protected override void SaveNetworkStateAs()
         {
-            SaveStationInformationChanges(ESetStationMode.ALL);
+            SaveStationInformationChanges(ESetStationMode.All);
             SaveTopologiesInfo();
 
             base.SaveNetworkStateAs();
@@ -606,7 +606,7 @@ namespace TorsaZo.ToolBC600.Viewers
             catch (Exception ex)
             {
                 // Errors are only logged, and the caller gets no indication.
-                m_logger.Publish(ex, ExceptionTraceLevel.ERROR, TraceClass.APPLICATION);
+                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
             }
         }
 
@@ -648,7 +648,7 @@ namespace TorsaZo.ToolBC600.Viewers
             else
             {
                 RecorderToolType lastTool = m_recorderChannel.GetLastConnectedTool();
-                if (lastTool == RecorderToolType.TC200 || lastTool == RecorderToolType.TC250)
+                if (lastTool == RecorderToolType.Tool_PBT3 || lastTool == RecorderToolType.Tool_PBT3)
                 {
                     isTC600 = true;
                 }
@@ -658,10 +658,10 @@ namespace TorsaZo.ToolBC600.Viewers
             // itself and does no further setup.
             if ( isTC600 && m_recorderChannel != null && !string.IsNullOrEmpty(DisableOnChannel))
             {
-                DEVICE_CHANNEL_TYPE dct = DEVICE_CHANNEL_TYPE.Unknown;
+                DEVICE_CHANNEL_TYPE dct = DEVICE_CHANNEL_TYPE.DP;
                 if (DEVICE_CHANNEL_TYPE.TryParse(DisableOnChannel, out dct))
                 {
-                    if (dct == DEVICE_CHANNEL_TYPE.PBT3 && m_recorderChannel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.PBT3)
+                    if (dct == DEVICE_CHANNEL_TYPE.DP && m_recorderChannel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.DP)
                     {
                         this.Close();
                         return;
@@ -682,11 +682,11 @@ namespace TorsaZo.ToolBC600.Viewers
                     // OK and has none of the three TC600C2 device ids. A device that is not yet
                     // operational keeps the buttons.
                     m_isBC600_PBT3 = true;
-                    if (toolInfo.Tool.DeviceDescriptor.DeviceState == DeviceState.Operational &&
-                        toolInfo.Tool.DeviceDescriptor.FirmwareState == FirmwareState.FIRMWARE_OK &&
-                        toolInfo.Tool.DeviceDescriptor.DeviceId != DEVICE_ID_TYPE.TC600C2_PBT3 && 
-                        toolInfo.Tool.DeviceDescriptor.DeviceId != DEVICE_ID_TYPE.TC600C2_PBT3_C1 &&
-                        toolInfo.Tool.DeviceDescriptor.DeviceId != DEVICE_ID_TYPE.TC600C2_ALL) 
+                    if (toolInfo.Tool.DeviceDescriptor.DeviceState == DeviceState.ToolStateConnected &&
+                        toolInfo.Tool.DeviceDescriptor.FirmwareState == FirmwareState.Ok &&
+                        toolInfo.Tool.DeviceDescriptor.DeviceId != DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_PBT3 && 
+                        toolInfo.Tool.DeviceDescriptor.DeviceId != DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_PBT3 &&
+                        toolInfo.Tool.DeviceDescriptor.DeviceId != DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_PBT3) 
                     {
                         m_isBC600_PBT3 = false;
                     }
@@ -698,7 +698,7 @@ namespace TorsaZo.ToolBC600.Viewers
                     // For a saved file, the drawing is set up from the last connected tool. NONE
                     // and BC600_COMBI leave it uninitialized here.
                     RecorderToolType toolType = m_recorderChannel.GetLastConnectedTool();
-                    if (toolType != RecorderToolType.NONE && toolType != RecorderToolType.BC600_COMBI)
+                    if (toolType != RecorderToolType.Tool_NOT_DETECTED && toolType != RecorderToolType.BC600_COMBI)
                     {
                         topologyControl.Initialize(EnumHelper.GetDeviceIdTypeFromToolType(toolType));
                     }
@@ -746,7 +746,7 @@ namespace TorsaZo.ToolBC600.Viewers
             }
             catch (Exception ex)
             {
-                m_logger.Publish(ex, ExceptionTraceLevel.ERROR, TraceClass.APPLICATION);
+                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
             }
         }
 
@@ -758,7 +758,7 @@ namespace TorsaZo.ToolBC600.Viewers
                 // visibility bit is written.
                 if (m_pbt3TopoInfo.MesId == m_recorderChannel.MeasIdGlobal)
                 {
-                    SaveStationInformationChanges(ESetStationMode.ALL);
+                    SaveStationInformationChanges(ESetStationMode.All);
                 }
                 else
                 {
@@ -778,7 +778,7 @@ namespace TorsaZo.ToolBC600.Viewers
                 
                 if (m_pbt3TopoInfo.MesId == m_recorderChannel.MeasIdGlobal)
                 {
-                    SaveStationInformationChanges(ESetStationMode.ALL);
+                    SaveStationInformationChanges(ESetStationMode.All);
                 }
             }
         }
@@ -855,7 +855,7 @@ namespace TorsaZo.ToolBC600.Viewers
             }
             catch (Exception ex)
             {
-                m_logger.Publish(ex, ExceptionTraceLevel.ERROR, TraceClass.APPLICATION);
+                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                 return String.Empty;
             }
         }
@@ -942,7 +942,7 @@ namespace TorsaZo.ToolBC600.Viewers
             tsMenuItemMeasurementNewTestLocation.Visible = false;
             toolStripSeparator16.Visible = false;
 
-            bool providesMeasurement = (m_recorderChannel != null) && (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.TOPOLOGY));
+            bool providesMeasurement = (m_recorderChannel != null) && (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Topology));
             BusstatePBT3 busState = m_recorderChannel.NetworkStateData.BusStateValue;
 
             tsBtnMainStartInstMes.Enabled = false;
@@ -950,10 +950,10 @@ namespace TorsaZo.ToolBC600.Viewers
             // measurement is running and the bus is Halt243 or Passive, or only the simulator runs
             // and the bus is Active. StartOnlineMeasurement stops the simulator in that case.
             tsBtnMainStart.Enabled = providesMeasurement &&
-                (((m_recorderChannel.RunningMeasurement == RunningMeasurement.NONE) && (busState == BusstatePBT3.Halt243 || busState == BusstatePBT3.Passive)) ||
-                (m_recorderChannel.RunningMeasurement == RunningMeasurement.SIM  && busState == BusstatePBT3.Active)) &&
+                (((m_recorderChannel.RunningMeasurement == RunningMeasurement.None) && (busState == BusstatePBT3.Halt243 || busState == BusstatePBT3.Passive)) ||
+                (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator  && busState == BusstatePBT3.Active)) &&
                 m_recorderChannel.StationInfoList.Count > 0;
-            tsBtnMainStop.Enabled = providesMeasurement && m_recorderChannel.IsRunningMeasurements(new RunningMeasurement[1] { RunningMeasurement.TOPOLOGY });
+            tsBtnMainStop.Enabled = providesMeasurement && m_recorderChannel.IsRunningMeasurements(new RunningMeasurement[1] { RunningMeasurement.Topology });
 
             // The measuring point can be changed only while Start is disabled, and
             // SetCurrentMeasuringPoint ignores selections otherwise.
@@ -962,12 +962,12 @@ namespace TorsaZo.ToolBC600.Viewers
             tsBtnSignalSettings.Enabled = false;
 
             tsBtnScanStations.Enabled = providesMeasurement &&
-                (m_recorderChannel.RunningMeasurement == RunningMeasurement.NONE || m_recorderChannel.RunningMeasurement == RunningMeasurement.SIM) &&
+                (m_recorderChannel.RunningMeasurement == RunningMeasurement.None || m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator) &&
                 busState == BusstatePBT3.Active;
             tsBtnMasterSimulator.Enabled = providesMeasurement &&
-                (((m_recorderChannel.RunningMeasurement == RunningMeasurement.NONE) && (busState == BusstatePBT3.Passive || busState == BusstatePBT3.Halt243)) ||
-                (m_recorderChannel.RunningMeasurement == RunningMeasurement.SIM));
-            tsBtnMasterSimulator.Checked = ((m_recorderChannel.RunningMeasurement & RunningMeasurement.SIM) == RunningMeasurement.SIM);
+                (((m_recorderChannel.RunningMeasurement == RunningMeasurement.None) && (busState == BusstatePBT3.Passive || busState == BusstatePBT3.Halt243)) ||
+                (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator));
+            tsBtnMasterSimulator.Checked = ((m_recorderChannel.RunningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator);
 
             base.SetButtonState();
             base.EnableSetBaudrateMenuItem(providesMeasurement);
@@ -1030,7 +1030,7 @@ namespace TorsaZo.ToolBC600.Viewers
                         bkpMesPoint.CopyTo(backup);
                     }
 
-                    SaveStationInformationChanges(ESetStationMode.ALL);
+                    SaveStationInformationChanges(ESetStationMode.All);
                 }
             }
 

@@ -400,7 +400,7 @@ namespace TorsaZo.ToolBC600.Configuration.Definitions {
             }
             catch (Exception ex)
             {
-                m_logger.Publish(ex, TorsaZo.Configuration.Definitions.ExceptionTraceLevel.FATAL, TorsaZo.Configuration.Definitions.TraceClass.FLOW);
+                m_logger.Publish(ex, TorsaZo.Configuration.Definitions.ExceptionTraceLevel.Fatal, TorsaZo.Configuration.Definitions.TraceClass.BCTraceApplicationLevel);
             }
 
             return new StationViewerSettings();

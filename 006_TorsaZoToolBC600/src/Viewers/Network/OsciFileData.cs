@@ -401,7 +401,7 @@ namespace TorsaZo.ToolBC600.Viewers.Network
                     this.m_realOsciData.NetworkBaudrate           = this.GetBaudrateByIndex(this.Baudrate);
                     // This overrides the TriggerMode copied above. The address trigger takes its
                     // position from TriggerIndex and its device from StationAddress.
-                    this.m_realOsciData.OsciParam.TriggerMode     = OsciTriggerMode.Address;
+                    this.m_realOsciData.OsciParam.TriggerMode     = OsciTriggerMode.OTM_Address;
                     this.m_realOsciData.OsciParam.TriggerOpts.Address.TriggerPos = this.TriggerIndex;
                     this.m_realOsciData.OsciParam.TriggerOpts.Address.DevAddress = this.StationAddress;
                     break;
@@ -410,10 +410,10 @@ namespace TorsaZo.ToolBC600.Viewers.Network
                     // A Mode other than SingleChannel or DualChannel loads no samples.
                     switch (this.Mode)
                     {
-                        case OsciMode.SingleChannel:
+                        case OsciMode.OM_1Chan:
                             this.m_realOsciData.Data = this.GetOsciData(this.m_osciData);
                             break;
-                        case OsciMode.DualChannel:
+                        case OsciMode.OM_2Chan:
                             // Dual-channel recordings keep each channel in its own property;
                             // OsciData is not read in this mode.
                             this.m_realOsciData.DataChan1 = this.GetOsciData(this.OsciDataChan1);
@@ -443,11 +443,11 @@ namespace TorsaZo.ToolBC600.Viewers.Network
             // rebuilt by this call.
             switch (this.Mode)
             {
-                case OsciMode.SingleChannel:
+                case OsciMode.OM_1Chan:
                     this.OsciDataLength = waves[0].Length;
                     this.OsciData       = this.SetWaveData(waves[0]);
                     break;
-                case OsciMode.DualChannel:
+                case OsciMode.OM_2Chan:
                     // The recorded length is that of channel 1 only; channel 2 is not checked
                     // against it.
                     this.OsciDataLength = waves[0].Length;

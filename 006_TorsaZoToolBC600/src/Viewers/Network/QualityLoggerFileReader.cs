@@ -308,30 +308,30 @@ namespace TorsaZo.ToolBC600.Viewers.Network
                     {
                         // Generic protocol files leave m_toolType as None and m_logLength unset,
                         // so QualityLogValues reads no samples for them.
-                        case RecorderToolType.GenericComProtocol:
+                        case RecorderToolType.Tool_FILE_TYPE:
                             break;
-                        case RecorderToolType.EBC4x0:
-                        case RecorderToolType.EBP:
-                        case RecorderToolType.BCForCPC:
+                        case RecorderToolType.Tool_BC_600_PB:
+                        case RecorderToolType.Tool_BC_700_PB_DP:
+                        case RecorderToolType.Tool_BC_700_PB_PA:
                             // Record size is an 8-byte timestamp plus one 18-byte block per
                             // station (2-byte quality value and four 4-byte counters). With 3
                             // stations this gives 8 + 3 * 18 = 62 bytes.
                             m_logLength = 8 + m_stations.Count * 18;
                             m_toolType = ToolType.BC600;
                             break;
-                        case RecorderToolType.PBT:
-                        case RecorderToolType.IBC:
-                        case RecorderToolType.IBA:
-                        case RecorderToolType.IBH:
-                        case RecorderToolType.VA202v20x:
-                        case RecorderToolType.EDR300Series:
+                        case RecorderToolType.Tool_BC_PCI:
+                        case RecorderToolType.Tool_BC_400_PB:
+                        case RecorderToolType.Tool_BC_450_PB_DP:
+                        case RecorderToolType.Tool_BC_450_PB_PA:
+                        case RecorderToolType.Tool_BC_502_PB:
+                        case RecorderToolType.Tool_INSPEKTOR_PB:
                             // An 8-byte timestamp plus a 16-byte block per station (four 4-byte
                             // counters, no quality value). With 3 stations this gives 8 + 48 = 56
                             // bytes.
                             m_logLength = 8 + m_stations.Count * 4 * 4;
                             m_toolType = ToolType.BC4x0;
                             break;
-                        case RecorderToolType.PBT3:
+                        case RecorderToolType.Tool_PBT3:
                             // An 8-byte timestamp plus a 2-byte quality value per station. With 3
                             // stations this gives 8 + 6 = 14 bytes.
                             m_logLength = 8 + m_stations.Count * 2;

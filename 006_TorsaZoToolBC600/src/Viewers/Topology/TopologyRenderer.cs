@@ -135,7 +135,7 @@ namespace TorsaZo.ToolBC600.Viewers.Topology
             }
 
             TopologyRenderer renderer = new TopologyRenderer();
-            renderer.Initialize((toolType == RecorderToolType.TOOL_BC700) ? DEVICE_ID_TYPE.DEVICE_ID_TYPE_BC700 : DEVICE_ID_TYPE.DEVICE_ID_TYPE_BC600);
+            renderer.Initialize((toolType == RecorderToolType.Tool_BC_700_PB_DP) ? DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB : DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB);
             renderer.Size = size;
             renderer.SetNetworkData(stationInfoBindList, measurementInfoBindList);
 
@@ -382,7 +382,7 @@ namespace TorsaZo.ToolBC600.Viewers.Topology
                 AddMeasurementPoint(m_measurementsInfoList[i]);
             }
 
-            m_tester = new GraphicElement((DeviceType == DEVICE_ID_TYPE.DEVICE_ID_TYPE_BC700) ? Images.TesteBC700 : Images.TesteBC600);
+            m_tester = new GraphicElement((DeviceType == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB) ? Images.TesteBC700 : Images.TesteBC600);
             m_tester.ToolTipText = Translation.TopvwrTesterTlt;
             m_testerCable = new GraphicElement(Images.TesterCableBlack);
             m_wireConnector = new GraphicElement(Images.WireConnector);
@@ -710,7 +710,7 @@ namespace TorsaZo.ToolBC600.Viewers.Topology
             }
             catch (Exception ex)
             {
-                m_logger.Publish(ex, ExceptionTraceLevel.TRACE_LEVEL_ERROR, TraceClass.TraceWarning);
+                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
             }
         }
 
