@@ -647,7 +647,7 @@ namespace TorsaZo.ToolBC600.Viewers
                             {
                                 if (m_recorderChannel != null)
                                 {
-                                    m_recorderChannel.SetStationInformationList(form.StationInfoListCopy);
+                                    m_recorderChannel.SetStationInformationList(form.StationInfoListCopy, ESetStationMode.All);
                                     RefreshDataFromRecorder();
                                 }
                             }

@@ -1042,7 +1042,7 @@ namespace TorsaZo.ToolBC600.Viewers
         {
             // Writes the station list in StartCommand mode and turns off automatic sorting by
             // distance.
-            SaveStationInformationChanges(ESetStationMode.StartCommand);
+            SaveStationInformationChanges(ESetStationMode.Order);
             StationViewerSettings.Instance.AutoSortDistance = false;
         }
 
