@@ -505,7 +505,7 @@ namespace TorsaZo.ToolBC600.Viewers
                     osciStation.SamplingRate = SAMPLING_RATE_AUTO_AB;
                     osciStation.VoltageZoom = 0;
                     osciStation.TimeZoom = 0;
-                    osciStation.SetOsciMode(OsciModeType.OSCI_MODE_TERMINAL);
+                    osciStation.SetOsciMode(OsciModeType.OM_1Chan);
                     osciStation.ClearWavesData();
                 }
             }
@@ -1652,13 +1652,13 @@ namespace TorsaZo.ToolBC600.Viewers
                     if (radOneWave.Checked)
                     {
                         // IsWaveNew is queried before the data is handed over with ResetWavesData.
-                        isRefreshed = osciStation.IsWaveNew(OsciModeType.OSCI_MODE_TERMINAL);
+                        isRefreshed = osciStation.IsWaveNew(OsciModeType.OM_1Chan);
 
                         osciStation.ResetWavesData(m_osciData.Data);
                     }
                     else
                     {
-                        isRefreshed = osciStation.IsWaveNew(OsciModeType.OSCI_MODE_DIFFERENTIAL);
+                        isRefreshed = osciStation.IsWaveNew(OsciModeType.OM_2Chan);
 
                         osciStation.ResetWavesData(m_osciData.DataChan1, m_osciData.DataChan2);
                     }
@@ -2304,7 +2304,7 @@ namespace TorsaZo.ToolBC600.Viewers
                     // The point count comes from m_osciData's arrays: Data must be set for one
                     // trace, DataChan1 for two.
                     osciStation.SetMaxOsciPoints(osciData.OsciParam.Mode == OsciMode.OM_1Chan ? m_osciData.Data.Length : m_osciData.DataChan1.Length);
-                    osciStation.SetOsciMode(osciData.OsciParam.Mode == OsciMode.OM_1Chan ? OsciModeType.OSCI_MODE_TERMINAL : OsciModeType.OSCI_MODE_DIFFERENTIAL);
+                    osciStation.SetOsciMode(osciData.OsciParam.Mode == OsciMode.OM_1Chan ? OsciModeType.OM_1Chan : OsciModeType.OM_2Chan);
 
                     // Clear wave data if length changed (+recorder channel / online viewer)...
                     if (m_recorderChannel != null && m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Osci))
