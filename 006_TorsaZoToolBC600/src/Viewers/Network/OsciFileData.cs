@@ -491,7 +491,7 @@ namespace TorsaZo.ToolBC600.Viewers.Network
             {
                 // X4 pads to at least four hex digits, and a short is written in its two-byte
                 // form. So 10 is written as "000A" and -1 as "FFFF".
-                sb.Append(String.Format("; {0:X4}", number));
+                sb.Append(String.Format(sb.Length > 0 ? "; {0:X4}" : "{0:X4}", number));
             }
 
             return sb.ToString();
