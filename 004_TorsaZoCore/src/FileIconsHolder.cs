@@ -45,7 +45,7 @@ namespace TorsaZo.Core
                 extension = extension.ToLower();
                 if (! m_iconsList.ContainsKey(extension))
                 {
-                    Icon iconDef = IconHelper.GetIcon(extension, IconSize.Standard);
+                    Icon iconDef = IconHelper.GetIcon(extension, IconSize.Large);
                     // A clone is cached because the original is released on the next line.
                     m_iconsList.Add(extension, (Icon)iconDef.Clone());
                     IconHelper.ReleaseIcon(iconDef);
@@ -86,7 +86,7 @@ namespace TorsaZo.Core
             }
             catch (System.Exception ex)
             {
-                m_logger.Publish(ex, Configuration.Definitions.ExceptionTraceLevel.Extended, Configuration.Definitions.TraceClass.Gui);
+                m_logger.Publish(ex, Configuration.Definitions.ExceptionTraceLevel.Warning, Configuration.Definitions.TraceClass.BCTraceApplicationLevel);
             }
         }
     }

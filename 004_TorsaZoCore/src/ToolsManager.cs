@@ -4,10 +4,7 @@ using System.Windows.Forms;
 
 using TorsaZo.Configuration;
 using TorsaZo.Configuration.Definitions;
-using TorsaZo.Configuration.Serialization;
 using TorsaZo.Core.Exceptions;
-using TorsaZo.Core.ExtendedBaseClasses;
-using TorsaZo.Core.Resources;
 using TorsaZo.Core.CustomEventArgs;
 using TorsaZo.Logger;
 using TorsaZo.Core.Viewers;
@@ -613,7 +610,7 @@ namespace TorsaZo.Core
             {
                 // Exceptions are logged as warnings and swallowed, so a failing handler never
                 // propagates back into the RecorderManager that raised the notification.
-                m_logger.Publish(ex, ExceptionTraceLevel.WARNING, TraceClass.NOCLASS);
+                m_logger.Publish(ex, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
             }
         }
 
@@ -632,7 +629,7 @@ namespace TorsaZo.Core
             }
             catch (Exception ex)
             {
-                this.m_logger.Publish(ex, ExceptionTraceLevel.WARNING, TraceClass.NOCLASS);
+                this.m_logger.Publish(ex, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
             }
         }
 
