@@ -245,25 +245,25 @@ namespace TorsaZo.ToolBC600
 				// two assignments only show for the device types excluded here.
 				switch (networkStateData.BusStateValue)
 				{
-					case BusstatePBT3.BS_NOK: // Red (Dark Red)
+					case BusstatePBT3.SANA_BUSSTATE_STATIC: // Red (Dark Red)
 						tsLblBusStateNetworkVal.ImageKey = NetworkStateColor.Red.ToString();
 						tsLblStateMasterSimulatorVal.ImageKey = NetworkStateColor.Yellow.ToString();
 						tsLblBusStateInfo.Text = ShowVoltageState((networkStateData.BusStateVoltage));
 						break;
 
-					case BusstatePBT3.BS_OK: // Green (Dark Green)
+					case BusstatePBT3.SANA_BUSSTATE_LEVEL_CHANGE: // Green (Dark Green)
 						tsLblBusStateNetworkVal.ImageKey = NetworkStateColor.Green.ToString();
 						tsLblStateMasterSimulatorVal.ImageKey = NetworkStateColor.Red.ToString();
 						tsLblBusStateInfo.Text = ShowBaudrateState(networkStateData.Baudrate);
 						break;
 
-					case BusstatePBT3.BS_ILLEGAL: // Yellow (Dark Yellow)
+					case BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE: // Yellow (Dark Yellow)
 						tsLblBusStateNetworkVal.ImageKey = NetworkStateColor.Yellow.ToString();
 						tsLblStateMasterSimulatorVal.ImageKey = NetworkStateColor.Yellow.ToString();
 						tsLblBusStateInfo.Text = ShowVoltageState((networkStateData.BusStateVoltage));
 						break;
 
-					case BusstatePBT3.BS_NA: // Gray
+					case BusstatePBT3.SANA_BUSSTATE_NO_DEVICE: // Gray
 						tsLblBusStateNetworkVal.ImageKey = NetworkStateColor.Gray.ToString();
 						tsLblStateMasterSimulatorVal.ImageKey = NetworkStateColor.Gray.ToString();
 						tsLblBusStateInfo.Text = Resources.Translation.BC6x0ToolNotConnectedTxt;
@@ -304,10 +304,10 @@ namespace TorsaZo.ToolBC600
 						if (channel != null)
 						{
 							if (!((channel.IsRunningMeasurements(TorsaZo.Configuration.RunningMeasurement.MasterSimulator) || ((channel.RunningMeasurement &
-																						TorsaZo.Configuration.RunningMeasurement.RM_NETWORKSTATE) !=
-								TorsaZo.Configuration.RunningMeasurement.RM_NETWORKSTATE)) &&
-								(networkStateData.BusStateValue != BusstatePBT3.BS_ILLEGAL) &&
-								(networkStateData.BusStateValue != BusstatePBT3.BS_NOK)))
+																						TorsaZo.Configuration.RunningMeasurement.None) !=
+								TorsaZo.Configuration.RunningMeasurement.None)) &&
+								(networkStateData.BusStateValue != BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE) &&
+								(networkStateData.BusStateValue != BusstatePBT3.SANA_BUSSTATE_STATIC)))
 							{
 								availableMasterSimulator = true;
 							}

@@ -217,7 +217,7 @@ namespace TorsaZo.ToolBC600.Reports
         {
             // If the header cannot be read, PowerQuality stays in place. It matches none of the
             // types tested below, so neither the voltage nor the current curve is enabled.
-            RecorderToolType measuredData = RecorderToolType.PowerQuality;
+            RecorderToolType measuredData = RecorderToolType.Tool_NOT_DETECTED;
             // Every trend chart is rendered at a fixed 600 x 300 pixels.
             Size imgSize = new Size(600,300);
             QualityLoggerFileReader qualityLoggerFileReader = LoadTrendFile(trendAttachmentInfo.Path);
@@ -233,10 +233,10 @@ namespace TorsaZo.ToolBC600.Reports
             ushort reference = Convert.ToUInt16(qualityLoggerFileReader.CriticalValue);
             // The BC600 quality types enable both curves. Voltage enables only the voltage curve
             // and Current only the current curve.
-            bool isVoltageEnabled = (measuredData == RecorderToolType.QualityBC600 || measuredData == RecorderToolType.QualityBC600Ext)
-                                    || measuredData == RecorderToolType.Voltage;
-            bool isCurrentEnabled = (measuredData == RecorderToolType.QualityBC600 || measuredData == RecorderToolType.QualityBC600Ext)
-                                    || measuredData == RecorderToolType.Current;
+            bool isVoltageEnabled = (measuredData == RecorderToolType.Tool_BC_600_PB || measuredData == RecorderToolType.Tool_BC_700_PB_DP)
+                                    || measuredData == RecorderToolType.Tool_BC_400_PB;
+            bool isCurrentEnabled = (measuredData == RecorderToolType.Tool_BC_600_PB || measuredData == RecorderToolType.Tool_BC_700_PB_DP)
+                                    || measuredData == RecorderToolType.Tool_PBT3;
             Image imgTrend = NetworkDataImageRenderer.RenderStationQualityLogImage(imgSize, lstQualityLoggerValues, referenceTime, timeInterval, reference, isVoltageEnabled, isCurrentEnabled);
             // Draws a default unchecked CheckBox into a bitmap of the control's own size and hands
             // that image to the report data next to the chart.

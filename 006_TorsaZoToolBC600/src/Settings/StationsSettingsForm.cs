@@ -286,7 +286,7 @@ namespace TorsaZo.ToolBC600.Settings
             {
                 result = false;
 
-                m_logger.Publish(ex, TorsaZo.Configuration.Definitions.ExceptionTraceLevel.Error, TorsaZo.Configuration.Definitions.TraceClass.UI);
+                m_logger.Publish(ex, TorsaZo.Configuration.Definitions.ExceptionTraceLevel.Error, TorsaZo.Configuration.Definitions.TraceClass.BCTraceApplicationLevel);
             }
 
             return result;

@@ -412,22 +412,22 @@ namespace TorsaZo.ToolBC600.Viewers
             bool isOscilloscopeLicensed = (m_recorderChannel != null) && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Osci);
             if (isOscilloscopeLicensed)
             {
-                BusstatePBT3 busState = m_recorderChannel == null ? BusstatePBT3.NoBus : m_recorderChannel.NetworkStateData.BusStateValue;
+                BusstatePBT3 busState = m_recorderChannel == null ? BusstatePBT3.SANA_BUSSTATE_NO_DEVICE : m_recorderChannel.NetworkStateData.BusStateValue;
 
                 tsBtnMainStart.Enabled = isOscilloscopeLicensed && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None) ||
                                                                 (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator) ||
-                                                                (m_recorderChannel.RunningMeasurement == RunningMeasurement.ClientSimulation) || 
+                                                                (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator) || 
                                                                 (m_recorderChannel.RunningMeasurement == RunningMeasurement.SignalQuality));
                 tsBtnMainStop.Enabled = isOscilloscopeLicensed && m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Osci);
 
                 tsBtnScanStations.Enabled = isOscilloscopeLicensed && (m_recorderChannel.RunningMeasurement == RunningMeasurement.None || m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator)
-                                            && busState == BusstatePBT3.ConfiguredPassive;
+                                            && busState == BusstatePBT3.SANA_BUSSTATE_LEVEL_CHANGE;
 
                 // RunningMeasurement is tested as a flag set here, so the button is checked
                 // whenever master simulation is part of the combination.
                 tsBtnMasterSimulator.Checked = (m_recorderChannel != null) && ((m_recorderChannel.RunningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator);
-                tsBtnMasterSimulator.Enabled = isOscilloscopeLicensed && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None && (busState == BusstatePBT3.ConfiguredOffline
-                                                                        || busState == BusstatePBT3.Unconfigured)) || m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator);
+                tsBtnMasterSimulator.Enabled = isOscilloscopeLicensed && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None && (busState == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE
+                                                                        || busState == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE)) || m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator);
 
                 tsMenuItemMeasurementSetBaudrate.Enabled = false;
 
@@ -652,7 +652,7 @@ namespace TorsaZo.ToolBC600.Viewers
             this.tsBtnMainSaveNetworkState.Enabled = m_recorderChannel != null
                 && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator)
                     || (m_recorderChannel.RunningMeasurement == RunningMeasurement.None)
-                    || (m_recorderChannel.RunningMeasurement == RunningMeasurement.ClientSimulation));
+                    || (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator));
             this.tsBtnMainSaveNetworkState.Enabled = tsBtnMainSaveNetworkState.Enabled
                 && (m_osciData != null)
                 && m_isRecorderData;

@@ -109,7 +109,7 @@ namespace TorsaZo.ToolBC600.Viewers
         /// <summary>
         /// The sampling rate enumeration value.
         /// </summary>
-        private OsciSamplingRate m_samplingRate = OsciSamplingRate.OsciSRateUndefined;
+        private OsciSamplingRate m_samplingRate = OsciSamplingRate.SR_Auto;
 
         /// <summary>
         /// Contains the oscilloscope mode. 
@@ -695,13 +695,13 @@ namespace TorsaZo.ToolBC600.Viewers
                     gbTriggerCondition.Enabled = true;
                     gbTriggerPosition.Enabled = true;
                     
-                    BusstatePBT3 busstate = (m_recorderChannel == null) ? BusstatePBT3.NOT_DETECTED : m_recorderChannel.NetworkStateData.BusStateValue;
+                    BusstatePBT3 busstate = (m_recorderChannel == null) ? BusstatePBT3.SANA_BUSSTATE_NO_DEVICE : m_recorderChannel.NetworkStateData.BusStateValue;
 
                     // Enable/diable main toolbar start/stop buttons...
                     tsBtnMainStart.Enabled = (isOsciDataAvailable && (this.m_recorderChannel.RunningMeasurement == RunningMeasurement.SignalQuality
                         || this.m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator
-                        || this.m_recorderChannel.RunningMeasurement == RunningMeasurement.NETWORKSTATE_MEASUREMENT
-                        || this.m_recorderChannel.RunningMeasurement == (RunningMeasurement.NETWORKSTATE_MEASUREMENT | RunningMeasurement.MasterSimulator)));
+                        || this.m_recorderChannel.RunningMeasurement == RunningMeasurement.None
+                        || this.m_recorderChannel.RunningMeasurement == (RunningMeasurement.None | RunningMeasurement.MasterSimulator)));
                     // Start (above) is allowed only for the listed RunningMeasurement values. They
                     // are compared with ==, so any other flag combination disables it. Stop is
                     // allowed only while the oscilloscope measurement runs.
@@ -711,7 +711,7 @@ namespace TorsaZo.ToolBC600.Viewers
                     this.tsBtnScanStations.Enabled = (this.radAddress.Checked
                         && isOsciDataAvailable != false
                         && (this.m_recorderChannel.RunningMeasurement == RunningMeasurement.SignalQuality || this.m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator)
-                        && busstate == BusstatePBT3.NORMAL_OPERATION);
+                        && busstate == BusstatePBT3.SANA_BUSSTATE_LEVEL_CHANGE);
 
                     // Enable/diable master simulator start/stop button...
                     this.tsBtnMasterSimulator.Checked = (this.m_recorderChannel != null && (this.m_recorderChannel.RunningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator);
@@ -719,7 +719,7 @@ namespace TorsaZo.ToolBC600.Viewers
                     // traffic, and stopped while it runs alone.
                     this.tsBtnMasterSimulator.Enabled = (isOsciDataAvailable
                         && ((this.m_recorderChannel.RunningMeasurement == RunningMeasurement.SignalQuality
-                            && (busstate == BusstatePBT3.NO_MASTER || busstate == BusstatePBT3.NO_TRAFFIC))
+                            && (busstate == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE || busstate == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE))
                         || (this.m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator)));
 
                     // Switched off here and decided again by EnableSetBaudrateMenuItem at the end
@@ -832,7 +832,7 @@ namespace TorsaZo.ToolBC600.Viewers
                     {
                         // These are reset so RefreshDataFromRecorder treats the first incoming
                         // sampling rate and mode as changes.
-                        m_samplingRate = OsciSamplingRate.OsciSRateUndefined;
+                        m_samplingRate = OsciSamplingRate.SR_Auto;
                         m_osciMode = osciStartParam.OsciParam.Mode;
                         m_osciModeReceived = false;
                         m_osciCenterWave = true;
@@ -1450,18 +1450,18 @@ namespace TorsaZo.ToolBC600.Viewers
             /// <returns>Returns the enumeration value of the recorder as OsciSamplingRate.</returns>
             private OsciSamplingRate ConvertSamplingRateToEnum(float samplingRate)
             {
-                // Rates without a case stay OsciSRateUndefined. This maps back to 0 and so to no
+                // Rates without a case stay SR_Auto. This maps back to 0 and so to no
                 // settings text.
-                OsciSamplingRate ret = OsciSamplingRate.OsciSRateUndefined;
+                OsciSamplingRate ret = OsciSamplingRate.SR_Auto;
 
                 switch ((uint)samplingRate)
                 {
                     case (uint)SAMPLING_RATE_AUTO_BOTH:
-                        ret = OsciSamplingRate.SR_Auto;
+                        ret = OsciSamplingRate.SR_384MHz;
                         break;
 
                     case (uint)SAMPLING_RATE_AUTO_AB:
-                        ret = OsciSamplingRate.OsciSRAutoAB;
+                        ret = OsciSamplingRate.SR_192MHz;
                         break;
 
                     case 96000000:
@@ -1536,11 +1536,11 @@ namespace TorsaZo.ToolBC600.Viewers
 
                 switch (samplingRate)
                 {
-                    case OsciSamplingRate.SR_Auto:
+                    case OsciSamplingRate.SR_384MHz:
                         ret = SAMPLING_RATE_AUTO_BOTH;
                         break;
 
-                    case OsciSamplingRate.OsciSRAutoAB:
+                    case OsciSamplingRate.SR_192MHz:
                         ret = SAMPLING_RATE_AUTO_AB;
                         break;
 
@@ -1687,7 +1687,7 @@ namespace TorsaZo.ToolBC600.Viewers
 
                 // Saving is possible only in these exact running states and only for recorder
                 // data.
-                tsBtnMainSaveNetworkState.Enabled = (m_recorderChannel != null && (m_recorderChannel.RunningMeasurement == RunningMeasurement.SignalQuality || m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator || m_recorderChannel.RunningMeasurement == RunningMeasurement.NETWORKSTATE_MEASUREMENT));
+                tsBtnMainSaveNetworkState.Enabled = (m_recorderChannel != null && (m_recorderChannel.RunningMeasurement == RunningMeasurement.SignalQuality || m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator || m_recorderChannel.RunningMeasurement == RunningMeasurement.None));
                 tsBtnMainSaveNetworkState.Enabled &= (m_osciData != null && m_isRecorderData) ? true : false;
             }
 

@@ -208,8 +208,8 @@ namespace TorsaZo.ToolBC600.Viewers
             {
                 // Start needs at least one measuring point and none of the listed actions running.
                 tsBtnMainStart.Enabled = tsBtnMainStartInstMes.Enabled = m_recorderChannel.MeasPointList.Count > 0 && !m_recorderChannel.IsRunningMeasurements(
-                    RunningMeasurement.SignalQuality, RunningMeasurement.SignalQuality, RunningMeasurement.PBT3GenerateMasterProfile,
-                    RunningMeasurement.PBT3MasterSimulatorOpenProject, RunningMeasurement.MasterSimulator, RunningMeasurement.MasterSimulator);
+                    RunningMeasurement.SignalQuality, RunningMeasurement.SignalQuality, RunningMeasurement.MasterSimulator,
+                    RunningMeasurement.MasterSimulator, RunningMeasurement.MasterSimulator, RunningMeasurement.MasterSimulator);
             }
             else
             {
@@ -221,7 +221,7 @@ namespace TorsaZo.ToolBC600.Viewers
                 // Stop is offered while a protocol/signal or continuous quality measurement runs,
                 // but not while a master profile is generated or the simulator is being switched.
                 tsBtnMainStop.Enabled = m_recorderChannel.IsRunningMeasurements(RunningMeasurement.SignalQuality,
-                    RunningMeasurement.SignalQuality) && !m_recorderChannel.IsRunningMeasurements(RunningMeasurement.PBT3GenerateMasterProfile,
+                    RunningMeasurement.SignalQuality) && !m_recorderChannel.IsRunningMeasurements(RunningMeasurement.MasterSimulator,
                     RunningMeasurement.MasterSimulator);
             }
             else
@@ -232,14 +232,14 @@ namespace TorsaZo.ToolBC600.Viewers
             // Scanning needs an idle channel (or only setup running) and a bus in OPERATE state.
             tsBtnScanStations.Enabled = m_recorderChannel != null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.SignalQuality) &&
                                 (m_recorderChannel.RunningMeasurement == RunningMeasurement.None || m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator) &&
-                                m_recorderChannel.NetworkStateData.BusStateValue == BusstatePBT3.OPERATE;
+                                m_recorderChannel.NetworkStateData.BusStateValue == BusstatePBT3.SANA_BUSSTATE_LEVEL_CHANGE;
             // Bit test, so the button shows checked while setup is running even together with
             // other measurements. Enabled, below, needs setup to be the only running measurement
             // or nothing running on a CLEAR or PRE_OPERATE bus.
             tsBtnMasterSimulator.Checked = (m_recorderChannel.RunningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator;
             tsBtnMasterSimulator.Enabled = m_recorderChannel != null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.SignalQuality) &&
-                                ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None && (m_recorderChannel.NetworkStateData.BusStateValue == BusstatePBT3.CLEAR ||
-                                    m_recorderChannel.NetworkStateData.BusStateValue == BusstatePBT3.PRE_OPERATE)) ||
+                                ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None && (m_recorderChannel.NetworkStateData.BusStateValue == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE ||
+                                    m_recorderChannel.NetworkStateData.BusStateValue == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE)) ||
                                 m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator);
 
             base.SetButtonState();

@@ -1282,16 +1282,16 @@ namespace TorsaZo.ToolBC600.Viewers
         {
             bool isRec = false;
             isRec = (m_recorderChannel != null) && (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Trend));
-            BusstatePBT3 busstatePBT3 = (m_recorderChannel == null) ? BusstatePBT3.UNKNOWN : m_recorderChannel.NetworkStateData.BusStateValue;
+            BusstatePBT3 busstatePBT3 = (m_recorderChannel == null) ? BusstatePBT3.SANA_BUSSTATE_NO_DEVICE : m_recorderChannel.NetworkStateData.BusStateValue;
 
             // Start needs a recording channel, at least one measuring point, and no running
             // measurement other than MASTER or STOPPING.
             tsBtnMainStart.Enabled = isRec && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None) || (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator)
-                || (m_recorderChannel.RunningMeasurement == RunningMeasurement.STOPPING)) && (m_recorderChannel.MeasPointList.Count > 0);
+                || (m_recorderChannel.RunningMeasurement == RunningMeasurement.None)) && (m_recorderChannel.MeasPointList.Count > 0);
             tsBtnMainStop.Enabled = isRec && (m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Trend));
             // A scan is allowed when the channel is idle or only the master runs. If the channel
             // provides scanning, the bus must also be initialized.
-            tsBtnScanStations.Enabled = isRec && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None) || (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator)) && (((m_recorderChannel.ProvidesMeasurement(RunningMeasurement.StationScan)) && (busstatePBT3 == BusstatePBT3.BUS_INITIALIZED)) || (!m_recorderChannel.ProvidesMeasurement(RunningMeasurement.StationScan)));
+            tsBtnScanStations.Enabled = isRec && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None) || (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator)) && (((m_recorderChannel.ProvidesMeasurement(RunningMeasurement.StationScan)) && (busstatePBT3 == BusstatePBT3.SANA_BUSSTATE_LEVEL_CHANGE)) || (!m_recorderChannel.ProvidesMeasurement(RunningMeasurement.StationScan)));
 
             tsBtnProtocolSettings.Enabled = false;
             tsBtnSignalSettings.Enabled = m_recorderChannel != null;
@@ -1303,12 +1303,12 @@ namespace TorsaZo.ToolBC600.Viewers
             // The master toggle is checked while MASTER runs. It can be switched on only when the
             // channel is idle on a bus that is not initialized or has no master, and switched off
             // while the master runs.
-            tsBtnMasterSimulator.Enabled = isRec && (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.MasterSimulator)) && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None && ((busstatePBT3 == BusstatePBT3.BUS_NOT_INITIALIZED) || (busstatePBT3 == BusstatePBT3.BUS_NO_MASTER))) || (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator));
+            tsBtnMasterSimulator.Enabled = isRec && (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.MasterSimulator)) && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None && ((busstatePBT3 == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE) || (busstatePBT3 == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE))) || (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator));
 
             // The measuring point can be changed only with points present and the channel idle, in
             // master mode or stopping. A new test location additionally excludes master mode.
-            tsCmbMeasuringPoint.Enabled = m_recorderChannel != null && m_measuringPointList != null && (m_measuringPointList.Count > 0) && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None) || (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator) || (m_recorderChannel.RunningMeasurement == RunningMeasurement.STOPPING));
-            tsBtnNewTestLocation.Enabled = tsCmbMeasuringPoint.Enabled && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None) || (m_recorderChannel.RunningMeasurement == RunningMeasurement.STOPPING));
+            tsCmbMeasuringPoint.Enabled = m_recorderChannel != null && m_measuringPointList != null && (m_measuringPointList.Count > 0) && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None) || (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator) || (m_recorderChannel.RunningMeasurement == RunningMeasurement.None));
+            tsBtnNewTestLocation.Enabled = tsCmbMeasuringPoint.Enabled && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None) || (m_recorderChannel.RunningMeasurement == RunningMeasurement.None));
             tsMenuItemMeasurementSetBaudrate.Enabled = false;
             // The interval is fixed while a trend runs, because it is sent to the device at start.
             tsCmbLoggerInterval.Enabled = isRec && ((m_recorderChannel.RunningMeasurement & RunningMeasurement.Trend) != RunningMeasurement.Trend);
@@ -1412,7 +1412,7 @@ namespace TorsaZo.ToolBC600.Viewers
                     {
                         switch (m_recorderChannel.ChannelDefinition.ChannelType)
                         {
-                            case TorsaZo.Configuration.Definitions.DEVICE_CHANNEL_TYPE.FIRST:
+                            case TorsaZo.Configuration.Definitions.DEVICE_CHANNEL_TYPE.DP:
                                 if (toolinfo.Tool.DeviceDescriptor.DeviceModeInfo == 2)
                                 {
                                     peViewer = true;

@@ -173,22 +173,22 @@ namespace TorsaZo.ToolBC600.Viewers
 
             // m_recorderChannel is dereferenced here before the null checks below, so those checks
             // cannot guard this call.
-            if (m_recorderChannel.ProvidesMeasurement (RunningMeasurement.SignalQuality | RunningMeasurement.ReverseSimulation))
+            if (m_recorderChannel.ProvidesMeasurement (RunningMeasurement.SignalQuality | RunningMeasurement.StationScan))
             {
                 hasInstallationMeasurement      = (m_recorderChannel != null) &&
                                                   m_recorderChannel.ProvidesMeasurement(RunningMeasurement.SignalQuality);
 
                 tsBtnMainStartInstMes.Enabled   = hasInstallationMeasurement && !m_recorderChannel.IsRunningMeasurements(
                                                         RunningMeasurement.SignalQuality, RunningMeasurement.SignalQuality,
-                                                        RunningMeasurement.StationScan, RunningMeasurement.Activation,
-                                                        RunningMeasurement.ForwardSimulation, RunningMeasurement.ReverseSimulation) &&
+                                                        RunningMeasurement.StationScan, RunningMeasurement.StationScan,
+                                                        RunningMeasurement.StationScan, RunningMeasurement.StationScan) &&
                                                         m_recorderChannel.MeasPointList.Count > 0;
 
                 tsBtnMainStop.Enabled           = hasInstallationMeasurement &&
                                                         m_recorderChannel.IsRunningMeasurements(
                                                             RunningMeasurement.SignalQuality, RunningMeasurement.SignalQuality) &&
                                                         !m_recorderChannel.IsRunningMeasurements(
-                                                            RunningMeasurement.StationScan, RunningMeasurement.ReverseSimulation);
+                                                            RunningMeasurement.StationScan, RunningMeasurement.StationScan);
             }
             else
             {
@@ -197,15 +197,15 @@ namespace TorsaZo.ToolBC600.Viewers
 
                 tsBtnMainStartInstMes.Enabled   = hasInstallationMeasurement && !m_recorderChannel.IsRunningMeasurements(
                                                           RunningMeasurement.SignalQuality,
-                                                          RunningMeasurement.StationScan, RunningMeasurement.Activation,
-                                                          RunningMeasurement.ForwardSimulation, RunningMeasurement.ReverseSimulation) &&
+                                                          RunningMeasurement.StationScan, RunningMeasurement.StationScan,
+                                                          RunningMeasurement.StationScan, RunningMeasurement.StationScan) &&
                                                           m_recorderChannel.MeasPointList.Count > 0;
 
                 tsBtnMainStop.Enabled           = hasInstallationMeasurement &&
                                                         m_recorderChannel.IsRunningMeasurements(
                                                             RunningMeasurement.SignalQuality) &&
                                                         !m_recorderChannel.IsRunningMeasurements(
-                                                            RunningMeasurement.StationScan, RunningMeasurement.ReverseSimulation);
+                                                            RunningMeasurement.StationScan, RunningMeasurement.StationScan);
             }
 
 
@@ -216,7 +216,7 @@ namespace TorsaZo.ToolBC600.Viewers
             // reported as Disturbed.
             tsBtnScanStations.Enabled           = hasInstallationMeasurement
                                                         && (m_recorderChannel.RunningMeasurement == RunningMeasurement.None || m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator)
-                                                        && nwBusStatePbt3 == BusstatePBT3.Disturbed;
+                                                        && nwBusStatePbt3 == BusstatePBT3.SANA_BUSSTATE_LEVEL_CHANGE;
             // Checked reflects the MasterSimulation flag even when it is combined with other
             // measurements.
             tsBtnMasterSimulator.Checked        = (m_recorderChannel.RunningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator;
@@ -226,7 +226,7 @@ namespace TorsaZo.ToolBC600.Viewers
                                                         && (
                                                                 (
                                                                  m_recorderChannel.RunningMeasurement == RunningMeasurement.None
-                                                                 && (nwBusStatePbt3 == BusstatePBT3.Idle || nwBusStatePbt3 == BusstatePBT3.Failure)
+                                                                 && (nwBusStatePbt3 == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE || nwBusStatePbt3 == BusstatePBT3.SANA_BUSSTATE_STATIC)
                                                                 )
                                                                 ||
                                                                 (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator)

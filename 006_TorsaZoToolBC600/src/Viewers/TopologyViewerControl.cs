@@ -444,7 +444,7 @@ namespace TorsaZo.ToolBC600.Viewers
                 // Remembered so that StopOnlineMeasurement, or a cancel below, starts the
                 // simulator again.
                 m_restartMasterSimulator = ((m_recorderChannel.RunningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator);
-                BusstatePBT3 busState = BusstatePBT3.Invalid;
+                BusstatePBT3 busState = BusstatePBT3.SANA_BUSSTATE_NO_DEVICE;
                 if (m_restartMasterSimulator)
                 {
                     m_recorderChannel.StopMasterSimulator();
@@ -454,7 +454,7 @@ namespace TorsaZo.ToolBC600.Viewers
                 busState = m_recorderChannel.GetNetworkStateData().BusStateValue;
                 // Topology start needs the bus in Passive or Halt243. The user may retry until it
                 // gets there, or cancel.
-                while(busState != BusstatePBT3.Passive && busState != BusstatePBT3.Halt243)
+                while(busState != BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE && busState != BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE)
                 {
                     DialogResult response = ExceptionMessageBox.ShowFriendlyMessage(Translation.TopvwrWrongBusStateMsgTitile, Translation.TopvwrWrongBusStateMsgTxt,
                         MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
@@ -698,7 +698,7 @@ namespace TorsaZo.ToolBC600.Viewers
                     // For a saved file, the drawing is set up from the last connected tool. NONE
                     // and BC600_COMBI leave it uninitialized here.
                     RecorderToolType toolType = m_recorderChannel.GetLastConnectedTool();
-                    if (toolType != RecorderToolType.Tool_NOT_DETECTED && toolType != RecorderToolType.BC600_COMBI)
+                    if (toolType != RecorderToolType.Tool_NOT_DETECTED && toolType != RecorderToolType.Tool_FILE_TYPE)
                     {
                         topologyControl.Initialize(EnumHelper.GetDeviceIdTypeFromToolType(toolType));
                     }
@@ -762,7 +762,7 @@ namespace TorsaZo.ToolBC600.Viewers
                 }
                 else
                 {
-                    SaveStationInformationChanges(ESetStationMode.VisBit);
+                    SaveStationInformationChanges(ESetStationMode.Order);
                 }
             }
         }
@@ -931,7 +931,7 @@ namespace TorsaZo.ToolBC600.Viewers
         {
             int time = 0;
             while ((time++ < (MAX_SLEEP_INTERVAL/SLEEP_INTERVAL)) && 
-                (m_recorderChannel.GetNetworkStateData().BusStateValue != BusstatePBT3.Halt243))
+                (m_recorderChannel.GetNetworkStateData().BusStateValue != BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE))
             {
                 System.Threading.Thread.Sleep(SLEEP_INTERVAL);
             }
@@ -950,8 +950,8 @@ namespace TorsaZo.ToolBC600.Viewers
             // measurement is running and the bus is Halt243 or Passive, or only the simulator runs
             // and the bus is Active. StartOnlineMeasurement stops the simulator in that case.
             tsBtnMainStart.Enabled = providesMeasurement &&
-                (((m_recorderChannel.RunningMeasurement == RunningMeasurement.None) && (busState == BusstatePBT3.Halt243 || busState == BusstatePBT3.Passive)) ||
-                (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator  && busState == BusstatePBT3.Active)) &&
+                (((m_recorderChannel.RunningMeasurement == RunningMeasurement.None) && (busState == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE || busState == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE)) ||
+                (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator  && busState == BusstatePBT3.SANA_BUSSTATE_LEVEL_CHANGE)) &&
                 m_recorderChannel.StationInfoList.Count > 0;
             tsBtnMainStop.Enabled = providesMeasurement && m_recorderChannel.IsRunningMeasurements(new RunningMeasurement[1] { RunningMeasurement.Topology });
 
@@ -963,9 +963,9 @@ namespace TorsaZo.ToolBC600.Viewers
 
             tsBtnScanStations.Enabled = providesMeasurement &&
                 (m_recorderChannel.RunningMeasurement == RunningMeasurement.None || m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator) &&
-                busState == BusstatePBT3.Active;
+                busState == BusstatePBT3.SANA_BUSSTATE_LEVEL_CHANGE;
             tsBtnMasterSimulator.Enabled = providesMeasurement &&
-                (((m_recorderChannel.RunningMeasurement == RunningMeasurement.None) && (busState == BusstatePBT3.Passive || busState == BusstatePBT3.Halt243)) ||
+                (((m_recorderChannel.RunningMeasurement == RunningMeasurement.None) && (busState == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE || busState == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE)) ||
                 (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator));
             tsBtnMasterSimulator.Checked = ((m_recorderChannel.RunningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator);
 
