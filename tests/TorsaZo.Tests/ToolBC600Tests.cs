@@ -1,0 +1,175 @@
+extern alias core;
+
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Calrito.Controls;
+using TorsaZo.Configuration;
+using core::TorsaZo.Core.Recorder;
+using TorsaZo.ToolBC600.Viewers.Network;
+using TorsaZo.ToolBC600.Viewers.Topology;
+using Xunit;
+
+namespace TorsaZo.Tests
+{
+    public class ToolBC600Tests : IDisposable
+    {
+        private readonly string m_dir = Path.Combine(Path.GetTempPath(), "ToolBC600Tests" + Guid.NewGuid().ToString("N"));
+
+        public ToolBC600Tests()
+        {
+            Directory.CreateDirectory(m_dir);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(m_dir, true);
+        }
+
+        [Fact]
+        public void OsciFileReaderReadsVersion10And210Files()
+        {
+            string v10 = Write("v10.osc", "<Oscilloscope><Header><Version>1.0</Version></Header><Baudrate>9</Baudrate>" +
+                "<StationAddress>5</StationAddress><TriggerIndex>2</TriggerIndex><OsciData>000A;FFFF;0003</OsciData></Oscilloscope>");
+            OsciData old = OsciFileReader.ReadFile(v10);
+            Assert.Equal(new short[] { 10, -1, 3 }, old.Data);
+            Assert.Equal(12000000u, old.NetworkBaudrate);
+            Assert.Equal(OsciTriggerMode.OTM_Address, old.OsciParam.TriggerMode);
+            Assert.Equal(5, old.OsciParam.TriggerOpts.Address.DevAddress);
+
+            string v210 = Write("v210.osc", "<Oscilloscope><Header><Version>2.10</Version></Header><Mode>OM_2Chan</Mode>" +
+                "<NetworkBaudrate>1500000</NetworkBaudrate><VoltageTriggerValue>1.5</VoltageTriggerValue>" +
+                "<OsciDataChan1>0001;0002</OsciDataChan1><OsciDataChan2>0003</OsciDataChan2></Oscilloscope>");
+            OsciData dual = OsciFileReader.ReadFile(v210);
+            Assert.Equal(new short[] { 1, 2 }, dual.DataChan1);
+            Assert.Equal(new short[] { 3 }, dual.DataChan2);
+            Assert.Equal(1500000u, dual.NetworkBaudrate);
+            Assert.Equal(1500, dual.OsciParam.TriggerOpts.Voltage.VoltLevel1);
+        }
+
+        [Fact]
+        public void OsciFileSavedReadsBackTheSameSamples()
+        {
+            OsciFileData file = new OsciFileData { Header = new Header(), Mode = OsciMode.OM_1Chan, StationAddress = 7 };
+            file.SetOsciWavesData(new List<short[]> { new short[] { 1, -2, 300 } });
+            string path = Path.Combine(m_dir, "saved.osc");
+            OsciFileReader.SaveToFile(path, file);
+
+            OsciData read = OsciFileReader.ReadFile(path);
+            Assert.Equal(new short[] { 1, -2, 300 }, read.Data);
+            Assert.Equal(7, read.SourceAddress);
+        }
+
+        [Fact]
+        public void QualityLoggerFileReaderReadsPbt3AndBc600TrendFiles()
+        {
+            // PBT3: stations 1 and 2, a 2-byte quality value each per record.
+            QualityLoggerFileReader pbt3 = new QualityLoggerFileReader(WriteTrend("pbt3.trd", "0110", RecorderToolType.Tool_PBT3,
+                Record(100, 3000, 2000), Record(110, 0xFFFF, 2500)));
+            Assert.Equal(10, pbt3.Initialize());
+            Assert.Equal(ToolType.PBT3, pbt3.ToolType);
+            Assert.Equal(new ushort[] { 1, 2 }, pbt3.Stations);
+            pbt3.SelectedStation = 1;
+            Assert.Equal(new ushort[] { 3000, 0xFFFF }, pbt3.QualityLogValues.Select(v => v.QualityValue));
+
+            // BC600: station 2, an 18-byte block per record; the trailing partial record is not read.
+            byte[] block = Record(100, 4000).Concat(BitConverter.GetBytes(5u)).Concat(new byte[12]).ToArray();
+            QualityLoggerFileReader bc600 = new QualityLoggerFileReader(WriteTrend("bc600.trd", "001", RecorderToolType.Tool_BC_600_PB,
+                block, block.Take(10).ToArray()));
+            bc600.Initialize();
+            Assert.Equal(ToolType.BC600, bc600.ToolType);
+            bc600.SelectedStation = 2;
+            QualityLoggerValue value = Assert.Single(bc600.QualityLogValues);
+            Assert.Equal(4000, value.QualityValue);
+            Assert.Equal(5u, value.Retries);
+        }
+
+        [Fact]
+        public void QualityLoggerFileReaderRejectsATruncatedHeader()
+        {
+            string full = WriteTrend("full.trd", "01", RecorderToolType.Tool_PBT3, Record(1, 1));
+            string cut = Path.Combine(m_dir, "cut.trd");
+            File.WriteAllBytes(cut, File.ReadAllBytes(full).Take(60).ToArray());
+            Assert.Throws<InvalidOperationException>(() => new QualityLoggerFileReader(cut).Initialize());
+        }
+
+        [Fact]
+        public void NetworkRendererMakesOneBarPerStationWithItsQuality()
+        {
+            NetworkDataImageRenderer renderer = new NetworkDataImageRenderer();
+            renderer.AddDecoratorXAxis(new DecoratorAddress(renderer));
+            DecoratorQuality quality = new DecoratorQuality(renderer, QualityDisplayType.Squares);
+            renderer.AddDecorator(quality);
+            renderer.SetNetworkData(new List<StationInformation> { new StationInformation(3, "A", 0) { IsVisible = true }, new StationInformation(7, "B", 0) { IsVisible = true }, new StationInformation(12, "C", 0) { IsVisible = true } });
+            quality.SetData(new List<QualityDataPerDevice> { new QualityDataPerDevice(3, Quality(2500), new DiagTimeStamp()) });
+            renderer.SetPreferedSize(new Size(600, 300));
+            renderer.ArrangeGraphicElements();
+
+            Assert.Equal(new[] { 3, 7, 12 }, renderer.BarsDisplayOrder);
+            Assert.True(renderer.Bars[3].Left < renderer.Bars[7].Left && renderer.Bars[7].Left < renderer.Bars[12].Left);
+            Assert.Equal(2500f, quality.BarDecorators[3].Value);
+            Assert.Null(quality.BarDecorators[7].Value);
+            Assert.NotNull(renderer.RenderImage());
+        }
+
+        [Fact]
+        public void TopologyRendererLaysStationsOutByDistance()
+        {
+            TopologyRenderer renderer = new TopologyRenderer();
+            renderer.Size = new Size(800, 300);
+            renderer.SetNetworkData(new CustomBindingList<StationInformation>(new List<StationInformation>
+                { new StationInformation(1, "A", 30) { IsVisible = true }, new StationInformation(2, "B", 10) { IsVisible = true }, new StationInformation(3, "C", 20) { IsVisible = true } }),
+                new CustomBindingList<MeasuringPointInformation>());
+
+            List<Station> found = new List<Station>();
+            for (int y = 0; y < 300; y += 2)
+            {
+                for (int x = 0; x < 800; x += 2)
+                {
+                    Station station = renderer.GetElementAtPoint(new Point(x, y)) as Station;
+                    if (station != null && !found.Contains(station))
+                    {
+                        found.Add(station);
+                    }
+                }
+            }
+            Assert.NotNull(renderer.Image);
+            Assert.Equal(new ushort?[] { 2, 3, 1 }, found.OrderBy(s => s.Top).ThenBy(s => s.Left).Select(s => s.StationInformation.Address));
+        }
+
+        private string Write(string name, string xml)
+        {
+            string path = Path.Combine(m_dir, name);
+            File.WriteAllText(path, "<?xml version=\"1.0\" encoding=\"utf-8\"?>" + xml, Encoding.UTF8);
+            return path;
+        }
+
+        /// <summary>
+        /// A trend file: the XML header, its zero terminator, then the records.
+        /// </summary>
+        private string WriteTrend(string name, string stationList, RecorderToolType measuredData, params byte[][] records)
+        {
+            string header = "<?xml version=\"1.0\"?><QualityLogger><Header><Version>2.10</Version></Header><StationList>" + stationList +
+                "</StationList><TimeInterval>10</TimeInterval><MeasurementPoint>MP</MeasurementPoint><MeasuredData>" + measuredData + "</MeasuredData></QualityLogger>\0";
+            string path = Path.Combine(m_dir, name);
+            File.WriteAllBytes(path, Encoding.ASCII.GetBytes(header).Concat(records.SelectMany(r => r)).ToArray());
+            return path;
+        }
+
+        /// <summary>
+        /// A record: the time stamp (seconds, nanoseconds) and a 2-byte value per station.
+        /// </summary>
+        private static byte[] Record(uint seconds, params ushort[] values)
+        {
+            return BitConverter.GetBytes(seconds).Concat(new byte[4]).Concat(values.SelectMany(v => BitConverter.GetBytes(v))).ToArray();
+        }
+
+        private static QualityData Quality(ushort quality)
+        {
+            return new QualityData(quality, quality, new DiagTimeStamp(), quality, new DiagTimeStamp(), 0, 0, 0);
+        }
+    }
+}
