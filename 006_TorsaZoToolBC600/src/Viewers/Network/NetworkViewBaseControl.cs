@@ -48,9 +48,10 @@ namespace TorsaZo.ToolBC600.Viewers.Network
 
         public NetworkViewBaseControl()
         {
-            InitializeComponent();
+            // The renderer exists before InitializeComponent, whose size change lays it out.
             m_imageRenderer = new NetworkDataImageRenderer();
             m_logger = new ExceptionPublisher(GetType());
+            InitializeComponent();
         }
 
         #region Properties
