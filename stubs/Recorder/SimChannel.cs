@@ -202,22 +202,22 @@ namespace Recording
                     if (!m_started)
                     {
                         // frames before the start trigger are kept only as pre-trigger frames
+                        m_started = SimNetwork.Passes(StartTrigger.Value.triggers, frame) && HasAddress(StartTrigger.Value.triggers);
+                        frame.Header.FrameId = (ushort)(m_started ? 32 : 0);
                         Add(frame, capacity, true);
                         int pre = (int)StartTrigger.Value.preTriggerNo;
-                        if (SimNetwork.Passes(StartTrigger.Value.triggers, frame) && HasAddress(StartTrigger.Value.triggers))
-                        {
-                            m_started = true;
-                        }
-                        else if (Buffer.Count > pre)
+                        if (!m_started && Buffer.Count > pre)
                         {
                             m_bufferBytes -= 32 + Buffer[0].Header.DataLength;
                             Buffer.RemoveAt(0);
                         }
                         continue;
                     }
+                    bool stop = m_postLeft < 0 && StopTrigger.HasValue && HasAddress(StopTrigger.Value.triggers)
+                        && SimNetwork.Passes(StopTrigger.Value.triggers, frame);
+                    frame.Header.FrameId = (ushort)(stop ? 64 : 0);
                     Add(frame, capacity, ring);
-                    if (m_postLeft < 0 && StopTrigger.HasValue && HasAddress(StopTrigger.Value.triggers)
-                        && SimNetwork.Passes(StopTrigger.Value.triggers, frame))
+                    if (stop)
                     {
                         m_postLeft = (int)StopTrigger.Value.postTriggerNo;
                     }

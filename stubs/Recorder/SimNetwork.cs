@@ -79,6 +79,7 @@ namespace Recording
         public const byte BaudrateIndex = 6;            // 1.5 MBaud
         public const uint FrameSpacingNs = 200000;      // one frame each 200 us
         public const string SegmentName = "Segment 1";
+        public const uint NoSap = 0xFF00;               // SAP byte 0xFF: cyclic data and token carry no SAP
 
         public static readonly SimStation[] Stations =
         {
@@ -117,7 +118,7 @@ namespace Recording
             CTraceFrameBuffer frame = new CTraceFrameBuffer();
             frame.Data = new byte[256];
             frame.Header.FrameNumber = k + 1;
-            frame.Header.FrameId = (ushort)(k + 1);
+            // FrameId holds flags (8 repeated, 32 start trigger, 64 stop trigger), none for plain traffic
             ulong ns = (ulong)k * FrameSpacingNs;
             frame.Header.TimeStampSeconds = (uint)(ns / 1000000000ul);
             frame.Header.TimeStampNanoSeconds = (uint)(ns % 1000000000ul);
@@ -125,8 +126,8 @@ namespace Recording
             {
                 // token from the master to itself (the only master)
                 frame.Header.Pattern.ServiceType3 = 2;
-                frame.Header.SourceAddress = Master.Address;
-                frame.Header.DestinationAddress = Master.Address;
+                frame.Header.SourceAddress = NoSap | Master.Address;
+                frame.Header.DestinationAddress = NoSap | Master.Address;
                 return frame;
             }
             SimStation slave = Stations[1 + slot / 2];
@@ -136,8 +137,8 @@ namespace Recording
             frame.Header.Pattern.ServiceType2 = 10;                   // SRD high
             frame.Header.Pattern.ServiceType3 = 1;                    // SD2
             frame.Header.Pattern.ServiceType4 = (byte)(response ? 13 : 10);  // DL answer
-            frame.Header.SourceAddress = response ? slave.Address : Master.Address;
-            frame.Header.DestinationAddress = response ? Master.Address : slave.Address;
+            frame.Header.SourceAddress = NoSap | (response ? slave.Address : Master.Address);
+            frame.Header.DestinationAddress = NoSap | (response ? Master.Address : slave.Address);
             frame.Header.DataLength = (ushort)data.Length;
             Array.Copy(data, frame.Data, data.Length);
             return frame;

@@ -1,6 +1,17 @@
+extern alias core;
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
 using DeviceManagement;
 using Recording;
+using TorsaZo.Configuration;
+using TorsaZo.Configuration.Definitions;
+using core::TorsaZo.Core;
+using core::TorsaZo.Core.Recorder;
+using TorsaZo.Wrappers.Recorder;
 using Xunit;
 
 // The parts share process-wide state (TraceConfiguration, the publishers Recorder creates in its
@@ -48,6 +59,100 @@ namespace TorsaZo.Tests
             Recorder.GetDevicesList(ref devices);
             Assert.Equal(2, devices.Count);
             Assert.NotEqual(devices[0].DevInfo.SerialDeviceNumber, devices[1].DevInfo.SerialDeviceNumber);
+        }
+
+        /// <summary>
+        /// RecorderManager.Instance as the tools take it. Its mandatory-files check looks beside the
+        /// process, under dotnet test the SDK's test host and not the test output that holds the
+        /// files, so the one instance that check lets through is stored here (and never dropped:
+        /// a finalized manager terminates the recorder under every open channel).
+        /// </summary>
+        internal static RecorderManager Manager
+        {
+            get
+            {
+                FieldInfo instance = typeof(RecorderManager).GetField("m_instance", BindingFlags.NonPublic | BindingFlags.Static);
+                if (instance.GetValue(null) == null)
+                {
+                    instance.SetValue(null, Activator.CreateInstance(typeof(RecorderManager), true));
+                }
+                return RecorderManager.Instance;
+            }
+        }
+
+        /// <summary>The BC-600's DP channel, opened and given a network the way its tool does it.</summary>
+        private static IRecorderChannel OpenBc600Dp(out Tool tool)
+        {
+            DeviceDescriptor bc600 = Manager.GetDevicesList().Single(d => d.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB);
+            tool = new WrappersTests.DeviceTool(bc600);
+            IRecorderChannel channel = Manager.GetRecorderChannel(tool, bc600.DeviceId, bc600.BoardNumber, (ushort)DEVICE_CHANNEL_TYPE.DP, false);
+            channel.Network = new Network(null) { Name = "Line1" };
+            return channel;
+        }
+
+        [Fact]
+        public void TraceSavedFromTheBc600ReopensOfflineWithTheSameFrames()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "tz_trace_" + Guid.NewGuid().ToString("N") + ".rec");
+            Tool tool;
+            IRecorderChannel live = OpenBc600Dp(out tool);
+            try
+            {
+                IRecorderChannelTrace trace = (IRecorderChannelTrace)live;
+                trace.StartTrace();
+                Thread.Sleep(100);
+                trace.StopTrace();
+                IDisplayFrame[] frames = trace.GetAllFrames();
+                Assert.True(frames.Length > 20);
+                Assert.Equal(frames.Length, trace.GetFramesCount());
+                // cyclic data exchange and token carry no SAP and no repetition/trigger flags
+                Assert.Equal("2", ((DisplayFrame)frames[0]).SourceAddress);
+                Assert.Equal("3", ((DisplayFrame)frames[0]).DestinationAddress);
+                Assert.DoesNotContain(frames, f => f.IsRepetitionFrame || f.IsStartTriggerFrame || f.IsStopTriggerFrame);
+                trace.SaveInstantBuffer(file);
+
+                using (IRecorderChannel offline = Manager.GetRecorderChannel(file))
+                {
+                    IDisplayFrame[] read = ((IRecorderChannelTrace)offline).GetAllFrames();
+                    Assert.Equal(frames.Select(f => f.FrameNumber + f.Address + f.Data + f.TimeStampTotalNanoSeconds),
+                        read.Select(f => f.FrameNumber + f.Address + f.Data + f.TimeStampTotalNanoSeconds));
+                }
+            }
+            finally
+            {
+                live.Dispose();
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void SnapshotSavedFromTheBc600LoadsItsLiveListAndStationInfos()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "tz_snap_" + Guid.NewGuid().ToString("N") + ".pds");
+            Tool tool;
+            IRecorderChannel live = OpenBc600Dp(out tool);
+            try
+            {
+                live.RefreshChannelData();
+                ((IRecorderChannelDiagnose)live).SaveSnapshotAs(file, tool, false);
+                using (IRecorderChannel offline = Manager.GetRecorderChannel(file))
+                {
+                    IRecorderChannelDiagnose diagnose = (IRecorderChannelDiagnose)offline;
+                    Assert.NotNull(diagnose.LoadSnapshot(file));
+                    diagnose.UpdateLiveList();
+                    var master = diagnose.LiveListRoot.Nodes.Single();
+                    Assert.Equal((byte)2, master.Id);
+                    Assert.Equal(new byte?[] { 3, 5, 7 }, master.Nodes.Select(n => n.Id));
+                    List<StationInformation> stations = ((IRecorderStationStatistics)offline).GetStationInformationList();
+                    Assert.Equal(new[] { "DP-Master 2", "Remote IO 3", "Drive 5", "Sensor 7" }, stations.Select(s => s.Designation));
+                    Assert.Equal((ushort)0x0B22, stations[2].IdNumber);
+                }
+            }
+            finally
+            {
+                live.Dispose();
+                File.Delete(file);
+            }
         }
     }
 }

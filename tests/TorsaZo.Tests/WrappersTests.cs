@@ -254,7 +254,7 @@ EndModule
             Assert.Equal((int)REC_Result.REC_FileError, error.ReturnCode);
             Assert.Null(Assert.Throws<RecorderChannelException>(() => RecorderManager.HandleRecorderResult(REC_Result.TIMEOUT, "Call")).ChannelID);
         }
-        private class DeviceTool : Tool
+        internal class DeviceTool : Tool
         {
             public DeviceTool(DeviceDescriptor descriptor)
             {
@@ -267,7 +267,7 @@ EndModule
         {
             // The recorder stand-in's BC-700 (board 1) holds a trend, a QM and a cable measurement, 4 slots of each type.
             var tool = new DeviceTool(new DeviceDescriptor { DeviceId = TorsaZo.Configuration.DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB, BoardNumber = 1 });
-            var recorderManager = (RecorderManager)Activator.CreateInstance(typeof(RecorderManager), true);
+            var recorderManager = RecordingTests.Manager;
             var manager = (IUploadManager<BC700Measurement>)recorderManager.GetUploadManager(TorsaZo.Configuration.DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB);
 
             List<BC700Measurement> list = manager.GetMeasurementList(tool);

@@ -3921,7 +3921,10 @@ namespace TorsaZo.Wrappers.Recorder
             // Queries WMI on every call; the manufacturer is compared in lower case, the model
             // exactly.
             ManagementObjectSearcher searcher = new ManagementObjectSearcher("Select * from Win32_ComputerSystem");
-            foreach (ManagementBaseObject info in searcher.Get())
+            ManagementObjectCollection computers;
+            try { computers = searcher.Get(); }
+            catch (NotImplementedException) { return false; } // Mono's System.Management has no WMI
+            foreach (ManagementBaseObject info in computers)
             {
                 string manufact = info["Manufacturer"].ToString().ToLower();
                 if (manufact == "microsoft corporation"
