@@ -99,6 +99,7 @@ namespace TorsaZo.Tests
             try
             {
                 IRecorderChannelTrace trace = (IRecorderChannelTrace)live;
+                trace.SetParams(RecordingType.RECORDING_INSTANT, new RecordingSettings());
                 trace.StartTrace();
                 Thread.Sleep(100);
                 trace.StopTrace();
@@ -114,6 +115,9 @@ namespace TorsaZo.Tests
                 using (IRecorderChannel offline = Manager.GetRecorderChannel(file))
                 {
                     IDisplayFrame[] read = ((IRecorderChannelTrace)offline).GetAllFrames();
+                    RecordingFileHeader header = ((IRecorderChannelTrace)offline).GetFileHeader();
+                    Assert.Equal("0" + tool.DeviceDescriptor.SerialDeviceNumber, header.HardwareIdOfProbe);
+                    Assert.Equal(trace.GetFileHeader().DateTime, header.DateTime);
                     Assert.Equal(frames.Select(f => f.FrameNumber + f.Address + f.Data + f.TimeStampTotalNanoSeconds),
                         read.Select(f => f.FrameNumber + f.Address + f.Data + f.TimeStampTotalNanoSeconds));
                 }
@@ -138,7 +142,7 @@ namespace TorsaZo.Tests
                 using (IRecorderChannel offline = Manager.GetRecorderChannel(file))
                 {
                     IRecorderChannelDiagnose diagnose = (IRecorderChannelDiagnose)offline;
-                    Assert.NotNull(diagnose.LoadSnapshot(file));
+                    Assert.Equal(tool.DeviceDescriptor.SerialDeviceNumber.ToString(), diagnose.LoadSnapshot(file).LastConnectedToolSerialDeviceNumber);
                     diagnose.UpdateLiveList();
                     var master = diagnose.LiveListRoot.Nodes.Single();
                     Assert.Equal((byte)2, master.Id);
