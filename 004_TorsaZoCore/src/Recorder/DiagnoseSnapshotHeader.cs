@@ -15,7 +15,7 @@ namespace TorsaZo.Core.Recorder
         private string m_version;
         private ushort m_lastSelectedMesPointId;
         private ushort m_lastTopoSelectedMesPointId;
-        private string m_lastConnectedToolSerialDeviceNumber = "";
+        private string m_lastConnectedToolSerialDeviceNumber = null;
 
         /// <summary>
         /// A header for the given snapshot format version.
