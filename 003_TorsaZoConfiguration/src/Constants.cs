@@ -358,10 +358,11 @@ namespace TorsaZo.Configuration
         Trend = 0x40,
         Osci = 0x80,
         /// <summary>
-        /// Bits 0x0100 and 0x0200 continue the sequence after Osci (0x80).
+        /// Bits 0x0100, 0x0200 and 0x0400 continue the sequence after Osci (0x80).
         /// </summary>
         BaudrateScan = 0x0100,
-        SignalLevel = 0x0200
+        SignalLevel = 0x0200,
+        Orange2Cable = 0x0400
     }
 
     /// <summary>

@@ -131,7 +131,7 @@ namespace TorsaZo.Wrappers.Recorder
                                 // With no measurement or only the cable measurement running, the
                                 // user may restart the stopped viewers; otherwise all running
                                 // measurements are stopped.
-                                if (channel.RunningMeasurement == RunningMeasurement.None || channel.RunningMeasurement == RunningMeasurement.None)
+                                if (channel.RunningMeasurement == RunningMeasurement.None || channel.RunningMeasurement == RunningMeasurement.Orange2Cable)
                                 {
                                     if (DialogResult.Yes == MessageBox.Show(resources.Translation.MsgNoTrafficDetected, resources.Translation.StgFrmMsgAttention, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                                     {

@@ -206,7 +206,7 @@ namespace TorsaZo.Wrappers.Recorder
 
             // With no measurement or only the cable measurement running, the device state is
             // replaced by Completed or Cancelled.
-            if (runningMeasurement == RunningMeasurement.None || runningMeasurement == RunningMeasurement.None)
+            if (runningMeasurement == RunningMeasurement.None || runningMeasurement == RunningMeasurement.Orange2Cable)
             {
                 measurementState = (isQuickMeasurementCancelled == true) ? MeasurementState.CANCELLED : MeasurementState.FINISHED;
             }
