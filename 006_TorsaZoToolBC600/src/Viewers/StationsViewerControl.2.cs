@@ -6,7 +6,6 @@ using TorsaZo.Core;
 using TorsaZo.Core.CustomEventArgs;
 using TorsaZo.Core.Recorder;
 using TorsaZo.ToolBC600.Viewers.Network;
-using TorsaZo.ToolBC600.Viewers.TraceData;
 using TorsaZo.Resources;
 using TorsaZo.ToolBC600.Resources;
 using TorsaZo.Utils;
@@ -174,39 +173,39 @@ namespace TorsaZo.ToolBC600.Viewers
 
             // m_recorderChannel is dereferenced here before the null checks below, so those checks
             // cannot guard this call.
-            if (m_recorderChannel.ProvidesMeasurement (RunningMeasurement.Disturbance | RunningMeasurement.ReverseSimulation))
+            if (m_recorderChannel.ProvidesMeasurement (RunningMeasurement.SignalQuality | RunningMeasurement.StationScan))
             {
                 hasInstallationMeasurement      = (m_recorderChannel != null) &&
-                                                  m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Installation);
+                                                  m_recorderChannel.ProvidesMeasurement(RunningMeasurement.SignalQuality);
 
                 tsBtnMainStartInstMes.Enabled   = hasInstallationMeasurement && !m_recorderChannel.IsRunningMeasurements(
-                                                        RunningMeasurement.Disturbance, RunningMeasurement.Surveillance,
-                                                        RunningMeasurement.Scan, RunningMeasurement.Activation,
-                                                        RunningMeasurement.ForwardSimulation, RunningMeasurement.ReverseSimulation) &&
+                                                        RunningMeasurement.SignalQuality, RunningMeasurement.SignalQuality,
+                                                        RunningMeasurement.StationScan, RunningMeasurement.StationScan,
+                                                        RunningMeasurement.StationScan, RunningMeasurement.StationScan) &&
                                                         m_recorderChannel.MeasPointList.Count > 0;
 
                 tsBtnMainStop.Enabled           = hasInstallationMeasurement &&
                                                         m_recorderChannel.IsRunningMeasurements(
-                                                            RunningMeasurement.Disturbance, RunningMeasurement.Surveillance) &&
+                                                            RunningMeasurement.SignalQuality, RunningMeasurement.SignalQuality) &&
                                                         !m_recorderChannel.IsRunningMeasurements(
-                                                            RunningMeasurement.Scan, RunningMeasurement.ReverseSimulation);
+                                                            RunningMeasurement.StationScan, RunningMeasurement.StationScan);
             }
             else
             {
                 hasInstallationMeasurement      = (m_recorderChannel != null) &&
-                                                  m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Surveillance);
+                                                  m_recorderChannel.ProvidesMeasurement(RunningMeasurement.SignalQuality);
 
                 tsBtnMainStartInstMes.Enabled   = hasInstallationMeasurement && !m_recorderChannel.IsRunningMeasurements(
-                                                          RunningMeasurement.Surveillance,
-                                                          RunningMeasurement.Scan, RunningMeasurement.Activation,
-                                                          RunningMeasurement.ForwardSimulation, RunningMeasurement.ReverseSimulation) &&
+                                                          RunningMeasurement.SignalQuality,
+                                                          RunningMeasurement.StationScan, RunningMeasurement.StationScan,
+                                                          RunningMeasurement.StationScan, RunningMeasurement.StationScan) &&
                                                           m_recorderChannel.MeasPointList.Count > 0;
 
                 tsBtnMainStop.Enabled           = hasInstallationMeasurement &&
                                                         m_recorderChannel.IsRunningMeasurements(
-                                                            RunningMeasurement.Surveillance) &&
+                                                            RunningMeasurement.SignalQuality) &&
                                                         !m_recorderChannel.IsRunningMeasurements(
-                                                            RunningMeasurement.Scan, RunningMeasurement.ReverseSimulation);
+                                                            RunningMeasurement.StationScan, RunningMeasurement.StationScan);
             }
 
 
@@ -216,21 +215,21 @@ namespace TorsaZo.ToolBC600.Viewers
             // Scanning needs an idle channel, or one running only master simulation, and a bus
             // reported as Disturbed.
             tsBtnScanStations.Enabled           = hasInstallationMeasurement
-                                                        && (m_recorderChannel.RunningMeasurement == RunningMeasurement.None || m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulation)
-                                                        && nwBusStatePbt3 == BusstatePBT3.Disturbed;
+                                                        && (m_recorderChannel.RunningMeasurement == RunningMeasurement.None || m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator)
+                                                        && nwBusStatePbt3 == BusstatePBT3.SANA_BUSSTATE_LEVEL_CHANGE;
             // Checked reflects the MasterSimulation flag even when it is combined with other
             // measurements.
-            tsBtnMasterSimulator.Checked        = (m_recorderChannel.RunningMeasurement & RunningMeasurement.MasterSimulation) == RunningMeasurement.MasterSimulation;
+            tsBtnMasterSimulator.Checked        = (m_recorderChannel.RunningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator;
             // Enabled either to start simulation on an idle channel whose bus is Idle or Failure,
             // or to stop it while it runs alone.
             tsBtnMasterSimulator.Enabled        = hasInstallationMeasurement
                                                         && (
                                                                 (
                                                                  m_recorderChannel.RunningMeasurement == RunningMeasurement.None
-                                                                 && (nwBusStatePbt3 == BusstatePBT3.Idle || nwBusStatePbt3 == BusstatePBT3.Failure)
+                                                                 && (nwBusStatePbt3 == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE || nwBusStatePbt3 == BusstatePBT3.SANA_BUSSTATE_STATIC)
                                                                 )
                                                                 ||
-                                                                (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulation)
+                                                                (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator)
                                                            );
             // The base runs after this class sets its buttons, so any button state the base also
             // sets wins.

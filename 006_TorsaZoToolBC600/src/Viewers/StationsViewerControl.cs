@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using TorsaZo.Configuration.Definitions;
 using TorsaZo.Core;
 using TorsaZo.Core.Recorder;
-using TorsaZo.Core.Recorder.Extensions;
-using TorsaZo.ToolBC600.Recorder;
 using TorsaZo.ToolBC600.Resources;
 using TorsaZo.Wrappers;
 using TorsaZo.Wrappers.DateTimeFormatters;
@@ -327,7 +325,7 @@ namespace TorsaZo.ToolBC600.Viewers
             }
             catch (Exception e)
             {
-                m_logger.Publish(e, ExceptionTraceLevel.TraceError, TraceClass.TcUtility);
+                m_logger.Publish(e, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
             }
         }
 
@@ -450,7 +448,7 @@ namespace TorsaZo.ToolBC600.Viewers
             }
             catch (Exception e)
             {
-                m_logger.Publish(e, ExceptionTraceLevel.TraceError, TraceClass.TcUtility);
+                m_logger.Publish(e, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
             }
         }
 
@@ -557,7 +555,7 @@ namespace TorsaZo.ToolBC600.Viewers
                 }
             } catch(Exception e)
             {
-                m_logger.Publish(e, ExceptionTraceLevel.TraceError, TraceClass.TcUtility);
+                m_logger.Publish(e, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
             }
         }
 
@@ -584,7 +582,7 @@ namespace TorsaZo.ToolBC600.Viewers
             {
                 // On a formatting error the exception is logged and an empty string is returned
                 // instead of "-", so the field is blank rather than dashed.
-                m_logger.Publish(e, ExceptionTraceLevel.TraceError, TraceClass.TcUtility);
+                m_logger.Publish(e, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                 return String.Empty;
             }
         }
