@@ -204,7 +204,7 @@ namespace TorsaZo.DockContents
 
                 // Overwrites whatever DirectoryActions Initialize gave this directory. The root
                 // passed in by the other overload also ends up with Add, Delete and Rename.
-                directory.DirectoryActions = DirectoryActions.AddSubDirectory | DirectoryActions.Delete | DirectoryActions.AddSubDirectory;
+                directory.DirectoryActions = DirectoryActions.None | DirectoryActions.Delete | DirectoryActions.None;
 
                 try
                 {
@@ -1313,8 +1313,8 @@ namespace TorsaZo.DockContents
 
             if (folder != null)
             {
-                if (((folder.DirectoryActions & DirectoryActions.CollapseAll) == DirectoryActions.CollapseAll)
-                    || ((folder.DirectoryActions & DirectoryActions.CollapseAll) == DirectoryActions.CollapseAll))
+                if (((folder.DirectoryActions & DirectoryActions.ExpandAll) == DirectoryActions.ExpandAll)
+                    || ((folder.DirectoryActions & DirectoryActions.AddSubDirectory) == DirectoryActions.AddSubDirectory))
                 {
                     tsFolderDeleteFolder.Visible = false;
                     // For Delete-only folders this Enabled value is not reset, so it stays as the
