@@ -72,10 +72,10 @@ namespace TorsaZo.ToolBC700.Reports
         {
             get
             {
-                // Bit 0x01 of u8Flags suppresses the length; with it set the report shows "- m"
-                // instead of a number.
+                // The DONT_SHOW_CABLE_LENGTH flag (bit 0x01) suppresses the length; with it set the
+                // report shows "- m" instead of a number.
                 if (m_logFileReader != null && m_logFileReader.CableTestResult != null && m_logFileReader.CableTestResult.OpenSummary != null && 
-                    ((m_logFileReader.CableTestResult.OpenSummary.u8Flags & 0x01) != 0x01))
+                    ((m_logFileReader.CableTestResult.OpenSummary.u8Flags & CT_FLAGS.DONT_SHOW_CABLE_LENGTH) != CT_FLAGS.DONT_SHOW_CABLE_LENGTH))
                 {
                     // N0 rounds to whole metres with group separators, e.g. 1234.6 becomes "1,235
                     // m" in an English culture.

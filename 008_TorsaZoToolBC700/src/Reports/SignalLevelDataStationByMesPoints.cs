@@ -1,6 +1,7 @@
 using System;
 using TorsaZo.Core.MultiLanguage;
 using TorsaZo.Core.Recorder;
+using TorsaZo.Core.Recorder.SignalLevelData;
 using TorsaZo.ToolBC700.Resources;
 using TorsaZo.ToolBC700.Viewers.Network;
 
@@ -18,7 +19,7 @@ namespace TorsaZo.ToolBC700.Reports
         private MeasuringPointInformation m_mesPointInfo;
         private StationInformation m_stationInfo;
         private ushort? m_selectedStationAddress;
-        private SignalLevelData.SignalData m_signalData;
+        private SignalData m_signalData;
         private ushort m_dcVoltage;
         private ushort m_lowerLimit;
         private ushort m_upperLimit;
@@ -28,7 +29,7 @@ namespace TorsaZo.ToolBC700.Reports
         #region Constructor
 
         public SignalLevelDataStationByMesPoints(MeasuringPointInformation mesPointInfo, StationInformation stationInfo, 
-            ushort? selectedStationAddress, SignalLevelData.SignalData signalData, ushort dcVoltage, 
+            ushort? selectedStationAddress, SignalData signalData, ushort dcVoltage, 
             ushort lowerLimit, ushort upperLimit)
         {
             m_mesPointInfo = mesPointInfo;

@@ -129,8 +129,8 @@ namespace TorsaZo.ToolBC700.Viewers.Cable
                     m_toolType = ToolType.None;
                     switch (m_header.MeasuredData)
                     {
-                        case TorsaZo.Configuration.RecorderToolType.BC700:
-                        case TorsaZo.Configuration.RecorderToolType.CABLEMETER:
+                        case TorsaZo.Configuration.RecorderToolType.Tool_BC_700_PB_DP:
+                        case TorsaZo.Configuration.RecorderToolType.Tool_BC_700_PB_PA:
                             m_logLength = 8;
                             m_toolType = ToolType.BC700;
                             break;
@@ -169,9 +169,9 @@ namespace TorsaZo.ToolBC700.Viewers.Cable
                 using (BinaryReader reader = new BinaryReader(new FileStream(m_fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
                 {
                     reader.BaseStream.Position = m_dataOffset;
-                    // One record is 164 bytes: a 20-byte header and start block, a 43-byte open
-                    // summary, a 37-byte terminator summary and 64 reserved bytes. The loop only
-                    // checks that m_logLength bytes remain. A truncated trailing record throws
+                    // One record is 165 bytes: a 16-byte header and start block, a 5-byte status
+                    // block, a 43-byte open summary, a 37-byte terminator summary and 64 reserved
+                    // bytes. The loop only checks that m_logLength bytes remain. A truncated trailing record throws
                     // EndOfStreamException, which is caught above, so that record is never stored.
                     while (!(reader.BaseStream.Position + m_logLength > reader.BaseStream.Length))
                     {
