@@ -8,7 +8,6 @@ namespace TorsaZo.ToolBC700.Reports
     using System.Windows.Forms;
     using TorsaZo.Configuration;
     using TorsaZo.Core.Reports;
-    using TorsaZo.ToolB700.Reports;
     using TorsaZo.ToolBC600.Reports;
     using Microsoft.Reporting.WinForms;
     using TorsaZo.Resources;

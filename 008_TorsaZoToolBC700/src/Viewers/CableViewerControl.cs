@@ -10,7 +10,6 @@ using Microsoft.Reporting.WinForms;
 using TorsaZo.Configuration;
 using TorsaZo.Configuration.Definitions;
 using TorsaZo.Core;
-using TorsaZo.Core.Color;
 using TorsaZo.Core.Reports;
 using TorsaZo.Core.Viewers;
 using TorsaZo.ToolBC700.Reports;
@@ -253,7 +252,7 @@ namespace TorsaZo.ToolBC700.Viewers
         // Reset first so that a file of another type does not leave the previous file's reader in
         // place.
         m_logFileReader = null;
-        if (extension != null && extension.FileType == FileType.FILETYPE_CABLELENGTH)
+        if (extension != null && extension.FileType == FileType.CableFile)
         {
           m_currentLogFilePath = m_file.FileInfo.FullName;
           m_logFileReader = this.cableResultControl.LoadCableFile(m_file.FileInfo.FullName);
@@ -274,7 +273,7 @@ namespace TorsaZo.ToolBC700.Viewers
     private string SaveAs(string fileName, string initialDirectory)
     {
       string filePath = string.Empty;
-      Extension extension = TorsaZoConfiguration.Core.GetFileExtension(FileType.FILETYPE_CABLELENGTH);
+      Extension extension = TorsaZoConfiguration.Core.GetFileExtension(FileType.CableFile);
       // Returns null when no cable extension is configured and an empty string when the dialog is
       // cancelled. Callers treat both as "no path".
       if (extension == null) return null;
@@ -322,7 +321,7 @@ namespace TorsaZo.ToolBC700.Viewers
     /// <date>24.08.2022</date>
     private void SaveAsCableFile()
     {
-      Extension extension = TorsaZoConfiguration.Core.GetFileExtension(FileType.FILETYPE_CABLELENGTH);
+      Extension extension = TorsaZoConfiguration.Core.GetFileExtension(FileType.CableFile);
       if (extension == null) return;
 
       string networkName = "network";

@@ -131,7 +131,7 @@ namespace TorsaZo.ToolBC700.Viewers.Cable
                     {
                         case TorsaZo.Configuration.RecorderToolType.Tool_BC_700_PB_DP:
                         case TorsaZo.Configuration.RecorderToolType.Tool_BC_700_PB_PA:
-                            m_logLength = 8;
+                            m_logLength = 165;
                             m_toolType = ToolType.BC700;
                             break;
                     }
@@ -169,10 +169,10 @@ namespace TorsaZo.ToolBC700.Viewers.Cable
                 using (BinaryReader reader = new BinaryReader(new FileStream(m_fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
                 {
                     reader.BaseStream.Position = m_dataOffset;
-                    // One record is 165 bytes: a 16-byte header and start block, a 5-byte status
-                    // block, a 43-byte open summary, a 37-byte terminator summary and 64 reserved
-                    // bytes. The loop only checks that m_logLength bytes remain. A truncated trailing record throws
-                    // EndOfStreamException, which is caught above, so that record is never stored.
+                    // One record is 165 bytes (m_logLength): a 16-byte header and start block, a
+                    // 5-byte status block, a 43-byte open summary, a 37-byte terminator summary and
+                    // 64 reserved bytes. The loop reads only while a whole record remains, so a
+                    // truncated trailing record is never stored.
                     while (!(reader.BaseStream.Position + m_logLength > reader.BaseStream.Length))
                     {
                         CableTestResult logEntry = new CableTestResult();
