@@ -10,7 +10,6 @@ using TorsaZo.Configuration;
 using TorsaZo.Configuration.Definitions;
 using TorsaZo.Core;
 using TorsaZo.Core.DownloadMeasurements;
-using TorsaZo.Core.InterfaceBase;
 using TorsaZo.Core.Recorder;
 using TorsaZo.Core.UploadMeasurements;
 using TorsaZo.ToolBC600;
@@ -59,9 +58,9 @@ namespace TorsaZo.ToolBC700
             // The PA state display is used only when the application CAN channel is present.
             // Otherwise the base display is kept.
             if (m_toolRecorderChannels != null
-                && m_toolRecorderChannels.ContainsKey(DEVICE_CHANNEL_TYPE.APPLICATION_CAN_CHANNEL))
+                && m_toolRecorderChannels.ContainsKey(DEVICE_CHANNEL_TYPE.PA))
             {
-                UpdateNetworkStatePA(m_toolRecorderChannels[DEVICE_CHANNEL_TYPE.APPLICATION_CAN_CHANNEL].GetNetworkStateData() as NetworkStateData);
+                UpdateNetworkStatePA(m_toolRecorderChannels[DEVICE_CHANNEL_TYPE.PA].GetNetworkStateData() as NetworkStateData);
             }
             else
             {
@@ -138,7 +137,7 @@ namespace TorsaZo.ToolBC700
 
                 if (downloadManager != null)
                 {
-                    var netErrors = NetDeviceErrors.NoErrors;
+                    var netErrors = NetDeviceErrors.None;
                     // VerifyNetworkNames fills this list. Its entries are the names listed in the
                     // name-size and duplicate warnings.
                     var validDownloadNetworks = new List<DeviceNetwork>();
@@ -252,7 +251,7 @@ namespace TorsaZo.ToolBC700
             {
                 // The PA label texts replace the base texts only when the application CAN channel
                 // exists. This matches the condition in UpdateNetworkState.
-                if (m_toolRecorderChannels.ContainsKey(DEVICE_CHANNEL_TYPE.APPLICATION_CAN_CHANNEL))
+                if (m_toolRecorderChannels.ContainsKey(DEVICE_CHANNEL_TYPE.PA))
                 {
                     tsLblBusStateNetwork.Text = Translation.NetworkStateBusStatePANetworkTxt;
                     tsLblBusStateNetwork.ToolTipText = Translation.NetworkStateBusStatePANetworkTlt;
@@ -293,31 +292,31 @@ namespace TorsaZo.ToolBC700
             }
 
             //PA info
-            if (ToolsManager.Instance.ConnectedTool != null && ToolsManager.Instance.ConnectedTool.DeviceDescriptor.DeviceId == TorsaZo.Configuration.DEVICE_ID_TYPE.BC700)
+            if (ToolsManager.Instance.ConnectedTool != null && ToolsManager.Instance.ConnectedTool.DeviceDescriptor.DeviceId == TorsaZo.Configuration.DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB)
             {
                 // The PA switch runs only when the connected tool is a BC700. The image key set
                 // above is overwritten by each case.
                 bool isBasicPA = false;
                 switch (networkStateData.BusStateValue)
                 {
-                    case BusstatePBT3.IDLE:
+                    case BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE:
                         // Each case sets the image key and the info text as a pair, so both always
                         // reflect the same state.
                         tsLblBusStateNetworkVal.ImageKey = NetworkStateColor.Blue.ToString();
                         tsLblBusStateInfo.Text = TorsaZo.ToolBC600.Resources.Translation.BC6x0ToolIdleTxt;
                         break;
-                    case BusstatePBT3.ACTIVE:
+                    case BusstatePBT3.SANA_BUSSTATE_LEVEL_CHANGE:
                         tsLblBusStateNetworkVal.ImageKey = NetworkStateColor.Green.ToString();
                         tsLblBusStateInfo.Text = TorsaZo.ToolBC600.Resources.Translation.BC6x0ToolActiveTxt;
                         break;
-                    case BusstatePBT3.BUSOFF:
+                    case BusstatePBT3.SANA_BUSSTATE_STATIC:
                         tsLblBusStateNetworkVal.ImageKey = NetworkStateColor.Yellow.ToString();
                         tsLblBusStateInfo.Text = TorsaZo.ToolBC600.Resources.Translation.BC6x0ToolIdleTxt;
                         tsNetworkStateLine.BackgroundImage = TorsaZo.Resources.Images.YellowGradient;
                         tsNetworkStateLine.BackgroundImageLayout = ImageLayout.Stretch;
                         break;
-                    case BusstatePBT3.UNKNOWN:
-                        // UNKNOWN is the only state that sets isBasicPA. This hides both voltage
+                    case BusstatePBT3.SANA_BUSSTATE_NO_DEVICE:
+                        // No device is the only state that sets isBasicPA. This hides both voltage
                         // labels and clears the voltage text.
                         isBasicPA = true;
                         tsLblBusStateNetworkVal.ImageKey = NetworkStateColor.Gray.ToString();
@@ -408,12 +407,11 @@ namespace TorsaZo.ToolBC700
         /// <returns></returns>
         private bool HasNoNamesErrors(NetDeviceErrors netDevErrors, List<DeviceNetwork> devNetworks = null)
         {
-            // Both name-size errors share one message listing the offending objects. Each line is
+            // A name-size error shows one message listing the offending objects. Each line is
             // prefixed by its type when the type is network, segment or test location.
             switch (netDevErrors)
             {
-                case NetDeviceErrors.WrongNetworkNameSize:
-                case NetDeviceErrors.WrongSegmentNameSize:
+                case NetDeviceErrors.WrongNameSize:
                     var names = new StringBuilder();
 
                     // If no list is given, the message is shown with an empty name list.
@@ -423,15 +421,15 @@ namespace TorsaZo.ToolBC700
                         {
                             switch (net.DevObjType)
                             {
-                                case DeviceObjType.NETWORK:
+                                case DeviceObjType.NW:
                                     names.Append(Translation.BC6x0ToolNetworkTxt);
                                     names.Append(" ");
                                     break;
-                                case DeviceObjType.SEGMENT:
+                                case DeviceObjType.SEG:
                                     names.Append(Translation.BC6x0ToolSegmentTxt);
                                     names.Append(" ");
                                     break;
-                                case DeviceObjType.TESTLOCATION:
+                                case DeviceObjType.TL:
                                     names.Append(Translation.BC6x0ToolTestLocationTxt);
                                     names.Append(" ");
                                     break;
@@ -462,7 +460,7 @@ namespace TorsaZo.ToolBC700
                                                             MessageBoxButtons.OK,
                                                             MessageBoxIcon.Warning);
                     break;
-                case NetDeviceErrors.DuplicatedNamesInDevObj:
+                case NetDeviceErrors.DuplicatedTestLocs:
                     var testLocNames = new StringBuilder();
 
                     if (devNetworks != null)
@@ -470,7 +468,7 @@ namespace TorsaZo.ToolBC700
                         foreach (var net in devNetworks)
                         {
                             // Only test locations get a prefix, but every entry's name is listed.
-                            if (net.DevObjType == DeviceObjType.TESTLOCATION)
+                            if (net.DevObjType == DeviceObjType.TL)
                             {
                                 testLocNames.Append(Translation.BC6x0ToolTestLocationTxt);
                                 testLocNames.Append(" ");
@@ -488,7 +486,7 @@ namespace TorsaZo.ToolBC700
 
                 // A failed download is shown with the error icon. The other errors use the warning
                 // icon.
-                case NetDeviceErrors.DownloadFailed:
+                case NetDeviceErrors.Failed:
                     TorsaZo.Utils.Helpers.ExceptionMessageBox.ShowFriendlyMessage(TorsaZo.Resources.Translation.MsgWarningCaption,
                                                                       Translation.BC6x0ToolDownloadFailedMsg,
                                                                       MessageBoxButtons.OK,
@@ -496,9 +494,9 @@ namespace TorsaZo.ToolBC700
                     break;
             }
 
-            // Only NoErrors returns true. Every listed error shows a warning before returning
+            // Only None returns true. Every listed error shows a warning before returning
             // false. Any other value returns false with no message.
-            return netDevErrors == NetDeviceErrors.NoErrors;
+            return netDevErrors == NetDeviceErrors.None;
         }
 
         #endregion

@@ -384,7 +384,7 @@ namespace TorsaZo.ToolBC700.Settings
             catch( Exception ex )
             {
                 result = false;
-                m_logger.Publish( ex, ExceptionTraceLevel.Critical, TraceClass.Settings );
+                m_logger.Publish( ex, ExceptionTraceLevel.Fatal, TraceClass.BCTraceApplicationLevel );
             }
 
             return result;

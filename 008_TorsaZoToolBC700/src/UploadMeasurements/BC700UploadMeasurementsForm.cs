@@ -137,17 +137,17 @@ namespace TorsaZo.ToolBC700.UploadMeasurements
                 }
                 if(m_testLocationColumn != null && m_testLocationColumn.Index == e.ColumnIndex)
                 {
-                    // DtaNetworkEq measurements carry no test location, so the cell is locked and
+                    // Cable measurements carry no test location, so the cell is locked and
                     // empty.
-                    dgvMeasurements.Rows[e.RowIndex].Cells["TestLocation"].ReadOnly = ( meas.Type == MeasurementType.DtaNetworkEq );
-                    e.Value = meas.Type == MeasurementType.DtaNetworkEq ? "" : meas.TestLocation != null ? meas.TestLocation.Designation : " ";
+                    dgvMeasurements.Rows[e.RowIndex].Cells["TestLocation"].ReadOnly = ( meas.Type == MeasurementType.Cable );
+                    e.Value = meas.Type == MeasurementType.Cable ? "" : meas.TestLocation != null ? meas.TestLocation.Designation : " ";
 
                     if( meas.TestLocation != null )
                     {
                         // The location number is appended only when it is set, not 0xff, and the
-                        // type is not DtaNetworkEq. For example, designation "A" with location 3
+                        // type is not Cable. For example, designation "A" with location 3
                         // gives the tooltip "A-3".
-                        if( meas.TestLocation.Location != null && meas.TestLocation.Location != 0xff && meas.Type != MeasurementType.DtaNetworkEq )
+                        if( meas.TestLocation.Location != null && meas.TestLocation.Location != 0xff && meas.Type != MeasurementType.Cable )
                         {
                             dgvMeasurements.Rows[e.RowIndex].Cells["TestLocation"].ToolTipText = 
                                 string.Format("{0}-{1}", meas.TestLocation.Designation, meas.TestLocation.Location);
@@ -263,7 +263,7 @@ namespace TorsaZo.ToolBC700.UploadMeasurements
         {
             string networkName = measurement.NetworkName;
 
-            using(SimpleNetworkAssignmentForm form = new SimpleNetworkAssignmentForm(NetworkOption.Select, true))
+            using(SimpleNetworkAssignmentForm form = new SimpleNetworkAssignmentForm(NetworkOption.AllAvailable, true))
             {
                 form.StartPosition = FormStartPosition.CenterParent;
                 form.LookupNetwork(measurement.NetworkName, measurement.Project != null ? measurement.Project.Name : null);

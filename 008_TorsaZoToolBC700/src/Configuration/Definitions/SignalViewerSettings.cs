@@ -196,7 +196,7 @@ namespace TorsaZo.ToolBC700.Configuration.Definitions {
                 }
             }
             catch (Exception exc) {
-                m_logger.Publish(exc, ExceptionTraceLevel.Error, TraceClass.FileAccess);
+                m_logger.Publish(exc, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
             }
 
             return new SignalViewerSettings();

@@ -6,7 +6,6 @@ using Calrito.Controls;
 using TorsaZo.ToolBC600.Viewers.Network;
 using TorsaZo.Core.Recorder;
 using System.Drawing;
-using TorsaZo.ToolBC600.Viewers.Recording;
 
 
 namespace TorsaZo.ToolBC700.Viewers.Network
