@@ -63,6 +63,51 @@ namespace TorsaZo.ToolBC700.UploadMeasurements
         // ###########################################################################################
         #region protected methods
 
+        /// <summary>
+        /// Builds the typed columns the other methods work with, under the names they look up,
+        /// before the base binds the grid: network, project and test location cells open their
+        /// selection dialog when clicked.
+        /// </summary>
+        protected override void SetColumns()
+        {
+            dgvMeasurements.AutoGenerateColumns = false;
+            m_statusColumn = new DataGridViewColumnStatus();
+            m_nameColumn = new DataGridViewTextBoxColumn();
+            m_beginColumn = new DataGridViewTextBoxColumn();
+            m_durationColumn = new DataGridViewTextBoxColumn();
+            m_actionColumn = new DataGridViewComboBoxColumnAction();
+            m_actionColumn.DataSource = GetActionTypes();
+            m_actionColumn.LimitedDataSource = GetLimitedActionTypes();
+            m_actionColumn.DisplayMember = "Label";
+            m_actionColumn.ValueMember = "MeasurementActionType";
+            m_networkColumn = new DataGridViewColumnDelegateSelection<BC700Measurement>();
+            m_networkColumn.SelectionHandler = SelectMeasurementNetworkName;
+            m_projectColumn = new DataGridViewColumnDelegateSelection<BC700Measurement>();
+            m_projectColumn.SelectionHandler = SelectMeasurementProjectName;
+            m_segmentColumn = new DataGridViewTextBoxColumn();
+            m_testLocationColumn = new DataGridViewColumnDelegateSelection<BC700Measurement>();
+            m_testLocationColumn.SelectionHandler = SelectMeasurementTestLocation;
+
+            AddColumn(m_statusColumn, "Status", string.Empty);
+            AddColumn(m_nameColumn, "Name", Translation.UplMeasDlgNameColTxt);
+            AddColumn(m_beginColumn, "Begin", Translation.UplMeasDlgBeginColTxt);
+            AddColumn(m_durationColumn, "Duration", TorsaZo.ToolBC600.Resources.Translation.OvervwDurationRow);
+            AddColumn(m_actionColumn, "Action", Translation.UplMeasDlgActionColTxt);
+            AddColumn(m_networkColumn, "NetworkName", Translation.UplMeasDlgNetworkColTxt);
+            AddColumn(m_projectColumn, "ProjectName", Translation.UplMeasDlgProjectColTxt);
+            AddColumn(m_segmentColumn, "SegmentName", Translation.UplMeasDlgSegmentColTxt);
+            AddColumn(m_testLocationColumn, "TestLocation", Translation.UplMeasDlgTestLocationColTxt);
+
+            base.SetColumns();
+        }
+
+        private void AddColumn(DataGridViewColumn column, string propertyName, string headerText)
+        {
+            column.Name = column.DataPropertyName = propertyName;
+            column.HeaderText = headerText;
+            dgvMeasurements.Columns.Add(column);
+        }
+
         protected override void CellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             // Formatting waits until the network column exists; the other column fields are still
@@ -85,10 +130,10 @@ namespace TorsaZo.ToolBC700.UploadMeasurements
                 dgvMeasurements.Rows[e.RowIndex].DefaultCellStyle = InactiveStyle;
                 dgvMeasurements.Rows[e.RowIndex].ReadOnly = true;
             }
-            else if( (meas.Action & MeasurementAction.Ignore) != MeasurementAction.Ignore )
+            else if( (meas.Action & MeasurementActionType.Import) != MeasurementActionType.Import )
             {
-                // When the action lacks the Ignore flag, the network, project, segment and test
-                // location cells are blanked and locked; only measurements flagged Ignore get
+                // When the action lacks the Import flag, the network, project, segment and test
+                // location cells are blanked and locked; only measurements to be imported get
                 // editable selection cells.
                 if((m_networkColumn != null && m_networkColumn.Index == e.ColumnIndex) ||
                    (m_projectColumn != null && m_projectColumn.Index == e.ColumnIndex) ||
