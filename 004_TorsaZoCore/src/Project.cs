@@ -5,11 +5,10 @@ using System.Linq;
 using TorsaZo.Common.Resources;
 using TorsaZo.Configuration;
 using TorsaZo.Configuration.Definitions;
-using TorsaZo.Configuration.Formatting;
 using TorsaZo.Core.CustomEventArgs;
 using TorsaZo.Core.Recorder;
-using TorsaZo.Extensions;
 using TorsaZo.Resources;
+using Translation = TorsaZo.Resources.Translation;
 using TorsaZo.Utils.Helpers;
 
 namespace TorsaZo.Core

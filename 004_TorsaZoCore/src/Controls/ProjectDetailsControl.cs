@@ -6,7 +6,6 @@ using System.IO;
 using System.Windows.Forms;
 
 using TorsaZo.Configuration.Definitions;
-using TorsaZo.Configuration.Definitions.Analysis;
 using TorsaZo.Logger;
 using TorsaZo.Resources;
 using TorsaZo.Utils.Helpers;
@@ -351,12 +350,12 @@ namespace TorsaZo.Core.Controls {
 					this.m_project.EndEdit();
 				}  catch (IOException ex) {
 
-					m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.Logic);
+					m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
 					Utils.Helpers.ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption, Translation.MsgPrjSaveNameChangesEx);
 					return false;
 				} catch (Exception ex) {
 
-					m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.Logic);
+					m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
 					Utils.Helpers.ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption, Translation.MsgPrjSaveChangesEx);
 					return false;
 				}
