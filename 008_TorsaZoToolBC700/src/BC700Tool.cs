@@ -407,10 +407,12 @@ namespace TorsaZo.ToolBC700
         /// <returns></returns>
         private bool HasNoNamesErrors(NetDeviceErrors netDevErrors, List<DeviceNetwork> devNetworks = null)
         {
-            // A name-size error shows one message listing the offending objects. Each line is
-            // prefixed by its type when the type is network, segment or test location.
+            // A wrong name (as the download manager reports a bad spelling or size) and a wrong
+            // name size share one message listing the offending objects. Each line is prefixed by
+            // its type when the type is network, segment or test location.
             switch (netDevErrors)
             {
+                case NetDeviceErrors.WrongName:
                 case NetDeviceErrors.WrongNameSize:
                     var names = new StringBuilder();
 
