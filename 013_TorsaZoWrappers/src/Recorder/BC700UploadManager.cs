@@ -74,7 +74,7 @@ namespace TorsaZo.Wrappers.Recorder
             {
                 BC700Measurement measurement = new UploadMeasurements.BC700Measurement();
                 
-                measurement.Status = MeasurementStatus.Unavailable;
+                measurement.Status = MeasurementStatus.UplMeasDlgMeasurementStatusEmpty;
                 measurement.Begin = CRTCTimeToDateTime(metadata[index].StartTime);
                 measurement.End = CRTCTimeToDateTime(metadata[index].EndTime);
                 TimeSpan timeSpan = measurement.End.Subtract(measurement.Begin);
@@ -83,17 +83,17 @@ namespace TorsaZo.Wrappers.Recorder
                 int hours = timeSpan.Hours + timeSpan.Days * 24;
                 measurement.Duration = string.Format("{0:0#}:{1:0#}:{2:0#}", hours, timeSpan.Minutes, timeSpan.Seconds);
                 
-                if (metadata[index].Type == E_SAMeasType.SAMEASTREND)
+                if (metadata[index].Type == E_SAMeasType.eSAMT_Trend)
                 {
                     measurement.Name = string.Format(BC700Measurement.MeasurementNamePattern, trendDefaultName, tcIndex++);
                     measurement.Type = MeasurementType.Trend;
                 }
-                else if (metadata[index].Type == E_SAMeasType.SAMEASQM)
+                else if (metadata[index].Type == E_SAMeasType.eSAMT_Quick)
                 {
                     measurement.Name = string.Format(BC700Measurement.MeasurementNamePattern, qmDefaultName, qmcIndex++);
-                    measurement.Type = MeasurementType.QM;
+                    measurement.Type = MeasurementType.Quick;
                 }
-                else if (metadata[index].Type == E_SAMeasType.SAMEASCABLE)
+                else if (metadata[index].Type == E_SAMeasType.eSAMT_Cable)
                 {
                     measurement.Name = string.Format(BC700Measurement.MeasurementNamePattern, cableDefaultName, ccIndex++);
                     measurement.Type = MeasurementType.Cable;
@@ -101,7 +101,7 @@ namespace TorsaZo.Wrappers.Recorder
 
                 measurement.Index = metadata[index].uiIndex;
                 measurement.IsActive = true;
-                measurement.Action = MeasurementActionType.Nothing;
+                measurement.Action = MeasurementActionType.None;
                 // Metadata entries beyond the total capacity are still read but get no slot in the
                 // result.
                 if (index < measurements.Length)
@@ -123,8 +123,8 @@ namespace TorsaZo.Wrappers.Recorder
                 /* Set/Update measurement Start-End info and measurement action when measurement not stopped */
                 if (measurement.End == DateTime.MinValue)
                 {
-                    measurement.Status = MeasurementStatus.IsRunning;
-                    measurement.Action = MeasurementActionType.BlockUpload;
+                    measurement.Status = MeasurementStatus.UplMeasDlgMeasurementStatusStarted;
+                    measurement.Action = MeasurementActionType.None;
                     measurement.Duration = string.Empty;
                 }
 
@@ -132,15 +132,15 @@ namespace TorsaZo.Wrappers.Recorder
                    are displayed as informative only. */
                 if (metadata[index].uiFileSize == 0)
                 {
-                    measurement.Status = MeasurementStatus.Unavailable;
-                    measurement.Action = MeasurementActionType.DoNotDelete;
+                    measurement.Status = MeasurementStatus.UplMeasDlgMeasurementStatusEmpty;
+                    measurement.Action = MeasurementActionType.None;
                     measurement.IsActive = false;
                 }
 
                 /* Find device object with measurement network id */
                 CDevObject devObjNW = deviceObjects.Find(delegate(CDevObject devObject)
                 {
-                    return devObject.eType == E_DevObjType.NETWORK &&
+                    return devObject.eType == E_DevObjType.eOBJ_NW &&
                         devObject.idObj == metadata[index].idNW;
                 });
 
@@ -150,11 +150,11 @@ namespace TorsaZo.Wrappers.Recorder
 
                     // A cable measurement carries its segment id directly. Other types reach the
                     // segment through their test location.
-                    if (metadata[index].Type == E_SAMeasType.SAMEASCABLE)
+                    if (metadata[index].Type == E_SAMeasType.eSAMT_Cable)
                     {
                         CDevObject devObjSeg = deviceObjects.Find(delegate(CDevObject devObjSegment)
                         {
-                            return devObjSegment.eType == E_DevObjType.SEGMENT_INFO &&
+                            return devObjSegment.eType == E_DevObjType.eOBJ_SEG &&
                                 devObjSegment.idParent == metadata[index].idNW &&
                                 devObjSegment.idObj == metadata[index].idSEG;
                         });
@@ -168,7 +168,7 @@ namespace TorsaZo.Wrappers.Recorder
                         /* Find testlocation device object */
                         CDevObject devObjectTL = deviceObjects.Find(delegate(CDevObject devObjectTestLocation)
                         {
-                            return devObjectTestLocation.eType == E_DevObjType.TESTLOCATION &&                                
+                            return devObjectTestLocation.eType == E_DevObjType.eOBJ_TL &&                                
                                 devObjectTestLocation.idParent == metadata[index].idNW &&
                                 devObjectTestLocation.idObj == metadata[index].idTL;
                         });
@@ -185,7 +185,7 @@ namespace TorsaZo.Wrappers.Recorder
                             {
                                 CDevObject devObjSeg = deviceObjects.Find(delegate(CDevObject devObjSegment)
                                 {
-                                    return devObjSegment.eType == E_DevObjType.SEGMENT_INFO &&
+                                    return devObjSegment.eType == E_DevObjType.eOBJ_SEG &&
                                         devObjSegment.idParent == metadata[index].idNW &&
                                         devObjSegment.idObj == ((CDevObjectTL)devObjectTL).idSegment;
                                 });
@@ -206,21 +206,21 @@ namespace TorsaZo.Wrappers.Recorder
                 if (measurements[index] == null)
                 {
                     BC700Measurement measurement = new BC700Measurement();
-                    measurement.Status = MeasurementStatus.Unavailable;
+                    measurement.Status = MeasurementStatus.UplMeasDlgMeasurementStatusEmpty;
                     // Placeholders in the first QM-capacity slots are named as numbered QM
                     // entries. All later ones, cable slots included, are named as trends with an
                     // empty number.
                     if (index < info.uiQMCapacity)
                     {
                         measurement.Name = string.Format(BC700Measurement.MeasurementNamePattern, qmDefaultName, index + 1);
-                        measurement.Type = MeasurementType.QM;
+                        measurement.Type = MeasurementType.Quick;
                     }
                     else
                     {
                         measurement.Name = string.Format(BC700Measurement.MeasurementNamePattern, trendDefaultName, string.Empty);
                         measurement.Type = MeasurementType.Trend;
                     }
-                    measurement.Action = MeasurementActionType.Nothing;
+                    measurement.Action = MeasurementActionType.None;
                     measurements[index] = measurement;
                 }
             }
