@@ -1,12 +1,18 @@
 extern alias core;
 using System;
+using System.IO;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using core::TorsaZo.Core;
 using core::TorsaZo.Core.Recorder;
+using core::TorsaZo.Core.Recorder.SignalLevelData;
 using core::TorsaZo.Core.UploadMeasurements;
 using TorsaZo.Configuration;
+using TorsaZo.ToolBC700.Reports;
 using TorsaZo.ToolBC700.UploadMeasurements;
+using TorsaZo.ToolBC700.Viewers.Cable;
+using TorsaZo.ToolBC700.Viewers.Network;
 using TorsaZo.Wrappers.Recorder;
 using TorsaZo.Wrappers.UploadMeasurements;
 using Xunit;
@@ -15,6 +21,88 @@ namespace TorsaZo.Tests
 {
     public class ToolBC700Tests
     {
+        private const string CABLE_HEADER = "<?xml version=\"1.0\"?><CableLogger><Header><ProjectName>P</ProjectName>" +
+            "<NetworkName>N</NetworkName><SegmentName>Seg 1</SegmentName></Header><MeasuredData>Tool_BC_700_PB_PA</MeasuredData></CableLogger>";
+
+        /// <summary>
+        /// One 165-byte cable test record; the RTC is 2024-month-05 10:15:30.
+        /// </summary>
+        private static byte[] CableRecord(byte month, float cableLength)
+        {
+            MemoryStream stream = new MemoryStream();
+            BinaryWriter writer = new BinaryWriter(stream);
+            writer.Write(new byte[] { 1, 0, 30, 15, 10, 0, 5, month, 24 });
+            writer.Write((short)1); writer.Write((short)2); writer.Write(new byte[] { 6, 3, 4 });
+            writer.Write(new byte[] { 2, 1, 0, 0, 1 });
+            writer.Write((byte)DamageType.BREAK_A); writer.Write(cableLength); writer.Write(12.5f); writer.Write((ushort)150);
+            writer.Write((byte)CT_FLAGS.DONT_SHOW_CABLE_LENGTH); writer.Write(new byte[31]);
+            writer.Write((byte)TermError.CTERR_WRONG_TERM); writer.Write(3f); writer.Write((ushort)1); writer.Write(new byte[30]);
+            writer.Write(new byte[64]);
+            return stream.ToArray();
+        }
+
+        private static CableLoggerFileReader ReadCableFile(params byte[][] records)
+        {
+            string path = Path.GetTempFileName();
+            using (FileStream file = File.Create(path))
+            {
+                byte[] header = Encoding.ASCII.GetBytes(CABLE_HEADER + "\0");
+                file.Write(header, 0, header.Length);
+                foreach (byte[] record in records)
+                {
+                    file.Write(record, 0, record.Length);
+                }
+            }
+            CableLoggerFileReader reader = new CableResultControl().LoadCableFile(path);
+            File.Delete(path);
+            return reader;
+        }
+
+        [Fact]
+        public void CableFile_KeepsTheLastWholeRecord_AndDropsATruncatedOne()
+        {
+            byte[] truncated = new byte[100];
+            Array.Copy(CableRecord(7, 300f), truncated, truncated.Length);
+            CableLoggerFileReader reader = ReadCableFile(CableRecord(3, 100f), CableRecord(4, 200f), truncated);
+
+            Assert.Equal(ToolType.BC700, reader.ToolType);
+            Assert.Equal("Seg 1", reader.LoggerFileHeader.Header.SegmentName);
+            CableTestResult result = reader.CableTestResult;
+            Assert.Equal(new DateTime(2024, 4, 5, 10, 15, 30), result.StartTime);
+            Assert.Equal(200f, result.OpenSummary.fCableLength);
+            Assert.Equal(CT_FLAGS.DONT_SHOW_CABLE_LENGTH, result.OpenSummary.u8Flags);
+            Assert.Equal("- m", new CablesReportData(reader).Length);
+            Assert.Equal(150, result.OpenSummary.u16Impedance);
+            Assert.Equal(TermError.CTERR_WRONG_TERM, result.TermSummary.eTerminatorError);
+            Assert.Equal(1, result.TermSummary.u16AdditionalInfo);
+            Assert.True(result.Status.bPassed);
+        }
+
+        [Fact]
+        public void CableFile_StopsReadingAtABadRtcDate()
+        {
+            CableLoggerFileReader reader = ReadCableFile(CableRecord(3, 100f), CableRecord(13, 200f), CableRecord(4, 300f));
+
+            Assert.Equal(100f, reader.CableTestResult.OpenSummary.fCableLength);
+        }
+
+        private static SignalData Signal(ushort level, byte jitter)
+        {
+            DiagTimeStamp time = new DiagTimeStamp();
+            return new SignalData(level, level, level, time, time, Polarity.Normal, 0, 0, 0, jitter, time, jitter, time);
+        }
+
+        [Fact]
+        public void SignalLevel_IsJudgedAgainstTheLimits_ThenTheJitter()
+        {
+            Assert.Equal(STATUSTYPES.ERROR, BarDecoratorLevel.GetDeviceStatePhyPAInfo(Signal(199, 5), 12, 200, 1000));
+            Assert.Equal(STATUSTYPES.OK, BarDecoratorLevel.GetDeviceStatePhyPAInfo(Signal(200, 12), 12, 200, 1000));
+            Assert.Equal(STATUSTYPES.OK, BarDecoratorLevel.GetDeviceStatePhyPAInfo(Signal(1000, 255), 12, 200, 1000));
+            Assert.Equal(STATUSTYPES.ERROR, BarDecoratorLevel.GetDeviceStatePhyPAInfo(Signal(1001, 5), 12, 200, 1000));
+            Assert.Equal(STATUSTYPES.WARNING, BarDecoratorLevel.GetDeviceStatePhyPAInfo(Signal(600, 13), 12, 200, 1000));
+            Assert.Equal(STATUSTYPES.UNKNOWN, BarDecoratorLevel.GetDeviceStatePhyPAInfo(Signal(65535, 5), 12, 200, 1000));
+        }
+
         private class DeviceTool : Tool
         {
             public DeviceTool(DeviceDescriptor descriptor)
