@@ -1,5 +1,6 @@
 extern alias core;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -7,6 +8,7 @@ using System.Windows.Forms;
 using core::TorsaZo.Core;
 using core::TorsaZo.Core.Recorder;
 using core::TorsaZo.Core.Recorder.SignalLevelData;
+using core::TorsaZo.Core.Reports;
 using core::TorsaZo.Core.UploadMeasurements;
 using TorsaZo.Configuration;
 using TorsaZo.ToolBC700.Reports;
@@ -41,9 +43,8 @@ namespace TorsaZo.Tests
             return stream.ToArray();
         }
 
-        private static CableLoggerFileReader ReadCableFile(params byte[][] records)
+        private static string WriteCableFile(string path, params byte[][] records)
         {
-            string path = Path.GetTempFileName();
             using (FileStream file = File.Create(path))
             {
                 byte[] header = Encoding.ASCII.GetBytes(CABLE_HEADER + "\0");
@@ -53,6 +54,12 @@ namespace TorsaZo.Tests
                     file.Write(record, 0, record.Length);
                 }
             }
+            return path;
+        }
+
+        private static CableLoggerFileReader ReadCableFile(params byte[][] records)
+        {
+            string path = WriteCableFile(Path.GetTempFileName(), records);
             CableLoggerFileReader reader = new CableResultControl().LoadCableFile(path);
             File.Delete(path);
             return reader;
@@ -84,6 +91,23 @@ namespace TorsaZo.Tests
             CableLoggerFileReader reader = ReadCableFile(CableRecord(3, 100f), CableRecord(13, 200f), CableRecord(4, 300f));
 
             Assert.Equal(100f, reader.CableTestResult.OpenSummary.fCableLength);
+        }
+
+        [Fact]
+        public void CableAttachment_ReportsEachSelectedCableFile()
+        {
+            string path = WriteCableFile(Path.Combine(Path.GetTempPath(), "CableAttachment.cpb"), CableRecord(4, 200f));
+            AttachmentInfo cable = new AttachmentInfo(new TorsaZoFile(path));
+            cable.IsSelected = true;
+            AttachmentInfo other = new AttachmentInfo(new TorsaZoFile(path));
+
+            ReportDataSettings settings = new CableAttachment().GetReportSettings(new List<AttachmentInfo> { other, cable });
+            File.Delete(path);
+
+            Assert.Equal("CablesAttachReportData", settings.DataSourceName);
+            CablesAttachReportData row = Assert.Single((CablesAttachReportData[])settings.DataSourceValue);
+            Assert.Equal(1, row.Position);
+            Assert.Equal("Seg 1", row.SegmentName);
         }
 
         private static SignalData Signal(ushort level, byte jitter)
