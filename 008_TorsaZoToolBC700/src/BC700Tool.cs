@@ -55,7 +55,7 @@ namespace TorsaZo.ToolBC700
 
         protected override void UpdateNetworkState()
         {
-            // The PA state display is used only when the application CAN channel is present.
+            // The PA state display is used only when the PA channel is present.
             // Otherwise the base display is kept.
             if (m_toolRecorderChannels != null
                 && m_toolRecorderChannels.ContainsKey(DEVICE_CHANNEL_TYPE.PA))
@@ -249,7 +249,7 @@ namespace TorsaZo.ToolBC700
 
             if (m_toolRecorderChannels != null)
             {
-                // The PA label texts replace the base texts only when the application CAN channel
+                // The PA label texts replace the base texts only when the PA channel
                 // exists. This matches the condition in UpdateNetworkState.
                 if (m_toolRecorderChannels.ContainsKey(DEVICE_CHANNEL_TYPE.PA))
                 {
