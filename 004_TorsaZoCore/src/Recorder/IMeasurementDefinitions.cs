@@ -34,7 +34,8 @@ namespace TorsaZo.Core.Recorder
         Gray = 0,
         Green,
         Yellow,
-        Red
+        Red,
+        Blue
     };
 
     public enum RECORDER_State
