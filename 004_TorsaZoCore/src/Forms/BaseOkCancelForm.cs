@@ -30,7 +30,7 @@ namespace TorsaZo.Core.Forms
         /// <summary>
         /// True when the edited entity has changes.
         /// </summary>
-        protected bool IsChanged
+        protected virtual bool IsChanged
         {
             get { return m_editableEntity != null && m_editableEntity.IsChanged; }
         }
