@@ -3,11 +3,8 @@ using System.Diagnostics.CodeAnalysis;
 using System.Windows.Forms;
 
 using TorsaZo.Core.Recorder;
-using TorsaZo.Core.UseMode.Menu;
-using TorsaZo.ToolDefault.Properties;
 using TorsaZo.ToolDefault.Resources;
 using TorsaZo.Configuration;
-using TorsaZo.Configuration.Parsers;
 
 namespace TorsaZo.ToolDefault.Controls
 {

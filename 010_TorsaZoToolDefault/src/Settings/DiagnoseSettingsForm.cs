@@ -6,7 +6,6 @@ using TorsaZo.Resources;
 using TorsaZo.ToolDefault.Configuration.Definitions;
 using TorsaZo.ToolDefault.Resources;
 using TorsaZo.ToolDefault.Viewers;
-using TorsaZo.Wrappers.DataTypes.Datalink.Bus;
 
 using System;
 using System.Windows.Forms;
@@ -189,7 +188,7 @@ namespace TorsaZo.ToolDefault.Settings
             {
                 retval = false;
 
-                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.Stg);
+                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
             }
 
             return (retval);

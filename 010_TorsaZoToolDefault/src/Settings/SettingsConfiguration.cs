@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using TorsaZo.Configuration;
 using System.IO;
-using TorsaZo.Utils;
 
 namespace TorsaZo.ToolDefault.Settings
 {

@@ -11,7 +11,6 @@ using TorsaZo.Core.UseMode;
 using TorsaZo.Core.Viewers;
 using TorsaZo.Core.Exceptions;
 using TorsaZo.Core.Recorder.TreeObjects;
-using TorsaZo.Core.Logger;
 using TorsaZo.Core.Recorder;
 using TorsaZo.Logger;
 using TorsaZo.ToolDefault.Configuration.Definitions;
@@ -708,14 +707,14 @@ namespace TorsaZo.ToolDefault.Viewers
             }
             catch (RecorderChannelException recorderChannelException)
             {
-                m_logger.Publish(recorderChannelException, ExceptionTraceLevel.PublishException, TraceClass.Recorder);
+                m_logger.Publish(recorderChannelException, ExceptionTraceLevel.Error, TraceClass.BCTraceRecorderLevel);
 
                 ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgErrorCaption,
                     TorsaZo.Resources.Translation.MsgRecorderChannelExFormat(recorderChannelException.Message));
             }
             catch (Exception exception)
             {
-                m_logger.Publish(exception, ExceptionTraceLevel.PublishException, TraceClass.Recorder);
+                m_logger.Publish(exception, ExceptionTraceLevel.Error, TraceClass.BCTraceRecorderLevel);
 
                 ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgErrorCaption, TorsaZo.Resources.Translation.MsgEx);
             }
@@ -736,14 +735,14 @@ namespace TorsaZo.ToolDefault.Viewers
             }
             catch (RecorderChannelException recorderChannelException)
             {
-                m_logger.Publish(recorderChannelException, ExceptionTraceLevel.PublishException, TraceClass.Recorder);
+                m_logger.Publish(recorderChannelException, ExceptionTraceLevel.Error, TraceClass.BCTraceRecorderLevel);
 
                 ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgErrorCaption,
                     TorsaZo.Resources.Translation.MsgRecorderChannelExFormat(recorderChannelException.Message));
             }
             catch (Exception exception)
             {
-                m_logger.Publish(exception, ExceptionTraceLevel.PublishException, TraceClass.Recorder);
+                m_logger.Publish(exception, ExceptionTraceLevel.Error, TraceClass.BCTraceRecorderLevel);
 
                 ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgErrorCaption, TorsaZo.Resources.Translation.MsgEx);
             }
@@ -806,14 +805,14 @@ namespace TorsaZo.ToolDefault.Viewers
             }
             catch (RecorderChannelException recorderChannelException)
             {
-                m_logger.Publish(recorderChannelException, ExceptionTraceLevel.PublishException, TraceClass.Recorder);
+                m_logger.Publish(recorderChannelException, ExceptionTraceLevel.Error, TraceClass.BCTraceRecorderLevel);
 
                 ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgErrorCaption,
                     TorsaZo.Resources.Translation.MsgRecorderChannelExFormat(recorderChannelException.Message));
             }
             catch (Exception exception)
             {
-                m_logger.Publish(exception, ExceptionTraceLevel.PublishException, TraceClass.Recorder);
+                m_logger.Publish(exception, ExceptionTraceLevel.Error, TraceClass.BCTraceRecorderLevel);
 
                 ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgErrorCaption, TorsaZo.Resources.Translation.MsgEx);
             }

@@ -5,20 +5,13 @@ using System.Windows.Forms;
 
 using TorsaZo.Common.Resources;
 using TorsaZo.Core;
-using TorsaZo.Core.Converters;
 using TorsaZo.Core.UseMode;
-using TorsaZo.Core.UseMode.Menu;
 using TorsaZo.Core.Viewers;
 using TorsaZo.Configuration;
 using TorsaZo.Logger;
 using TorsaZo.ToolDefault.Controls;
 using TorsaZo.ToolDefault.Resources;
 
-using Calrito.TorsaZo.TestFrame.Communication.Core;
-using Calrito.TorsaZo.TestFrame.Communication.HID.Dk410;
-using Calrito.TorsaZo.TestFrame.Communication.Protocols;
-using Calrito.TorsaZo.TestFrame.Communication.Protocols.Fdl1;
-using Calrito.TorsaZo.TestFrame.Communication.Utilities;
 
 namespace TorsaZo.ToolDefault.Viewers
 {

@@ -8,19 +8,14 @@ using System.Security.Policy;
 using System.IO;
 
 using Microsoft.Reporting.WinForms;
-using Calrito.Controls.CustomEventArgs;
 using Calrito.Controls;
-using Calrito.Controls.Extensions;
 
-using TorsaZo.Common.Utils;
 using TorsaZo.Configuration;
 using TorsaZo.Configuration.Definitions;
 using TorsaZo.Core;
 using TorsaZo.Core.CustomEventArgs;
 using TorsaZo.Core.Forms;
-using TorsaZo.Core.Recorder.ChannelProxy;
 using TorsaZo.Core.Recorder.TreeObjects;
-using TorsaZo.Core.RecorderBufferData;
 using TorsaZo.Core.Settings;
 using TorsaZo.Core.UseMode;
 using TorsaZo.Core.Viewers;
@@ -30,12 +25,9 @@ using TorsaZo.ToolDefault.Reports;
 using TorsaZo.ToolDefault.Resources;
 using TorsaZo.Logger;
 using TorsaZo.Core.Recorder;
-using TorsaZo.Utils;
-using TorsaZo.Configuration.Log;
 
 namespace TorsaZo.ToolDefault.Viewers
 {
-    using TorsaZo.Core.Recorder.OfflineMode;
 
 	/// <summary>
 	/// The generic frame viewer control
@@ -383,7 +375,7 @@ namespace TorsaZo.ToolDefault.Viewers
 			}
 			catch( Exception ex )
 			{
-				m_logger.Publish( ex, ExceptionTraceLevel.None, TraceClass.Viewer );
+				m_logger.Publish( ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel );
 			}
 			// execute next step
 			e.BkgWorkerTask.ReportProgress( 40 );
@@ -435,7 +427,7 @@ namespace TorsaZo.ToolDefault.Viewers
 			}
 			catch( Exception e )
 			{
-				m_logger.Publish( e, ExceptionTraceLevel.None, TraceClass.Viewer );
+				m_logger.Publish( e, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel );
 			}
 			m_runningFilterTriggerState.IsDisplayFilter = m_currentFilterTriggerState.IsDisplayFilter;
 			m_runningProtocolLevelState.IsDP = m_currentProtocolLevelState.IsDP;

@@ -5,16 +5,13 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using TorsaZo.Configuration;
-using TorsaZo.Configuration.CoreObjects;
 using TorsaZo.Configuration.Definitions;
-using TorsaZo.Configuration.Exceptions;
 using TorsaZo.Core;
 using TorsaZo.Core.Exceptions;
 using TorsaZo.Core.Recorder;
 using TorsaZo.Core.Settings;
 using TorsaZo.Core.UseMode;
 using TorsaZo.Core.Viewers;
-using TorsaZo.ToolDefault.Configuration;
 using TorsaZo.ToolDefault.Configuration.Definitions;
 using TorsaZo.ToolDefault.Settings;
 using TorsaZo.Resources;
@@ -170,13 +167,13 @@ namespace TorsaZo.ToolDefault.Viewers
       }
       catch (RecorderChannelException reChEx)
       {
-        m_logger.Publish(reChEx, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+        m_logger.Publish(reChEx, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
         ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                      Translation.MsgRecorderChannelExFormat(reChEx.Message));
       }
       catch (Exception generalEx)
       {
-        m_logger.Publish(generalEx, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+        m_logger.Publish(generalEx, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
         ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                      Translation.MsgEx);
       }
@@ -220,7 +217,7 @@ namespace TorsaZo.ToolDefault.Viewers
       }
       catch (Exception ex)
       {
-        m_logger.Publish(ex, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+        m_logger.Publish(ex, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
         ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                      Translation.MsgEx);
       }
@@ -293,13 +290,13 @@ namespace TorsaZo.ToolDefault.Viewers
       }
       catch (RecorderChannelException reChEx)
       {
-        m_logger.Publish(reChEx, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+        m_logger.Publish(reChEx, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
         ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                      Translation.MsgRecorderChannelExFormat(reChEx.Message));
       }
       catch (Exception generalEx)
       {
-        m_logger.Publish(generalEx, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+        m_logger.Publish(generalEx, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
         ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                      Translation.MsgEx);
       }
@@ -372,7 +369,7 @@ namespace TorsaZo.ToolDefault.Viewers
           // an error message.
           m_recorderChannel.StopTrace();
 
-          m_logger.Publish(reChEx, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+          m_logger.Publish(reChEx, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
           ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                        Translation.MsgRecorderChannelExFormat(reChEx.Message));
         }
@@ -380,7 +377,7 @@ namespace TorsaZo.ToolDefault.Viewers
         {
           m_recorderChannel.StopTrace();
 
-          m_logger.Publish(generalEx, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+          m_logger.Publish(generalEx, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
           ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                        Translation.MsgEx);
         }
@@ -414,13 +411,13 @@ namespace TorsaZo.ToolDefault.Viewers
         }
         catch (RecorderChannelException reChEx)
         {
-          m_logger.Publish(reChEx, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+          m_logger.Publish(reChEx, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
           ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                        Translation.MsgRecorderChannelExFormat(reChEx.Message));
         }
         catch (Exception generalEx)
         {
-          m_logger.Publish(generalEx, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+          m_logger.Publish(generalEx, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
           ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                        Translation.MsgEx);
         }
@@ -509,13 +506,13 @@ namespace TorsaZo.ToolDefault.Viewers
       }
       catch (RecorderChannelException reChEx)
       {
-        m_logger.Publish(reChEx, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+        m_logger.Publish(reChEx, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
         ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                      Translation.MsgRecorderChannelExFormat(reChEx.Message));
       }
       catch (Exception generalEx)
       {
-        m_logger.Publish(generalEx, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+        m_logger.Publish(generalEx, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
         ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                      Translation.MsgEx);
       }
@@ -567,13 +564,13 @@ namespace TorsaZo.ToolDefault.Viewers
       }
       catch (RecorderChannelException reChEx)
       {
-        m_logger.Publish(reChEx, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+        m_logger.Publish(reChEx, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
         ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                      Translation.MsgRecorderChannelExFormat(reChEx.Message));
       }
       catch (Exception generalEx)
       {
-        m_logger.Publish(generalEx, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+        m_logger.Publish(generalEx, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
         ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                      Translation.MsgEx);
       }
@@ -659,13 +656,13 @@ namespace TorsaZo.ToolDefault.Viewers
           }
           catch (RecorderChannelException reChEx)
           {
-            m_logger.Publish(reChEx, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+            m_logger.Publish(reChEx, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
             ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                          Translation.MsgRecorderChannelExFormat(reChEx.Message));
           }
           catch (Exception generalEx)
           {
-            m_logger.Publish(generalEx, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+            m_logger.Publish(generalEx, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
             ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                          Translation.MsgEx);
           }

@@ -7,16 +7,10 @@ using TorsaZo.Configuration.Definitions;
 using TorsaZo.Core;
 using TorsaZo.Core.CustomEventArgs;
 using TorsaZo.Core.Exceptions;
-using TorsaZo.Core.Filtering;
-using TorsaZo.Core.Logging;
 using TorsaZo.Core.Recorder;
 using TorsaZo.Core.Settings;
-using TorsaZo.Core.Triggering;
-using TorsaZo.Core.UI;
 using TorsaZo.Core.UseMode;
 using TorsaZo.Core.Viewers;
-using TorsaZo.Logger.Classes;
-using TorsaZo.ToolDefault.Viewers.FrameGraphViewer;
 using TorsaZo.Utils.Helpers;
 using TorsaZo.Resources;
 using TorsaZo.ToolDefault.Resources;
@@ -174,13 +168,13 @@ namespace TorsaZo.ToolDefault.Viewers
                 }
                 catch (RecorderChannelException rcex)
                 {
-                    m_logger.Publish(rcex, ExceptionTraceLevel.Error, TraceClass.FAILEDTRACE);
+                    m_logger.Publish(rcex, ExceptionTraceLevel.Error, TraceClass.BCTraceRecorderLevel);
                     ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                                  Translation.MsgRecorderChannelExFormat(rcex.Message));
                 }
                 catch (Exception ex)
                 {                    
-                    m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.FAILEDTRACE);
+                    m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceRecorderLevel);
                     ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                                 Translation.MsgEx);
                 }
@@ -291,13 +285,13 @@ namespace TorsaZo.ToolDefault.Viewers
             }
             catch (RecorderChannelException rcex)
             {
-                m_logger.Publish(rcex, ExceptionTraceLevel.Error, TraceClass.FAILEDTRACE);
+                m_logger.Publish(rcex, ExceptionTraceLevel.Error, TraceClass.BCTraceRecorderLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                              Translation.MsgRecorderChannelExFormat( rcex.Message ) );
             }
             catch (Exception ex)
             {
-                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.FAILEDTRACE);
+                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceRecorderLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                             Translation.MsgEx);
             }

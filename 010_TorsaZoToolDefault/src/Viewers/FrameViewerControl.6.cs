@@ -15,7 +15,6 @@ using TorsaZo.Core.Viewers;
 using TorsaZo.ToolDefault.Configuration.Definitions;
 using TorsaZo.ToolDefault.Controls;
 using TorsaZo.ToolDefault.Resources;
-using TorsaZo.Utils.Files;
 using TorsaZo.Utils.Helpers;
 using TorsaZo.Wrappers.Recorder;
 #endregion
@@ -274,7 +273,7 @@ namespace TorsaZo.ToolDefault.Viewers {
         }
         catch (Exception ex)
         {
-          m_logger.Publish(ex, ExceptionTraceLevel.TraceErrors, TraceClass.ExceptionThrow);
+          m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
           StopOfflineMeasurement();
         }
         // Reselects the buffer's current row when the grid has no current cell or it points
@@ -393,7 +392,7 @@ namespace TorsaZo.ToolDefault.Viewers {
       }
       catch (Exception ex)
       {
-        m_logger.Publish(ex, ExceptionTraceLevel.TraceErrors, TraceClass.ExceptionThrow);
+        m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
         ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgErrorCaption, TorsaZo.Resources.Translation.MsgEx);
       }
     }

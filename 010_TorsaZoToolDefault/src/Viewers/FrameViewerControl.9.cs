@@ -5,21 +5,14 @@ using System.Windows.Forms;
 
 using TorsaZo.Common.Resources;
 using TorsaZo.Configuration;
-using TorsaZo.Configuration.Parsers;
-using TorsaZo.Configuration.Serializers;
 using TorsaZo.Core;
-using TorsaZo.Core.Converters;
 using TorsaZo.Core.Recorder;
 using TorsaZo.Core.Settings;
 using TorsaZo.Core.UseMode;
-using TorsaZo.Core.UseMode.Menu;
 using TorsaZo.Core.Viewers;
 using TorsaZo.Logger;
-using TorsaZo.Utils.Extensions;
-using TorsaZo.Utils.Utilities;
 using TorsaZo.ToolDefault.Configuration.Definitions;
 using TorsaZo.ToolDefault.Controls;
-using TorsaZo.ToolDefault.Properties;
 using TorsaZo.ToolDefault.Resources;
 using TorsaZo.Wrappers;
 

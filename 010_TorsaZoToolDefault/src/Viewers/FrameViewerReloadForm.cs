@@ -105,7 +105,7 @@ namespace TorsaZo.ToolDefault.Viewers
             }
             catch (Exception ex)
             {
-                m_logger.Publish(ex, ExceptionTraceLevel.TraceError, TraceClass.GuiTraceExceptions);
+                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                              Translation.StgFilterMsgOpenEx);
             }
@@ -131,7 +131,7 @@ namespace TorsaZo.ToolDefault.Viewers
             }
             catch (Exception ex)
             {
-                m_logger.Publish(ex, ExceptionTraceLevel.TraceError, TraceClass.GuiTraceExceptions);
+                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                              Translation.StgTriggerMsgOpenEx);
             }
@@ -159,7 +159,7 @@ namespace TorsaZo.ToolDefault.Viewers
             }
             catch (Exception ex)
             {
-                m_logger.Publish(ex, ExceptionTraceLevel.TraceError, TraceClass.GuiTraceExceptions);
+                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                              Translation.StgTriggerMsgOpenEx);
             }

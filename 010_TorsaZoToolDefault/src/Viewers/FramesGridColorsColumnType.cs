@@ -4,26 +4,15 @@ using Microsoft.Win32;
 
 using TorsaZo.Common.Resources;
 using TorsaZo.Core;
-using TorsaZo.Core.Converters;
 using TorsaZo.Core.Recorder;
 using TorsaZo.Core.UseMode;
-using TorsaZo.Core.UseMode.Menu;
 using TorsaZo.Configuration;
-using TorsaZo.Configuration.Serializers;
 using TorsaZo.Core.Viewers;
 using TorsaZo.Logger;
-using TorsaZo.Utils.Enums;
-using TorsaZo.Utils.Strings;
 using TorsaZo.ToolDefault.Configuration.Definitions;
 using TorsaZo.ToolDefault.Controls;
 using TorsaZo.ToolDefault.Resources;
-using TorsaZo.ToolDefault.Properties;
 
-using Calrito.TorsaZo.TestFrame.Communication.Fdl;
-using Calrito.TorsaZo.TestFrame.Communication.HID.Dk410;
-using Calrito.TorsaZo.TestFrame.Communication.Protocols;
-using Calrito.TorsaZo.TestFrame.Communication.Protocols.Fdl1;
-using Calrito.TorsaZo.TestFrame.Communication.Utilities;
 
 namespace TorsaZo.ToolDefault.Viewers
 {

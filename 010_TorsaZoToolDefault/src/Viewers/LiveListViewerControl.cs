@@ -5,8 +5,6 @@ using Calrito.Controls;
 using TorsaZo.Configuration;
 using TorsaZo.Core;
 using TorsaZo.Core.Recorder;
-using TorsaZo.Configuration.Device.Helpers;
-using TorsaZo.Configuration.Device.ConfigFile;
 using TorsaZo.Core.Recorder.TreeObjects;
 using TorsaZo.ToolDefault.Resources;
 using TorsaZo.Resources;

@@ -8,7 +8,6 @@ using TorsaZo.Utils.Helpers;
 using TorsaZo.Logger;
 using TorsaZo.Configuration;
 using TorsaZo.Core;
-using TorsaZo.Core.Enums;
 using TorsaZo.Core.Forms;
 using TorsaZo.Core.Reports;
 using TorsaZo.Configuration.Definitions;

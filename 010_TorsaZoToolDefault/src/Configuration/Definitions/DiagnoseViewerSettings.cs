@@ -208,7 +208,7 @@ namespace TorsaZo.ToolDefault.Configuration.Definitions
          }
          catch (Exception ep)
          {
-            m_logger.Publish(ep, ExceptionTraceLevel.Error, TraceClass.Configuration);
+            m_logger.Publish(ep, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
          }
 
          // will be reached in case of exception only
