@@ -26,7 +26,7 @@ namespace TorsaZo.ToolDefault
          base.Initialize();
 
          // Create recorder manager
-         m_recorderManager = RecorderManager.Instance;
+         m_recorderManager = TorsaZo.Wrappers.Recorder.RecorderManager.Instance;
       }
 
       #endregion

@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using Calrito.Controls.PropertyPage;
 using TorsaZo.Utils.Helpers;
 using Translation = TorsaZo.ToolDefault.Resources.Translation;
+using Images = TorsaZo.Resources.Images;
 
 namespace TorsaZo.ToolDefault.Settings
 {

@@ -17,18 +17,17 @@ namespace TorsaZo.ToolDefault.Settings
 
         private readonly EnumDescriptor[] m_datePeriods = new EnumDescriptor[]
                                                             {
-                                                                new EnumDescriptor(Configuration.ROTATION_BY_DATETIME.DIAR_ROTATION_HOURLY),
-                                                                new EnumDescriptor(Configuration.ROTATION_BY_DATETIME.DIAR_ROTATION_DAILY),
-                                                                new EnumDescriptor(Configuration.ROTATION_BY_DATETIME.DIAR_ROTATION_MONTHLY),
-                                                                new EnumDescriptor(Configuration.ROTATION_BY_DATETIME.DIAR_ROTATION_WEEKLY),
-                                                                new EnumDescriptor(Configuration.ROTATION_BY_DATETIME.DIAR_ROTATION_YEARLY),
-                                                                new EnumDescriptor(Configuration.ROTATION_BY_DATETIME.DIAR_ROTATION_HALFANHOUR)
+                                                                new EnumDescriptor(TorsaZo.Configuration.ROTATION_BY_DATETIME.DATE_HOURLY),
+                                                                new EnumDescriptor(TorsaZo.Configuration.ROTATION_BY_DATETIME.DATE_DAILY),
+                                                                new EnumDescriptor(TorsaZo.Configuration.ROTATION_BY_DATETIME.DATE_MONTHLY),
+                                                                new EnumDescriptor(TorsaZo.Configuration.ROTATION_BY_DATETIME.DATE_WEEKLY),
+                                                                new EnumDescriptor(TorsaZo.Configuration.ROTATION_BY_DATETIME.DATE_YEARLY)
                                                             };
 
         private readonly EnumDescriptor[] m_fileSizeUnits = new EnumDescriptor[]
                                                            {
-                                                               new EnumDescriptor(Configuration.SIZE_UNITS.DIAR_ROTATION_BY_KBYTES),
-                                                               new EnumDescriptor(Configuration.SIZE_UNITS.DIAR_ROTATION_BY_MBYTES)
+                                                               new EnumDescriptor(TorsaZo.Configuration.SIZE_UNITS.KB),
+                                                               new EnumDescriptor(TorsaZo.Configuration.SIZE_UNITS.MB)
                                                            };
 
         private readonly ExceptionPublisher m_logger =
@@ -186,9 +185,9 @@ namespace TorsaZo.ToolDefault.Settings
         {
             // The radio buttons are set before their handlers are attached, so this initial state
             // does not write RotationType back.
-            radRotationByBoth.Checked = (m_diagnoseLoggerSettings.RotationType == DIAG_LOG_ROTATION_TYPE.DIAG_ROTATION_BOTH);
-            radRotationByDate.Checked = (m_diagnoseLoggerSettings.RotationType == DIAG_LOG_ROTATION_TYPE.DIAG_ROTATION_BY_TIME);
-            radRotationBySize.Checked = (m_diagnoseLoggerSettings.RotationType == DIAG_LOG_ROTATION_TYPE.DIAG_ROTATION_BY_SIZE);
+            radRotationByBoth.Checked = (m_diagnoseLoggerSettings.RotationType == DIAG_LOG_ROTATION_TYPE.BY_BOTH);
+            radRotationByDate.Checked = (m_diagnoseLoggerSettings.RotationType == DIAG_LOG_ROTATION_TYPE.BY_DATE);
+            radRotationBySize.Checked = (m_diagnoseLoggerSettings.RotationType == DIAG_LOG_ROTATION_TYPE.BY_SIZE);
             EnableDisableFileCtrls();
             // Each handler sets its own rotation type whenever CheckedChanged fires, including
             // when its button becomes unchecked.
@@ -250,19 +249,19 @@ namespace TorsaZo.ToolDefault.Settings
 
         private void rbRotationByBoth_CheckedChanged(object sender, EventArgs e)
         {
-            m_diagnoseLoggerSettings.RotationType = DIAG_LOG_ROTATION_TYPE.DIAG_ROTATION_BOTH;
+            m_diagnoseLoggerSettings.RotationType = DIAG_LOG_ROTATION_TYPE.BY_BOTH;
             EnableDisableFileCtrls();
         }
 
         private void rbRotationByDate_CheckedChanged(object sender, EventArgs e)
         {
-            m_diagnoseLoggerSettings.RotationType = DIAG_LOG_ROTATION_TYPE.DIAG_ROTATION_BY_TIME;
+            m_diagnoseLoggerSettings.RotationType = DIAG_LOG_ROTATION_TYPE.BY_DATE;
             EnableDisableFileCtrls();
         }
 
         private void rbRotationBySize_CheckedChanged(object sender, EventArgs e)
         {
-            m_diagnoseLoggerSettings.RotationType = DIAG_LOG_ROTATION_TYPE.DIAG_ROTATION_BY_SIZE;
+            m_diagnoseLoggerSettings.RotationType = DIAG_LOG_ROTATION_TYPE.BY_SIZE;
             EnableDisableFileCtrls();
         }
         #endregion

@@ -44,21 +44,21 @@ namespace TorsaZo.ToolDefault.Settings
         /// </summary>
         private readonly Core.EnumDescriptor[] m_bufferSizeUnits = new Core.EnumDescriptor[]
                                                                    {
-                                                                       new Core.EnumDescriptor(SIZE_UNITS.KBytes), 
-                                                                       new Core.EnumDescriptor(SIZE_UNITS.MBytes)
+                                                                       new Core.EnumDescriptor(SIZE_UNITS.KB), 
+                                                                       new Core.EnumDescriptor(SIZE_UNITS.MB)
                                                                    };
 
         private readonly Core.EnumDescriptor[] m_datePeriods = new Core.EnumDescriptor[]
                                                                {
-                                                                   new Core.EnumDescriptor(ROTATION_BY_DATETIME.MINUTE), 
-                                                                   new Core.EnumDescriptor(ROTATION_BY_DATETIME.HOUR), 
-                                                                   new Core.EnumDescriptor(ROTATION_BY_DATETIME.DAY)
+                                                                   new Core.EnumDescriptor(ROTATION_BY_DATETIME.DATE_MINUTELY), 
+                                                                   new Core.EnumDescriptor(ROTATION_BY_DATETIME.DATE_HOURLY), 
+                                                                   new Core.EnumDescriptor(ROTATION_BY_DATETIME.DATE_DAILY)
                                                                };
 
         private readonly Core.EnumDescriptor[] m_fileSizeUnits = new Core.EnumDescriptor[]
                                                                  {
-                                                                     new Core.EnumDescriptor(SIZE_UNITS.KBytes),
-                                                                     new Core.EnumDescriptor(SIZE_UNITS.MBytes)
+                                                                     new Core.EnumDescriptor(SIZE_UNITS.KB),
+                                                                     new Core.EnumDescriptor(SIZE_UNITS.MB)
                                                                  };
         private bool m_bShowControls = true;
         #endregion variables
@@ -199,7 +199,7 @@ namespace TorsaZo.ToolDefault.Settings
                 // Seting initial form state 
                 switch (m_recordingType)
                 {
-                    case RecordingType.INSTANT:
+                    case RecordingType.RECORDING_INSTANT:
                         tcRecordingSettings.SelectedTab = tpInstantRecording;
                         break;
                     default:
@@ -276,9 +276,9 @@ namespace TorsaZo.ToolDefault.Settings
             // Handlers are attached after these assignments, so the initial state does not rewrite
             // RotationType. With NONE, radOneFile is checked and neither size nor time is.
             // radMultipleFiles is not set directly.
-            radOneFile.Checked = (m_recordingSettings.LongTermRecording.RotationType == REC_SETTINGS_ROTATION_TYPE.NONE);
-            radSize.Checked = (m_recordingSettings.LongTermRecording.RotationType == REC_SETTINGS_ROTATION_TYPE.SIZE);
-            radTime.Checked = (m_recordingSettings.LongTermRecording.RotationType == REC_SETTINGS_ROTATION_TYPE.TIME);
+            radOneFile.Checked = (m_recordingSettings.LongTermRecording.RotationType == REC_SETTINGS_ROTATION_TYPE.SINGLE);
+            radSize.Checked = (m_recordingSettings.LongTermRecording.RotationType == REC_SETTINGS_ROTATION_TYPE.BY_SIZE);
+            radTime.Checked = (m_recordingSettings.LongTermRecording.RotationType == REC_SETTINGS_ROTATION_TYPE.BY_DATE);
             radOneFile.CheckedChanged += new EventHandler(radOneFile_CheckedChanged);
             radMultipleFiles.CheckedChanged += new EventHandler(radMultipleFiles_CheckedChanged);
             radSize.CheckedChanged += new EventHandler(radSize_CheckedChanged);
@@ -664,7 +664,7 @@ namespace TorsaZo.ToolDefault.Settings
             // CheckedChanged fires on uncheck as well as check, so this writes NONE whenever the
             // one-file option changes state. The size and time handlers set the type again when
             // one of them becomes checked.
-            m_recordingSettings.LongTermRecording.RotationType = REC_SETTINGS_ROTATION_TYPE.NONE;
+            m_recordingSettings.LongTermRecording.RotationType = REC_SETTINGS_ROTATION_TYPE.SINGLE;
             this.EnableDisableFileCtrls();
         }
 
@@ -675,7 +675,7 @@ namespace TorsaZo.ToolDefault.Settings
             if (!radSize.Checked && !radTime.Checked)
             {
                 radSize.Checked = true;
-                m_recordingSettings.LongTermRecording.RotationType = REC_SETTINGS_ROTATION_TYPE.SIZE;
+                m_recordingSettings.LongTermRecording.RotationType = REC_SETTINGS_ROTATION_TYPE.BY_SIZE;
             }
             this.EnableDisableFileCtrls();
         }
@@ -687,7 +687,7 @@ namespace TorsaZo.ToolDefault.Settings
             this.EnableDisableFileCtrls();
             if (radSize.Checked)
             {
-                m_recordingSettings.LongTermRecording.RotationType = REC_SETTINGS_ROTATION_TYPE.SIZE;
+                m_recordingSettings.LongTermRecording.RotationType = REC_SETTINGS_ROTATION_TYPE.BY_SIZE;
             }
         }
 
@@ -696,7 +696,7 @@ namespace TorsaZo.ToolDefault.Settings
             this.EnableDisableFileCtrls();
             if (radTime.Checked)
             {
-                m_recordingSettings.LongTermRecording.RotationType = REC_SETTINGS_ROTATION_TYPE.TIME;
+                m_recordingSettings.LongTermRecording.RotationType = REC_SETTINGS_ROTATION_TYPE.BY_DATE;
             }
         }
 

@@ -407,7 +407,7 @@ namespace TorsaZo.ToolDefault.Viewers
 
             // Only an offline measurement drives the periodic refresh timer. The start reference
             // is re-read so the views use this run's start.
-            if (measurement == RunningMeasurement.OfflineMeasurement)
+            if (measurement == RunningMeasurement.Diagnose)
             {
                 m_measurementStartDate = m_recorderChannel.GetDiagStartTimeReference();
 
@@ -424,7 +424,7 @@ namespace TorsaZo.ToolDefault.Viewers
             // documents refresh once when the offline measurement ends.
             if (!(DocumentInfo is IToolInfo))
             {
-                if (measurement == RunningMeasurement.OnlineMeasurement)
+                if (measurement == RunningMeasurement.Trace)
                 {
                     m_recorderChannel.StopDiagnose();
 
@@ -438,7 +438,7 @@ namespace TorsaZo.ToolDefault.Viewers
             }
             else
             {
-                if (measurement == RunningMeasurement.OfflineMeasurement)
+                if (measurement == RunningMeasurement.Diagnose)
                 {
                     timRefreshData.Stop();
                     RefreshRecorderDataOnDemand();
@@ -677,8 +677,8 @@ namespace TorsaZo.ToolDefault.Viewers
         {
             // True only while an offline measurement runs without an advanced measurement
             // alongside it.
-            if (m_recorderChannel.IsRunningMeasurements(RunningMeasurement.OfflineMeasurement) &&
-                !m_recorderChannel.IsRunningMeasurements(RunningMeasurement.AdvancedMeasurement))
+            if (m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Diagnose) &&
+                !m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Topology))
             {
                 return true;
             }
@@ -726,7 +726,7 @@ namespace TorsaZo.ToolDefault.Viewers
             {
                 // RunningMeasurement is tested as a bit set, so the stop runs whenever the offline
                 // bit is on, whatever else is running.
-                if ((m_recorderChannel.RunningMeasurement & RunningMeasurement.OfflineMeasurement) != 0)
+                if ((m_recorderChannel.RunningMeasurement & RunningMeasurement.Diagnose) != 0)
                 {
                     m_recorderChannel.StopDiagnose();
 
@@ -759,7 +759,7 @@ namespace TorsaZo.ToolDefault.Viewers
             // the signal level measurement; every other combination gets the signal measurement.
             if (m_recorderChannel != null && toolInfo != null && toolInfo.Tool != null && toolInfo.Tool.DeviceDescriptor != null)
             {
-                if (m_recorderChannel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.RS485 && toolInfo.Tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.BC400PA)
+                if (m_recorderChannel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.DP && toolInfo.Tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_400_PB)
                 {
                     base.StartOnlineProtocolSignalLevelMeasurement();
                 }
@@ -780,16 +780,16 @@ namespace TorsaZo.ToolDefault.Viewers
                 {
                     // Mirrors the choice made in StartOnlineMeasurement and only stops a
                     // measurement the channel says it provides.
-                    if (m_recorderChannel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.RS485 && toolInfo.Tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.BC400PA)
+                    if (m_recorderChannel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.DP && toolInfo.Tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_400_PB)
                     {
-                        if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.OnlineMeasurementSignalLevel))
+                        if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.SignalLevel))
                         {
                             m_recorderChannel.StopSignalLevel();   
                         }
                     }
                     else
                     {
-                        if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.SignalQualMeasurement))
+                        if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.SignalQuality))
                         {
                             m_recorderChannel.StopSignalQuality();    
                         }
@@ -1999,9 +1999,9 @@ namespace TorsaZo.ToolDefault.Viewers
 
             // A channel that passes this check gets the full button set. Otherwise only offline
             // start and stop are offered, and scanning and the master simulator stay off.
-            if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.OfflineMeasurement | RunningMeasurement.SignalQualMeasurement))
+            if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Diagnose | RunningMeasurement.SignalQuality))
             {
-                measurementEnabled = m_recorderChannel != null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.OfflineMeasurement | RunningMeasurement.SignalQualMeasurement);
+                measurementEnabled = m_recorderChannel != null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Diagnose | RunningMeasurement.SignalQuality);
 
                 tsBtnProtocolSettings.Enabled = false;
                 tsBtnSignalSettings.Enabled = false;
@@ -2012,24 +2012,24 @@ namespace TorsaZo.ToolDefault.Viewers
                 // one measuring point exists; the plain Start button follows it.
                 tsBtnMainStartInstMes.Enabled = measurementEnabled &&
                                             !m_recorderChannel.IsRunningMeasurements(
-                                                RunningMeasurement.OfflineMeasurement,
-                                                RunningMeasurement.SignalQualMeasurement,
-                                                RunningMeasurement.SignalLevelMeasurement,
-                                                RunningMeasurement.ProtocolMeasurement,
-                                                RunningMeasurement.TraceMeasurement,
-                                                RunningMeasurement.AdvancedMeasurement)
+                                                RunningMeasurement.Diagnose,
+                                                RunningMeasurement.SignalQuality,
+                                                RunningMeasurement.SignalLevel,
+                                                RunningMeasurement.Trace,
+                                                RunningMeasurement.Trace,
+                                                RunningMeasurement.Topology)
                                             && (m_recorderChannel.MeasPointList.Count > 0);
                 tsBtnMainStart.Enabled = tsBtnMainStartInstMes.Enabled;
                 // Stop needs an offline or signal quality measurement and is blocked while a
                 // signal level or advanced measurement runs.
                 tsBtnMainStop.Enabled = measurementEnabled &&
                                             m_recorderChannel.IsRunningMeasurements(
-                                                RunningMeasurement.OfflineMeasurement,
-                                                RunningMeasurement.SignalQualMeasurement)
+                                                RunningMeasurement.Diagnose,
+                                                RunningMeasurement.SignalQuality)
                                             &&
                                             !m_recorderChannel.IsRunningMeasurements(
-                                                RunningMeasurement.SignalLevelMeasurement,
-                                                RunningMeasurement.AdvancedMeasurement);
+                                                RunningMeasurement.SignalLevel,
+                                                RunningMeasurement.Topology);
 
                 // Scanning needs an idle channel, or one running only the master simulator, and a
                 // bus state of ONLINE.
@@ -2040,7 +2040,7 @@ namespace TorsaZo.ToolDefault.Viewers
 
                 IToolInfo toolInfo = DocumentInfo as IToolInfo;              
                 if (toolInfo != null && toolInfo.Tool != null && toolInfo.Tool.DeviceDescriptor != null && 
-                    m_recorderChannel.ChannelDefinition.ChannelType== DEVICE_CHANNEL_TYPE.RS485 && toolInfo.Tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.BC400PA)
+                    m_recorderChannel.ChannelDefinition.ChannelType== DEVICE_CHANNEL_TYPE.DP && toolInfo.Tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_400_PB)
                 {
                     isBC400PARAEnabled = true;
                 }
@@ -2072,12 +2072,12 @@ namespace TorsaZo.ToolDefault.Viewers
             }
             else
             {
-                measurementEnabled = m_recorderChannel != null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.OfflineMeasurement);
+                measurementEnabled = m_recorderChannel != null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Diagnose);
 
-                tsBtnMainStartInstMes.Enabled = measurementEnabled && !m_recorderChannel.IsRunningMeasurements(RunningMeasurement.OfflineMeasurement);
+                tsBtnMainStartInstMes.Enabled = measurementEnabled && !m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Diagnose);
                 tsBtnMainStart.Enabled = tsBtnMainStartInstMes.Enabled;
-                tsBtnMainStop.Enabled = measurementEnabled && m_recorderChannel.IsRunningMeasurements(RunningMeasurement.OfflineMeasurement) &&
-                                        !m_recorderChannel.IsRunningMeasurements(RunningMeasurement.SignalLevelMeasurement, RunningMeasurement.AdvancedMeasurement);
+                tsBtnMainStop.Enabled = measurementEnabled && m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Diagnose) &&
+                                        !m_recorderChannel.IsRunningMeasurements(RunningMeasurement.SignalLevel, RunningMeasurement.Topology);
 
                 tsBtnScanStations.Enabled = false;
                 tsBtnMasterSimulator.Enabled = false;
@@ -2087,7 +2087,7 @@ namespace TorsaZo.ToolDefault.Viewers
 
             // Log files are offered only when no file is open and the channel provides offline
             // measurement.
-            tsBtnAvailableLogFiles.Enabled = m_file == null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.OfflineMeasurement);
+            tsBtnAvailableLogFiles.Enabled = m_file == null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Diagnose);
             // These last assignments settle the settings buttons for both branches above.
             tsBtnProtocolSettings.Enabled = true;
             tsBtnSignalSettings.Enabled = false;

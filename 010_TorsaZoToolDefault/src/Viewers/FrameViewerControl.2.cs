@@ -53,7 +53,7 @@ namespace TorsaZo.ToolDefault.Viewers
       // be read again in the current language.
       if (tsCmbRecordingType.ComboBox != null)
       {
-        tsCmbRecordingType.ComboBox.DataSource = new EnumDescriptor[] { new EnumDescriptor(TorsaZo.Core.Recorder.RecordingType.InstantRecording), new EnumDescriptor(TorsaZo.Core.Recorder.RecordingType.LongTermRecording) };
+        tsCmbRecordingType.ComboBox.DataSource = new EnumDescriptor[] { new EnumDescriptor(TorsaZo.Core.Recorder.RecordingType.RECORDING_INSTANT), new EnumDescriptor(TorsaZo.Core.Recorder.RecordingType.RECORDING_LONG_TERM) };
       }
 
       // Set AutoSize = false 
@@ -162,11 +162,11 @@ namespace TorsaZo.ToolDefault.Viewers
       // Each time button carries its TimeFormat in Tag, so a shared handler can read the format
       // from whichever button was clicked.
       tsBtnTimeOfDay.Tag = DateTimeFormatters.TimeFormat.TimeOfDay;
-      tsBtnTimeSinceStartOfRecording.Tag = DateTimeFormatters.TimeFormat.TimeSinceStartOfRecording;
-      tsBtnDeltaTimeInSeconds.Tag = DateTimeFormatters.TimeFormat.DeltaTimeInSeconds;
-      tsBtnDeltaTimeInBits.Tag = DateTimeFormatters.TimeFormat.DeltaTimeInBits;
-      tsBtnIdleTimeInSeconds.Tag = DateTimeFormatters.TimeFormat.IdleTimeInSeconds;
-      tsBtnIdleTimeInBits.Tag = DateTimeFormatters.TimeFormat.IdleTimeInBits;
+      tsBtnTimeSinceStartOfRecording.Tag = DateTimeFormatters.TimeFormat.TimeFromStartOfRec;
+      tsBtnDeltaTimeInSeconds.Tag = DateTimeFormatters.TimeFormat.TimeDeltaSeconds;
+      tsBtnDeltaTimeInBits.Tag = DateTimeFormatters.TimeFormat.TimeDeltaBits;
+      tsBtnIdleTimeInSeconds.Tag = DateTimeFormatters.TimeFormat.TimeIdleSeconds;
+      tsBtnIdleTimeInBits.Tag = DateTimeFormatters.TimeFormat.TimeIdleBits;
 
       // Menu Items 
 
@@ -405,7 +405,7 @@ namespace TorsaZo.ToolDefault.Viewers
       // The trigger settings are read before the trigger is switched on, so StartTriggerOnOff sees
       // the new values.
       m_currentStartTriggerSettings = TriggerSettings.ReadData(fileName);
-      ApplyTrigger(fileName, TriggerMode.StartTrigger);
+      ApplyTrigger(fileName, TriggerMode.Start);
 
       tsBtnStartTriggerOnOff.Checked = true;
       StartTriggerOnOff();
@@ -420,7 +420,7 @@ namespace TorsaZo.ToolDefault.Viewers
     public void ApplyStopTrigger(string fileName)
     {
       m_currentStopTriggerSettings = TriggerSettings.ReadData(fileName);
-      ApplyTrigger(fileName, TriggerMode.StopTrigger);
+      ApplyTrigger(fileName, TriggerMode.Stop);
 
       tsBtnStopTriggerOnOff.Checked = true;
       // As with the start trigger, the button is checked first so that this call switches the stop
@@ -432,12 +432,12 @@ namespace TorsaZo.ToolDefault.Viewers
     {
       switch (triggerMode)
       {
-        case TriggerMode.StartTrigger:
+        case TriggerMode.Start:
           m_recordingSettings.LastUsedFiles.StartTrigger = Path.GetFileName(fileName);
           ApplyLastUsedFilesSettings();
           break;
 
-        case TriggerMode.StopTrigger:
+        case TriggerMode.Stop:
           m_recordingSettings.LastUsedFiles.StopTrigger = Path.GetFileName(fileName);
           ApplyLastUsedFilesSettings();
           break;
@@ -501,7 +501,7 @@ namespace TorsaZo.ToolDefault.Viewers
 
           // Error frames are always styled as ServiceDP and named without FDL decoding, whatever
           // the FDL button shows.
-          if (frame.FrameFormat == FrameFormat.Error)
+          if (frame.IsErrorFrame)
           {
             rowType = RowType.ServiceDP;
             serviceName = frame.GetServiceName(false);
@@ -510,7 +510,7 @@ namespace TorsaZo.ToolDefault.Viewers
           {
             // Layer2 frames use the FDL style only while FDL decoding is on. Otherwise they look
             // like the ServiceDP rows.
-            if (frame.Protocol == ProtocolLevel.Layer2 
+            if (frame.Protocol == ProtocolLevel.FDL 
               && !tsBtnFdlDecoding.Checked)
             {
               rowType = RowType.ServiceDP;

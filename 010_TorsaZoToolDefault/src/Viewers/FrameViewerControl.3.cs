@@ -229,26 +229,26 @@ namespace TorsaZo.ToolDefault.Viewers
 			{
 				if ( m_runningFilterTriggerState.IsStartTrigger )
 				{
-					m_recorderChannel.ResetTrigger( TriggerMode.Recording );
+					m_recorderChannel.ResetTrigger( TriggerMode.Start );
 				}
-				m_recorderChannel.SetTrigger( m_currentStartTriggerSettings, TriggerMode.Recording );
+				m_recorderChannel.SetTrigger( m_currentStartTriggerSettings, TriggerMode.Start );
 			}
 			else if ( m_runningFilterTriggerState.IsStartTrigger )
 			{
-				m_recorderChannel.ResetTrigger( TriggerMode.Recording );
+				m_recorderChannel.ResetTrigger( TriggerMode.Start );
 			}
 
 			if ( m_currentFilterTriggerState.IsStopTrigger )
 			{
 				if ( m_runningFilterTriggerState.IsStopTrigger )
 				{
-					m_recorderChannel.ResetTrigger( TriggerMode.Transmission );
+					m_recorderChannel.ResetTrigger( TriggerMode.Stop );
 				}
-				m_recorderChannel.SetTrigger( m_currentStopTriggerSettings, TriggerMode.Transmission );
+				m_recorderChannel.SetTrigger( m_currentStopTriggerSettings, TriggerMode.Stop );
 			}
 			else if ( m_runningFilterTriggerState.IsStopTrigger )
 			{
-				m_recorderChannel.ResetTrigger( TriggerMode.Transmission );
+				m_recorderChannel.ResetTrigger( TriggerMode.Stop );
 			}
 
 			// The running state is updated last, so it always describes what has actually been
@@ -853,7 +853,7 @@ namespace TorsaZo.ToolDefault.Viewers
 
                     switch (m_recordingType)
                     {
-                        case RecordingType.Instant:
+                        case RecordingType.RECORDING_INSTANT:
                             // The button state and the buffer are reset only when the type
                             // actually changes. Repeated calls keep the frames that are already
                             // recorded.
@@ -867,7 +867,7 @@ namespace TorsaZo.ToolDefault.Viewers
                             tsMenuItemInstantRecording.Checked = true;
                             tsMenuItemLongTermTecording.Checked = false;
                             break;
-                        case RecordingType.LongTerm:
+                        case RecordingType.RECORDING_LONG_TERM:
                             if (!(m_viewerButtonState is FrameViewerButtonStateOnlineLongTerm))
                             {
                                 m_viewerButtonState = new FrameViewerButtonStateOnlineLongTerm(this);

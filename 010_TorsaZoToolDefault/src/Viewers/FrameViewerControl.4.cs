@@ -59,7 +59,7 @@ namespace TorsaZo.ToolDefault.Viewers
       // Long-term recordings are read back through the buffer-specific call, and instant
       // recordings are read by frame number directly. The recording type chosen at start decides
       // which source holds the frames.
-      if (m_recordingType == RecordingType.LongTerm)
+      if (m_recordingType == RecordingType.RECORDING_LONG_TERM)
       {
         frames = m_framesBufferObject.GetFramesBetweenFrameNumbersFromBuffer(startFrameNumber, endFrameNumber);
       }
@@ -125,7 +125,7 @@ namespace TorsaZo.ToolDefault.Viewers
           }
 
           // EDD_S frames are always coloured as DP service rows, whatever their protocol level.
-          if (currentAppFrame.FrameFormat == FrameFormat.EDD_S)
+          if (currentAppFrame.FrameFormat == FrameFormat.TOKEN)
           {
             currentPFrame.Service = currentAppFrame.GetServiceName(true);
             rowType = RowType.ServiceDP;
@@ -159,7 +159,7 @@ namespace TorsaZo.ToolDefault.Viewers
         m_recorderChannel.StopTrace();
         // In long-term mode the refresh timer is stopped and a snapshot is taken only after
         // StopTrace returns. If StopTrace throws, neither happens.
-        if (m_recordingType == RecordingType.LongTerm)
+        if (m_recordingType == RecordingType.RECORDING_LONG_TERM)
         {
           timerRefreshLongTermRecInfo.Stop();
           TakeSnapshot();
@@ -330,7 +330,7 @@ namespace TorsaZo.ToolDefault.Viewers
 
       // check the recording type
       // instant or long term recording
-      if (!(this.tsCmbRecordingType.SelectedIndex == (int) RecordingType.LongTerm))
+      if (!(this.tsCmbRecordingType.SelectedIndex == (int) RecordingType.RECORDING_LONG_TERM))
       {
         // Any index other than LongTerm is treated as an instant recording.
         try
@@ -338,7 +338,7 @@ namespace TorsaZo.ToolDefault.Viewers
           m_framesBufferObject.Clear();
           // Parameters and filters/triggers must be applied before StartTrace, so the trace starts
           // with the chosen settings.
-          m_recorderChannel.SetParams(RecordingType.Instant, m_recordingSettings);
+          m_recorderChannel.SetParams(RecordingType.RECORDING_INSTANT, m_recordingSettings);
 
           SetFilterTrigger();
 
@@ -391,7 +391,7 @@ namespace TorsaZo.ToolDefault.Viewers
     public override void StopOnlineMeasurement()
     {
       //Stop measurement
-      if (!(this.tsCmbRecordingType.SelectedIndex == (int) RecordingType.LongTerm))
+      if (!(this.tsCmbRecordingType.SelectedIndex == (int) RecordingType.RECORDING_LONG_TERM))
       {
         try
         {
@@ -521,7 +521,7 @@ namespace TorsaZo.ToolDefault.Viewers
 
     private void OnlineMeasurementLongTerm()
     {
-      m_recorderChannel.SetParams(RecordingType.LongTerm, m_recordingSettings);
+      m_recorderChannel.SetParams(RecordingType.RECORDING_LONG_TERM, m_recordingSettings);
 
       // Same order as for an instant recording: the start time reference sets the formatter's
       // start date.
@@ -699,10 +699,10 @@ namespace TorsaZo.ToolDefault.Viewers
         case TimeFormat.TimeOfDay:
           m_timeFormatter = new TimeOfDayFormater(m_recorderFileHeader.DateTime);
           break;
-        case TimeFormat.TimeFromStartOfRecord:
+        case TimeFormat.TimeFromStartOfRec:
           m_timeFormatter = new TimeFromStartOfRecFormater(m_recorderFileHeader.DateTime);
           break;
-        case TimeFormat.TimeDeltaDecimalSeconds:
+        case TimeFormat.TimeDeltaSeconds:
           m_timeFormatter = new TimeDeltaSecondsFormatter(m_recorderFileHeader.DateTime);
           break;
         case TimeFormat.TimeDeltaBits:
@@ -710,7 +710,7 @@ namespace TorsaZo.ToolDefault.Viewers
           // bits.
           m_timeFormatter = new TimeDeltaBitsFormatter(m_recorderFileHeader.DateTime, m_recorderFileHeader.BaudRate);
           break;
-        case TimeFormat.TimeIdleDecimalSeconds:
+        case TimeFormat.TimeIdleSeconds:
           m_timeFormatter = new TimeIdleSecondsFormatter(m_recorderFileHeader.DateTime, m_recorderFileHeader.BaudRate);
           break;
         case TimeFormat.TimeIdleBits:

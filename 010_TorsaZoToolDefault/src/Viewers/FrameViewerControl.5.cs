@@ -52,7 +52,7 @@ namespace TorsaZo.ToolDefault.Viewers
 
             // The form is created only so Initialize can fill m_searchFrameEventArgs from the
             // last-used search settings, and it is disposed straight away without being shown.
-            using (SearchSettingsForm oForm = new SearchSettingsForm(m_currentSearchSettings, TorsaZo.Configuration.SearchMode.Frame))
+            using (SearchSettingsForm oForm = new SearchSettingsForm(m_currentSearchSettings, TorsaZo.Configuration.SearchMode.Search))
             {
                 oForm.Initialize(m_searchFrameEventArgs);
             }
@@ -81,13 +81,13 @@ namespace TorsaZo.ToolDefault.Viewers
                     // so no save prompt is shown for it.
                     switch (m_recorderChannel.ChannelDefinition.ChannelType)
                     {
-                        case DEVICE_CHANNEL_TYPE.CAN:
+                        case DEVICE_CHANNEL_TYPE.PA:
                             if (toolInfo.Tool.DeviceDescriptor.DeviceModeInfo == 2)
                             {
                                 isOnlineMode = true;
                             }
                             break;
-                        case DEVICE_CHANNEL_TYPE.LIN:
+                        case DEVICE_CHANNEL_TYPE.DP:
                             if (toolInfo.Tool.DeviceDescriptor.DeviceModeInfo == 1)
                             {
                                 isOnlineMode = true;
@@ -103,9 +103,9 @@ namespace TorsaZo.ToolDefault.Viewers
                         // The trace is stopped before the dialog opens, so no further frames are
                         // added while the user decides and the saved buffer matches what was
                         // shown.
-                        if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.FRAMEVIEWER))
+                        if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Trace))
                         {
-                            if (m_recorderChannel.IsRunningMeasurements(RunningMeasurement.FRAMEVIEWER))
+                            if (m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Trace))
                             {
                                 m_recorderChannel.StopTrace();
                             }
@@ -459,7 +459,7 @@ namespace TorsaZo.ToolDefault.Viewers
                 // The filter form mode follows the document kind: a tool document is a live
                 // recording, anything else is an offline file.
                 FilterMode filterMode = DocumentInfo is IToolInfo ?
-                    FilterMode.RecordingSettings : FilterMode.MDF_Offline;
+                    FilterMode.Recording : FilterMode.View;
 
                 using (FilterSettingsForm filterSettingsForm = new FilterSettingsForm(m_currentRecordFilterSettings,
                     m_recordingSettings.LastUsedFiles != null ? m_recordingSettings.LastUsedFiles.RecordingFilterPath : string.Empty, filterMode))
@@ -515,7 +515,7 @@ namespace TorsaZo.ToolDefault.Viewers
             if (m_currentDisplayFilterSettings != null)
             {
                 using (FilterSettingsForm filterSettingsForm = new FilterSettingsForm(m_currentDisplayFilterSettings,
-                    m_recordingSettings.LastUsedFiles != null ? m_recordingSettings.LastUsedFiles.DisplayFilterPath : string.Empty, FilterMode.DisplayFilter))
+                    m_recordingSettings.LastUsedFiles != null ? m_recordingSettings.LastUsedFiles.DisplayFilterPath : string.Empty, FilterMode.Display))
                 {
                     if (filterSettingsForm.Initialize())
                     {
@@ -586,7 +586,7 @@ namespace TorsaZo.ToolDefault.Viewers
                 // Start and stop triggers use different online and offline modes, chosen from
                 // whether the document is a live tool.
                 TriggerMode triggerMode = DocumentInfo is IToolInfo ?
-                    TriggerMode.TriggerOnline : TriggerMode.TriggerOffline;
+                    TriggerMode.Start : TriggerMode.View;
 
                 using (TriggerSettingsForm triggerSettingsForm = new TriggerSettingsForm(m_currentStartTriggerSettings,
                     m_recordingSettings.LastUsedFiles != null ? m_recordingSettings.LastUsedFiles.StartTriggerPath : string.Empty, triggerMode))
@@ -624,7 +624,7 @@ namespace TorsaZo.ToolDefault.Viewers
             if (m_currentStopTriggerSettings != null)
             {
                 TriggerMode triggerMode = DocumentInfo is IToolInfo ?
-                    TriggerMode.StopTriggerOnline : TriggerMode.StopTriggerOffline;
+                    TriggerMode.Stop : TriggerMode.View | TriggerMode.Stop;
 
                 using (TriggerSettingsForm triggerSettingsForm = new TriggerSettingsForm(m_currentStopTriggerSettings,
                     m_recordingSettings.LastUsedFiles != null ? m_recordingSettings.LastUsedFiles.StopTriggerPath : string.Empty, triggerMode))
@@ -693,7 +693,7 @@ namespace TorsaZo.ToolDefault.Viewers
         {
             // Saving is done only for the Instant recording type; for any other type this method
             // does nothing.
-            if (m_recordingType == RecordingType.Instant)
+            if (m_recordingType == RecordingType.RECORDING_INSTANT)
             {
                 using (SaveFileDialog saveFileDialog = new SaveFileDialog())
                 {
@@ -1029,7 +1029,7 @@ namespace TorsaZo.ToolDefault.Viewers
             // and bit formats also take the baud rate. The format is kept in the settings, and
             // both the grid and the frame details are redrawn. Choosing the format already in use
             // does nothing.
-            if (m_timeFormatter.TimeFormat != TimeFormat.IdleTimeInBits)
+            if (m_timeFormatter.TimeFormat != TimeFormat.TimeIdleBits)
             {
                 m_timeFormatter = new TimeIdleBitsFormatter(m_recorderFileHeader.DateTime, m_recorderFileHeader.BaudRate);
                 FrameViewerSettings.Instance.TimeFormat = m_timeFormatter.TimeFormat.ToString();
@@ -1051,7 +1051,7 @@ namespace TorsaZo.ToolDefault.Viewers
 
         private void IdleTimeInSeconds()
         {
-            if (m_timeFormatter.TimeFormat != TimeFormat.IdleTimeInSeconds)
+            if (m_timeFormatter.TimeFormat != TimeFormat.TimeIdleSeconds)
             {
                 m_timeFormatter = new TimeIdleSecondsFormatter(m_recorderFileHeader.DateTime, m_recorderFileHeader.BaudRate);
                 FrameViewerSettings.Instance.TimeFormat = m_timeFormatter.TimeFormat.ToString();
@@ -1073,7 +1073,7 @@ namespace TorsaZo.ToolDefault.Viewers
 
         private void DeltaTimeInBits()
         {
-            if (m_timeFormatter.TimeFormat != TimeFormat.DeltaTimeInBits)
+            if (m_timeFormatter.TimeFormat != TimeFormat.TimeDeltaBits)
             {
                 m_timeFormatter = new TimeDeltaBitsFormatter(m_recorderFileHeader.DateTime, m_recorderFileHeader.BaudRate);
                 FrameViewerSettings.Instance.TimeFormat = m_timeFormatter.TimeFormat.ToString();
@@ -1095,7 +1095,7 @@ namespace TorsaZo.ToolDefault.Viewers
 
         private void DetaTimeInSeconds()
         {
-            if (m_timeFormatter.TimeFormat != TimeFormat.DeltaTimeInSeconds)
+            if (m_timeFormatter.TimeFormat != TimeFormat.TimeDeltaSeconds)
             {
                 // Unlike the bit formatters, the delta-seconds formatter takes only the header
                 // date and time, not the baud rate.
@@ -1119,7 +1119,7 @@ namespace TorsaZo.ToolDefault.Viewers
 
         private void TimeSinceStartOfRecording()
         {
-            if (m_timeFormatter.TimeFormat != TimeFormat.TimeSinceStartOfRrecording)
+            if (m_timeFormatter.TimeFormat != TimeFormat.TimeFromStartOfRec)
             {
                 m_timeFormatter = new TimeFromStartOfRecFormater(m_recorderFileHeader.DateTime);
                 FrameViewerSettings.Instance.TimeFormat = m_timeFormatter.TimeFormat.ToString();

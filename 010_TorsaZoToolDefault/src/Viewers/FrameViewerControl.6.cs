@@ -462,7 +462,7 @@ namespace TorsaZo.ToolDefault.Viewers {
             e.Value = frame.Primitive;
             break;
           case FrameColumnType.Service:
-            if (frame.FrameFormat == FrameFormat.ACK)
+            if (frame.FrameFormat == FrameFormat.SC)
             {
               e.Value = frame.GetServiceName(true); // ACK is always FDL
             }

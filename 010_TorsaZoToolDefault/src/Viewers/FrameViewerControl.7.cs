@@ -15,7 +15,6 @@ using Calrito.Controls;
 using XmlFrame = TorsaZo.Wrapper.CsWrapper.XmlFrame;
 
 namespace TorsaZo.ToolDefault.Viewers {
-  [ViewerLicense(true)]
   public partial class FrameViewerControl : RecorderViewer, TorsaZo.Core.UseMode.IUseModeProvider, ISettings {
       /// <summary>
       /// Hides the measurement menu entries that do not apply to this viewer and derives Start/Stop
@@ -32,10 +31,10 @@ namespace TorsaZo.ToolDefault.Viewers {
         // Start is offered only while neither capture nor the disable state is running, and Stop
         // only while capture runs. Both come from the recorder channel, not from the grid.
         tsBtnStartRecording.Enabled = !m_recorderChannel.IsRunningMeasurements(
-                                                                RunningMeasurement.mCaptureEnabled,
-                                                                RunningMeasurement.mDisableRunning);
+                                                                RunningMeasurement.Trace,
+                                                                RunningMeasurement.BaudrateScan);
         tsBtnStopRecording.Enabled = m_recorderChannel.IsRunningMeasurements(
-                                                                RunningMeasurement.mCaptureEnabled);
+                                                                RunningMeasurement.Trace);
       }
 
     /// <summary>

@@ -38,7 +38,7 @@ namespace TorsaZo.ToolDefault.Viewers
         /// -1 means no row has been right-clicked yet.
         /// </summary>
         private int m_rightClikedRowIndex = -1;
-        private RecordingType m_recordingType = RecordingType.Unknown;
+        private RecordingType m_recordingType = (RecordingType)(-1); // no recording type chosen yet
         /// <summary>
         /// -1 until a maximum is assigned through MaximumNumberOfFrames.
         /// </summary>
@@ -55,7 +55,7 @@ namespace TorsaZo.ToolDefault.Viewers
         private int m_estimatedFramesCount;
         private FramesBuffer m_framesBufferObject;
         private FrameViewerGoToForm m_gotoForm = null;
-        private RecordingFileHeader m_recorderFileHeader = null;
+        private RecordingFileHeader m_recorderFileHeader;
         private DateTime m_startLongTermRecordingTime;
         private TimeFormaterBase m_timeFormatter;
         private IViewerButtonState m_viewerButtonState = null;
@@ -253,7 +253,7 @@ namespace TorsaZo.ToolDefault.Viewers
         /// </summary>
         private bool IsRunning
         {
-            get { return (m_recorderChannel.RunningMeasurement & ChannelMeasurementTypes.Record) == ChannelMeasurementTypes.Record;}
+            get { return (m_recorderChannel.RunningMeasurement & RunningMeasurement.Trace) == RunningMeasurement.Trace;}
         }
 
         public bool ShowTFrame { get { return m_showTFrame; }  set { m_showTFrame = value; } }
@@ -291,8 +291,6 @@ namespace TorsaZo.ToolDefault.Viewers
             this.tsMenuItemFrameEdit.MergeAction = MergeAction.Append;
             this.tsMenuItemFrameEdit.MergeAction = MergeAction.MatchOnly;
 
-            // m_recorderFileHeader is declared null. The next line relies on InitializeSettings
-            // having created it, and throws NullReferenceException otherwise.
             InitializeSettings();
             // Stamps the header with the local time at which the viewer was initialised.
             m_recorderFileHeader.DateTime = DateTime.Now;
@@ -318,7 +316,7 @@ namespace TorsaZo.ToolDefault.Viewers
         protected override void UpdateDeviceState(DeviceDescriptor deviceDescriptor)
         {
             base.UpdateDeviceState(deviceDescriptor);
-            if (deviceDescriptor.DeviceState != DeviceState.Connected)
+            if (deviceDescriptor.DeviceState != DeviceState.ToolStateConnected)
             {
            
                 this.tsBtnStartRecording.Enabled = false;
@@ -342,7 +340,7 @@ namespace TorsaZo.ToolDefault.Viewers
         /// </summary>
         public override bool IsMeasurementStarted()
         {
-            if ((m_recorderChannel.RunningMeasurement & ChannelMeasurementTypes.Record) == ChannelMeasurementTypes.Record)
+            if ((m_recorderChannel.RunningMeasurement & RunningMeasurement.Trace) == RunningMeasurement.Trace)
             {
                 return true;
             }
