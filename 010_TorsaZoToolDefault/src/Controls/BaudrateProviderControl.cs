@@ -27,21 +27,21 @@ namespace TorsaZo.ToolDefault.Controls
 
         public void Initialize()
         {
-            radAuto.Tag = BaudrateIndex.Index_Auto;
-            rad1.Tag = BaudrateIndex.Index_BPS9600;
-            rad2.Tag = BaudrateIndex.Index_BPS19200;
-            rad3.Tag = BaudrateIndex.BaudRate_45_45;
-            rad4.Tag = BaudrateIndex.Index_BPS93750;
-            rad5.Tag = BaudrateIndex.Index_BPS187500;
-            rad6.Tag = BaudrateIndex.Index_BPS500000;
-            rad7.Tag = BaudrateIndex.Index_BPS1500;
-            rad8.Tag = BaudrateIndex.Index_BPS3000;
-            rad9.Tag = BaudrateIndex.Index_BPS6000;
-            rad10.Tag = BaudrateIndex.Index_BPS12000;
-            rad11.Tag = BaudrateIndex.Index_BPS57600;
-            rad12.Tag = BaudrateIndex.Index_BPS62500;
-            rad13.Tag = BaudrateIndex.Index_BPS375000;
-            rad14.Tag = BaudrateIndex.Index_BPS750000;
+            radAuto.Tag = BaudrateIndex.AUTO_BAUD;
+            rad1.Tag = BaudrateIndex.KBAUD_9_6;
+            rad2.Tag = BaudrateIndex.KBAUD_19_2;
+            rad3.Tag = BaudrateIndex.KBAUD_45_45;
+            rad4.Tag = BaudrateIndex.KBAUD_93_75;
+            rad5.Tag = BaudrateIndex.KBAUD_187_5;
+            rad6.Tag = BaudrateIndex.KBAUD_500;
+            rad7.Tag = BaudrateIndex.MBAUD_1_5;
+            rad8.Tag = BaudrateIndex.MBAUD_3;
+            rad9.Tag = BaudrateIndex.MBAUD_6;
+            rad10.Tag = BaudrateIndex.MBAUD_12;
+            rad11.Tag = BaudrateIndex.KBAUD_57_6;
+            rad12.Tag = BaudrateIndex.KBAUD_62_5;
+            rad13.Tag = BaudrateIndex.KBAUD_375;
+            rad14.Tag = BaudrateIndex.KBAUD_750;
         }
         #endregion
 
@@ -185,48 +185,48 @@ namespace TorsaZo.ToolDefault.Controls
             gbBaudrate.Text = Translation.Baudrate;
             radAuto.Text = BaseTranslation.BaudrateAutoDetect;
 
-            radAuto.Tag = BaudrateIndex.Index_Auto;
-            rad1.Tag = BaudrateIndex.Index_BPS9600;
+            radAuto.Tag = BaudrateIndex.AUTO_BAUD;
+            rad1.Tag = BaudrateIndex.KBAUD_9_6;
             lblUnit1.Text = CommonTranslation.BaudrateKbitPerSec;
             lblMsg1.Text = string.Empty;
-            rad2.Tag = BaudrateIndex.Index_BPS19200;
+            rad2.Tag = BaudrateIndex.KBAUD_19_2;
             lblUnit2.Text = CommonTranslation.BaudrateKbitPerSec;
             lblMsg2.Text = string.Empty;
-            rad3.Tag = BaudrateIndex.BaudRate_45_45;
+            rad3.Tag = BaudrateIndex.KBAUD_45_45;
             lblUnit3.Text = CommonTranslation.BaudrateKbitPerSec;
             lblMsg3.Text = string.Empty;
-            rad4.Tag = BaudrateIndex.Index_BPS93750;
+            rad4.Tag = BaudrateIndex.KBAUD_93_75;
             lblUnit4.Text = CommonTranslation.BaudrateKbitPerSec;
             lblMsg4.Text = string.Empty;
-            rad5.Tag = BaudrateIndex.Index_BPS187500;
+            rad5.Tag = BaudrateIndex.KBAUD_187_5;
             lblUnit5.Text = CommonTranslation.BaudrateKbitPerSec;
             lblMsg5.Text = string.Empty;
-            rad6.Tag = BaudrateIndex.Index_BPS500000;
+            rad6.Tag = BaudrateIndex.KBAUD_500;
             lblUnit6.Text = CommonTranslation.BaudrateKbitPerSec;
             lblMsg6.Text = string.Empty;
-            rad7.Tag = BaudrateIndex.Index_BPS1500;
+            rad7.Tag = BaudrateIndex.MBAUD_1_5;
             lblUnit7.Text = CommonTranslation.BaudrateMbitPerSec;
             lblMsg7.Text = string.Empty;
-            rad8.Tag = BaudrateIndex.Index_BPS3000;
+            rad8.Tag = BaudrateIndex.MBAUD_3;
             lblUnit8.Text = CommonTranslation.BaudrateMbitPerSec;
             lblMsg8.Text = string.Empty;
-            rad9.Tag = BaudrateIndex.Index_BPS6000;
+            rad9.Tag = BaudrateIndex.MBAUD_6;
             lblUnit9.Text = CommonTranslation.BaudrateMbitPerSec;
             lblMsg9.Text = string.Empty;
-            rad10.Tag = BaudrateIndex.Index_BPS12000;
+            rad10.Tag = BaudrateIndex.MBAUD_12;
             lblUnit10.Text = CommonTranslation.BaudrateMbitPerSec;
             lblMsg10.Text = string.Empty;
-            rad11.Tag = BaudrateIndex.Index_BPS57600;
+            rad11.Tag = BaudrateIndex.KBAUD_57_6;
             lblUnit11.Text = CommonTranslation.BaudrateKbitPerSec;
             // Only rows 11 to 14 are marked as non-standard. The other rows get an empty message.
             lblMsg11.Text = Translation.BaudrateNonStandard;
-            rad12.Tag = BaudrateIndex.Index_BPS62500;
+            rad12.Tag = BaudrateIndex.KBAUD_62_5;
             lblUnit12.Text = CommonTranslation.BaudrateKbitPerSec;
             lblMsg12.Text = Translation.BaudrateNonStandard;
-            rad13.Tag = BaudrateIndex.Index_BPS375000;
+            rad13.Tag = BaudrateIndex.KBAUD_375;
             lblUnit13.Text = CommonTranslation.BaudrateKbitPerSec;
             lblMsg13.Text = Translation.BaudrateNonStandard;
-            rad14.Tag = BaudrateIndex.Index_BPS750000;
+            rad14.Tag = BaudrateIndex.KBAUD_750;
             lblUnit14.Text = CommonTranslation.BaudrateKbitPerSec;
             lblMsg14.Text = Translation.BaudrateNonStandard;
         }
