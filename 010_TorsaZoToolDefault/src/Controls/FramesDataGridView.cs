@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Calrito.Controls;
 using TorsaZo.Core.MultiLanguage;
 using TorsaZo.ToolDefault.Resources;
 using TorsaZo.ToolDefault.Viewers;
