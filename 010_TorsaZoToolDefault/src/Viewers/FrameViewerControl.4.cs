@@ -25,8 +25,6 @@ using RecordingSettings=TorsaZo.Configuration.Definitions.RecordingSettings;
 using TriggerSettings = TorsaZo.Configuration.Definitions.TriggerSettings;
 using ToolImages = TorsaZo.ToolDefault.Resources.Images;
 using ToolTranslation = TorsaZo.ToolDefault.Resources.Translation;
-using Toolbar = Calrito.Controls.ToolBar;
-using ToolbarToggleButton = Calrito.Controls.ToggleToolButton;
 
 namespace TorsaZo.ToolDefault.Viewers
 {

@@ -15,7 +15,6 @@ using TorsaZo.Utils.Helpers;
 using TorsaZo.Resources;
 using TorsaZo.ToolDefault.Resources;
 using TorsaZo.Wrappers.DateTimeFormatters;
-using IApplication = TorsaZo.Core.UseMode.IApplication;
 using IUseModeProvider = TorsaZo.Core.UseMode.IUseModeProvider;
 using Translation = TorsaZo.Resources.Translation;
 using TranslationDefault = TorsaZo.ToolDefault.Resources.Translation;

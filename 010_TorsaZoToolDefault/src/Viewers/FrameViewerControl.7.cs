@@ -12,7 +12,6 @@ using TorsaZo.Logger;
 using TorsaZo.ToolDefault.Resources;
 using Microsoft.Reporting.WinForms;
 using Calrito.Controls;
-using XmlFrame = TorsaZo.Wrapper.CsWrapper.XmlFrame;
 
 namespace TorsaZo.ToolDefault.Viewers {
   public partial class FrameViewerControl : RecorderViewer, TorsaZo.Core.UseMode.IUseModeProvider, ISettings {
