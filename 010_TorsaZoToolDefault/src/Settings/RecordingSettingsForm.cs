@@ -286,19 +286,19 @@ namespace TorsaZo.ToolDefault.Settings
             #endregion Long term recording controls
 
             #region  Last Used Files controls
-            this.BindControl(this.txtRecordingFilter, m_recordingSettings.LastUsedFiles, "RecordingFilter", SettingsType.filter);
+            this.BindControl(this.txtRecordingFilter, m_recordingSettings.LastUsedFiles, "RecordingFilter", SettingsType.Filter);
             btnRecordingFilter.Tag = txtRecordingFilter;
             
-            this.BindControl(this.txtDisplayFilter, m_recordingSettings.LastUsedFiles, "DisplayFilter", SettingsType.filter);
+            this.BindControl(this.txtDisplayFilter, m_recordingSettings.LastUsedFiles, "DisplayFilter", SettingsType.Filter);
             btnDisplayFilter.Tag = txtDisplayFilter;
 
-            this.BindControl(this.txtStartTrigger, m_recordingSettings.LastUsedFiles, "StartTrigger", SettingsType.trigger);
+            this.BindControl(this.txtStartTrigger, m_recordingSettings.LastUsedFiles, "StartTrigger", SettingsType.Trigger);
             btnStartTrigger.Tag = txtStartTrigger;
 
-            this.BindControl(this.txtStopTrigger, m_recordingSettings.LastUsedFiles, "StopTrigger", SettingsType.trigger);
+            this.BindControl(this.txtStopTrigger, m_recordingSettings.LastUsedFiles, "StopTrigger", SettingsType.Trigger);
             btnStopTrigger.Tag = txtStopTrigger;
 
-            this.BindControl(this.txtSearch, m_recordingSettings.LastUsedFiles, "Search", SettingsType.search);            
+            this.BindControl(this.txtSearch, m_recordingSettings.LastUsedFiles, "Search", SettingsType.Search);            
             btnSearch.Tag = txtSearch;
             #endregion Last Used Files controls
         }

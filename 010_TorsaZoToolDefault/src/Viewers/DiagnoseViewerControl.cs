@@ -1483,7 +1483,7 @@ namespace TorsaZo.ToolDefault.Viewers
                 }
 
                 TreeNodeInfoHelper.SynchronizeTreeNode(tvParameters.Nodes[0], paramInfo);
-                TreeNodeInfoHelper.TranslateTreeNode(tvParameters.Nodes[0]);
+                TreeNodeInfoHelper.TranslateTreeNode<TreeNodeInfo>(tvParameters.Nodes[0]);
 
                 if (syncNodes)
                 {
@@ -1515,7 +1515,7 @@ namespace TorsaZo.ToolDefault.Viewers
                 }
 
                 TreeNodeInfoHelper.SynchronizeTreeNode(tvConfiguration.Nodes[0], cfgInfo);
-                TreeNodeInfoHelper.TranslateTreeNode(tvConfiguration.Nodes[0]);
+                TreeNodeInfoHelper.TranslateTreeNode<TreeNodeInfo>(tvConfiguration.Nodes[0]);
 
                 TreeNode selectedTreeNode = tvConfiguration.TopNode;
                 if (selectedTreeNode != null)
@@ -1548,7 +1548,7 @@ namespace TorsaZo.ToolDefault.Viewers
                 }
 
                 TreeNodeInfoHelper.SynchronizeTreeNode(tvDiagnosisHistory.Nodes[0], timestampInfo);
-                TreeNodeInfoHelper.TranslateTreeNode(tvDiagnosisHistory.Nodes[0]);
+                TreeNodeInfoHelper.TranslateTreeNode<TreeNodeInfo>(tvDiagnosisHistory.Nodes[0]);
 
                 if (syncNodes)
                 {
@@ -1630,7 +1630,7 @@ namespace TorsaZo.ToolDefault.Viewers
                     rootTreeNode.Nodes[j].Tag = diagInfo[i].Nodes[j];
                 }
 
-                TreeNodeInfoHelper.TranslateTreeNode(tvDiagDates.Nodes[i]);
+                TreeNodeInfoHelper.TranslateTreeNode<TreeNodeInfo>(tvDiagDates.Nodes[i]);
                 tvDiagDates.Nodes[i].ExpandAll();
             }
             // The selection is only chosen again when a different slave is shown; for the same
@@ -1843,7 +1843,7 @@ namespace TorsaZo.ToolDefault.Viewers
             // translated.
             if ((m_tabControlState.DeviceSubset & Subset.Diagnosis) == Subset.Diagnosis)
             {
-                if (tvDiagnosisHistory.Nodes.Count > 0) { TreeNodeInfoHelper.TranslateTreeNode(tvDiagnosisHistory.Nodes[0]); }
+                if (tvDiagnosisHistory.Nodes.Count > 0) { TreeNodeInfoHelper.TranslateTreeNode<TreeNodeInfo>(tvDiagnosisHistory.Nodes[0]); }
             }
         }
 

@@ -8,6 +8,7 @@ using System.Security.Policy;
 using System.IO;
 
 using Microsoft.Reporting.WinForms;
+using Calrito.Controls.CustomEventArgs;
 using Calrito.Controls;
 
 using TorsaZo.Configuration;

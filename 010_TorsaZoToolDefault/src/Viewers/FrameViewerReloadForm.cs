@@ -85,7 +85,7 @@ namespace TorsaZo.ToolDefault.Viewers
         {
             try
             {
-                string filename = ProtocolHelper.Open(SettingsType.FilterSettings, this);
+                string filename = ProtocolHelper.Open(SettingsType.Filter, this);
                 // An empty name leaves both the text box and the settings as they were.
                 if (!filename.Equals(string.Empty))
                 {
@@ -115,7 +115,7 @@ namespace TorsaZo.ToolDefault.Viewers
         {
             try
             {
-                string filename = ProtocolHelper.Open(SettingsType.TriggerSettings, this);
+                string filename = ProtocolHelper.Open(SettingsType.Trigger, this);
                 if (!filename.Equals(string.Empty))
                 {
                     // The same order applies here: the name shows even when reading fails and
@@ -143,7 +143,7 @@ namespace TorsaZo.ToolDefault.Viewers
             {
                 // Stop triggers use the same TriggerSettings file type as start triggers. Only the
                 // field assigned below differs.
-                string filename = ProtocolHelper.Open(SettingsType.TriggerSettings, this);
+                string filename = ProtocolHelper.Open(SettingsType.Trigger, this);
                 if (!filename.Equals(string.Empty))
                 {
                     // The same order applies here: the name shows even when reading fails and

@@ -152,7 +152,7 @@ namespace TorsaZo.ToolDefault.Viewers
                 if (nodeInfo != null)
                 {
                     string label = e.Label;
-                    if (nodeInfo.LiveListNodeType == TreeNodeLiveList.NodeType.Station ||
+                    if (nodeInfo.LiveListNodeType == TreeNodeLiveList.NodeType.Slave ||
                         nodeInfo.LiveListNodeType == TreeNodeLiveList.NodeType.Master)
                     {
                         // Users may type over the whole label, so the address prefix is stripped
@@ -179,7 +179,7 @@ namespace TorsaZo.ToolDefault.Viewers
 
                     switch (nodeInfo.LiveListNodeType)
                     {
-                        case TreeNodeLiveList.NodeType.Channel:
+                        case TreeNodeLiveList.NodeType.Segment:
                             {
                                 // Drops the leading baud rate and one separator character. With
                                 // BaudRate "500k", "500k Segment" becomes "Segment".
@@ -196,7 +196,7 @@ namespace TorsaZo.ToolDefault.Viewers
                                 m_recorderChannel.SetMasterName(label, nodeInfo.Id.Value);
                                 break;
                             }
-                        case TreeNodeLiveList.NodeType.Station:
+                        case TreeNodeLiveList.NodeType.Slave:
                             {
                                 m_recorderChannel.SetSlaveName(label, nodeInfo.Id.Value);
                                 break;
@@ -223,7 +223,7 @@ namespace TorsaZo.ToolDefault.Viewers
             var info = e.Node.Tag as TreeNodeLiveList;
             string oldLablel = info.ToString();
 
-            if (info.LiveListNodeType == TreeNodeLiveList.NodeType.Station ||
+            if (info.LiveListNodeType == TreeNodeLiveList.NodeType.Slave ||
                 info.LiveListNodeType == TreeNodeLiveList.NodeType.Master)
             {
                 assemblyName = GetSlaveName(treeNode.Text);
