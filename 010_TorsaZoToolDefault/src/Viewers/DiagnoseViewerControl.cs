@@ -2036,7 +2036,7 @@ namespace TorsaZo.ToolDefault.Viewers
                 tsBtnScanStations.Enabled = measurementEnabled &&
                                             (m_recorderChannel.RunningMeasurement == RunningMeasurement.None ||
                                              m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator) &&
-                                            (busState == BusstatePBT3.ONLINE);
+                                            (busState == BusstatePBT3.SANA_BUSSTATE_LEVEL_CHANGE);
 
                 IToolInfo toolInfo = DocumentInfo as IToolInfo;              
                 if (toolInfo != null && toolInfo.Tool != null && toolInfo.Tool.DeviceDescriptor != null && 
@@ -2062,8 +2062,8 @@ namespace TorsaZo.ToolDefault.Viewers
                     tsBtnMasterSimulator.Enabled = measurementEnabled &&
                                                 (
                                                     (m_recorderChannel.RunningMeasurement == RunningMeasurement.None &&
-                                                     (busState == BusstatePBT3.SEGMENTNOTEXIST ||
-                                                      busState == BusstatePBT3.UNKNOWN))
+                                                     (busState == BusstatePBT3.SANA_BUSSTATE_STATIC ||
+                                                      busState == BusstatePBT3.SANA_BUSSTATE_NO_DEVICE))
                                                     ||
                                                     (m_recorderChannel.RunningMeasurement ==
                                                      RunningMeasurement.MasterSimulator)

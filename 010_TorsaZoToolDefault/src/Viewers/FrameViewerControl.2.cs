@@ -161,12 +161,12 @@ namespace TorsaZo.ToolDefault.Viewers
 
       // Each time button carries its TimeFormat in Tag, so a shared handler can read the format
       // from whichever button was clicked.
-      tsBtnTimeOfDay.Tag = DateTimeFormatters.TimeFormat.TimeOfDay;
-      tsBtnTimeSinceStartOfRecording.Tag = DateTimeFormatters.TimeFormat.TimeFromStartOfRec;
-      tsBtnDeltaTimeInSeconds.Tag = DateTimeFormatters.TimeFormat.TimeDeltaSeconds;
-      tsBtnDeltaTimeInBits.Tag = DateTimeFormatters.TimeFormat.TimeDeltaBits;
-      tsBtnIdleTimeInSeconds.Tag = DateTimeFormatters.TimeFormat.TimeIdleSeconds;
-      tsBtnIdleTimeInBits.Tag = DateTimeFormatters.TimeFormat.TimeIdleBits;
+      tsBtnTimeOfDay.Tag = Wrappers.DateTimeFormatters.TimeFormat.TimeOfDay;
+      tsBtnTimeSinceStartOfRecording.Tag = Wrappers.DateTimeFormatters.TimeFormat.TimeFromStartOfRec;
+      tsBtnDeltaTimeInSeconds.Tag = Wrappers.DateTimeFormatters.TimeFormat.TimeDeltaSeconds;
+      tsBtnDeltaTimeInBits.Tag = Wrappers.DateTimeFormatters.TimeFormat.TimeDeltaBits;
+      tsBtnIdleTimeInSeconds.Tag = Wrappers.DateTimeFormatters.TimeFormat.TimeIdleSeconds;
+      tsBtnIdleTimeInBits.Tag = Wrappers.DateTimeFormatters.TimeFormat.TimeIdleBits;
 
       // Menu Items 
 
@@ -547,7 +547,7 @@ namespace TorsaZo.ToolDefault.Viewers
         lblFileName.Text = m_recordingSettings.LongTermRecording.FileName
           + m_recorderChannel.ChannelDefinition.RecordFileExtension;
         // The size is left at 0 when the recording does not rotate, so the label then reads "0 B".
-        if (m_recordingSettings.LongTermRecording.RotationType != REC_SETTINGS_ROTATION_TYPE.DOTNOTROTATE)
+        if (m_recordingSettings.LongTermRecording.RotationType != REC_SETTINGS_ROTATION_TYPE.SINGLE)
         {
           fileSize = m_recordingSettings.LongTermRecording.FileFullSize();
         }

@@ -95,7 +95,7 @@ namespace TorsaZo.ToolDefault.Viewers
                         }
                           
                         TreeNodeInfoHelper.SynchronizeTreeNode( tvFrameDecoded.Nodes[0], treeNode );                        
-						TreeNodeInfoHelper.TranslateTreeNode( tvFrameDecoded.Nodes[0] );
+						TreeNodeInfoHelper.TranslateTreeNode<TreeNodeInfo>( tvFrameDecoded.Nodes[0] );
 						tvFrameDecoded.ExpandAll();
 
                         txtFrameData.Text = displayFrame.DataFormattedOnRows;
@@ -108,7 +108,7 @@ namespace TorsaZo.ToolDefault.Viewers
                         }
 
                         TreeNodeInfoHelper.SynchronizeTreeNode( tvFrameHexadecimal.Nodes[0], treeNode );
-                        TreeNodeInfoHelper.TranslateTreeNode( tvFrameHexadecimal.Nodes[0] );
+                        TreeNodeInfoHelper.TranslateTreeNode<TreeNodeInfo>( tvFrameHexadecimal.Nodes[0] );
                         tvFrameHexadecimal.ExpandAll();                 
 					}
 					else
@@ -344,7 +344,7 @@ namespace TorsaZo.ToolDefault.Viewers
 		/// </summary>
 		private void ExecuteProtocolLevel()
 		{
-			WaitingForm waitingForm = new WaitingForm( Translation.FrvwProtocolLevelTxt, Translation.FrvwApplyProtocolLevelTxt, TorsaZo.Resources.Translation.BtnAbortText, BrandingSettings.Instance.GetBrandingLanguage().Icon, TorsaZo.Resources.Images.bc_logo, 100, WaitingControlSelected.Aborted );
+			WaitingForm waitingForm = new WaitingForm( Translation.FrvwProtocolLevelTxt, Translation.FrvwApplyProtocolLevelTxt, TorsaZo.Resources.Translation.BtnAbortText, BrandingSettings.Instance.GetBrandingLanguage().Icon, TorsaZo.Resources.Images.bc_logo, 100, WaitingControlSelected.Progress );
 		
 			// The work runs through OnExecuteDisplayFilter, which reports progress at 10, 40, 60,
 			// 80 and 100.
