@@ -501,7 +501,7 @@ namespace TorsaZo.Core.Reports
             }
             catch (Exception ex)
             {
-                m_logger.Publish(ex, ExceptionTraceLevel.Detailed, TraceClass.Error);
+                m_logger.Publish(ex, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
             }
         }
         #endregion
@@ -620,7 +620,7 @@ namespace TorsaZo.Core.Reports
             }
             catch (Exception ex)
             {
-                m_logger.Publish(ex, ExceptionTraceLevel.Detailed, TraceClass.Error);
+                m_logger.Publish(ex, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
             }
         }
 
@@ -636,7 +636,7 @@ namespace TorsaZo.Core.Reports
             }
             catch (Exception ex)
             {
-                m_logger.Publish(ex, ExceptionTraceLevel.Detailed, TraceClass.Error);
+                m_logger.Publish(ex, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
             }
         }
 
@@ -802,7 +802,7 @@ namespace TorsaZo.Core.Reports
 
         protected override void Dispose(bool disposing)
         {
-            if (this.reportViewer != null)
+            if (disposing && this.reportViewer != null)
             {
                 this.reportViewer.Dispose();
                 // Temp page files are removed after the viewer is disposed, when it no longer
