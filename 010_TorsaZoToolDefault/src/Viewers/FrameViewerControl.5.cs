@@ -458,7 +458,7 @@ namespace TorsaZo.ToolDefault.Viewers
                 // The filter form mode follows the document kind: a tool document is a live
                 // recording, anything else is an offline file.
                 FilterMode filterMode = DocumentInfo is IToolInfo ?
-                    FilterMode.Recording : FilterMode.View;
+                    FilterMode.Recording : FilterMode.View | FilterMode.Recording;
 
                 using (FilterSettingsForm filterSettingsForm = new FilterSettingsForm(m_currentRecordFilterSettings,
                     m_recordingSettings.LastUsedFiles != null ? m_recordingSettings.LastUsedFiles.RecordingFilterPath : string.Empty, filterMode))
@@ -585,7 +585,7 @@ namespace TorsaZo.ToolDefault.Viewers
                 // Start and stop triggers use different online and offline modes, chosen from
                 // whether the document is a live tool.
                 TriggerMode triggerMode = DocumentInfo is IToolInfo ?
-                    TriggerMode.Start : TriggerMode.View;
+                    TriggerMode.Start : TriggerMode.View | TriggerMode.Start;
 
                 using (TriggerSettingsForm triggerSettingsForm = new TriggerSettingsForm(m_currentStartTriggerSettings,
                     m_recordingSettings.LastUsedFiles != null ? m_recordingSettings.LastUsedFiles.StartTriggerPath : string.Empty, triggerMode))
