@@ -6,6 +6,9 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using core::TorsaZo.Core;
+using core::TorsaZo.Core.Recorder;
+using Recording;
+using TorsaZo.Wrappers.Recorder;
 using TorsaZo.ToolDefault.Configuration.Definitions;
 using TorsaZo.ToolDefault.Controls;
 using TorsaZo.ToolDefault.Settings;
@@ -114,6 +117,73 @@ namespace TorsaZo.Tests
             finally
             {
                 Directory.Delete(dir, true);
+            }
+        }
+
+        /// <summary>A recording in the recorder stand-in's file format: frames numbered from 1, one a second.</summary>
+        private static void WriteRecording(string file, int frames)
+        {
+            using (BinaryWriter w = new BinaryWriter(File.Create(file), System.Text.Encoding.UTF8))
+            {
+                w.Write("TZREC1");
+                w.Write(new DateTime(2026, 12, 13).Ticks);
+                w.Write(4096u);
+                w.Write(1500000u);
+                w.Write("BC-600-PB");
+                w.Write("1");
+                w.Write(new byte[3]);
+                w.Write(-1);
+                w.Write(false);
+                w.Write(0L);
+                w.Write(-1);
+                w.Write(0L);
+                w.Write(-1);
+                w.Write(frames);
+                for (int i = 0; i < frames; i++)
+                {
+                    w.Write((ushort)i);
+                    w.Write((ushort)0);
+                    w.Write((uint)i);
+                    w.Write(0u);
+                    w.Write(0x00010000u);
+                    w.Write(2u);
+                    w.Write(5u);
+                    w.Write((uint)i + 1);
+                    w.Write((ushort)0);
+                }
+            }
+        }
+
+        [Fact]
+        public void FramesBuffer_PagesAWindowOfARecordedFile_ThroughTheRecorderChannel()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "tz-frames-" + Guid.NewGuid().ToString("N") + ".rpb");
+            WriteRecording(file, 1000);
+            try
+            {
+                // Opened as RecorderManager.GetRecorderChannel(file) opens it; the manager itself
+                // checks for the recorder libraries beside the test host, which lies elsewhere.
+                ushort channelId = 0;
+                Assert.Equal(REC_Result.OK, Recorder.Open(ref channelId, file, T_CHM_OPEN_MODE.SHARED));
+                FramesBuffer buffer = new FramesBuffer(new RecorderChannel(channelId));
+                buffer.ReadRecorderFramesCount();
+                Assert.Equal(1000, buffer.RecorderFramesCount);
+                Assert.Equal(1u, buffer.GetFrameAtIndex(0).FrameNumber);
+                Assert.Null(buffer.GetFrameAtIndex(200));
+
+                buffer.DisplayedRowsCount = 30;
+                buffer.FirstDisplayedRowIndex = 500;
+                Assert.Equal(430, buffer.Offset);
+                Assert.Equal(531u, buffer.GetFrameAtIndex(530).FrameNumber);
+                Assert.Null(buffer.GetFrameAtIndex(0));
+
+                buffer.FirstDisplayedRowIndex = 100;
+                Assert.Equal(0, buffer.Offset);
+                Assert.Equal(1000u, buffer.RecorderLastFrame.FrameNumber);
+            }
+            finally
+            {
+                File.Delete(file);
             }
         }
     }
