@@ -96,23 +96,25 @@ namespace TorsaZo.Tests
                                              "3;5;64;2026-12-13 10:00:00;Slave5", "3;6;2026-12-13 10:00:01", "3;255;1;2026-12-13 10:00:02;Master3" });
             try
             {
-                // Shown as in the log files form, whose Load measures the message column; not
-                // disposed, as Mono's DataGridView.Dispose fails on the grid's virtual rows.
+                // Shown in a form, as in the log files form, whose Load measures the message column.
                 SlaveStatesFileBrowserControl control = new SlaveStatesFileBrowserControl();
-                new Form { Controls = { control } }.Show();
-                TorsaZoDirectory logs = TorsaZoDirectory.GetInstance(new DirectoryInfo(dir));
-                logs.Initialize(DirectoryActions.None, FileActions.All);
-                control.FileSelected(logs.Files["states.log"]);
-                logs.FileWatcher.EnableRaisingEvents = false;
-                Assert.Equal(new[] { "2026-12-13 10:00:00", "2026-12-13 10:00:02" }, control.DiagLogStates.Select(s => s.DateTime).ToArray());
-                Assert.Equal("states.log", control.DiagLogStates[0].FileName);
-                Assert.StartsWith("Slave5 (5)", control.DiagLogStates[0].Message);
-                Assert.StartsWith("Master3 (3)", control.DiagLogStates[1].Message);
+                using (Form form = new Form { Controls = { control } })
+                {
+                    form.Show();
+                    TorsaZoDirectory logs = TorsaZoDirectory.GetInstance(new DirectoryInfo(dir));
+                    logs.Initialize(DirectoryActions.None, FileActions.All);
+                    control.FileSelected(logs.Files["states.log"]);
+                    logs.FileWatcher.EnableRaisingEvents = false;
+                    Assert.Equal(new[] { "2026-12-13 10:00:00", "2026-12-13 10:00:02" }, control.DiagLogStates.Select(s => s.DateTime).ToArray());
+                    Assert.Equal("states.log", control.DiagLogStates[0].FileName);
+                    Assert.StartsWith("Slave5 (5)", control.DiagLogStates[0].Message);
+                    Assert.StartsWith("Master3 (3)", control.DiagLogStates[1].Message);
 
-                File.AppendAllText(file, "3;7;64;2026-12-13 10:00:03;Slave7" + Environment.NewLine);
-                control.RefreshGridWithFileData();
-                Assert.Equal(3, control.DiagLogStates.Length);
-                Assert.StartsWith("Slave7 (7)", control.DiagLogStates[2].Message);
+                    File.AppendAllText(file, "3;7;64;2026-12-13 10:00:03;Slave7" + Environment.NewLine);
+                    control.RefreshGridWithFileData();
+                    Assert.Equal(3, control.DiagLogStates.Length);
+                    Assert.StartsWith("Slave7 (7)", control.DiagLogStates[2].Message);
+                }
             }
             finally
             {
