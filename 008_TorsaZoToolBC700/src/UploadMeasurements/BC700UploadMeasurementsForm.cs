@@ -63,6 +63,51 @@ namespace TorsaZo.ToolBC700.UploadMeasurements
         // ###########################################################################################
         #region protected methods
 
+        /// <summary>
+        /// Builds the typed columns the other methods work with, under the names they look up,
+        /// before the base binds the grid: network, project and test location cells open their
+        /// selection dialog when clicked.
+        /// </summary>
+        protected override void SetColumns()
+        {
+            dgvMeasurements.AutoGenerateColumns = false;
+            m_statusColumn = new DataGridViewColumnStatus();
+            m_nameColumn = new DataGridViewTextBoxColumn();
+            m_beginColumn = new DataGridViewTextBoxColumn();
+            m_durationColumn = new DataGridViewTextBoxColumn();
+            m_actionColumn = new DataGridViewComboBoxColumnAction();
+            m_actionColumn.DataSource = GetActionTypes();
+            m_actionColumn.LimitedDataSource = GetLimitedActionTypes();
+            m_actionColumn.DisplayMember = "Label";
+            m_actionColumn.ValueMember = "MeasurementActionType";
+            m_networkColumn = new DataGridViewColumnDelegateSelection<BC700Measurement>();
+            m_networkColumn.SelectionHandler = SelectMeasurementNetworkName;
+            m_projectColumn = new DataGridViewColumnDelegateSelection<BC700Measurement>();
+            m_projectColumn.SelectionHandler = SelectMeasurementProjectName;
+            m_segmentColumn = new DataGridViewTextBoxColumn();
+            m_testLocationColumn = new DataGridViewColumnDelegateSelection<BC700Measurement>();
+            m_testLocationColumn.SelectionHandler = SelectMeasurementTestLocation;
+
+            AddColumn(m_statusColumn, "Status", string.Empty);
+            AddColumn(m_nameColumn, "Name", Translation.UplMeasDlgNameColTxt);
+            AddColumn(m_beginColumn, "Begin", Translation.UplMeasDlgBeginColTxt);
+            AddColumn(m_durationColumn, "Duration", TorsaZo.ToolBC600.Resources.Translation.OvervwDurationRow);
+            AddColumn(m_actionColumn, "Action", Translation.UplMeasDlgActionColTxt);
+            AddColumn(m_networkColumn, "NetworkName", Translation.UplMeasDlgNetworkColTxt);
+            AddColumn(m_projectColumn, "ProjectName", Translation.UplMeasDlgProjectColTxt);
+            AddColumn(m_segmentColumn, "SegmentName", Translation.UplMeasDlgSegmentColTxt);
+            AddColumn(m_testLocationColumn, "TestLocation", Translation.UplMeasDlgTestLocationColTxt);
+
+            base.SetColumns();
+        }
+
+        private void AddColumn(DataGridViewColumn column, string propertyName, string headerText)
+        {
+            column.Name = column.DataPropertyName = propertyName;
+            column.HeaderText = headerText;
+            dgvMeasurements.Columns.Add(column);
+        }
+
         protected override void CellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             // Formatting waits until the network column exists; the other column fields are still
@@ -85,10 +130,10 @@ namespace TorsaZo.ToolBC700.UploadMeasurements
                 dgvMeasurements.Rows[e.RowIndex].DefaultCellStyle = InactiveStyle;
                 dgvMeasurements.Rows[e.RowIndex].ReadOnly = true;
             }
-            else if( (meas.Action & MeasurementAction.Ignore) != MeasurementAction.Ignore )
+            else if( (meas.Action & MeasurementActionType.Import) != MeasurementActionType.Import )
             {
-                // When the action lacks the Ignore flag, the network, project, segment and test
-                // location cells are blanked and locked; only measurements flagged Ignore get
+                // When the action lacks the Import flag, the network, project, segment and test
+                // location cells are blanked and locked; only measurements to be imported get
                 // editable selection cells.
                 if((m_networkColumn != null && m_networkColumn.Index == e.ColumnIndex) ||
                    (m_projectColumn != null && m_projectColumn.Index == e.ColumnIndex) ||
@@ -137,17 +182,17 @@ namespace TorsaZo.ToolBC700.UploadMeasurements
                 }
                 if(m_testLocationColumn != null && m_testLocationColumn.Index == e.ColumnIndex)
                 {
-                    // DtaNetworkEq measurements carry no test location, so the cell is locked and
+                    // Cable measurements carry no test location, so the cell is locked and
                     // empty.
-                    dgvMeasurements.Rows[e.RowIndex].Cells["TestLocation"].ReadOnly = ( meas.Type == MeasurementType.DtaNetworkEq );
-                    e.Value = meas.Type == MeasurementType.DtaNetworkEq ? "" : meas.TestLocation != null ? meas.TestLocation.Designation : " ";
+                    dgvMeasurements.Rows[e.RowIndex].Cells["TestLocation"].ReadOnly = ( meas.Type == MeasurementType.Cable );
+                    e.Value = meas.Type == MeasurementType.Cable ? "" : meas.TestLocation != null ? meas.TestLocation.Designation : " ";
 
                     if( meas.TestLocation != null )
                     {
                         // The location number is appended only when it is set, not 0xff, and the
-                        // type is not DtaNetworkEq. For example, designation "A" with location 3
+                        // type is not Cable. For example, designation "A" with location 3
                         // gives the tooltip "A-3".
-                        if( meas.TestLocation.Location != null && meas.TestLocation.Location != 0xff && meas.Type != MeasurementType.DtaNetworkEq )
+                        if( meas.TestLocation.Location != null && meas.TestLocation.Location != 0xff && meas.Type != MeasurementType.Cable )
                         {
                             dgvMeasurements.Rows[e.RowIndex].Cells["TestLocation"].ToolTipText = 
                                 string.Format("{0}-{1}", meas.TestLocation.Designation, meas.TestLocation.Location);
@@ -263,7 +308,7 @@ namespace TorsaZo.ToolBC700.UploadMeasurements
         {
             string networkName = measurement.NetworkName;
 
-            using(SimpleNetworkAssignmentForm form = new SimpleNetworkAssignmentForm(NetworkOption.Select, true))
+            using(SimpleNetworkAssignmentForm form = new SimpleNetworkAssignmentForm(NetworkOption.AllAvailable, true))
             {
                 form.StartPosition = FormStartPosition.CenterParent;
                 form.LookupNetwork(measurement.NetworkName, measurement.Project != null ? measurement.Project.Name : null);
