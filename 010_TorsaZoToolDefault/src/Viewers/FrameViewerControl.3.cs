@@ -10,17 +10,13 @@ using System.IO;
 using Microsoft.Reporting.WinForms;
 using Calrito.Controls.CustomEventArgs;
 using Calrito.Controls;
-using Calrito.Controls.Extensions;
 
-using TorsaZo.Common.Utils;
 using TorsaZo.Configuration;
 using TorsaZo.Configuration.Definitions;
 using TorsaZo.Core;
 using TorsaZo.Core.CustomEventArgs;
 using TorsaZo.Core.Forms;
-using TorsaZo.Core.Recorder.ChannelProxy;
 using TorsaZo.Core.Recorder.TreeObjects;
-using TorsaZo.Core.RecorderBufferData;
 using TorsaZo.Core.Settings;
 using TorsaZo.Core.UseMode;
 using TorsaZo.Core.Viewers;
@@ -30,12 +26,9 @@ using TorsaZo.ToolDefault.Reports;
 using TorsaZo.ToolDefault.Resources;
 using TorsaZo.Logger;
 using TorsaZo.Core.Recorder;
-using TorsaZo.Utils;
-using TorsaZo.Configuration.Log;
 
 namespace TorsaZo.ToolDefault.Viewers
 {
-    using TorsaZo.Core.Recorder.OfflineMode;
 
 	/// <summary>
 	/// The generic frame viewer control
@@ -102,7 +95,7 @@ namespace TorsaZo.ToolDefault.Viewers
                         }
                           
                         TreeNodeInfoHelper.SynchronizeTreeNode( tvFrameDecoded.Nodes[0], treeNode );                        
-						TreeNodeInfoHelper.TranslateTreeNode( tvFrameDecoded.Nodes[0] );
+						TreeNodeInfoHelper.TranslateTreeNode<TreeNodeInfo>( tvFrameDecoded.Nodes[0] );
 						tvFrameDecoded.ExpandAll();
 
                         txtFrameData.Text = displayFrame.DataFormattedOnRows;
@@ -115,7 +108,7 @@ namespace TorsaZo.ToolDefault.Viewers
                         }
 
                         TreeNodeInfoHelper.SynchronizeTreeNode( tvFrameHexadecimal.Nodes[0], treeNode );
-                        TreeNodeInfoHelper.TranslateTreeNode( tvFrameHexadecimal.Nodes[0] );
+                        TreeNodeInfoHelper.TranslateTreeNode<TreeNodeInfo>( tvFrameHexadecimal.Nodes[0] );
                         tvFrameHexadecimal.ExpandAll();                 
 					}
 					else
@@ -237,26 +230,26 @@ namespace TorsaZo.ToolDefault.Viewers
 			{
 				if ( m_runningFilterTriggerState.IsStartTrigger )
 				{
-					m_recorderChannel.ResetTrigger( TriggerMode.Recording );
+					m_recorderChannel.ResetTrigger( TriggerMode.Start );
 				}
-				m_recorderChannel.SetTrigger( m_currentStartTriggerSettings, TriggerMode.Recording );
+				m_recorderChannel.SetTrigger( m_currentStartTriggerSettings, TriggerMode.Start );
 			}
 			else if ( m_runningFilterTriggerState.IsStartTrigger )
 			{
-				m_recorderChannel.ResetTrigger( TriggerMode.Recording );
+				m_recorderChannel.ResetTrigger( TriggerMode.Start );
 			}
 
 			if ( m_currentFilterTriggerState.IsStopTrigger )
 			{
 				if ( m_runningFilterTriggerState.IsStopTrigger )
 				{
-					m_recorderChannel.ResetTrigger( TriggerMode.Transmission );
+					m_recorderChannel.ResetTrigger( TriggerMode.Stop );
 				}
-				m_recorderChannel.SetTrigger( m_currentStopTriggerSettings, TriggerMode.Transmission );
+				m_recorderChannel.SetTrigger( m_currentStopTriggerSettings, TriggerMode.Stop );
 			}
 			else if ( m_runningFilterTriggerState.IsStopTrigger )
 			{
-				m_recorderChannel.ResetTrigger( TriggerMode.Transmission );
+				m_recorderChannel.ResetTrigger( TriggerMode.Stop );
 			}
 
 			// The running state is updated last, so it always describes what has actually been
@@ -351,7 +344,7 @@ namespace TorsaZo.ToolDefault.Viewers
 		/// </summary>
 		private void ExecuteProtocolLevel()
 		{
-			WaitingForm waitingForm = new WaitingForm( Translation.FrvwProtocolLevelTxt, Translation.FrvwApplyProtocolLevelTxt, TorsaZo.Resources.Translation.BtnAbortText, BrandingSettings.Instance.GetBrandingLanguage().Icon, TorsaZo.Resources.Images.bc_logo, 100, WaitingControlSelected.Aborted );
+			WaitingForm waitingForm = new WaitingForm( Translation.FrvwProtocolLevelTxt, Translation.FrvwApplyProtocolLevelTxt, TorsaZo.Resources.Translation.BtnAbortText, BrandingSettings.Instance.GetBrandingLanguage().Icon, TorsaZo.Resources.Images.bc_logo, 100, WaitingControlSelected.Progress );
 		
 			// The work runs through OnExecuteDisplayFilter, which reports progress at 10, 40, 60,
 			// 80 and 100.
@@ -383,7 +376,7 @@ namespace TorsaZo.ToolDefault.Viewers
 			}
 			catch( Exception ex )
 			{
-				m_logger.Publish( ex, ExceptionTraceLevel.None, TraceClass.Viewer );
+				m_logger.Publish( ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel );
 			}
 			// execute next step
 			e.BkgWorkerTask.ReportProgress( 40 );
@@ -435,7 +428,7 @@ namespace TorsaZo.ToolDefault.Viewers
 			}
 			catch( Exception e )
 			{
-				m_logger.Publish( e, ExceptionTraceLevel.None, TraceClass.Viewer );
+				m_logger.Publish( e, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel );
 			}
 			m_runningFilterTriggerState.IsDisplayFilter = m_currentFilterTriggerState.IsDisplayFilter;
 			m_runningProtocolLevelState.IsDP = m_currentProtocolLevelState.IsDP;
@@ -861,7 +854,7 @@ namespace TorsaZo.ToolDefault.Viewers
 
                     switch (m_recordingType)
                     {
-                        case RecordingType.Instant:
+                        case RecordingType.RECORDING_INSTANT:
                             // The button state and the buffer are reset only when the type
                             // actually changes. Repeated calls keep the frames that are already
                             // recorded.
@@ -875,7 +868,7 @@ namespace TorsaZo.ToolDefault.Viewers
                             tsMenuItemInstantRecording.Checked = true;
                             tsMenuItemLongTermTecording.Checked = false;
                             break;
-                        case RecordingType.LongTerm:
+                        case RecordingType.RECORDING_LONG_TERM:
                             if (!(m_viewerButtonState is FrameViewerButtonStateOnlineLongTerm))
                             {
                                 m_viewerButtonState = new FrameViewerButtonStateOnlineLongTerm(this);

@@ -7,21 +7,14 @@ using TorsaZo.Configuration.Definitions;
 using TorsaZo.Core;
 using TorsaZo.Core.CustomEventArgs;
 using TorsaZo.Core.Exceptions;
-using TorsaZo.Core.Filtering;
-using TorsaZo.Core.Logging;
 using TorsaZo.Core.Recorder;
 using TorsaZo.Core.Settings;
-using TorsaZo.Core.Triggering;
-using TorsaZo.Core.UI;
 using TorsaZo.Core.UseMode;
 using TorsaZo.Core.Viewers;
-using TorsaZo.Logger.Classes;
-using TorsaZo.ToolDefault.Viewers.FrameGraphViewer;
 using TorsaZo.Utils.Helpers;
 using TorsaZo.Resources;
 using TorsaZo.ToolDefault.Resources;
 using TorsaZo.Wrappers.DateTimeFormatters;
-using IApplication = TorsaZo.Core.UseMode.IApplication;
 using IUseModeProvider = TorsaZo.Core.UseMode.IUseModeProvider;
 using Translation = TorsaZo.Resources.Translation;
 using TranslationDefault = TorsaZo.ToolDefault.Resources.Translation;
@@ -58,7 +51,7 @@ namespace TorsaZo.ToolDefault.Viewers
 
             // The form is created only so Initialize can fill m_searchFrameEventArgs from the
             // last-used search settings, and it is disposed straight away without being shown.
-            using (SearchSettingsForm oForm = new SearchSettingsForm(m_currentSearchSettings, TorsaZo.Configuration.SearchMode.Frame))
+            using (SearchSettingsForm oForm = new SearchSettingsForm(m_currentSearchSettings, TorsaZo.Configuration.SearchMode.Search))
             {
                 oForm.Initialize(m_searchFrameEventArgs);
             }
@@ -87,13 +80,13 @@ namespace TorsaZo.ToolDefault.Viewers
                     // so no save prompt is shown for it.
                     switch (m_recorderChannel.ChannelDefinition.ChannelType)
                     {
-                        case DEVICE_CHANNEL_TYPE.CAN:
+                        case DEVICE_CHANNEL_TYPE.PA:
                             if (toolInfo.Tool.DeviceDescriptor.DeviceModeInfo == 2)
                             {
                                 isOnlineMode = true;
                             }
                             break;
-                        case DEVICE_CHANNEL_TYPE.LIN:
+                        case DEVICE_CHANNEL_TYPE.DP:
                             if (toolInfo.Tool.DeviceDescriptor.DeviceModeInfo == 1)
                             {
                                 isOnlineMode = true;
@@ -109,9 +102,9 @@ namespace TorsaZo.ToolDefault.Viewers
                         // The trace is stopped before the dialog opens, so no further frames are
                         // added while the user decides and the saved buffer matches what was
                         // shown.
-                        if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.FRAMEVIEWER))
+                        if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Trace))
                         {
-                            if (m_recorderChannel.IsRunningMeasurements(RunningMeasurement.FRAMEVIEWER))
+                            if (m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Trace))
                             {
                                 m_recorderChannel.StopTrace();
                             }
@@ -174,13 +167,13 @@ namespace TorsaZo.ToolDefault.Viewers
                 }
                 catch (RecorderChannelException rcex)
                 {
-                    m_logger.Publish(rcex, ExceptionTraceLevel.Error, TraceClass.FAILEDTRACE);
+                    m_logger.Publish(rcex, ExceptionTraceLevel.Error, TraceClass.BCTraceRecorderLevel);
                     ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                                  Translation.MsgRecorderChannelExFormat(rcex.Message));
                 }
                 catch (Exception ex)
                 {                    
-                    m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.FAILEDTRACE);
+                    m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceRecorderLevel);
                     ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                                 Translation.MsgEx);
                 }
@@ -291,13 +284,13 @@ namespace TorsaZo.ToolDefault.Viewers
             }
             catch (RecorderChannelException rcex)
             {
-                m_logger.Publish(rcex, ExceptionTraceLevel.Error, TraceClass.FAILEDTRACE);
+                m_logger.Publish(rcex, ExceptionTraceLevel.Error, TraceClass.BCTraceRecorderLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                              Translation.MsgRecorderChannelExFormat( rcex.Message ) );
             }
             catch (Exception ex)
             {
-                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.FAILEDTRACE);
+                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceRecorderLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                             Translation.MsgEx);
             }
@@ -465,7 +458,7 @@ namespace TorsaZo.ToolDefault.Viewers
                 // The filter form mode follows the document kind: a tool document is a live
                 // recording, anything else is an offline file.
                 FilterMode filterMode = DocumentInfo is IToolInfo ?
-                    FilterMode.RecordingSettings : FilterMode.MDF_Offline;
+                    FilterMode.Recording : FilterMode.View | FilterMode.Recording;
 
                 using (FilterSettingsForm filterSettingsForm = new FilterSettingsForm(m_currentRecordFilterSettings,
                     m_recordingSettings.LastUsedFiles != null ? m_recordingSettings.LastUsedFiles.RecordingFilterPath : string.Empty, filterMode))
@@ -521,7 +514,7 @@ namespace TorsaZo.ToolDefault.Viewers
             if (m_currentDisplayFilterSettings != null)
             {
                 using (FilterSettingsForm filterSettingsForm = new FilterSettingsForm(m_currentDisplayFilterSettings,
-                    m_recordingSettings.LastUsedFiles != null ? m_recordingSettings.LastUsedFiles.DisplayFilterPath : string.Empty, FilterMode.DisplayFilter))
+                    m_recordingSettings.LastUsedFiles != null ? m_recordingSettings.LastUsedFiles.DisplayFilterPath : string.Empty, FilterMode.Display))
                 {
                     if (filterSettingsForm.Initialize())
                     {
@@ -592,7 +585,7 @@ namespace TorsaZo.ToolDefault.Viewers
                 // Start and stop triggers use different online and offline modes, chosen from
                 // whether the document is a live tool.
                 TriggerMode triggerMode = DocumentInfo is IToolInfo ?
-                    TriggerMode.TriggerOnline : TriggerMode.TriggerOffline;
+                    TriggerMode.Start : TriggerMode.View | TriggerMode.Start;
 
                 using (TriggerSettingsForm triggerSettingsForm = new TriggerSettingsForm(m_currentStartTriggerSettings,
                     m_recordingSettings.LastUsedFiles != null ? m_recordingSettings.LastUsedFiles.StartTriggerPath : string.Empty, triggerMode))
@@ -630,7 +623,7 @@ namespace TorsaZo.ToolDefault.Viewers
             if (m_currentStopTriggerSettings != null)
             {
                 TriggerMode triggerMode = DocumentInfo is IToolInfo ?
-                    TriggerMode.StopTriggerOnline : TriggerMode.StopTriggerOffline;
+                    TriggerMode.Stop : TriggerMode.View | TriggerMode.Stop;
 
                 using (TriggerSettingsForm triggerSettingsForm = new TriggerSettingsForm(m_currentStopTriggerSettings,
                     m_recordingSettings.LastUsedFiles != null ? m_recordingSettings.LastUsedFiles.StopTriggerPath : string.Empty, triggerMode))
@@ -699,7 +692,7 @@ namespace TorsaZo.ToolDefault.Viewers
         {
             // Saving is done only for the Instant recording type; for any other type this method
             // does nothing.
-            if (m_recordingType == RecordingType.Instant)
+            if (m_recordingType == RecordingType.RECORDING_INSTANT)
             {
                 using (SaveFileDialog saveFileDialog = new SaveFileDialog())
                 {
@@ -1035,7 +1028,7 @@ namespace TorsaZo.ToolDefault.Viewers
             // and bit formats also take the baud rate. The format is kept in the settings, and
             // both the grid and the frame details are redrawn. Choosing the format already in use
             // does nothing.
-            if (m_timeFormatter.TimeFormat != TimeFormat.IdleTimeInBits)
+            if (m_timeFormatter.TimeFormat != TimeFormat.TimeIdleBits)
             {
                 m_timeFormatter = new TimeIdleBitsFormatter(m_recorderFileHeader.DateTime, m_recorderFileHeader.BaudRate);
                 FrameViewerSettings.Instance.TimeFormat = m_timeFormatter.TimeFormat.ToString();
@@ -1057,7 +1050,7 @@ namespace TorsaZo.ToolDefault.Viewers
 
         private void IdleTimeInSeconds()
         {
-            if (m_timeFormatter.TimeFormat != TimeFormat.IdleTimeInSeconds)
+            if (m_timeFormatter.TimeFormat != TimeFormat.TimeIdleSeconds)
             {
                 m_timeFormatter = new TimeIdleSecondsFormatter(m_recorderFileHeader.DateTime, m_recorderFileHeader.BaudRate);
                 FrameViewerSettings.Instance.TimeFormat = m_timeFormatter.TimeFormat.ToString();
@@ -1079,7 +1072,7 @@ namespace TorsaZo.ToolDefault.Viewers
 
         private void DeltaTimeInBits()
         {
-            if (m_timeFormatter.TimeFormat != TimeFormat.DeltaTimeInBits)
+            if (m_timeFormatter.TimeFormat != TimeFormat.TimeDeltaBits)
             {
                 m_timeFormatter = new TimeDeltaBitsFormatter(m_recorderFileHeader.DateTime, m_recorderFileHeader.BaudRate);
                 FrameViewerSettings.Instance.TimeFormat = m_timeFormatter.TimeFormat.ToString();
@@ -1101,7 +1094,7 @@ namespace TorsaZo.ToolDefault.Viewers
 
         private void DetaTimeInSeconds()
         {
-            if (m_timeFormatter.TimeFormat != TimeFormat.DeltaTimeInSeconds)
+            if (m_timeFormatter.TimeFormat != TimeFormat.TimeDeltaSeconds)
             {
                 // Unlike the bit formatters, the delta-seconds formatter takes only the header
                 // date and time, not the baud rate.
@@ -1125,7 +1118,7 @@ namespace TorsaZo.ToolDefault.Viewers
 
         private void TimeSinceStartOfRecording()
         {
-            if (m_timeFormatter.TimeFormat != TimeFormat.TimeSinceStartOfRrecording)
+            if (m_timeFormatter.TimeFormat != TimeFormat.TimeFromStartOfRec)
             {
                 m_timeFormatter = new TimeFromStartOfRecFormater(m_recorderFileHeader.DateTime);
                 FrameViewerSettings.Instance.TimeFormat = m_timeFormatter.TimeFormat.ToString();
