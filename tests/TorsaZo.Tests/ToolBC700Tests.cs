@@ -2,6 +2,7 @@ extern alias core;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -11,6 +12,7 @@ using core::TorsaZo.Core.Recorder.SignalLevelData;
 using core::TorsaZo.Core.Reports;
 using core::TorsaZo.Core.UploadMeasurements;
 using TorsaZo.Configuration;
+using TorsaZo.Configuration.Definitions;
 using TorsaZo.ToolBC700.Reports;
 using TorsaZo.ToolBC700.UploadMeasurements;
 using TorsaZo.ToolBC700.Viewers.Cable;
@@ -125,6 +127,40 @@ namespace TorsaZo.Tests
             Assert.Equal(STATUSTYPES.ERROR, BarDecoratorLevel.GetDeviceStatePhyPAInfo(Signal(1001, 5), 12, 200, 1000));
             Assert.Equal(STATUSTYPES.WARNING, BarDecoratorLevel.GetDeviceStatePhyPAInfo(Signal(600, 13), 12, 200, 1000));
             Assert.Equal(STATUSTYPES.UNKNOWN, BarDecoratorLevel.GetDeviceStatePhyPAInfo(Signal(65535, 5), 12, 200, 1000));
+        }
+
+        [Fact]
+        public void SignalLevelReport_FillsItsDatasetsFromTheChannel_JudgedAgainstItsThresholds()
+        {
+            // The recorder stand-in's BC-700 PA channel, its stations at levels 800, 780, 745 and 710.
+            DeviceDescriptor bc700 = RecordingTests.Manager.GetDevicesList().Single(d => d.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB);
+            Tool tool = new DeviceTool(bc700);
+            IRecorderChannel channel = RecordingTests.Manager.GetRecorderChannel(tool, bc700.DeviceId, bc700.BoardNumber, (ushort)DEVICE_CHANNEL_TYPE.PA, false);
+            try
+            {
+                channel.Network = new Network(null) { Name = "Line1" };
+                channel.ChannelDefinition = TorsaZoConfiguration.Core.GetChannelDefinition(DEVICE_CHANNEL_TYPE.PA);
+                channel.RefreshChannelData();
+                channel.SetCriticalThresholdsPA(new CriticalThresholdsPA { LowerACThreshold = 200, UpperACThreshold = 760, CritJitterThreshold = 255 });
+                SignalLevelSettingsControl control = new SignalLevelSettingsControl();
+                control.ReportInfo = new ReportInfoOnline(channel, true, tool);
+                Assert.True(control.Initialize());
+                ReportDataSettings settings = new ReportDataSettings(new List<DataSourceInfo>(), control.ReportInfo, null);
+
+                control.AddSubreportsDataSettings(settings);
+
+                Assert.Equal(new[] { "SignalLevelReportData", "SignalLevelDataStationByMesPoints", "SignalLevelDataMesPoints" },
+                    settings.Subreports.Select(s => s.DataSourceName));
+                string error = TorsaZo.ToolBC700.Resources.Translation.RepParamEvaluation_ERR;
+                string ok = TorsaZo.Common.Resources.Translation.RepParamEvaluation_OK;
+                Assert.Equal(new[] { error, error, ok, ok },
+                    ((SignalLevelDataStationByMesPoints[])settings.Subreports[1].DataSourceValue).Select(r => r.SignalEvaluation));
+                Assert.NotEmpty(Assert.Single((SignalLevelDataMesPoints[])settings.Subreports[2].DataSourceValue).SignalLevelImg);
+            }
+            finally
+            {
+                channel.Dispose();
+            }
         }
 
         private class DeviceTool : Tool
