@@ -6,13 +6,13 @@ using TorsaZo.Resources;
 using TorsaZo.ToolDefault.Configuration.Definitions;
 using TorsaZo.ToolDefault.Resources;
 using TorsaZo.ToolDefault.Viewers;
-using TorsaZo.Wrappers.DataTypes.Datalink.Bus;
 
 using System;
 using System.Windows.Forms;
 using Calrito.Controls.PropertyPage;
 using TorsaZo.Utils.Helpers;
 using Translation = TorsaZo.ToolDefault.Resources.Translation;
+using Images = TorsaZo.Resources.Images;
 
 namespace TorsaZo.ToolDefault.Settings
 {
@@ -189,7 +189,7 @@ namespace TorsaZo.ToolDefault.Settings
             {
                 retval = false;
 
-                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.Stg);
+                m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
             }
 
             return (retval);

@@ -11,7 +11,6 @@ using TorsaZo.Core.UseMode;
 using TorsaZo.Core.Viewers;
 using TorsaZo.Core.Exceptions;
 using TorsaZo.Core.Recorder.TreeObjects;
-using TorsaZo.Core.Logger;
 using TorsaZo.Core.Recorder;
 using TorsaZo.Logger;
 using TorsaZo.ToolDefault.Configuration.Definitions;
@@ -408,7 +407,7 @@ namespace TorsaZo.ToolDefault.Viewers
 
             // Only an offline measurement drives the periodic refresh timer. The start reference
             // is re-read so the views use this run's start.
-            if (measurement == RunningMeasurement.OfflineMeasurement)
+            if (measurement == RunningMeasurement.Diagnose)
             {
                 m_measurementStartDate = m_recorderChannel.GetDiagStartTimeReference();
 
@@ -425,7 +424,7 @@ namespace TorsaZo.ToolDefault.Viewers
             // documents refresh once when the offline measurement ends.
             if (!(DocumentInfo is IToolInfo))
             {
-                if (measurement == RunningMeasurement.OnlineMeasurement)
+                if (measurement == RunningMeasurement.Trace)
                 {
                     m_recorderChannel.StopDiagnose();
 
@@ -439,7 +438,7 @@ namespace TorsaZo.ToolDefault.Viewers
             }
             else
             {
-                if (measurement == RunningMeasurement.OfflineMeasurement)
+                if (measurement == RunningMeasurement.Diagnose)
                 {
                     timRefreshData.Stop();
                     RefreshRecorderDataOnDemand();
@@ -678,8 +677,8 @@ namespace TorsaZo.ToolDefault.Viewers
         {
             // True only while an offline measurement runs without an advanced measurement
             // alongside it.
-            if (m_recorderChannel.IsRunningMeasurements(RunningMeasurement.OfflineMeasurement) &&
-                !m_recorderChannel.IsRunningMeasurements(RunningMeasurement.AdvancedMeasurement))
+            if (m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Diagnose) &&
+                !m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Topology))
             {
                 return true;
             }
@@ -708,14 +707,14 @@ namespace TorsaZo.ToolDefault.Viewers
             }
             catch (RecorderChannelException recorderChannelException)
             {
-                m_logger.Publish(recorderChannelException, ExceptionTraceLevel.PublishException, TraceClass.Recorder);
+                m_logger.Publish(recorderChannelException, ExceptionTraceLevel.Error, TraceClass.BCTraceRecorderLevel);
 
                 ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgErrorCaption,
                     TorsaZo.Resources.Translation.MsgRecorderChannelExFormat(recorderChannelException.Message));
             }
             catch (Exception exception)
             {
-                m_logger.Publish(exception, ExceptionTraceLevel.PublishException, TraceClass.Recorder);
+                m_logger.Publish(exception, ExceptionTraceLevel.Error, TraceClass.BCTraceRecorderLevel);
 
                 ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgErrorCaption, TorsaZo.Resources.Translation.MsgEx);
             }
@@ -727,7 +726,7 @@ namespace TorsaZo.ToolDefault.Viewers
             {
                 // RunningMeasurement is tested as a bit set, so the stop runs whenever the offline
                 // bit is on, whatever else is running.
-                if ((m_recorderChannel.RunningMeasurement & RunningMeasurement.OfflineMeasurement) != 0)
+                if ((m_recorderChannel.RunningMeasurement & RunningMeasurement.Diagnose) != 0)
                 {
                     m_recorderChannel.StopDiagnose();
 
@@ -736,14 +735,14 @@ namespace TorsaZo.ToolDefault.Viewers
             }
             catch (RecorderChannelException recorderChannelException)
             {
-                m_logger.Publish(recorderChannelException, ExceptionTraceLevel.PublishException, TraceClass.Recorder);
+                m_logger.Publish(recorderChannelException, ExceptionTraceLevel.Error, TraceClass.BCTraceRecorderLevel);
 
                 ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgErrorCaption,
                     TorsaZo.Resources.Translation.MsgRecorderChannelExFormat(recorderChannelException.Message));
             }
             catch (Exception exception)
             {
-                m_logger.Publish(exception, ExceptionTraceLevel.PublishException, TraceClass.Recorder);
+                m_logger.Publish(exception, ExceptionTraceLevel.Error, TraceClass.BCTraceRecorderLevel);
 
                 ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgErrorCaption, TorsaZo.Resources.Translation.MsgEx);
             }
@@ -760,7 +759,7 @@ namespace TorsaZo.ToolDefault.Viewers
             // the signal level measurement; every other combination gets the signal measurement.
             if (m_recorderChannel != null && toolInfo != null && toolInfo.Tool != null && toolInfo.Tool.DeviceDescriptor != null)
             {
-                if (m_recorderChannel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.RS485 && toolInfo.Tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.BC400PA)
+                if (m_recorderChannel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.DP && toolInfo.Tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_400_PB)
                 {
                     base.StartOnlineProtocolSignalLevelMeasurement();
                 }
@@ -781,16 +780,16 @@ namespace TorsaZo.ToolDefault.Viewers
                 {
                     // Mirrors the choice made in StartOnlineMeasurement and only stops a
                     // measurement the channel says it provides.
-                    if (m_recorderChannel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.RS485 && toolInfo.Tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.BC400PA)
+                    if (m_recorderChannel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.DP && toolInfo.Tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_400_PB)
                     {
-                        if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.OnlineMeasurementSignalLevel))
+                        if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.SignalLevel))
                         {
                             m_recorderChannel.StopSignalLevel();   
                         }
                     }
                     else
                     {
-                        if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.SignalQualMeasurement))
+                        if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.SignalQuality))
                         {
                             m_recorderChannel.StopSignalQuality();    
                         }
@@ -806,14 +805,14 @@ namespace TorsaZo.ToolDefault.Viewers
             }
             catch (RecorderChannelException recorderChannelException)
             {
-                m_logger.Publish(recorderChannelException, ExceptionTraceLevel.PublishException, TraceClass.Recorder);
+                m_logger.Publish(recorderChannelException, ExceptionTraceLevel.Error, TraceClass.BCTraceRecorderLevel);
 
                 ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgErrorCaption,
                     TorsaZo.Resources.Translation.MsgRecorderChannelExFormat(recorderChannelException.Message));
             }
             catch (Exception exception)
             {
-                m_logger.Publish(exception, ExceptionTraceLevel.PublishException, TraceClass.Recorder);
+                m_logger.Publish(exception, ExceptionTraceLevel.Error, TraceClass.BCTraceRecorderLevel);
 
                 ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgErrorCaption, TorsaZo.Resources.Translation.MsgEx);
             }
@@ -1484,7 +1483,7 @@ namespace TorsaZo.ToolDefault.Viewers
                 }
 
                 TreeNodeInfoHelper.SynchronizeTreeNode(tvParameters.Nodes[0], paramInfo);
-                TreeNodeInfoHelper.TranslateTreeNode(tvParameters.Nodes[0]);
+                TreeNodeInfoHelper.TranslateTreeNode<TreeNodeInfo>(tvParameters.Nodes[0]);
 
                 if (syncNodes)
                 {
@@ -1516,7 +1515,7 @@ namespace TorsaZo.ToolDefault.Viewers
                 }
 
                 TreeNodeInfoHelper.SynchronizeTreeNode(tvConfiguration.Nodes[0], cfgInfo);
-                TreeNodeInfoHelper.TranslateTreeNode(tvConfiguration.Nodes[0]);
+                TreeNodeInfoHelper.TranslateTreeNode<TreeNodeInfo>(tvConfiguration.Nodes[0]);
 
                 TreeNode selectedTreeNode = tvConfiguration.TopNode;
                 if (selectedTreeNode != null)
@@ -1549,7 +1548,7 @@ namespace TorsaZo.ToolDefault.Viewers
                 }
 
                 TreeNodeInfoHelper.SynchronizeTreeNode(tvDiagnosisHistory.Nodes[0], timestampInfo);
-                TreeNodeInfoHelper.TranslateTreeNode(tvDiagnosisHistory.Nodes[0]);
+                TreeNodeInfoHelper.TranslateTreeNode<TreeNodeInfo>(tvDiagnosisHistory.Nodes[0]);
 
                 if (syncNodes)
                 {
@@ -1631,7 +1630,7 @@ namespace TorsaZo.ToolDefault.Viewers
                     rootTreeNode.Nodes[j].Tag = diagInfo[i].Nodes[j];
                 }
 
-                TreeNodeInfoHelper.TranslateTreeNode(tvDiagDates.Nodes[i]);
+                TreeNodeInfoHelper.TranslateTreeNode<TreeNodeInfo>(tvDiagDates.Nodes[i]);
                 tvDiagDates.Nodes[i].ExpandAll();
             }
             // The selection is only chosen again when a different slave is shown; for the same
@@ -1844,7 +1843,7 @@ namespace TorsaZo.ToolDefault.Viewers
             // translated.
             if ((m_tabControlState.DeviceSubset & Subset.Diagnosis) == Subset.Diagnosis)
             {
-                if (tvDiagnosisHistory.Nodes.Count > 0) { TreeNodeInfoHelper.TranslateTreeNode(tvDiagnosisHistory.Nodes[0]); }
+                if (tvDiagnosisHistory.Nodes.Count > 0) { TreeNodeInfoHelper.TranslateTreeNode<TreeNodeInfo>(tvDiagnosisHistory.Nodes[0]); }
             }
         }
 
@@ -2000,9 +1999,9 @@ namespace TorsaZo.ToolDefault.Viewers
 
             // A channel that passes this check gets the full button set. Otherwise only offline
             // start and stop are offered, and scanning and the master simulator stay off.
-            if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.OfflineMeasurement | RunningMeasurement.SignalQualMeasurement))
+            if (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Diagnose | RunningMeasurement.SignalQuality))
             {
-                measurementEnabled = m_recorderChannel != null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.OfflineMeasurement | RunningMeasurement.SignalQualMeasurement);
+                measurementEnabled = m_recorderChannel != null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Diagnose | RunningMeasurement.SignalQuality);
 
                 tsBtnProtocolSettings.Enabled = false;
                 tsBtnSignalSettings.Enabled = false;
@@ -2013,35 +2012,35 @@ namespace TorsaZo.ToolDefault.Viewers
                 // one measuring point exists; the plain Start button follows it.
                 tsBtnMainStartInstMes.Enabled = measurementEnabled &&
                                             !m_recorderChannel.IsRunningMeasurements(
-                                                RunningMeasurement.OfflineMeasurement,
-                                                RunningMeasurement.SignalQualMeasurement,
-                                                RunningMeasurement.SignalLevelMeasurement,
-                                                RunningMeasurement.ProtocolMeasurement,
-                                                RunningMeasurement.TraceMeasurement,
-                                                RunningMeasurement.AdvancedMeasurement)
+                                                RunningMeasurement.Diagnose,
+                                                RunningMeasurement.SignalQuality,
+                                                RunningMeasurement.SignalLevel,
+                                                RunningMeasurement.Trace,
+                                                RunningMeasurement.Trace,
+                                                RunningMeasurement.Topology)
                                             && (m_recorderChannel.MeasPointList.Count > 0);
                 tsBtnMainStart.Enabled = tsBtnMainStartInstMes.Enabled;
                 // Stop needs an offline or signal quality measurement and is blocked while a
                 // signal level or advanced measurement runs.
                 tsBtnMainStop.Enabled = measurementEnabled &&
                                             m_recorderChannel.IsRunningMeasurements(
-                                                RunningMeasurement.OfflineMeasurement,
-                                                RunningMeasurement.SignalQualMeasurement)
+                                                RunningMeasurement.Diagnose,
+                                                RunningMeasurement.SignalQuality)
                                             &&
                                             !m_recorderChannel.IsRunningMeasurements(
-                                                RunningMeasurement.SignalLevelMeasurement,
-                                                RunningMeasurement.AdvancedMeasurement);
+                                                RunningMeasurement.SignalLevel,
+                                                RunningMeasurement.Topology);
 
                 // Scanning needs an idle channel, or one running only the master simulator, and a
                 // bus state of ONLINE.
                 tsBtnScanStations.Enabled = measurementEnabled &&
                                             (m_recorderChannel.RunningMeasurement == RunningMeasurement.None ||
                                              m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator) &&
-                                            (busState == BusstatePBT3.ONLINE);
+                                            (busState == BusstatePBT3.SANA_BUSSTATE_LEVEL_CHANGE);
 
                 IToolInfo toolInfo = DocumentInfo as IToolInfo;              
                 if (toolInfo != null && toolInfo.Tool != null && toolInfo.Tool.DeviceDescriptor != null && 
-                    m_recorderChannel.ChannelDefinition.ChannelType== DEVICE_CHANNEL_TYPE.RS485 && toolInfo.Tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.BC400PA)
+                    m_recorderChannel.ChannelDefinition.ChannelType== DEVICE_CHANNEL_TYPE.DP && toolInfo.Tool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_400_PB)
                 {
                     isBC400PARAEnabled = true;
                 }
@@ -2063,8 +2062,8 @@ namespace TorsaZo.ToolDefault.Viewers
                     tsBtnMasterSimulator.Enabled = measurementEnabled &&
                                                 (
                                                     (m_recorderChannel.RunningMeasurement == RunningMeasurement.None &&
-                                                     (busState == BusstatePBT3.SEGMENTNOTEXIST ||
-                                                      busState == BusstatePBT3.UNKNOWN))
+                                                     (busState == BusstatePBT3.SANA_BUSSTATE_STATIC ||
+                                                      busState == BusstatePBT3.SANA_BUSSTATE_NO_DEVICE))
                                                     ||
                                                     (m_recorderChannel.RunningMeasurement ==
                                                      RunningMeasurement.MasterSimulator)
@@ -2073,12 +2072,12 @@ namespace TorsaZo.ToolDefault.Viewers
             }
             else
             {
-                measurementEnabled = m_recorderChannel != null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.OfflineMeasurement);
+                measurementEnabled = m_recorderChannel != null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Diagnose);
 
-                tsBtnMainStartInstMes.Enabled = measurementEnabled && !m_recorderChannel.IsRunningMeasurements(RunningMeasurement.OfflineMeasurement);
+                tsBtnMainStartInstMes.Enabled = measurementEnabled && !m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Diagnose);
                 tsBtnMainStart.Enabled = tsBtnMainStartInstMes.Enabled;
-                tsBtnMainStop.Enabled = measurementEnabled && m_recorderChannel.IsRunningMeasurements(RunningMeasurement.OfflineMeasurement) &&
-                                        !m_recorderChannel.IsRunningMeasurements(RunningMeasurement.SignalLevelMeasurement, RunningMeasurement.AdvancedMeasurement);
+                tsBtnMainStop.Enabled = measurementEnabled && m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Diagnose) &&
+                                        !m_recorderChannel.IsRunningMeasurements(RunningMeasurement.SignalLevel, RunningMeasurement.Topology);
 
                 tsBtnScanStations.Enabled = false;
                 tsBtnMasterSimulator.Enabled = false;
@@ -2088,7 +2087,7 @@ namespace TorsaZo.ToolDefault.Viewers
 
             // Log files are offered only when no file is open and the channel provides offline
             // measurement.
-            tsBtnAvailableLogFiles.Enabled = m_file == null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.OfflineMeasurement);
+            tsBtnAvailableLogFiles.Enabled = m_file == null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.Diagnose);
             // These last assignments settle the settings buttons for both branches above.
             tsBtnProtocolSettings.Enabled = true;
             tsBtnSignalSettings.Enabled = false;

@@ -5,16 +5,13 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using TorsaZo.Configuration;
-using TorsaZo.Configuration.CoreObjects;
 using TorsaZo.Configuration.Definitions;
-using TorsaZo.Configuration.Exceptions;
 using TorsaZo.Core;
 using TorsaZo.Core.Exceptions;
 using TorsaZo.Core.Recorder;
 using TorsaZo.Core.Settings;
 using TorsaZo.Core.UseMode;
 using TorsaZo.Core.Viewers;
-using TorsaZo.ToolDefault.Configuration;
 using TorsaZo.ToolDefault.Configuration.Definitions;
 using TorsaZo.ToolDefault.Settings;
 using TorsaZo.Resources;
@@ -28,8 +25,6 @@ using RecordingSettings=TorsaZo.Configuration.Definitions.RecordingSettings;
 using TriggerSettings = TorsaZo.Configuration.Definitions.TriggerSettings;
 using ToolImages = TorsaZo.ToolDefault.Resources.Images;
 using ToolTranslation = TorsaZo.ToolDefault.Resources.Translation;
-using Toolbar = Calrito.Controls.ToolBar;
-using ToolbarToggleButton = Calrito.Controls.ToggleToolButton;
 
 namespace TorsaZo.ToolDefault.Viewers
 {
@@ -62,7 +57,7 @@ namespace TorsaZo.ToolDefault.Viewers
       // Long-term recordings are read back through the buffer-specific call, and instant
       // recordings are read by frame number directly. The recording type chosen at start decides
       // which source holds the frames.
-      if (m_recordingType == RecordingType.LongTerm)
+      if (m_recordingType == RecordingType.RECORDING_LONG_TERM)
       {
         frames = m_framesBufferObject.GetFramesBetweenFrameNumbersFromBuffer(startFrameNumber, endFrameNumber);
       }
@@ -128,7 +123,7 @@ namespace TorsaZo.ToolDefault.Viewers
           }
 
           // EDD_S frames are always coloured as DP service rows, whatever their protocol level.
-          if (currentAppFrame.FrameFormat == FrameFormat.EDD_S)
+          if (currentAppFrame.FrameFormat == FrameFormat.TOKEN)
           {
             currentPFrame.Service = currentAppFrame.GetServiceName(true);
             rowType = RowType.ServiceDP;
@@ -162,7 +157,7 @@ namespace TorsaZo.ToolDefault.Viewers
         m_recorderChannel.StopTrace();
         // In long-term mode the refresh timer is stopped and a snapshot is taken only after
         // StopTrace returns. If StopTrace throws, neither happens.
-        if (m_recordingType == RecordingType.LongTerm)
+        if (m_recordingType == RecordingType.RECORDING_LONG_TERM)
         {
           timerRefreshLongTermRecInfo.Stop();
           TakeSnapshot();
@@ -170,13 +165,13 @@ namespace TorsaZo.ToolDefault.Viewers
       }
       catch (RecorderChannelException reChEx)
       {
-        m_logger.Publish(reChEx, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+        m_logger.Publish(reChEx, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
         ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                      Translation.MsgRecorderChannelExFormat(reChEx.Message));
       }
       catch (Exception generalEx)
       {
-        m_logger.Publish(generalEx, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+        m_logger.Publish(generalEx, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
         ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                      Translation.MsgEx);
       }
@@ -220,7 +215,7 @@ namespace TorsaZo.ToolDefault.Viewers
       }
       catch (Exception ex)
       {
-        m_logger.Publish(ex, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+        m_logger.Publish(ex, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
         ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                      Translation.MsgEx);
       }
@@ -293,13 +288,13 @@ namespace TorsaZo.ToolDefault.Viewers
       }
       catch (RecorderChannelException reChEx)
       {
-        m_logger.Publish(reChEx, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+        m_logger.Publish(reChEx, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
         ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                      Translation.MsgRecorderChannelExFormat(reChEx.Message));
       }
       catch (Exception generalEx)
       {
-        m_logger.Publish(generalEx, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+        m_logger.Publish(generalEx, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
         ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                      Translation.MsgEx);
       }
@@ -333,7 +328,7 @@ namespace TorsaZo.ToolDefault.Viewers
 
       // check the recording type
       // instant or long term recording
-      if (!(this.tsCmbRecordingType.SelectedIndex == (int) RecordingType.LongTerm))
+      if (!(this.tsCmbRecordingType.SelectedIndex == (int) RecordingType.RECORDING_LONG_TERM))
       {
         // Any index other than LongTerm is treated as an instant recording.
         try
@@ -341,7 +336,7 @@ namespace TorsaZo.ToolDefault.Viewers
           m_framesBufferObject.Clear();
           // Parameters and filters/triggers must be applied before StartTrace, so the trace starts
           // with the chosen settings.
-          m_recorderChannel.SetParams(RecordingType.Instant, m_recordingSettings);
+          m_recorderChannel.SetParams(RecordingType.RECORDING_INSTANT, m_recordingSettings);
 
           SetFilterTrigger();
 
@@ -372,7 +367,7 @@ namespace TorsaZo.ToolDefault.Viewers
           // an error message.
           m_recorderChannel.StopTrace();
 
-          m_logger.Publish(reChEx, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+          m_logger.Publish(reChEx, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
           ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                        Translation.MsgRecorderChannelExFormat(reChEx.Message));
         }
@@ -380,7 +375,7 @@ namespace TorsaZo.ToolDefault.Viewers
         {
           m_recorderChannel.StopTrace();
 
-          m_logger.Publish(generalEx, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+          m_logger.Publish(generalEx, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
           ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                        Translation.MsgEx);
         }
@@ -394,7 +389,7 @@ namespace TorsaZo.ToolDefault.Viewers
     public override void StopOnlineMeasurement()
     {
       //Stop measurement
-      if (!(this.tsCmbRecordingType.SelectedIndex == (int) RecordingType.LongTerm))
+      if (!(this.tsCmbRecordingType.SelectedIndex == (int) RecordingType.RECORDING_LONG_TERM))
       {
         try
         {
@@ -414,13 +409,13 @@ namespace TorsaZo.ToolDefault.Viewers
         }
         catch (RecorderChannelException reChEx)
         {
-          m_logger.Publish(reChEx, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+          m_logger.Publish(reChEx, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
           ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                        Translation.MsgRecorderChannelExFormat(reChEx.Message));
         }
         catch (Exception generalEx)
         {
-          m_logger.Publish(generalEx, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+          m_logger.Publish(generalEx, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
           ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                        Translation.MsgEx);
         }
@@ -509,13 +504,13 @@ namespace TorsaZo.ToolDefault.Viewers
       }
       catch (RecorderChannelException reChEx)
       {
-        m_logger.Publish(reChEx, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+        m_logger.Publish(reChEx, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
         ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                      Translation.MsgRecorderChannelExFormat(reChEx.Message));
       }
       catch (Exception generalEx)
       {
-        m_logger.Publish(generalEx, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+        m_logger.Publish(generalEx, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
         ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                      Translation.MsgEx);
       }
@@ -524,7 +519,7 @@ namespace TorsaZo.ToolDefault.Viewers
 
     private void OnlineMeasurementLongTerm()
     {
-      m_recorderChannel.SetParams(RecordingType.LongTerm, m_recordingSettings);
+      m_recorderChannel.SetParams(RecordingType.RECORDING_LONG_TERM, m_recordingSettings);
 
       // Same order as for an instant recording: the start time reference sets the formatter's
       // start date.
@@ -567,13 +562,13 @@ namespace TorsaZo.ToolDefault.Viewers
       }
       catch (RecorderChannelException reChEx)
       {
-        m_logger.Publish(reChEx, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+        m_logger.Publish(reChEx, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
         ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                      Translation.MsgRecorderChannelExFormat(reChEx.Message));
       }
       catch (Exception generalEx)
       {
-        m_logger.Publish(generalEx, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+        m_logger.Publish(generalEx, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
         ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                      Translation.MsgEx);
       }
@@ -659,13 +654,13 @@ namespace TorsaZo.ToolDefault.Viewers
           }
           catch (RecorderChannelException reChEx)
           {
-            m_logger.Publish(reChEx, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+            m_logger.Publish(reChEx, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
             ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                          Translation.MsgRecorderChannelExFormat(reChEx.Message));
           }
           catch (Exception generalEx)
           {
-            m_logger.Publish(generalEx, ExceptionTraceLevel.Detail, TraceClass.ConsumerWarning);
+            m_logger.Publish(generalEx, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
             ExceptionMessageBox.ShowFriendlyErrorMessage(Translation.MsgErrorCaption,
                                                          Translation.MsgEx);
           }
@@ -702,10 +697,10 @@ namespace TorsaZo.ToolDefault.Viewers
         case TimeFormat.TimeOfDay:
           m_timeFormatter = new TimeOfDayFormater(m_recorderFileHeader.DateTime);
           break;
-        case TimeFormat.TimeFromStartOfRecord:
+        case TimeFormat.TimeFromStartOfRec:
           m_timeFormatter = new TimeFromStartOfRecFormater(m_recorderFileHeader.DateTime);
           break;
-        case TimeFormat.TimeDeltaDecimalSeconds:
+        case TimeFormat.TimeDeltaSeconds:
           m_timeFormatter = new TimeDeltaSecondsFormatter(m_recorderFileHeader.DateTime);
           break;
         case TimeFormat.TimeDeltaBits:
@@ -713,7 +708,7 @@ namespace TorsaZo.ToolDefault.Viewers
           // bits.
           m_timeFormatter = new TimeDeltaBitsFormatter(m_recorderFileHeader.DateTime, m_recorderFileHeader.BaudRate);
           break;
-        case TimeFormat.TimeIdleDecimalSeconds:
+        case TimeFormat.TimeIdleSeconds:
           m_timeFormatter = new TimeIdleSecondsFormatter(m_recorderFileHeader.DateTime, m_recorderFileHeader.BaudRate);
           break;
         case TimeFormat.TimeIdleBits:

@@ -3,30 +3,17 @@ using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using TorsaZo.AppLayer.Pdp;
 using TorsaZo.Configuration;
 using TorsaZo.Core;
 using TorsaZo.Core.Recorder;
 using TorsaZo.Core.Settings;
-using TorsaZo.Core.Utility.Extensions;
 using TorsaZo.Core.Viewers;
-using TorsaZo.DataLinkLayer.Fdl;
 using TorsaZo.Logger;
 using TorsaZo.ToolDefault.Resources;
-using TorsaZo.ToolDefault.Viewers.ColorSettings;
-using TorsaZo.ToolDefault.Viewers.FdlDecoding;
-using TorsaZo.ToolDefault.Viewers.Filter;
-using TorsaZo.ToolDefault.Viewers.Filter.Dialogs;
-using TorsaZo.ToolDefault.Viewers.Trigger;
-using TorsaZo.ToolDefault.Wrapper.CsWrapper;
-using TorsaZo.Utils;
-using TorsaZo.Wrapper.CsWrapper;
 using Microsoft.Reporting.WinForms;
 using Calrito.Controls;
-using XmlFrame = TorsaZo.Wrapper.CsWrapper.XmlFrame;
 
 namespace TorsaZo.ToolDefault.Viewers {
-  [ViewerLicense(true)]
   public partial class FrameViewerControl : RecorderViewer, TorsaZo.Core.UseMode.IUseModeProvider, ISettings {
       /// <summary>
       /// Hides the measurement menu entries that do not apply to this viewer and derives Start/Stop
@@ -43,10 +30,10 @@ namespace TorsaZo.ToolDefault.Viewers {
         // Start is offered only while neither capture nor the disable state is running, and Stop
         // only while capture runs. Both come from the recorder channel, not from the grid.
         tsBtnStartRecording.Enabled = !m_recorderChannel.IsRunningMeasurements(
-                                                                RunningMeasurement.mCaptureEnabled,
-                                                                RunningMeasurement.mDisableRunning);
+                                                                RunningMeasurement.Trace,
+                                                                RunningMeasurement.BaudrateScan);
         tsBtnStopRecording.Enabled = m_recorderChannel.IsRunningMeasurements(
-                                                                RunningMeasurement.mCaptureEnabled);
+                                                                RunningMeasurement.Trace);
       }
 
     /// <summary>

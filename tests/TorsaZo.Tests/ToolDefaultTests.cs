@@ -1,0 +1,192 @@
+extern alias core;
+
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using core::TorsaZo.Core;
+using core::TorsaZo.Core.Recorder;
+using Recording;
+using TorsaZo.Wrappers.Recorder;
+using TorsaZo.ToolDefault.Configuration.Definitions;
+using TorsaZo.ToolDefault.Controls;
+using TorsaZo.ToolDefault.Settings;
+using TorsaZo.ToolDefault.Viewers;
+using Xunit;
+
+namespace TorsaZo.Tests
+{
+    public class ToolDefaultTests
+    {
+        private static string ShippedConfig(string file)
+        {
+            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!Directory.Exists(Path.Combine(dir.FullName, "001_TorsaZo", "data")))
+            {
+                dir = dir.Parent;
+            }
+            return Path.Combine(dir.FullName, "001_TorsaZo", "data", "config", file);
+        }
+
+        [Fact]
+        public void FrameViewerSettings_SaveWritesTheCustomFile_LoadPrefersIt_LoadDefaultReadsTheShippedOne()
+        {
+            string defaultFile = SettingsConfiguration.DefaultFrameViewerFile;
+            string customFile = SettingsConfiguration.CustomFrameViewerFile;
+            Directory.CreateDirectory(Path.GetDirectoryName(defaultFile));
+            bool ownDefault = !File.Exists(defaultFile);
+            Assert.False(File.Exists(customFile));
+            try
+            {
+                File.Copy(ShippedConfig("FrameViewerSettings.cfg"), defaultFile, true);
+                FrameViewerSettings.Load();
+                RowStyleSettings diagnosis = FrameViewerSettings.Instance.GetRowStyleSettings(RowType.ServiceDP).Single(s => s.StyleName == "DIAGNOSIS");
+                Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), diagnosis.ForeColor.ToArgb());
+                Assert.Equal("default.fil", FrameViewerSettings.Instance.RecordingSettings.LastUsedFiles.DisplayFilter);
+
+                diagnosis.BackColor = Color.Yellow;
+                FrameViewerSettings.Instance.IsHexadecimalDisplay = true;
+                FrameViewerSettings.Save();
+                FrameViewerSettings.Load();
+                Assert.True(FrameViewerSettings.Instance.IsHexadecimalDisplay);
+                Assert.Equal(Color.Yellow.ToArgb(), FrameViewerSettings.Instance.GetRowStyleSettings(RowType.ServiceDP).Single(s => s.StyleName == "DIAGNOSIS").BackColor.ToArgb());
+
+                FrameViewerSettings.LoadDefault();
+                Assert.False(FrameViewerSettings.Instance.IsHexadecimalDisplay);
+                Assert.Empty(FrameViewerSettings.Instance.GetRowStyleSettings((RowType)7));
+            }
+            finally
+            {
+                File.Delete(customFile);
+                if (ownDefault)
+                {
+                    File.Delete(defaultFile);
+                }
+            }
+        }
+
+        [Fact]
+        public void Bookmarks_NextAndPrevious_WrapAroundInCreationOrder_AndSkipDeletedOnes()
+        {
+            FrameViewerBookmarks bookmarks = new FrameViewerBookmarks();
+            Assert.Null(bookmarks.GetNextBookmarkFramePosition(1));
+            foreach (int position in new[] { 30, 10, 20 })
+            {
+                bookmarks.CreateBookmark(position);
+            }
+
+            bookmarks.UpdateCurrentBookmark(30);
+            Assert.Equal(10, bookmarks.GetNextBookmarkFramePosition(1));
+            Assert.Equal(20, bookmarks.GetNextBookmarkFramePosition(-1));
+
+            bookmarks.DeleteBookmark(10);
+            bookmarks.UpdateCurrentBookmark(30);
+            Assert.Equal(20, bookmarks.GetNextBookmarkFramePosition(1));
+            Assert.Equal(2, bookmarks.Count);
+        }
+
+        [Fact]
+        public void SlaveStatesLog_SkipsTheHeaderAndMalformedLines_AndReadsAppendedLinesOnRefresh()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "tz-slavestates-" + Guid.NewGuid().ToString("N"));
+            string file = Path.Combine(dir, "states.log");
+            Directory.CreateDirectory(dir);
+            File.WriteAllLines(file, new[] { "Slave states", "Segment 1", "Master;Slave;State;Date;Device",
+                                             "3;5;64;2026-12-13 10:00:00;Slave5", "3;6;2026-12-13 10:00:01", "3;255;1;2026-12-13 10:00:02;Master3" });
+            try
+            {
+                // Shown in a form, as in the log files form, whose Load measures the message column.
+                SlaveStatesFileBrowserControl control = new SlaveStatesFileBrowserControl();
+                using (Form form = new Form { Controls = { control } })
+                {
+                    form.Show();
+                    TorsaZoDirectory logs = TorsaZoDirectory.GetInstance(new DirectoryInfo(dir));
+                    logs.Initialize(DirectoryActions.None, FileActions.All);
+                    control.FileSelected(logs.Files["states.log"]);
+                    logs.FileWatcher.EnableRaisingEvents = false;
+                    Assert.Equal(new[] { "2026-12-13 10:00:00", "2026-12-13 10:00:02" }, control.DiagLogStates.Select(s => s.DateTime).ToArray());
+                    Assert.Equal("states.log", control.DiagLogStates[0].FileName);
+                    Assert.StartsWith("Slave5 (5)", control.DiagLogStates[0].Message);
+                    Assert.StartsWith("Master3 (3)", control.DiagLogStates[1].Message);
+
+                    File.AppendAllText(file, "3;7;64;2026-12-13 10:00:03;Slave7" + Environment.NewLine);
+                    control.RefreshGridWithFileData();
+                    Assert.Equal(3, control.DiagLogStates.Length);
+                    Assert.StartsWith("Slave7 (7)", control.DiagLogStates[2].Message);
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        /// <summary>A recording in the recorder stand-in's file format: frames numbered from 1, one a second.</summary>
+        private static void WriteRecording(string file, int frames)
+        {
+            using (BinaryWriter w = new BinaryWriter(File.Create(file), System.Text.Encoding.UTF8))
+            {
+                w.Write("TZREC1");
+                w.Write(new DateTime(2026, 12, 13).Ticks);
+                w.Write(4096u);
+                w.Write(1500000u);
+                w.Write("BC-600-PB");
+                w.Write("1");
+                w.Write(new byte[3]);
+                w.Write(-1);
+                w.Write(false);
+                w.Write(0L);
+                w.Write(-1);
+                w.Write(0L);
+                w.Write(-1);
+                w.Write(frames);
+                for (int i = 0; i < frames; i++)
+                {
+                    w.Write((ushort)i);
+                    w.Write((ushort)0);
+                    w.Write((uint)i);
+                    w.Write(0u);
+                    w.Write(0x00010000u);
+                    w.Write(2u);
+                    w.Write(5u);
+                    w.Write((uint)i + 1);
+                    w.Write((ushort)0);
+                }
+            }
+        }
+
+        [Fact]
+        public void FramesBuffer_PagesAWindowOfARecordedFile_ThroughTheRecorderChannel()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "tz-frames-" + Guid.NewGuid().ToString("N") + ".rpb");
+            WriteRecording(file, 1000);
+            try
+            {
+                // Opened as RecorderManager.GetRecorderChannel(file) opens it; the manager itself
+                // checks for the recorder libraries beside the test host, which lies elsewhere.
+                ushort channelId = 0;
+                Assert.Equal(REC_Result.OK, Recorder.Open(ref channelId, file, T_CHM_OPEN_MODE.SHARED));
+                FramesBuffer buffer = new FramesBuffer(new RecorderChannel(channelId));
+                buffer.ReadRecorderFramesCount();
+                Assert.Equal(1000, buffer.RecorderFramesCount);
+                Assert.Equal(1u, buffer.GetFrameAtIndex(0).FrameNumber);
+                Assert.Null(buffer.GetFrameAtIndex(200));
+
+                buffer.DisplayedRowsCount = 30;
+                buffer.FirstDisplayedRowIndex = 500;
+                Assert.Equal(430, buffer.Offset);
+                Assert.Equal(531u, buffer.GetFrameAtIndex(530).FrameNumber);
+                Assert.Null(buffer.GetFrameAtIndex(0));
+
+                buffer.FirstDisplayedRowIndex = 100;
+                Assert.Equal(0, buffer.Offset);
+                Assert.Equal(1000u, buffer.RecorderLastFrame.FrameNumber);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}
