@@ -124,7 +124,9 @@ namespace TorsaZo.DockContents
             base.OnFontChanged(e);
 
             // Only the size follows the system menu font; name and style stay as they were.
-            this.Font = new Font(Font.Name, SystemFonts.MenuFont.Size, Font.Style);
+            // An equal font is not set again: Mono raises FontChanged for every new Font object.
+            Font menuSizeFont = new Font(Font.Name, SystemFonts.MenuFont.Size, Font.Style);
+            if (!menuSizeFont.Equals(Font)) this.Font = menuSizeFont;
             GsdContextMenu.Font = new Font(GsdContextMenu.Font.Name, SystemFonts.MenuFont.Size, Font.Style);
             foreach (ToolStripItem item in GsdContextMenu.Items)
             {

@@ -430,7 +430,9 @@ namespace TorsaZo.DockContents
          base.OnFontChanged (e);
 
          // Set the font 
-         this.Font = new System.Drawing.Font(this.Font.Name, System.Drawing.SystemFonts.MenuFont.Size, this.Font.Style );
+         // An equal font is not set again: Mono raises FontChanged for every new Font object.
+         System.Drawing.Font menuSizeFont = new System.Drawing.Font(this.Font.Name, System.Drawing.SystemFonts.MenuFont.Size, this.Font.Style );
+         if (!menuSizeFont.Equals(this.Font)) this.Font = menuSizeFont;
          FilterContextMenu.Font = new System.Drawing.Font(FilterContextMenu.Font.Name, System.Drawing.SystemFonts.MenuFont.Size, this.Font.Style );
          TriggerContextMenu.Font = new System.Drawing.Font(TriggerContextMenu.Font.Name, System.Drawing.SystemFonts.MenuFont.Size, this.Font.Style );
          SearchContextMenu.Font = new System.Drawing.Font(SearchContextMenu.Font.Name, System.Drawing.SystemFonts.MenuFont.Size, this.Font.Style );

@@ -195,9 +195,10 @@ namespace TorsaZo.DockContents
 		protected override void OnFontChanged(EventArgs e)
 		{
 			base.OnFontChanged(e);
-			// Setting Font inside OnFontChanged raises the event again. This settles because the
-			// second pass produces the same size.
-			this.Font=new Font(Font.Name, SystemFonts.MenuFont.Size, Font.Style);
+			// Setting Font inside OnFontChanged raises the event again. This settles because an
+			// equal font is not set again (Mono raises FontChanged for every new Font object).
+			Font menuSizeFont = new Font(Font.Name, SystemFonts.MenuFont.Size, Font.Style);
+			if (!menuSizeFont.Equals(Font)) this.Font = menuSizeFont;
 			ProjectsContextMenu.Font = new Font(ProjectsContextMenu.Font.Name, SystemFonts.MenuFont.Size, Font.Style);
 			ProjectContextMenu.Font = new Font(ProjectContextMenu.Font.Name, SystemFonts.MenuFont.Size, Font.Style);
 			NetworkContextMenu.Font = new Font(NetworkContextMenu.Font.Name, SystemFonts.MenuFont.Size, Font.Style);
