@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using core::TorsaZo.Core;
+using core::TorsaZo.Core.DownloadMeasurements;
 using core::TorsaZo.Core.Recorder;
 using core::TorsaZo.Core.Recorder.SignalLevelData;
 using core::TorsaZo.Core.Reports;
@@ -17,6 +18,7 @@ using TorsaZo.ToolBC700.Reports;
 using TorsaZo.ToolBC700.UploadMeasurements;
 using TorsaZo.ToolBC700.Viewers.Cable;
 using TorsaZo.ToolBC700.Viewers.Network;
+using TorsaZo.Wrappers.DownloadMeasurements;
 using TorsaZo.Wrappers.Recorder;
 using TorsaZo.Wrappers.UploadMeasurements;
 using Xunit;
@@ -160,6 +162,48 @@ namespace TorsaZo.Tests
             finally
             {
                 channel.Dispose();
+            }
+        }
+
+        [Fact]
+        public void NetworkDownload_RefusesOverLongNames_AndDuplicateTestLocations()
+        {
+            // As BC700Tool.LoadNetworkToDevice checks a network against the stand-in's BC-700.
+            DeviceDescriptor bc700 = RecordingTests.Manager.GetDevicesList().Single(d => d.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB);
+            Tool tool = new DeviceTool(bc700);
+            var viewModel = new BC700DownloadDeviceNetworksViewModel(tool,
+                (IDownloadManager<DeviceNetwork>)RecordingTests.Manager.GetDownloadManager(bc700.DeviceId));
+            Assert.NotNull(Network.NetworkDefault);
+            var names = new List<DeviceNetwork>();
+
+            Assert.Equal(NetDeviceErrors.WrongName, viewModel.VerifyNetworkNames(tool, new Network(null) { Name = "Line with a long name" }, names));
+            Assert.Equal(DeviceObjType.NW, Assert.Single(names).DevObjType);
+
+            // Two of the three test locations in the network's last snapshot share a name.
+            Project project = new Project();
+            project.BeginEdit();
+            project.PathProject = Path.GetTempPath();
+            project.Name = "Download" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            project.EndEdit();
+            Assert.True(ProjectsManager.Instance.CreateProjectOnFileSystem(project));
+            IRecorderChannel live = RecordingTests.Manager.GetRecorderChannel(tool, bc700.DeviceId, bc700.BoardNumber, (ushort)DEVICE_CHANNEL_TYPE.DP, false);
+            try
+            {
+                Network network = new Network(project) { Name = "Line1" };
+                project.AddNetwork(network);
+                live.Network = network;
+                live.SetMeasuringInformationList(new List<MeasuringPointInformation>
+                    { new MeasuringPointInformation(1, "Pump"), new MeasuringPointInformation(2, "Tank"), new MeasuringPointInformation(3, "Pump") });
+                ((IRecorderChannelDiagnose)live).SaveSnapshotAs(network.UploadFilePath, tool, true);
+                names.Clear();
+
+                Assert.Equal(NetDeviceErrors.DuplicatedTestLocs, viewModel.VerifyNetworkNames(tool, network, names));
+                Assert.Equal(DeviceObjType.TL, Assert.Single(names).DevObjType);
+            }
+            finally
+            {
+                live.Dispose();
+                ProjectsManager.Instance.DeleteProjectOnFileSystem(project);
             }
         }
 
