@@ -89,6 +89,7 @@ namespace TorsaZo.ToolBC600
 			ilNetworkStateImages.Images.Add(NetworkStateColor.Yellow.ToString(), TorsaZo.Resources.Images.NetworkStateYellow);
 			ilNetworkStateImages.Images.Add(NetworkStateColor.Red.ToString(), TorsaZo.Resources.Images.NetworkStateRed);
 			ilNetworkStateImages.Images.Add(NetworkStateColor.Gray.ToString(), TorsaZo.Resources.Images.NetworkStateGray);
+			ilNetworkStateImages.Images.Add(NetworkStateColor.Blue.ToString(), TorsaZo.Resources.Images.NetworkStateBlue);
 
 			// The ImageList must be attached before the first update so the image keys resolve.
 			tsNetworkStateLine.ImageList = ilNetworkStateImages;

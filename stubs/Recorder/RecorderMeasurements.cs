@@ -4,6 +4,7 @@
 // Values are derived plainly from the station addresses and distances of the fixed network.
 using System;
 using System.Collections.Generic;
+using System.IO;
 
 namespace Recording
 {
@@ -515,7 +516,8 @@ namespace Recording
 
         /// <summary>
         /// Uploads a stored measurement into a measurement point of the channel: the point gets the
-        /// quality (QM, trend) of every station, as if measured at the stored time.
+        /// quality (QM, trend) of every station, as if measured at the stored time; a cable test is
+        /// written to the file set by DiagSetCTFileParameters.
         /// </summary>
         private static REC_Result Upload(ushort channelId, ushort index, ushort mesId, E_SAMeasType type, SAMeasUploadProgressCallback callback)
         {
@@ -551,6 +553,10 @@ namespace Recording
                     {
                         c.TakenMeasurements.Add(c.Device.ToolType);
                     }
+                }
+                else if (c.CableFile.sFilePath != null)
+                {
+                    SimFiles.SaveCable(Path.Combine(c.NetworkPath ?? string.Empty, c.CableFile.sFilePath), c.CableFile, entry, mesId, c.Device.ToolType);
                 }
                 bool stopped;
                 lock (UploadChannels)
@@ -596,7 +602,7 @@ namespace Recording
 
         public static REC_Result DiagSetCTFileParameters(ushort channelId, CCTFileParam param)
         {
-            return Online(channelId, c => REC_Result.OK);
+            return Online(channelId, c => { c.CableFile = param; return REC_Result.OK; });
         }
 
         /// <summary>

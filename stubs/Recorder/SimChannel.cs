@@ -53,6 +53,7 @@ namespace Recording
         public EPlugVoltageState PlugVoltage = EPlugVoltageState.ePLVS_On;
         public EPlugVoltageMode PlugVoltageMode = EPlugVoltageMode.ePLVM_Normal;
         public string NetworkPath;
+        public CCTFileParam CableFile;
         public bool MasterSimulator;
         #endregion
 

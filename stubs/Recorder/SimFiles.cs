@@ -299,6 +299,48 @@ namespace Recording
         }
         #endregion
 
+        #region cable tests
+        /// <summary>
+        /// A cable test file: the XML header (root CableLogger) ended by a NUL byte, then one
+        /// 165-byte test record of the stored test: passed, no damage, the cable as long as the
+        /// farthest station, 150 Ohm, terminated.
+        /// </summary>
+        public static void SaveCable(string path, CCTFileParam param, CBC600GetSAMeasMetaDataEntry entry, ushort segmentId, REC_ToolType tool)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
+            Encoding enc = Encoding.GetEncoding(1252);
+            using (BinaryWriter w = new BinaryWriter(File.Create(path), enc))
+            {
+                w.Write(enc.GetBytes(string.Format(
+                    "<CableLogger><Header><Copyright>{0}</Copyright>" +
+                    "<Version>{1}</Version><StartTime>{2}</StartTime><Author>{3}</Author><ProjectName>{4}</ProjectName>" +
+                    "<NetworkName>{5}</NetworkName><SegmentName>{6}</SegmentName></Header><MeasuredData>{7}</MeasuredData></CableLogger>",
+                    param.sCopyright, param.sVersion, param.sStartTime, param.sAuthor, param.sProjectName,
+                    param.sNetworkName, param.sSegmentName, tool)));
+                w.Write((byte)0);
+                CRTCTime t = entry.StartTime;
+                w.Write(new byte[] { 1, 1, t.ucSeconds, t.ucMinutes, t.ucHours, t.ucDayOfWeek, t.ucDay, t.ucMonth, (byte)(t.usYear - 2000) });
+                w.Write((short)entry.idNW);
+                w.Write((short)segmentId);
+                w.Write(new byte[] { SimNetwork.BaudrateIndex, (byte)SimNetwork.Stations.Length, (byte)SimNetwork.Stations.Length, 2, 0 });
+                w.Write((ushort)0);                         // no error
+                w.Write(new byte[] { 1, 0 });               // passed, no damage
+                float length = 0;
+                foreach (SimStation s in SimNetwork.Stations)
+                {
+                    length = Math.Max(length, s.Distance);
+                }
+                w.Write(length);
+                w.Write(0f);
+                w.Write((ushort)150);
+                w.Write(new byte[32]);                      // flags, reserved
+                w.Write((byte)0);                           // terminator found
+                w.Write(0f);
+                w.Write(new byte[2 + 30 + 64]);
+            }
+        }
+        #endregion
+
         private static void WriteStamp(BinaryWriter w, CpbDiagTimeStamp stamp)
         {
             w.Write(stamp.Seconds);

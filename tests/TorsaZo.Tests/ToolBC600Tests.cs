@@ -5,12 +5,19 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
 using Calrito.Controls;
 using TorsaZo.Configuration;
+using core::TorsaZo.Core;
 using core::TorsaZo.Core.Recorder;
+using core::TorsaZo.Core.UploadMeasurements;
+using TorsaZo.ToolBC600.UploadMeasurements;
 using TorsaZo.ToolBC600.Viewers.Network;
 using TorsaZo.ToolBC600.Viewers.Topology;
+using TorsaZo.Wrappers.Recorder;
+using TorsaZo.Wrappers.UploadMeasurements;
 using Xunit;
 
 namespace TorsaZo.Tests
@@ -170,6 +177,27 @@ namespace TorsaZo.Tests
         private static QualityData Quality(ushort quality)
         {
             return new QualityData(quality, quality, new DiagTimeStamp(), quality, new DiagTimeStamp(), 0, 0, 0);
+        }
+    
+
+        [Fact]
+        public void UploadForm_BuildsItsColumns_AndReportsTheProgressOfAMeasurement()
+        {
+            // The recorder stand-in's BC-600 (board 0), as BC600Tool.ShowUploadDialog opens its dialog.
+            var tool = new WrappersTests.DeviceTool(new DeviceDescriptor { DeviceId = DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB, BoardNumber = 0 });
+            var recorderManager = (RecorderManager)Activator.CreateInstance(typeof(RecorderManager), true);
+            var manager = (IUploadManager<Measurement>)recorderManager.GetUploadManager(DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB);
+            using (var form = new BC600UploadMeasurementsForm(new BC600UploadMeasurementViewModel(tool, manager)))
+            {
+                form.Show();
+                Application.DoEvents();
+                var grid = (DataGridView)typeof(BC600UploadMeasurementsForm).GetField("dgvMeasurements", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+                Assert.IsType<DataGridViewColumnDelegateSelection<Measurement>>(grid.Columns["Network"]);
+                var first = (Measurement)grid.Rows[0].DataBoundItem;
+                MethodInfo progress = typeof(BC600UploadMeasurementsForm).GetMethod("UpdateProgress", BindingFlags.NonPublic | BindingFlags.Instance).MakeGenericMethod(typeof(Measurement));
+                Assert.Contains(first.Name, (string)progress.Invoke(form, new object[] { 50, first }));
+            }
         }
     }
 }

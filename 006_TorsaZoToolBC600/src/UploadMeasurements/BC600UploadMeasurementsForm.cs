@@ -39,6 +39,47 @@ namespace TorsaZo.ToolBC600.UploadMeasurements
 
 		#region interface implementation
 
+		/// <summary>
+		/// Builds the columns before the base binds the grid: network and test location cells
+		/// open their selection dialog when clicked.
+		/// </summary>
+		protected override void SetColumns()
+		{
+			this.dgvMeasurements.AutoGenerateColumns = false;
+			this.m_statusColumn = new DataGridViewColumnStatus();
+			this.m_nameColumn = new DataGridViewTextBoxColumn();
+			this.m_beginColumn = new DataGridViewTextBoxColumn();
+			this.m_durationColumn = new DataGridViewTextBoxColumn();
+			this.m_actionColumn = new DataGridViewComboBoxColumnAction();
+			this.m_actionColumn.DataSource = GetActionTypes();
+			this.m_actionColumn.LimitedDataSource = GetLimitedActionTypes();
+			this.m_actionColumn.DisplayMember = "Label";
+			this.m_actionColumn.ValueMember = "MeasurementActionType";
+			this.m_networkColumn = new DataGridViewColumnDelegateSelection<Measurement>();
+			this.m_networkColumn.SelectionHandler = SelectMeasurementNetwork;
+			this.m_projectColumn = new DataGridViewTextBoxColumn();
+			this.m_testLocationColumn = new DataGridViewColumnDelegateSelection<Measurement>();
+			this.m_testLocationColumn.SelectionHandler = SelectMeasurementTestLocation;
+
+			this.AddColumn(this.m_statusColumn, "Status", string.Empty);
+			this.AddColumn(this.m_nameColumn, "Name", TorsaZo.Resources.Translation.UplMeasDlgNameColTxt);
+			this.AddColumn(this.m_beginColumn, "Begin", TorsaZo.Resources.Translation.UplMeasDlgBeginColTxt);
+			this.AddColumn(this.m_durationColumn, "Duration", Resources.Translation.OvervwDurationRow);
+			this.AddColumn(this.m_actionColumn, "Action", TorsaZo.Resources.Translation.UplMeasDlgActionColTxt);
+			this.AddColumn(this.m_networkColumn, "Network", TorsaZo.Resources.Translation.UplMeasDlgNetworkColTxt);
+			this.AddColumn(this.m_projectColumn, "ProjectName", TorsaZo.Resources.Translation.UplMeasDlgProjectColTxt);
+			this.AddColumn(this.m_testLocationColumn, "TestLocation", TorsaZo.Resources.Translation.UplMeasDlgTestLocationColTxt);
+
+			base.SetColumns();
+		}
+
+		private void AddColumn(DataGridViewColumn column, string propertyName, string headerText)
+		{
+			column.Name = column.DataPropertyName = propertyName;
+			column.HeaderText = headerText;
+			this.dgvMeasurements.Columns.Add(column);
+		}
+
 		protected override void CellFormatting(DataGridViewCellFormattingEventArgs e)
 		{
 			// Nothing is formatted until the network column exists. Every column test below also
