@@ -20,6 +20,8 @@ namespace TorsaZo.Tests
             Assert.Empty(TorsaZoConfiguration.Core.InitializationExceptions);
             Assert.Empty(TorsaZoConfiguration.Core.ConfigurationMissingFiles);
 
+            // The recorder manager passes its mandatory-files check only beside the test output.
+            Assert.NotNull(RecordingTests.Manager);
             new TorsaZoApplicationContext(new string[0]);
             MainForm form = Application.OpenForms.OfType<MainForm>().Single();
             try
