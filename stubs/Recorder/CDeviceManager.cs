@@ -8,11 +8,15 @@ namespace DeviceManagement
 {
     public partial class CDeviceManager
     {
+        /// <summary>Each registered listener hears of the testers already plugged in at the next inquiry.</summary>
+        private bool m_notifyPresentDevices;
+
         public void RegisterNotifyChannelCallbacks(DeviceNotificationCallback deviceChangedCallback,
                                                    DeviceModeNotificationCallback deviceModeChangedCallback)
         {
             lock (syncrObject)
             {
+                m_notifyPresentDevices = deviceChangedCallback != null;
                 m_deviceChangedCallback = deviceChangedCallback;
                 m_deviceModeChangedCallback = deviceModeChangedCallback;
             }
@@ -95,7 +99,8 @@ namespace DeviceManagement
         }
 
         /// <summary>
-        /// Reads all device infos; a tester not yet in the list is added and notified as plugged in.
+        /// Reads all device infos; a tester not yet in the list is added and notified as plugged in, and
+        /// so is every tester present when a listener has registered since the last inquiry.
         /// </summary>
         private void InquireDevices()
         {
@@ -119,6 +124,10 @@ namespace DeviceManagement
                     else
                     {
                         known.DevInfo = dd.DevInfo;
+                        if (m_notifyPresentDevices)
+                        {
+                            plugged.Add(known);
+                        }
                     }
                 }
                 uiNumberOfExistingAvailableDD = (ushort)deviceDescriptorList.Count;
@@ -127,6 +136,7 @@ namespace DeviceManagement
                     m_dwTCLastChange = (uint)Environment.TickCount;
                 }
                 callback = m_deviceChangedCallback;
+                m_notifyPresentDevices = m_notifyPresentDevices && callback == null;
             }
             if (callback != null)
             {
