@@ -231,7 +231,7 @@ namespace Recording
         }
 
         /// <summary>
-        /// Searches from the last position for a frame that passes the search's address flags.
+        /// Searches from the given position on (the viewer passes the one beside its current frame) for a frame that passes the search's address flags.
         /// </summary>
         public static REC_Result SearchFrame(ushort channelId, ref CSearchFrame search)
         {
@@ -242,11 +242,11 @@ namespace Recording
                 Predicate<CTraceFrameBuffer> match = x => SimNetwork.Passes(s.pFilterParams.filters, x);
                 if (s.pSearchMode == REC_SearchMode.SEARCH_PREVIOUS)
                 {
-                    s.iPos = s.lastFramePos > 0 ? view.FindLastIndex(Math.Min(s.lastFramePos, view.Count) - 1, match) : -1;
+                    s.iPos = s.lastFramePos >= 0 && view.Count > 0 ? view.FindLastIndex(Math.Min(s.lastFramePos, view.Count - 1), match) : -1;
                 }
                 else
                 {
-                    s.iPos = s.lastFramePos + 1 < view.Count ? view.FindIndex(Math.Max(0, s.lastFramePos + 1), match) : -1;
+                    s.iPos = s.lastFramePos < view.Count ? view.FindIndex(Math.Max(0, s.lastFramePos), match) : -1;
                 }
                 return REC_Result.OK;
             });

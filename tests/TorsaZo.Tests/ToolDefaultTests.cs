@@ -6,8 +6,10 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using core::TorsaZo.Core;
+using core::TorsaZo.Core.CustomEventArgs;
 using core::TorsaZo.Core.Recorder;
 using Recording;
+using TorsaZo.Configuration.Definitions;
 using TorsaZo.Wrappers.Recorder;
 using TorsaZo.ToolDefault.Configuration.Definitions;
 using TorsaZo.ToolDefault.Controls;
@@ -122,7 +124,8 @@ namespace TorsaZo.Tests
             }
         }
 
-        /// <summary>A recording in the recorder stand-in's file format: frames numbered from 1, one a second.</summary>
+        /// <summary>A recording in the recorder stand-in's file format: frames numbered from 1, one a second,
+        /// sent to address 5 by addresses 2, 3, 4 in turn.</summary>
         private static void WriteRecording(string file, int frames)
         {
             using (BinaryWriter w = new BinaryWriter(File.Create(file), System.Text.Encoding.UTF8))
@@ -148,12 +151,21 @@ namespace TorsaZo.Tests
                     w.Write((uint)i);
                     w.Write(0u);
                     w.Write(0x00010000u);
-                    w.Write(2u);
+                    w.Write((uint)(2 + i % 3));
                     w.Write(5u);
                     w.Write((uint)i + 1);
                     w.Write((ushort)0);
                 }
             }
+        }
+
+        /// <summary>Opened as RecorderManager.GetRecorderChannel(file) opens it; the manager itself
+        /// checks for the recorder libraries beside the test host, which lies elsewhere.</summary>
+        private static RecorderChannel OpenRecording(string file)
+        {
+            ushort channelId = 0;
+            Assert.Equal(REC_Result.OK, Recorder.Open(ref channelId, file, T_CHM_OPEN_MODE.SHARED));
+            return new RecorderChannel(channelId);
         }
 
         [Fact]
@@ -163,11 +175,7 @@ namespace TorsaZo.Tests
             WriteRecording(file, 1000);
             try
             {
-                // Opened as RecorderManager.GetRecorderChannel(file) opens it; the manager itself
-                // checks for the recorder libraries beside the test host, which lies elsewhere.
-                ushort channelId = 0;
-                Assert.Equal(REC_Result.OK, Recorder.Open(ref channelId, file, T_CHM_OPEN_MODE.SHARED));
-                FramesBuffer buffer = new FramesBuffer(new RecorderChannel(channelId));
+                FramesBuffer buffer = new FramesBuffer(OpenRecording(file));
                 buffer.ReadRecorderFramesCount();
                 Assert.Equal(1000, buffer.RecorderFramesCount);
                 Assert.Equal(1u, buffer.GetFrameAtIndex(0).FrameNumber);
@@ -182,6 +190,63 @@ namespace TorsaZo.Tests
                 buffer.FirstDisplayedRowIndex = 100;
                 Assert.Equal(0, buffer.Offset);
                 Assert.Equal(1000u, buffer.RecorderLastFrame.FrameNumber);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void DisplayFilter_ShowsOnlyTheFramesOfTheFilteredAddress_AndTheViewerFindsItsFrameAgain()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "tz-filter-" + Guid.NewGuid().ToString("N") + ".rpb");
+            WriteRecording(file, 100);
+            try
+            {
+                RecorderChannel channel = OpenRecording(file);
+                FramesBuffer buffer = new FramesBuffer(channel);
+                // A display filter of address 3, applied as the viewer's SetDisplayFilter does: on a compiled copy.
+                FilterSettings filter = FilterSettings.GetNewInstance();
+                Array.Clear(filter.AddressAndService, 0, 128);
+                filter.AddressAndService[3] = 1;
+                channel.ResetDisplayFilter();
+                channel.SetDisplayFilter(FilterSettings.UpdateFilter((FilterSettings)filter.Clone()));
+                buffer.ReadRecorderFramesCount();
+                buffer.RefreshLocalBuffer();
+                Assert.Equal(33, buffer.RecorderFramesCount);
+                Assert.Equal(new uint[] { 2, 5, 8 }, Enumerable.Range(0, 3).Select(i => buffer.GetFrameAtIndex(i).FrameNumber).ToArray());
+                Assert.Equal(1, channel.FindFramePosition(5));
+
+                channel.ResetDisplayFilter();
+                buffer.ReadRecorderFramesCount();
+                Assert.Equal(100, buffer.RecorderFramesCount);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void SearchFrame_FindsFromTheViewersPosition_NextAndPrevious()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "tz-search-" + Guid.NewGuid().ToString("N") + ".rpb");
+            WriteRecording(file, 100);
+            try
+            {
+                RecorderChannel channel = OpenRecording(file);
+                SearchSettings search = SearchSettings.GetNewInstance();
+                Array.Clear(search.AddressAndService, 0, 128);
+                search.AddressAndService[2] = 1;
+                // As the viewer starts: Next from position 0, the first frame; after a hit it moves one past it.
+                SearchFrameEventArgs args = new SearchFrameEventArgs(search.AddressAndService, SearchFrameMode.Next, 0);
+                Assert.Equal(0u, channel.SearchFrame(args));
+                args.CurrentPos = 1;
+                Assert.Equal(3u, channel.SearchFrame(args));
+                args.SearchMode = SearchFrameMode.Previous;
+                args.CurrentPos = 2;
+                Assert.Equal(0u, channel.SearchFrame(args));
             }
             finally
             {
