@@ -166,7 +166,7 @@ namespace TorsaZo.Core.Recorder
                     m_row.Cells[1].Style.ForeColor = m_color;
                     // A new Font is built from the row's inherited font, so only the weight
                     // changes and the size and family stay the same.
-                    m_row.Cells[1].Style.Font = m_color == Color.Red ? new Font(m_row.InheritedStyle.Font, FontStyle.Bold) : new Font(m_row.InheritedStyle.Font, FontStyle.Regular);
+                    m_row.Cells[1].Style.Font = m_color == Color.Red ? new Font(RowFont, FontStyle.Bold) : new Font(RowFont, FontStyle.Regular);
                 }
             }
 
@@ -179,9 +179,12 @@ namespace TorsaZo.Core.Recorder
                 if (m_row != null)
                 {
                     m_row.Cells[1].Style.ForeColor = m_color;
-                    m_row.Cells[1].Style.Font = m_color == Color.Red ? new Font(m_row.InheritedStyle.Font, FontStyle.Bold) : new Font(m_row.InheritedStyle.Font, FontStyle.Regular);
+                    m_row.Cells[1].Style.Font = m_color == Color.Red ? new Font(RowFont, FontStyle.Bold) : new Font(RowFont, FontStyle.Regular);
                 }
             }
+
+            // Mono's inherited row style carries no font; the grid's is the one it inherits.
+            private Font RowFont { get { return m_row.InheritedStyle.Font ?? m_row.DataGridView.Font; } }
         }
     }
 }
