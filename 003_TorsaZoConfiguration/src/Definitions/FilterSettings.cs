@@ -22,6 +22,19 @@ namespace TorsaZo.Configuration.Definitions
         /// </summary>
         public const int FLAGS_COUNT = 181;
 
+        /// <summary>
+        /// Flags with every address (0-127) set and no service, header or data flag.
+        /// </summary>
+        internal static byte[] AllAddressesFlags()
+        {
+            byte[] flags = new byte[FLAGS_COUNT];
+            for (int address = 0; address < 128; address++)
+            {
+                flags[address] = 1;
+            }
+            return flags;
+        }
+
         private const string DEFAULT_FILE_NAME = "default" + Constants.FILTER_EXT;
 
         /// <remarks/>
@@ -55,11 +68,7 @@ namespace TorsaZo.Configuration.Definitions
         public static FilterSettings GetNewInstance()
         {
             FilterSettings filterSettings = new FilterSettings();
-            filterSettings.AddressAndService = new byte[FLAGS_COUNT];
-            for (int address = 0; address < 128; address++)
-            {
-                filterSettings.AddressAndService[address] = 1;
-            }
+            filterSettings.AddressAndService = AllAddressesFlags();
             return UpdateFilter(filterSettings);
         }
 

@@ -65,11 +65,7 @@ namespace TorsaZo.Configuration.Definitions
         public static SearchSettings GetNewInstance()
         {
             SearchSettings searchSettings = new SearchSettings();
-            searchSettings.AddressAndService = new byte[FilterSettings.FLAGS_COUNT];
-            for (int address = 0; address < 128; address++)
-            {
-                searchSettings.AddressAndService[address] = 1;
-            }
+            searchSettings.AddressAndService = FilterSettings.AllAddressesFlags();
             UserDataCompiler.Parse(searchSettings);
             return searchSettings;
         }

@@ -74,11 +74,7 @@ namespace TorsaZo.Configuration.Definitions
         public static TriggerSettings GetNewInstance()
         {
             TriggerSettings triggerSettings = new TriggerSettings();
-            triggerSettings.AddressAndService = new byte[FilterSettings.FLAGS_COUNT];
-            for (int address = 0; address < 128; address++)
-            {
-                triggerSettings.AddressAndService[address] = 1;
-            }
+            triggerSettings.AddressAndService = FilterSettings.AllAddressesFlags();
             UserDataCompiler.Parse(triggerSettings);
             return triggerSettings;
         }
