@@ -69,6 +69,21 @@ namespace TorsaZo.Tests
         }
 
         [Fact]
+        public void DiagnoseViewerData_FromTheShippedSettings_HoldsTheRowsTheViewerFills()
+        {
+            string defaultFile = SettingsConfiguration.DefaultDiagnoseViewerFile;
+            Assert.False(File.Exists(SettingsConfiguration.CustomDiagnoseViewerFile));
+            Directory.CreateDirectory(Path.GetDirectoryName(defaultFile));
+            File.Copy(ShippedConfig("DiagnoseViewerSettings.cfg"), defaultFile, true);
+            DiagnoseViewerSettings.Load();
+
+            DiagnoseViewerData data = new DiagnoseViewerData();
+            Assert.Equal("SI_BUS_DATA", data.SegmentInfo["SI_BAUD_RATE"].CategoryKey);
+            Assert.NotNull(data.SlaveAcyclicIO["SLACIO_STATE"]);
+            Assert.NotNull(data.SlaveStatistics["SLS_RETRY_COUNTER"]);
+        }
+
+        [Fact]
         public void Bookmarks_NextAndPrevious_WrapAroundInCreationOrder_AndSkipDeletedOnes()
         {
             FrameViewerBookmarks bookmarks = new FrameViewerBookmarks();
