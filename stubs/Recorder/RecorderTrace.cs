@@ -94,7 +94,8 @@ namespace Recording
             REC_Result ret = On(channelId, c =>
             {
                 i.uiFrameCount = (uint)c.View().Count;
-                i.bBufferFillState = c.BufferFull;
+                // a file's frames are all read in when it opens: its buffer takes no more
+                i.bBufferFillState = c.BufferFull || !c.Online;
                 return REC_Result.OK;
             });
             info = i;
