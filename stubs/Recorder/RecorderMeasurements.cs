@@ -169,18 +169,11 @@ namespace Recording
         #endregion
 
         #region quality and signal level
-        /// <summary>
-        /// A quality scan is a measurement of the tester's kind: its snapshot lists it as taken.
-        /// </summary>
         public static REC_Result DiagPBT3StartQualityScan(ushort channelId, ushort mesId)
         {
             return Online(channelId, c =>
             {
                 c.LastMesId = mesId;
-                if (!c.TakenMeasurements.Contains(c.Device.ToolType))
-                {
-                    c.TakenMeasurements.Add(c.Device.ToolType);
-                }
                 int i = c.MesPoints.FindIndex(p => p.MesId == mesId);
                 if (i >= 0)
                 {
@@ -556,6 +549,10 @@ namespace Recording
                         c.MesPoints.Add(SimChannel.NewMesPoint(mesId));
                     }
                     DiagPBT3StartQualityScan(channelId, mesId);
+                    if (!c.TakenMeasurements.Contains(c.Device.ToolType))
+                    {
+                        c.TakenMeasurements.Add(c.Device.ToolType);
+                    }
                 }
                 else if (c.CableFile.sFilePath != null)
                 {
