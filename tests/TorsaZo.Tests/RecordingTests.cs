@@ -81,7 +81,7 @@ namespace TorsaZo.Tests
         }
 
         /// <summary>The BC-600's DP channel, opened and given a network the way its tool does it.</summary>
-        private static IRecorderChannel OpenBc600Dp(out Tool tool)
+        internal static IRecorderChannel OpenBc600Dp(out Tool tool)
         {
             DeviceDescriptor bc600 = Manager.GetDevicesList().Single(d => d.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB);
             tool = new WrappersTests.DeviceTool(bc600);

@@ -185,7 +185,7 @@ namespace TorsaZo.Tests
         {
             // The recorder stand-in's BC-600 (board 0), as BC600Tool.ShowUploadDialog opens its dialog.
             var tool = new WrappersTests.DeviceTool(new DeviceDescriptor { DeviceId = DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB, BoardNumber = 0 });
-            var recorderManager = (RecorderManager)Activator.CreateInstance(typeof(RecorderManager), true);
+            var recorderManager = RecordingTests.Manager;
             var manager = (IUploadManager<Measurement>)recorderManager.GetUploadManager(DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB);
             using (var form = new BC600UploadMeasurementsForm(new BC600UploadMeasurementViewModel(tool, manager)))
             {

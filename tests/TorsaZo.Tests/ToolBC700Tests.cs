@@ -220,7 +220,7 @@ namespace TorsaZo.Tests
         {
             // The recorder stand-in's BC-700 (board 1), as BC700Tool.ShowUploadDialog opens its dialog.
             var tool = new DeviceTool(new DeviceDescriptor { DeviceId = DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB, BoardNumber = 1 });
-            var recorderManager = (RecorderManager)Activator.CreateInstance(typeof(RecorderManager), true);
+            var recorderManager = RecordingTests.Manager;
             var manager = (IUploadManager<BC700Measurement>)recorderManager.GetUploadManager(DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB);
             using (var form = new BC700UploadMeasurementsForm(new BC700UploadMeasurementViewModel(tool, manager)))
             {
