@@ -38,7 +38,9 @@ namespace TorsaZo.Tests
             string customFile = SettingsConfiguration.CustomFrameViewerFile;
             Directory.CreateDirectory(Path.GetDirectoryName(defaultFile));
             bool ownDefault = !File.Exists(defaultFile);
-            Assert.False(File.Exists(customFile));
+            // the user's own settings, if the program has saved some on this machine, are put back
+            string userSettings = File.Exists(customFile) ? File.ReadAllText(customFile) : null;
+            File.Delete(customFile);
             try
             {
                 File.Copy(ShippedConfig("FrameViewerSettings.cfg"), defaultFile, true);
@@ -61,6 +63,10 @@ namespace TorsaZo.Tests
             finally
             {
                 File.Delete(customFile);
+                if (userSettings != null)
+                {
+                    File.WriteAllText(customFile, userSettings);
+                }
                 if (ownDefault)
                 {
                     File.Delete(defaultFile);

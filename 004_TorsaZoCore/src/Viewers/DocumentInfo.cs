@@ -111,17 +111,18 @@ namespace TorsaZo.Core.Viewers
         }
 
         /// <summary>
-        /// Closes the recorder channel and disposes the document control, which closes its window.
+        /// Disposes the document control, which closes its window and its viewers, then closes the
+        /// recorder channel (closing it disconnects a tool, and the viewers must not hear of that).
         /// </summary>
         public virtual void CloseDocument()
         {
             DocumentControl control = m_documentControl;
             m_documentControl = null;
-            CloseRecorderChannel();
             if (control != null && !control.IsDisposed)
             {
                 control.Dispose();
             }
+            CloseRecorderChannel();
         }
 
         /// <summary>
