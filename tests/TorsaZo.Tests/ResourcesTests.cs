@@ -38,5 +38,17 @@ namespace TorsaZo.Tests
             Assert.Equal("French", TorsaZo.Resources.Translation.fr);
             Assert.Equal("zh-CN", TorsaZo.Resources.Translation.zh_CN);
         }
+
+        // The frame and diagnose viewers save a recording through this filter; a dialog refuses
+        // any text that is not "description|pattern".
+        [Fact]
+        public void RecordSaveFilter_IsTakenByTheSaveDialog()
+        {
+            using (System.Windows.Forms.SaveFileDialog dialog = new System.Windows.Forms.SaveFileDialog())
+            {
+                dialog.Filter = TorsaZo.ToolDefault.Resources.Translation.FrvwSaveRecFilesFilteringMsgFormat(".rpb");
+                Assert.EndsWith("|*.rpb", dialog.Filter);
+            }
+        }
     }
 }
