@@ -1,7 +1,11 @@
 // Stand-in for a DockPanelSuite theme package: DockPanelSuite 3.1.1 shows no DockContent until its
 // DockPanel has a theme, and no theme package is served. This plain theme hands on the library's own
 // default factories (those of a new DockPanel's theme). Their auto-hide strip spans the whole panel
-// and, under Mono, paints over the docked panes, so it is kept hidden.
+// and, under Mono, paints over the docked panes, so it is kept hidden. Their pane strip is empty (no
+// height, no tabs), so panes get a plain tab strip here: one tab per content, a click shows it.
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace DockTheme
@@ -24,7 +28,7 @@ namespace DockTheme
             Extender.DockWindowFactory = defaults.DockWindowFactory;
             Extender.DockPaneSplitterControlFactory = defaults.DockPaneSplitterControlFactory;
             Extender.DockPaneCaptionFactory = defaults.DockPaneCaptionFactory;
-            Extender.DockPaneStripFactory = defaults.DockPaneStripFactory;
+            Extender.DockPaneStripFactory = new PlainDockPaneStripFactory();
             Extender.DockIndicatorFactory = defaults.DockIndicatorFactory;
             Extender.DockOutlineFactory = defaults.DockOutlineFactory;
             Extender.PaneIndicatorFactory = defaults.PaneIndicatorFactory;
@@ -46,6 +50,102 @@ namespace DockTheme
                 strip.Visible = false;
                 strip.VisibleChanged += delegate { if (strip.Visible) strip.Visible = false; };
                 return strip;
+            }
+        }
+
+        private class PlainDockPaneStripFactory : DockPanelExtender.IDockPaneStripFactory
+        {
+            public DockPaneStripBase CreateDockPaneStrip(DockPane pane)
+            {
+                return new PlainDockPaneStrip(pane);
+            }
+        }
+
+        /// <summary>
+        /// One row of tabs, each as wide as its text; the active content's tab is drawn raised.
+        /// </summary>
+        private class PlainDockPaneStrip : DockPaneStripBase
+        {
+            private const int TabPadding = 12;
+
+            public PlainDockPaneStrip(DockPane pane)
+                : base(pane)
+            {
+                SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
+            }
+
+            protected override int MeasureHeight()
+            {
+                return Font.Height + 8;
+            }
+
+            protected override void EnsureTabVisible(IDockContent content)
+            {
+            }
+
+            protected override void OnRefreshChanges()
+            {
+                Invalidate();
+            }
+
+            protected override Rectangle GetTabBounds(Tab tab)
+            {
+                // Tabs that don't fit side by side share the width equally.
+                int[] widths = new int[Tabs.Count];
+                int total = 0;
+                for (int i = 0; i < Tabs.Count; i++)
+                {
+                    widths[i] = TextRenderer.MeasureText(Tabs[i].Content.DockHandler.TabText ?? string.Empty, Font).Width + TabPadding;
+                    total += widths[i];
+                }
+                int x = 0;
+                for (int i = 0; i < Tabs.Count; i++)
+                {
+                    int width = total > Width ? Width / Tabs.Count : widths[i];
+                    if (Tabs[i] == tab)
+                    {
+                        return new Rectangle(x, 0, width, Height);
+                    }
+                    x += width;
+                }
+                return Rectangle.Empty;
+            }
+
+            protected override int HitTest(Point point)
+            {
+                for (int i = 0; i < Tabs.Count; i++)
+                {
+                    if (GetTabBounds(Tabs[i]).Contains(point))
+                    {
+                        return i;
+                    }
+                }
+                return -1;
+            }
+
+            public override GraphicsPath GetOutline(int index)
+            {
+                GraphicsPath path = new GraphicsPath();
+                path.AddRectangle(RectangleToScreen(GetTabBounds(Tabs[index])));
+                return path;
+            }
+
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                e.Graphics.Clear(SystemColors.Control);
+                foreach (Tab tab in Tabs)
+                {
+                    Rectangle bounds = GetTabBounds(tab);
+                    bool active = tab.Content == DockPane.ActiveContent;
+                    if (active)
+                    {
+                        e.Graphics.FillRectangle(SystemBrushes.Window, bounds);
+                    }
+                    e.Graphics.DrawRectangle(SystemPens.ControlDark, bounds.X, bounds.Y, bounds.Width - 1, bounds.Height - 1);
+                    bounds.Inflate(-TabPadding / 2, 0);
+                    TextRenderer.DrawText(e.Graphics, tab.Content.DockHandler.TabText, Font, bounds, SystemColors.ControlText,
+                        TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
+                }
             }
         }
     }
