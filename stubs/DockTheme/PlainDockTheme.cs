@@ -2,7 +2,8 @@
 // DockPanel has a theme, and no theme package is served. This plain theme hands on the library's own
 // default factories (those of a new DockPanel's theme). Their auto-hide strip spans the whole panel
 // and, under Mono, paints over the docked panes, so it is kept hidden. Their pane strip is empty (no
-// height, no tabs), so panes get a plain tab strip here: one tab per content, a click shows it.
+// height, no tabs), so panes get a plain tab strip here: one tab per content, a click shows it and
+// makes it the active document.
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
@@ -86,6 +87,10 @@ namespace DockTheme
             protected override void OnRefreshChanges()
             {
                 Invalidate();
+                // Under Mono the library follows no focus: its active document is taken from the
+                // pane's active content only when focus tracking resumes, so resume it here.
+                DockPane.DockPanel.SuspendLayout(false);
+                DockPane.DockPanel.ResumeLayout(false, false);
             }
 
             protected override Rectangle GetTabBounds(Tab tab)
