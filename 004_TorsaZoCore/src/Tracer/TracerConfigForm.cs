@@ -176,6 +176,7 @@ namespace TorsaZo.Core.Tracer
 
             pnlContent.Controls.Add(pnlModule);
             pnlContent.Controls.Add(lbModules);
+            AutoSize = false;
             ClientSize = new Size(760, 480);
             FormBorderStyle = FormBorderStyle.Sizable;
             Name = "TracerConfigForm";

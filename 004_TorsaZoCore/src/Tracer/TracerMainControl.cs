@@ -639,7 +639,7 @@ namespace TorsaZo.Core.Tracer
 			// 
 			this.gbRotationType.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
 			| System.Windows.Forms.AnchorStyles.Left)));
-			this.gbRotationType.AutoSize = true;
+			this.gbRotationType.AutoSize = false;
 			this.gbRotationType.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.tblTracerMain.SetColumnSpan(this.gbRotationType, 2);
 			this.gbRotationType.Controls.Add(this.tblRotationType);
