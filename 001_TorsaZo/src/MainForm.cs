@@ -714,7 +714,8 @@ namespace TorsaZo
                 DocumentDockContent doc = (DocumentDockContent)dockContent;
                 doc.DockAreas = DocumentDockContent.DefaultDockAreas;
             }
-            dockPanel.AllowEndUserDocking = true;
+            // DockPanelSuite allows no end-user docking under Mono and throws when it is asked to.
+            dockPanel.AllowEndUserDocking = !Win32Helper.IsRunningOnMono;
         }
 
         public void ApplyTroubleShootingMode()
