@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using TorsaZo.Core.MultiLanguage;
 
 namespace TorsaZo
 {
@@ -9,12 +10,14 @@ namespace TorsaZo
     internal static class Program
     {
         /// <summary>
-        /// Starts the application; TorsaZoApplicationContext holds the rest of the start.
+        /// Starts the application in the language saved in RecentData; TorsaZoApplicationContext
+        /// holds the rest of the start.
         /// </summary>
         [STAThread]
         private static void Main(string[] args)
         {
             Application.EnableVisualStyles();
+            MultiLanguageManager.SetCurrentLanguage();
             Application.Run(new TorsaZoApplicationContext(args));
         }
     }
