@@ -48,6 +48,29 @@ namespace TorsaZo.Tests
             }
         }
 
+        [Fact]
+        public void WindowCloseAllButThis_KeepsTheDocumentWhoseTabIsShown()
+        {
+            using (Form form = new Form())
+            {
+                // The main window's dock panel, with the theme MainForm sets.
+                DockPanel panel = new DockPanel { Dock = DockStyle.Fill, DocumentStyle = DocumentStyle.DockingWindow, Theme = new DockTheme.PlainDockTheme() };
+                form.Controls.Add(panel);
+                form.Show();
+                DockContent[] docs = Enumerable.Range(0, 3).Select(i => new DockContent { Text = "doc" + i }).ToArray();
+                foreach (DockContent doc in docs)
+                {
+                    doc.Show(panel, DockState.Document);
+                }
+
+                // A click on the first document's tab shows it.
+                docs[0].Pane.ActiveContent = docs[0];
+                Assert.Same(docs[0], panel.ActiveDocument);
+                MainController.WindowCloseAllButThis(panel);
+                Assert.Equal(new IDockContent[] { docs[0] }, panel.DocumentsToArray());
+            }
+        }
+
         private static int DevicesOf(TreeView tree, string toolName)
         {
             TreeNode toolNode = tree.Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Tag is ToolDefinition && ((ToolDefinition)n.Tag).name == toolName);

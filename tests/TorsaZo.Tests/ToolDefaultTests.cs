@@ -69,6 +69,22 @@ namespace TorsaZo.Tests
         }
 
         [Fact]
+        public void DiagnoseViewerData_FromTheShippedSettings_HoldsThePropertiesTheViewerFills()
+        {
+            // The viewer writes these by key; one missing ended the program when a snapshot or tester opened.
+            File.Copy(ShippedConfig("DiagnoseViewerSettings.cfg"), SettingsConfiguration.DefaultDiagnoseViewerFile, true);
+            DiagnoseViewerSettings.LoadDefault();
+            DiagnoseViewerData data = new DiagnoseViewerData();
+            Assert.NotNull(data.SegmentInfo["SI_RESTART_COUNTER"]);
+            Assert.NotNull(data.SegmentErrorFrames["SE_WRONG_SDR_COUNTER"]);
+            Assert.NotNull(data.MasterInfo["MI_IDLE_TIME_2"]);
+            Assert.NotNull(data.SlaveInfo["SLI_LAST_STATION_DELAY"]);
+            Assert.NotNull(data.SlaveCyclicIO["SLCIO_OUTPUT_TIME_STAMP"]);
+            Assert.NotNull(data.SlaveAcyclicIO["SLACIO_WRITE_RES_TIME_STAMP"]);
+            Assert.NotNull(data.SlaveStatistics["SLS_STATE_DIAG2_COUNTER"]);
+        }
+
+        [Fact]
         public void Bookmarks_NextAndPrevious_WrapAroundInCreationOrder_AndSkipDeletedOnes()
         {
             FrameViewerBookmarks bookmarks = new FrameViewerBookmarks();
