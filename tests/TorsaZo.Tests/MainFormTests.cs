@@ -52,8 +52,19 @@ namespace TorsaZo.Tests
             }
             finally
             {
-                // The closed window no longer hears of later tests' testers (the program ends with it).
+                // The closed window no longer hears of later tests' testers (the program ends with it):
+                // the worker's upload offer is let through and closed first.
+                var worker = (System.ComponentModel.BackgroundWorker)typeof(MainForm).GetField("bkgLoadDevices", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                while (worker.IsBusy)
+                {
+                    Application.DoEvents();
+                }
                 typeof(ToolsManager).GetField("ShowUploadMeasurementsRequired", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ToolsManager.Instance, null);
+                for (int i = 0; i < 10; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
                 form.Close();
                 closer.Dispose();
             }
