@@ -48,6 +48,12 @@ namespace Calrito.Controls
         private DateTime m_lastHoverTime;
         private ExecuteActionTreeNode m_lastNodeHover;
 
+        /// <summary>
+        /// Repeats the hover while the pointer is in the tree: Windows' tree view raises MouseHover
+        /// again after each one, Mono's only once per entry, and the enter needs a second one.
+        /// </summary>
+        private readonly Timer m_hoverTimer = new Timer();
+
 		private const int PADDING = 7;
 
         #endregion
@@ -96,6 +102,8 @@ namespace Calrito.Controls
 			{
 				SetStyle(ControlStyles.UserPaint, true);
 			}
+            m_hoverTimer.Interval = HOVER_DELAY_MILLISECONDS / 2;
+            m_hoverTimer.Tick += delegate { OnMouseHover(EventArgs.Empty); };
         }
         
         #region Node Accessors
@@ -277,11 +285,21 @@ namespace Calrito.Controls
         }
 
         /// <summary>
+        /// Handles the <see cref="Control.MouseEnter"/> event
+        /// </summary>
+        protected override void OnMouseEnter(EventArgs e)
+        {
+            base.OnMouseEnter(e);
+            m_hoverTimer.Start();
+        }
+
+        /// <summary>
         /// Handles the <see cref="Control.MouseLeave"/> event
         /// </summary>
         protected override void OnMouseLeave(EventArgs e)
         {
             base.OnMouseLeave(e);
+            m_hoverTimer.Stop();
 
             if (m_lastNodeHover != null)
             {
