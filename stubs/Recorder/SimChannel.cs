@@ -113,7 +113,8 @@ namespace Recording
         {
             if (!Online)
             {
-                return REC_Result.REC_NotSupported;
+                // a file's frames are read in when it opens: starting its trace has nothing to do
+                return REC_Result.OK;
             }
             lock (Buffer)
             {
