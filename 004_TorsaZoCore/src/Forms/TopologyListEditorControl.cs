@@ -602,7 +602,7 @@ namespace TorsaZo.Core.Forms
                 if (null != m_colVisible && dgvTopologies.CurrentCell.ColumnIndex == m_colVisible.Index)
                 {
                     // A white editing panel keeps the check box cell free of the selection colour.
-                    dgvTopologies.EditingPanel.BackColor = Color.White;
+                    SetEditingPanelBackColor(Color.White);
                     if (dgvTopologies.EditingControl != null)
                     {
                         dgvTopologies.EditingControl.BackColor = Color.White;
@@ -610,8 +610,23 @@ namespace TorsaZo.Core.Forms
                 }
                 else
                 {
-                    dgvTopologies.EditingPanel.BackColor = dgvTopologies.DefaultCellStyle.SelectionBackColor;
+                    SetEditingPanelBackColor(dgvTopologies.DefaultCellStyle.SelectionBackColor);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Colours the panel behind the editing control. Mono's grid has no such panel (its
+        /// EditingPanel throws NotImplementedException): the editing control sits on the grid.
+        /// </summary>
+        private void SetEditingPanelBackColor(Color color)
+        {
+            try
+            {
+                dgvTopologies.EditingPanel.BackColor = color;
+            }
+            catch (NotImplementedException)
+            {
             }
         }
 
