@@ -105,6 +105,13 @@ namespace Calrito.Controls
             m_hoverTimer.Interval = HOVER_DELAY_MILLISECONDS / 2;
             m_hoverTimer.Tick += delegate { OnMouseHover(EventArgs.Empty); };
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                m_hoverTimer.Dispose();
+            base.Dispose(disposing);
+        }
         
         #region Node Accessors
         /// <summary>

@@ -241,8 +241,8 @@ namespace TorsaZo.Core.Recorder
             get
             {
                 // The result depends on the file system at the time of the call, not on any stored
-                // flag. An empty path makes the FileInfo constructor throw.
-                if (m_logFilePath != null)
+                // flag. A null or empty path (no log) is missing.
+                if (!string.IsNullOrEmpty(m_logFilePath))
                 {
                     FileInfo fileInfo = new FileInfo(m_logFilePath);
                     if (fileInfo.Exists)
