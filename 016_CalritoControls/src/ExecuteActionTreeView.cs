@@ -49,8 +49,9 @@ namespace Calrito.Controls
         private ExecuteActionTreeNode m_lastNodeHover;
 
         /// <summary>
-        /// Repeats the hover while the pointer is in the tree: Windows' tree view raises MouseHover
-        /// again after each one, Mono's only once per entry, and the enter needs a second one.
+        /// Repeats the hover while the pointer rests in the tree: Windows' tree view raises
+        /// MouseHover again after each one, Mono's only once per entry, and the enter needs a
+        /// second one. A click stops it (Mono gives the tree no leave under its context menu).
         /// </summary>
         private readonly Timer m_hoverTimer = new Timer();
 
@@ -292,11 +293,12 @@ namespace Calrito.Controls
         }
 
         /// <summary>
-        /// Handles the <see cref="Control.MouseEnter"/> event
+        /// Handles the <see cref="Control.MouseMove"/> event
         /// </summary>
-        protected override void OnMouseEnter(EventArgs e)
+        protected override void OnMouseMove(MouseEventArgs e)
         {
-            base.OnMouseEnter(e);
+            base.OnMouseMove(e);
+            m_hoverTimer.Stop();
             m_hoverTimer.Start();
         }
 
@@ -339,6 +341,10 @@ namespace Calrito.Controls
         /// </summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
+            m_hoverTimer.Stop();
+            // Mono's tree sends no NM_RCLICK notification: its right click selects here.
+            if (e.Button == MouseButtons.Right)
+                SelectContextMenuNode();
             // A pending hover is cleared before the base handler runs, so listeners see the leave
             // before any mouse-down processing.
             if (m_lastNodeHover != null)
@@ -646,13 +652,7 @@ namespace Calrito.Controls
                                 }
                                 break;
                             case TreeViewNotificationTypes.NM_RCLICK:
-                                nodeHover = GetNodeClickedOnLabel();
-                                // A right click only selects the node when it is enabled and has a
-                                // context menu; otherwise the selection is left as it was.
-                                if (nodeHover != null && nodeHover.IsEnabled && nodeHover.ContextMenuStrip != null)
-                                {
-                                    this.SelectedNode = nodeHover;
-                                }
+                                SelectContextMenuNode();
                                 break;
                         }
                     }
@@ -683,6 +683,17 @@ namespace Calrito.Controls
         /// <summary>
         /// Retrieves the node under the mouse position.
         /// </summary>
+        private void SelectContextMenuNode()
+        {
+            ExecuteActionTreeNode nodeHover = GetNodeClickedOnLabel();
+            // A right click only selects the node when it is enabled and has a context menu;
+            // otherwise the selection is left as it was.
+            if (nodeHover != null && nodeHover.IsEnabled && nodeHover.ContextMenuStrip != null)
+            {
+                this.SelectedNode = nodeHover;
+            }
+        }
+
         private ExecuteActionTreeNode GetNodeClickedOnLabel()
         {
             Point mousePos = PointToClient(new Point(MousePosition.X, MousePosition.Y));
