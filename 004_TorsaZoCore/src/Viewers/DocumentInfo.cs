@@ -111,17 +111,19 @@ namespace TorsaZo.Core.Viewers
         }
 
         /// <summary>
-        /// Closes the recorder channel and disposes the document control, which closes its window.
+        /// Disposes the document control, which closes its window, then closes the recorder
+        /// channel: closing it can disconnect the tool, whose state change the viewers would still
+        /// hear on a closed channel.
         /// </summary>
         public virtual void CloseDocument()
         {
             DocumentControl control = m_documentControl;
             m_documentControl = null;
-            CloseRecorderChannel();
             if (control != null && !control.IsDisposed)
             {
                 control.Dispose();
             }
+            CloseRecorderChannel();
         }
 
         /// <summary>
