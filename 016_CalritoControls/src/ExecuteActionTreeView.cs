@@ -687,10 +687,12 @@ namespace Calrito.Controls
         {
             ExecuteActionTreeNode nodeHover = GetNodeClickedOnLabel();
             // A right click only selects the node when it is enabled and has a context menu;
-            // otherwise the selection is left as it was.
+            // otherwise the selection is left as it was. The node is also the clicked one, which
+            // the menu's actions read: Mono raises no NodeMouseClick for a right click.
             if (nodeHover != null && nodeHover.IsEnabled && nodeHover.ContextMenuStrip != null)
             {
                 this.SelectedNode = nodeHover;
+                m_lastClickedNode = nodeHover;
             }
         }
 
