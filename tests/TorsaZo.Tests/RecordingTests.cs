@@ -114,6 +114,8 @@ namespace TorsaZo.Tests
 
                 using (IRecorderChannel offline = Manager.GetRecorderChannel(file))
                 {
+                    offline.Network = live.Network;
+                    ((IRecorderChannelTrace)offline).StartTrace(); // as the frame viewer opens a file
                     IDisplayFrame[] read = ((IRecorderChannelTrace)offline).GetAllFrames();
                     RecordingFileHeader header = ((IRecorderChannelTrace)offline).GetFileHeader();
                     Assert.Equal("0" + tool.DeviceDescriptor.SerialDeviceNumber, header.HardwareIdOfProbe);
