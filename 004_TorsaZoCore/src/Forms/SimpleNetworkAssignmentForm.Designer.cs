@@ -117,7 +117,7 @@ namespace TorsaZo.Core.Forms
             this.tblHardwareInfo.Controls.Add(this.txtBootBlockString, 1, 2);
             this.tblHardwareInfo.Controls.Add(this.lblBootBlock, 0, 2);
             this.tblHardwareInfo.Controls.Add(this.txtFirmwareVersionString, 1, 1);
-            this.tblHardwareInfo.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tblHardwareInfo.Dock = System.Windows.Forms.DockStyle.Top;
             this.tblHardwareInfo.Location = new System.Drawing.Point(8, 17);
             this.tblHardwareInfo.Margin = new System.Windows.Forms.Padding(0);
             this.tblHardwareInfo.Name = "tblHardwareInfo";
