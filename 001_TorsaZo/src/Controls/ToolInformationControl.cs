@@ -36,6 +36,9 @@ namespace TorsaZo.Controls
 		{
 			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();
+			// Under Mono a width set while the columns size themselves can be undone by a later
+			// window event, so the grid takes its columns' width again whenever it is resized.
+			dgvDeviceInfo.SizeChanged += delegate { dgvDeviceInfo.Width = Column1.Width + Column2.Width; };
 		}
 
 		[Browsable(false)]
@@ -105,9 +108,6 @@ namespace TorsaZo.Controls
 					// 11 rows are always added, so row 0 exists; for example, 11 rows of 22 px
 					// give 242 px.
 					this.dgvDeviceInfo.Height = this.dgvDeviceInfo.Rows[0].Height * dataSources.Count;
-					// Under Mono a width set while the columns size themselves can be undone by a
-					// later window event, so the grid takes its columns' width again here.
-					this.dgvDeviceInfo.Width = Column1.Width + Column2.Width;
 					this.dgvDeviceInfo.ResumeLayout();
 				}
 			}
