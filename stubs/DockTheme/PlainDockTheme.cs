@@ -1,8 +1,9 @@
 // Stand-in for a DockPanelSuite theme package: DockPanelSuite 3.1.1 shows no DockContent until its
 // DockPanel has a theme, and no theme package is served. This plain theme hands on the library's own
 // default factories (those of a new DockPanel's theme). Their auto-hide strip spans the whole panel
-// and, under Mono, paints over the docked panes, so it is kept hidden. Their pane strip draws no
-// tabs, so the theme gives each pane a plain strip: one tab per content, a click activates it.
+// and, under Mono, paints over the docked panes, so it is kept hidden. Their pane strip is empty (no
+// height, no tabs), so panes get a plain tab strip here: one tab per content, a click shows it and
+// makes it the active document.
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
@@ -62,17 +63,21 @@ namespace DockTheme
         }
 
         /// <summary>
-        /// One tab per content, of equal widths, the active one drawn raised.
+        /// One row of tabs, each as wide as its text; the active content's tab is drawn raised.
         /// </summary>
         private class PlainDockPaneStrip : DockPaneStripBase
         {
-            public PlainDockPaneStrip(DockPane pane) : base(pane)
+            private const int TabPadding = 12;
+
+            public PlainDockPaneStrip(DockPane pane)
+                : base(pane)
             {
+                SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
             }
 
             protected override int MeasureHeight()
             {
-                return Tabs.Count > 0 ? Font.Height + 6 : 0;
+                return Font.Height + 8;
             }
 
             protected override void EnsureTabVisible(IDockContent content)
@@ -82,6 +87,33 @@ namespace DockTheme
             protected override void OnRefreshChanges()
             {
                 Invalidate();
+                // Under Mono the library follows no focus: its active document is taken from the
+                // pane's active content only when focus tracking resumes, so resume it here.
+                DockPane.DockPanel.SuspendLayout(false);
+                DockPane.DockPanel.ResumeLayout(false, false);
+            }
+
+            protected override Rectangle GetTabBounds(Tab tab)
+            {
+                // Tabs that don't fit side by side share the width equally.
+                int[] widths = new int[Tabs.Count];
+                int total = 0;
+                for (int i = 0; i < Tabs.Count; i++)
+                {
+                    widths[i] = TextRenderer.MeasureText(Tabs[i].Content.DockHandler.TabText ?? string.Empty, Font).Width + TabPadding;
+                    total += widths[i];
+                }
+                int x = 0;
+                for (int i = 0; i < Tabs.Count; i++)
+                {
+                    int width = total > Width ? Width / Tabs.Count : widths[i];
+                    if (Tabs[i] == tab)
+                    {
+                        return new Rectangle(x, 0, width, Height);
+                    }
+                    x += width;
+                }
+                return Rectangle.Empty;
             }
 
             protected override int HitTest(Point point)
@@ -89,15 +121,11 @@ namespace DockTheme
                 for (int i = 0; i < Tabs.Count; i++)
                 {
                     if (GetTabBounds(Tabs[i]).Contains(point))
+                    {
                         return i;
+                    }
                 }
                 return -1;
-            }
-
-            protected override Rectangle GetTabBounds(Tab tab)
-            {
-                int width = ClientSize.Width / Tabs.Count;
-                return new Rectangle(Tabs.IndexOf(tab) * width, 0, width, ClientSize.Height);
             }
 
             public override GraphicsPath GetOutline(int index)
@@ -109,14 +137,19 @@ namespace DockTheme
 
             protected override void OnPaint(PaintEventArgs e)
             {
-                base.OnPaint(e);
+                e.Graphics.Clear(SystemColors.Control);
                 foreach (Tab tab in Tabs)
                 {
                     Rectangle bounds = GetTabBounds(tab);
                     bool active = tab.Content == DockPane.ActiveContent;
-                    ControlPaint.DrawButton(e.Graphics, bounds, active ? ButtonState.Checked : ButtonState.Normal);
-                    TextRenderer.DrawText(e.Graphics, tab.Content.DockHandler.TabText, Font, bounds, ForeColor,
-                        TextFormatFlags.VerticalCenter | TextFormatFlags.HorizontalCenter | TextFormatFlags.EndEllipsis);
+                    if (active)
+                    {
+                        e.Graphics.FillRectangle(SystemBrushes.Window, bounds);
+                    }
+                    e.Graphics.DrawRectangle(SystemPens.ControlDark, bounds.X, bounds.Y, bounds.Width - 1, bounds.Height - 1);
+                    bounds.Inflate(-TabPadding / 2, 0);
+                    TextRenderer.DrawText(e.Graphics, tab.Content.DockHandler.TabText, Font, bounds, SystemColors.ControlText,
+                        TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
                 }
             }
         }

@@ -38,7 +38,9 @@ namespace TorsaZo.Tests
             string customFile = SettingsConfiguration.CustomFrameViewerFile;
             Directory.CreateDirectory(Path.GetDirectoryName(defaultFile));
             bool ownDefault = !File.Exists(defaultFile);
-            Assert.False(File.Exists(customFile));
+            // the user's own settings, if the program has saved some on this machine, are put back
+            string userSettings = File.Exists(customFile) ? File.ReadAllText(customFile) : null;
+            File.Delete(customFile);
             try
             {
                 File.Copy(ShippedConfig("FrameViewerSettings.cfg"), defaultFile, true);
@@ -61,11 +63,31 @@ namespace TorsaZo.Tests
             finally
             {
                 File.Delete(customFile);
+                if (userSettings != null)
+                {
+                    File.WriteAllText(customFile, userSettings);
+                }
                 if (ownDefault)
                 {
                     File.Delete(defaultFile);
                 }
             }
+        }
+
+        [Fact]
+        public void DiagnoseViewerData_FromTheShippedSettings_HoldsThePropertiesTheViewerFills()
+        {
+            // The viewer writes these by key; one missing ended the program when a snapshot or tester opened.
+            File.Copy(ShippedConfig("DiagnoseViewerSettings.cfg"), SettingsConfiguration.DefaultDiagnoseViewerFile, true);
+            DiagnoseViewerSettings.LoadDefault();
+            DiagnoseViewerData data = new DiagnoseViewerData();
+            Assert.NotNull(data.SegmentInfo["SI_RESTART_COUNTER"]);
+            Assert.NotNull(data.SegmentErrorFrames["SE_WRONG_SDR_COUNTER"]);
+            Assert.NotNull(data.MasterInfo["MI_IDLE_TIME_2"]);
+            Assert.NotNull(data.SlaveInfo["SLI_LAST_STATION_DELAY"]);
+            Assert.NotNull(data.SlaveCyclicIO["SLCIO_OUTPUT_TIME_STAMP"]);
+            Assert.NotNull(data.SlaveAcyclicIO["SLACIO_WRITE_RES_TIME_STAMP"]);
+            Assert.NotNull(data.SlaveStatistics["SLS_STATE_DIAG2_COUNTER"]);
         }
 
         [Fact]

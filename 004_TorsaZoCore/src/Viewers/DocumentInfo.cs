@@ -111,9 +111,8 @@ namespace TorsaZo.Core.Viewers
         }
 
         /// <summary>
-        /// Disposes the document control, which closes its window, then closes the recorder
-        /// channel: closing it can disconnect the tool, whose state change the viewers would still
-        /// hear on a closed channel.
+        /// Disposes the document control, which closes its window and its viewers, then closes the
+        /// recorder channel (closing it disconnects a tool, and the viewers must not hear of that).
         /// </summary>
         public virtual void CloseDocument()
         {
