@@ -48,6 +48,13 @@ namespace Calrito.Controls
         private DateTime m_lastHoverTime;
         private ExecuteActionTreeNode m_lastNodeHover;
 
+        /// <summary>
+        /// Repeats the hover while the pointer rests in the tree: Windows' tree view raises
+        /// MouseHover again after each one, Mono's only once per entry, and the enter needs a
+        /// second one. A click stops it (Mono gives the tree no leave under its context menu).
+        /// </summary>
+        private readonly Timer m_hoverTimer = new Timer();
+
 		private const int PADDING = 7;
 
         #endregion
@@ -96,6 +103,15 @@ namespace Calrito.Controls
 			{
 				SetStyle(ControlStyles.UserPaint, true);
 			}
+            m_hoverTimer.Interval = HOVER_DELAY_MILLISECONDS / 2;
+            m_hoverTimer.Tick += delegate { OnMouseHover(EventArgs.Empty); };
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                m_hoverTimer.Dispose();
+            base.Dispose(disposing);
         }
         
         #region Node Accessors
@@ -277,11 +293,22 @@ namespace Calrito.Controls
         }
 
         /// <summary>
+        /// Handles the <see cref="Control.MouseMove"/> event
+        /// </summary>
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            m_hoverTimer.Stop();
+            m_hoverTimer.Start();
+        }
+
+        /// <summary>
         /// Handles the <see cref="Control.MouseLeave"/> event
         /// </summary>
         protected override void OnMouseLeave(EventArgs e)
         {
             base.OnMouseLeave(e);
+            m_hoverTimer.Stop();
 
             if (m_lastNodeHover != null)
             {
@@ -314,6 +341,10 @@ namespace Calrito.Controls
         /// </summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
+            m_hoverTimer.Stop();
+            // Mono's tree sends no NM_RCLICK notification: its right click selects here.
+            if (e.Button == MouseButtons.Right)
+                SelectContextMenuNode();
             // A pending hover is cleared before the base handler runs, so listeners see the leave
             // before any mouse-down processing.
             if (m_lastNodeHover != null)
@@ -621,13 +652,7 @@ namespace Calrito.Controls
                                 }
                                 break;
                             case TreeViewNotificationTypes.NM_RCLICK:
-                                nodeHover = GetNodeClickedOnLabel();
-                                // A right click only selects the node when it is enabled and has a
-                                // context menu; otherwise the selection is left as it was.
-                                if (nodeHover != null && nodeHover.IsEnabled && nodeHover.ContextMenuStrip != null)
-                                {
-                                    this.SelectedNode = nodeHover;
-                                }
+                                SelectContextMenuNode();
                                 break;
                         }
                     }
@@ -658,6 +683,19 @@ namespace Calrito.Controls
         /// <summary>
         /// Retrieves the node under the mouse position.
         /// </summary>
+        private void SelectContextMenuNode()
+        {
+            ExecuteActionTreeNode nodeHover = GetNodeClickedOnLabel();
+            // A right click only selects the node when it is enabled and has a context menu;
+            // otherwise the selection is left as it was. The node is also the clicked one, which
+            // the menu's actions read: Mono raises no NodeMouseClick for a right click.
+            if (nodeHover != null && nodeHover.IsEnabled && nodeHover.ContextMenuStrip != null)
+            {
+                this.SelectedNode = nodeHover;
+                m_lastClickedNode = nodeHover;
+            }
+        }
+
         private ExecuteActionTreeNode GetNodeClickedOnLabel()
         {
             Point mousePos = PointToClient(new Point(MousePosition.X, MousePosition.Y));

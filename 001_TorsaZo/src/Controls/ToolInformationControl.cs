@@ -36,6 +36,9 @@ namespace TorsaZo.Controls
 		{
 			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();
+			// Under Mono a width set while the columns size themselves can be undone by a later
+			// window event, so the grid takes its columns' width again whenever it is resized.
+			dgvDeviceInfo.SizeChanged += delegate { dgvDeviceInfo.Width = Column1.Width + Column2.Width; };
 		}
 
 		[Browsable(false)]
