@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 
 namespace Calrito.Controls
@@ -55,7 +56,9 @@ namespace Calrito.Controls
             m_fileDlg.DefaultExt = DefaultExt ?? string.Empty;
             m_fileDlg.FileName = FileName ?? string.Empty;
             m_fileDlg.Filter = Filter ?? string.Empty;
-            m_fileDlg.InitialDirectory = InitialDirectory ?? string.Empty;
+            // The full path, so that the folder checks compare it with the chosen file's folder
+            // in the same spelling (under Mono a configured path may carry backslashes).
+            m_fileDlg.InitialDirectory = string.IsNullOrEmpty(InitialDirectory) ? string.Empty : Path.GetFullPath(InitialDirectory);
             m_fileDlg.RestoreDirectory = RestoreDirectory;
             m_fileDlg.ValidateNames = ValidateNames;
 
