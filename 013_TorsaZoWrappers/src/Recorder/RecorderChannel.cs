@@ -400,7 +400,7 @@ namespace TorsaZo.Wrappers.Recorder
             // every bit of the argument must be in the tool's available measurements, so a
             // combined argument needs all of them.
             if (m_connectedTool != null && m_connectedTool.ToolDefinition != null &&
-                m_connectedTool.DeviceDescriptor.DeviceState == DeviceState.ToolStateAvailable)
+                m_connectedTool.DeviceDescriptor.DeviceState == DeviceState.ToolStateConnected)
             {
                 return (m_connectedTool.ToolDefinition.AvailableMeasurements & measurement) == measurement;
             }
@@ -415,7 +415,7 @@ namespace TorsaZo.Wrappers.Recorder
             // nothing running even while flags are set. Returns true as soon as any argument
             // matches; NONE matches only when nothing at all runs.
             if (m_connectedTool != null && m_connectedTool.ToolDefinition != null &&
-                m_connectedTool.DeviceDescriptor.DeviceState == DeviceState.ToolStateAvailable)
+                m_connectedTool.DeviceDescriptor.DeviceState == DeviceState.ToolStateConnected)
             {
                 foreach (RunningMeasurement measurement in measurements)
                 {
@@ -3335,7 +3335,7 @@ namespace TorsaZo.Wrappers.Recorder
             // flag and event change.
             if (m_connectedTool != null &&
                 m_connectedTool.DeviceDescriptor != null &&
-                m_connectedTool.DeviceDescriptor.DeviceState == DeviceState.ToolStateAvailable && 
+                m_connectedTool.DeviceDescriptor.DeviceState == DeviceState.ToolStateConnected && 
                 (m_runningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator)
             {
                 REC_Result ret = Recording.Recorder.PBT3StopMasterSimulator((ushort)m_channelID);
