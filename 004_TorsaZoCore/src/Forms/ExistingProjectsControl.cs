@@ -104,19 +104,16 @@ namespace TorsaZo.Core.Forms
         /// </summary>
         public Project NewProjectCopy()
         {
-            Project copy = new Project();
-            copy.Name = m_newProject.Name;
-            copy.PathProject = m_newProject.PathProject;
-            copy.ProjectSettings = (ProjectSettings)m_newProject.ProjectSettings.Clone();
-            return copy;
+            return Copy(m_newProject);
         }
 
         /// <summary>
-        /// Takes the project entered on the details page as the new project.
+        /// Takes a copy of the project entered on the details page as the new project, so that the
+        /// page's edit, cancelled when the wizard moves on to the network, leaves it as entered.
         /// </summary>
         public void UpdateNewProject(Project project)
         {
-            m_newProject = project;
+            m_newProject = Copy(project);
             if (dgvProjects.Rows.Count > NEW_PROJECT_ROW)
             {
                 dgvProjects.Rows[NEW_PROJECT_ROW].SetValues(NewProjectText, m_newProject.PathProject);
@@ -133,6 +130,15 @@ namespace TorsaZo.Core.Forms
             }
         }
 
+        private static Project Copy(Project project)
+        {
+            Project copy = new Project();
+            copy.Name = project.Name;
+            copy.PathProject = project.PathProject;
+            copy.ProjectSettings = (ProjectSettings)project.ProjectSettings.Clone();
+            return copy;
+        }
+
         private string NewProjectText
         {
             get { return string.IsNullOrEmpty(m_newProject.Name) ? Translation.PrjAddTxt : m_newProject.Name; }
@@ -144,7 +150,10 @@ namespace TorsaZo.Core.Forms
 
         private void dgvProjects_SelectionChanged(object sender, EventArgs e)
         {
-            if (ProjectsRowSelected != null)
+            // Only while the list is on the wizard's page: Mono's grid also reports its current row
+            // while the page is taken off, which would turn the new project's details page back to
+            // the list's choice.
+            if (ProjectsRowSelected != null && Parent != null)
             {
                 ProjectsRowSelected(this, new EventArgs<int>(dgvProjects.CurrentRow != null ? dgvProjects.CurrentRow.Index : -1));
             }
