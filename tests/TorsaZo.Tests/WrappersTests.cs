@@ -284,5 +284,38 @@ EndModule
             Assert.Equal(string.Format(BC700Measurement.MeasurementNamePattern, TorsaZo.Resources.Translation.UplMeasDlgQMName, 4), list[3].Name);
             Assert.False(list[3].IsActive || list[11].IsActive);
         }
+
+        private class ConnectingTool : Tool
+        {
+            public ConnectingTool(DeviceDescriptor descriptor)
+            {
+                m_deviceDescriptor = descriptor;
+                m_toolDefinition = TorsaZoConfiguration.Core.Tools.First(t => t.DeviceId == descriptor.DeviceId);
+                m_assignedNetwork = new Network(null) { Name = "Line1" };
+            }
+
+            public IRecorderChannel Connect()
+            {
+                return GetRecorderChannel(RecordingTests.Manager, TorsaZo.Configuration.Definitions.DEVICE_CHANNEL_TYPE.DP);
+            }
+        }
+
+        [Fact]
+        public void ConnectedTool_ProvidesTheMeasurementsOfItsDefinition_AsTheQuickTestNeedsThem()
+        {
+            // The stand-in's BC-600 connected as the start page's quick test connects it.
+            DeviceDescriptor bc600 = RecordingTests.Manager.GetDevicesList().Single(d => d.DeviceId == TorsaZo.Configuration.DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB);
+            IRecorderChannel channel = new ConnectingTool(bc600).Connect();
+            try
+            {
+                Assert.Equal(DeviceState.ToolStateConnected, bc600.DeviceState);
+                Assert.True(channel.ProvidesMeasurement(RunningMeasurement.StationScan | RunningMeasurement.Diagnose | RunningMeasurement.SignalQuality));
+                Assert.False(channel.ProvidesMeasurement(RunningMeasurement.SignalLevel));
+            }
+            finally
+            {
+                channel.Dispose();
+            }
+        }
     }
 }
