@@ -72,9 +72,11 @@ namespace TorsaZo.Configuration
             // The firmware folder lives under Program Files while every other data folder lives
             // under the common application data folder, so it follows the install location rather
             // than the shared data location.
-            m_firmwareRootPath = Path.Combine(
+            // As a full path: under Mono, Program Files is empty and the relative folder would not be
+            // found with its backslashes.
+            m_firmwareRootPath = Path.GetFullPath(Path.Combine(
                 Path.Combine(m_programFilesPath, ConfigurationConstants.CALRITO_DATA_PATH),
-                ConfigurationConstants.FOLDER_NAME_FIRMWARE);
+                ConfigurationConstants.FOLDER_NAME_FIRMWARE));
 
             m_dataRootPath = Path.Combine(
                                 Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),

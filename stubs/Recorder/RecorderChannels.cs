@@ -268,11 +268,13 @@ namespace Recording
         }
 
         /// <summary>
-        /// A firmware file of the stand-in is a text file "deviceId version" (version as major.minor).
+        /// A firmware file of the stand-in is a text file "deviceId version", the version written as the
+        /// program shows it: "69 2.00.01.05" is 0x02000105 for a BC-600, base version 2.00.
         /// </summary>
         public static REC_Result GetFirmwareFileInfo(string fileName, ref CFirmwareFileInfo info)
         {
-            ushort deviceId, version;
+            ushort deviceId;
+            uint version;
             if (!ReadFirmwareFile(fileName, out deviceId, out version))
             {
                 return REC_Result.REC_FileError;
@@ -288,7 +290,8 @@ namespace Recording
         public static REC_Result DownloadFirmware(string fileName, ushort boardNumber)
         {
             SimDevice device = SimDevice.ByBoard(boardNumber);
-            ushort deviceId, version;
+            ushort deviceId;
+            uint version;
             if (device == null || !ReadFirmwareFile(fileName, out deviceId, out version) || deviceId != device.DeviceId)
             {
                 return REC_Result.REC_FileError;
@@ -302,15 +305,15 @@ namespace Recording
             return SimDevice.ByBoard(boardNumber) != null ? REC_Result.OK : REC_Result.E_SC6X0_INVALID_HANDLE;
         }
 
-        private static bool ReadFirmwareFile(string fileName, out ushort deviceId, out ushort version)
+        private static bool ReadFirmwareFile(string fileName, out ushort deviceId, out uint version)
         {
-            deviceId = version = 0;
+            deviceId = 0;
+            version = 0;
             try
             {
                 string[] parts = File.ReadAllText(fileName).Split(new char[] { ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
-                string[] v = parts[1].Split('.');
                 deviceId = ushort.Parse(parts[0]);
-                version = (ushort)((ushort.Parse(v[0]) << 8) | ushort.Parse(v[1]));
+                version = uint.Parse(parts[1].Replace(".", ""), System.Globalization.NumberStyles.HexNumber);
                 return true;
             }
             catch (Exception)

@@ -25,7 +25,8 @@ namespace Recording
         public readonly ushort DeviceId;
         public readonly uint Serial;
         public readonly REC_ToolType ToolType;
-        public ushort FirmwareVersion = FirmwareBaseVersion;
+        /// <summary>the base version in the upper 16 bits, as the program reads it: 2.00.01.00</summary>
+        public uint FirmwareVersion = (uint)FirmwareBaseVersion << 16 | 0x0100;
         public readonly DateTime Detected = DateTime.Now;
 
         /// <summary>stored measurements (uploaded and erased by index)</summary>
@@ -122,10 +123,10 @@ namespace Recording
             dd.DevInfo.BootblockVersion = 0x0100;
             dd.DevInfo.FirmwareId = DeviceId;
             dd.DevInfo.FirmwareVersion = FirmwareVersion;
-            dd.DevInfo.FirmwareVersionString = VersionString(FirmwareVersion);
+            dd.DevInfo.FirmwareVersionString = VersionString((ushort)(FirmwareVersion >> 16));
             dd.DevInfo.BootblockVersionString = VersionString(0x0100);
-            dd.DevInfo.State = FirmwareVersion < FirmwareBaseVersion ? 1 : (FirmwareVersion > FirmwareBaseVersion ? 2 : 0);
-            dd.DevInfo.FWUpdateBehaviour = 1;
+            dd.DevInfo.State = FirmwareVersion >> 16 < FirmwareBaseVersion ? 1 : (FirmwareVersion >> 16 > FirmwareBaseVersion ? 2 : 0);
+            dd.DevInfo.FWUpdateBehaviour = 2; // automatic: a newer firmware in the firmware folder is offered
             dd.DevInfo.MeasAvailCount = (uint)Measurements.Count;
             dd.DevInfo.bMeasAvailCountReady = 1;
             dd.DevInfo.DeviceModeInfo = 0;
