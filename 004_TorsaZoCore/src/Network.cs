@@ -45,10 +45,10 @@ namespace TorsaZo.Core
         private static Network m_networkDefault;
         private static Network m_lastUsedNetwork;
         /// <summary>
-        /// Shared by all instances and keyed by the lowercased full network path. FindNetwork and
-        /// LastUsedNetwork only see networks registered here.
+        /// Shared by all instances and keyed by the full network path, whatever its case. FindNetwork
+        /// and LastUsedNetwork only see networks registered here.
         /// </summary>
-        private static Dictionary<string, Network> m_networkCache = new Dictionary<string, Network>();
+        private static Dictionary<string, Network> m_networkCache = new Dictionary<string, Network>(StringComparer.OrdinalIgnoreCase);
         private readonly Project m_parentProject;
         
         private Tool m_connectedTool;
@@ -94,9 +94,8 @@ namespace TorsaZo.Core
         /// <returns></returns>
         public bool Initialize(DirectoryInfo directoryInfo)
         {
-            // Lowercased so cache keys match FindNetwork, which also lowercases file paths.
-            // NetworkPath therefore returns lowercase text.
-            m_path = directoryInfo.FullName.ToLower();
+            // Kept in its own case: on a case-sensitive file system the path is also written to.
+            m_path = directoryInfo.FullName;
 
             // The return value below reports whether the settings could be read. A null result
             // leaves the network loaded but without settings.
@@ -693,7 +692,7 @@ namespace TorsaZo.Core
                             m_networkCache.Remove(m_path);
                         }
 
-                        m_path = NewNamePath.ToLower();
+                        m_path = NewNamePath;
                         if (!m_networkCache.ContainsKey(m_path))
                         {
                             m_networkCache.Add(m_path, this);
@@ -790,9 +789,6 @@ namespace TorsaZo.Core
                 this.InitializeNetworkDirectory(directoryInfo2);
 
                 // Add for cache if not exist
-                m_path = m_path.ToLower();
-                // The path is lowercased only after InitializeNetworkDirectory has used the
-                // original case.
                 if (!m_networkCache.ContainsKey(m_path))
                 {
                     m_networkCache.Add(m_path, this);
@@ -1113,13 +1109,13 @@ namespace TorsaZo.Core
         {
             if (file != null)
             {
-                // Lowercased to match the cache keys. A network matches when its path occurs
+                // Both sides lowercased, as the keys keep their case. A network matches when its path occurs
                 // anywhere in the file path, and the first such key in enumeration order wins.
                 string fileName = file.FileInfo.FullName.ToLower();
 
                 foreach (string networkPath in m_networkCache.Keys)
                 {
-                    if (fileName.Contains(networkPath))
+                    if (fileName.Contains(networkPath.ToLower()))
                     {
                         return m_networkCache[networkPath];
                     }

@@ -1493,12 +1493,11 @@ namespace TorsaZo.DockContents
 					else if (tree.SelectedNode.Tag is Network)
 					{
 						var network = (Network)tree.SelectedNode.Tag;
-						// The network path is compared against the data root in lower case
-						// followed by a backslash, so this assumes NetworkPath is itself stored in
-						// lower case. The part left over, for example "proj\\net1", is what
+						// The data root and a backslash are stripped, as NetworkPath keeps its
+						// case. The part left over, for example "proj\\net1", is what
 						// Initialize searches with.
 						Definitions.RecentData.Instance.LastProjectTabSelectedNode =
-							network.NetworkPath.Replace((TorsaZoConfiguration.DataRootPath.ToLower() + "\\"), "");
+							network.NetworkPath.Replace((TorsaZoConfiguration.DataRootPath + "\\"), "");
 					}
 					else if (tree.SelectedNode.Tag is TorsaZoDirectory)
 					{

@@ -81,6 +81,8 @@ namespace TorsaZo.Core.Forms
             control.Dock = DockStyle.Fill;
             pnlContent.Controls.Add(control);
             pnlContent.ResumeLayout(true);
+            // Sized here to the control: under Mono a form left AutoSize lays out no docked panel.
+            AutoSize = false;
             ClientSize = new Size(Math.Max(size.Width, tblOkCancelButtons.Width), size.Height + pnlButtons.Height);
         }
 

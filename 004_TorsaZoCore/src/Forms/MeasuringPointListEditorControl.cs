@@ -238,7 +238,9 @@ namespace TorsaZo.Core.Forms
 			this.dgvMeasuringPoints.DataBindingComplete -= dgvMeasuringPoints_DataBindingComplete;
 
 			// Prepare controls
-			this.dgvMeasuringPoints.AllowUserToAddRows = true;
+			// The new-row placeholder comes after the columns: Mono's grid fails to size an
+			// AllCells column added while that row stands.
+			this.dgvMeasuringPoints.AllowUserToAddRows = false;
 			this.dgvMeasuringPoints.AllowUserToDeleteRows = true;
 			this.dgvMeasuringPoints.AllowUserToOrderColumns = false;
 			this.dgvMeasuringPoints.AllowUserToResizeRows = false;
@@ -363,6 +365,7 @@ namespace TorsaZo.Core.Forms
 			this.m_colLog.CellTemplate.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 			this.m_colLog.ReadOnly = true;
 			this.dgvMeasuringPoints.Columns.Add(this.m_colLog);
+			this.dgvMeasuringPoints.AllowUserToAddRows = true;
 
 			// Set data source
 			this.dgvMeasuringPoints.DataSource = this.m_measuringPointList;
