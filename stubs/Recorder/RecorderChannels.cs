@@ -169,12 +169,13 @@ namespace Recording
 
         /// <summary>
         /// The network runs at one baud rate; the tester takes another one, and then sees no frames.
+        /// Asked to detect it (AUTO_BAUD), the tester takes the network's own.
         /// </summary>
         public static REC_Result SetBaudRate(ushort channelId, REC_PBBaudrate index)
         {
             return Online(channelId, c =>
             {
-                c.Baudrate = index;
+                c.Baudrate = index == REC_PBBaudrate.AUTO_BAUD ? (REC_PBBaudrate)SimNetwork.BaudrateIndex : index;
                 return REC_Result.OK;
             });
         }

@@ -111,17 +111,19 @@ namespace TorsaZo.Core.Viewers
         }
 
         /// <summary>
-        /// Closes the recorder channel and disposes the document control, which closes its window.
+        /// Disposes the document control, which closes its window, and then the recorder channel:
+        /// the viewers hand their state (a topology, say) to the channel as they close, and the
+        /// channel saves it.
         /// </summary>
         public virtual void CloseDocument()
         {
             DocumentControl control = m_documentControl;
             m_documentControl = null;
-            CloseRecorderChannel();
             if (control != null && !control.IsDisposed)
             {
                 control.Dispose();
             }
+            CloseRecorderChannel();
         }
 
         /// <summary>
