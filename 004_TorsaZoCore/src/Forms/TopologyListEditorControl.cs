@@ -602,7 +602,8 @@ namespace TorsaZo.Core.Forms
                 if (null != m_colVisible && dgvTopologies.CurrentCell.ColumnIndex == m_colVisible.Index)
                 {
                     // A white editing panel keeps the check box cell free of the selection colour.
-                    dgvTopologies.EditingPanel.BackColor = Color.White;
+                    try { dgvTopologies.EditingPanel.BackColor = Color.White; }
+                    catch (NotImplementedException) { } // Mono's DataGridView has no EditingPanel
                     if (dgvTopologies.EditingControl != null)
                     {
                         dgvTopologies.EditingControl.BackColor = Color.White;
@@ -610,7 +611,8 @@ namespace TorsaZo.Core.Forms
                 }
                 else
                 {
-                    dgvTopologies.EditingPanel.BackColor = dgvTopologies.DefaultCellStyle.SelectionBackColor;
+                    try { dgvTopologies.EditingPanel.BackColor = dgvTopologies.DefaultCellStyle.SelectionBackColor; }
+                    catch (NotImplementedException) { } // Mono's DataGridView has no EditingPanel
                 }
             }
         }
