@@ -169,7 +169,7 @@ namespace Recording
 
         /// <summary>
         /// The network runs at one baud rate; the tester takes another one, and then sees no frames.
-        /// Asked to detect it (AUTO_BAUD), the tester takes the network's own.
+        /// On automatic baud rate it finds the network's own.
         /// </summary>
         public static REC_Result SetBaudRate(ushort channelId, REC_PBBaudrate index)
         {

@@ -38,7 +38,9 @@ namespace TorsaZo.Tests
             string customFile = SettingsConfiguration.CustomFrameViewerFile;
             Directory.CreateDirectory(Path.GetDirectoryName(defaultFile));
             bool ownDefault = !File.Exists(defaultFile);
-            Assert.False(File.Exists(customFile));
+            // the user's own settings, if the program has saved some on this machine, are put back
+            string userSettings = File.Exists(customFile) ? File.ReadAllText(customFile) : null;
+            File.Delete(customFile);
             try
             {
                 File.Copy(ShippedConfig("FrameViewerSettings.cfg"), defaultFile, true);
@@ -61,11 +63,30 @@ namespace TorsaZo.Tests
             finally
             {
                 File.Delete(customFile);
+                if (userSettings != null)
+                {
+                    File.WriteAllText(customFile, userSettings);
+                }
                 if (ownDefault)
                 {
                     File.Delete(defaultFile);
                 }
             }
+        }
+
+        [Fact]
+        public void DiagnoseViewerData_FromTheShippedSettings_HoldsTheRowsTheViewerFills()
+        {
+            string defaultFile = SettingsConfiguration.DefaultDiagnoseViewerFile;
+            Assert.False(File.Exists(SettingsConfiguration.CustomDiagnoseViewerFile));
+            Directory.CreateDirectory(Path.GetDirectoryName(defaultFile));
+            File.Copy(ShippedConfig("DiagnoseViewerSettings.cfg"), defaultFile, true);
+            DiagnoseViewerSettings.Load();
+
+            DiagnoseViewerData data = new DiagnoseViewerData();
+            Assert.Equal("SI_BUS_DATA", data.SegmentInfo["SI_BAUD_RATE"].CategoryKey);
+            Assert.NotNull(data.SlaveAcyclicIO["SLACIO_STATE"]);
+            Assert.NotNull(data.SlaveStatistics["SLS_RETRY_COUNTER"]);
         }
 
         [Fact]

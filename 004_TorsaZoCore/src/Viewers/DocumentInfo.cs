@@ -111,9 +111,8 @@ namespace TorsaZo.Core.Viewers
         }
 
         /// <summary>
-        /// Disposes the document control, which closes its window, and then the recorder channel:
-        /// the viewers hand their state (a topology, say) to the channel as they close, and the
-        /// channel saves it.
+        /// Disposes the document control, which closes its window and its viewers, then closes the
+        /// recorder channel (closing it disconnects a tool, and the viewers must not hear of that).
         /// </summary>
         public virtual void CloseDocument()
         {
