@@ -1,10 +1,13 @@
+extern alias core;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using TorsaZo.Configuration;
 using TorsaZo.Configuration.Definitions;
+using core::TorsaZo.Core;
 using TorsaZo.DockContents;
 using WeifenLuo.WinFormsUI.Docking;
 using Xunit;
@@ -24,6 +27,11 @@ namespace TorsaZo.Tests
             Assert.NotNull(RecordingTests.Manager);
             new TorsaZoApplicationContext(new string[0]);
             MainForm form = Application.OpenForms.OfType<MainForm>().Single();
+            // The device-list worker may offer the stand-in's stored measurements for upload; that
+            // dialog is closed as a user would close it.
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 };
+            closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+            closer.Start();
             try
             {
                 List<DockContent> contents = Descendants(form).OfType<DockContent>().ToList();
@@ -44,7 +52,33 @@ namespace TorsaZo.Tests
             }
             finally
             {
+                // The closed window no longer hears of later tests' testers (the program ends with it).
+                typeof(ToolsManager).GetField("ShowUploadMeasurementsRequired", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ToolsManager.Instance, null);
                 form.Close();
+                closer.Dispose();
+            }
+        }
+
+        [Fact]
+        public void WindowCloseAllButThis_KeepsTheDocumentWhoseTabIsShown()
+        {
+            using (Form form = new Form())
+            {
+                // The main window's dock panel, with the theme MainForm sets.
+                DockPanel panel = new DockPanel { Dock = DockStyle.Fill, DocumentStyle = DocumentStyle.DockingWindow, Theme = new DockTheme.PlainDockTheme() };
+                form.Controls.Add(panel);
+                form.Show();
+                DockContent[] docs = Enumerable.Range(0, 3).Select(i => new DockContent { Text = "doc" + i }).ToArray();
+                foreach (DockContent doc in docs)
+                {
+                    doc.Show(panel, DockState.Document);
+                }
+
+                // A click on the first document's tab shows it.
+                docs[0].Pane.ActiveContent = docs[0];
+                Assert.Same(docs[0], panel.ActiveDocument);
+                MainController.WindowCloseAllButThis(panel);
+                Assert.Equal(new IDockContent[] { docs[0] }, panel.DocumentsToArray());
             }
         }
 
