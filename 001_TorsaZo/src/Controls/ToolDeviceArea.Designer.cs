@@ -28,7 +28,7 @@ namespace TorsaZo.Controls
 			// 
 			// tblTool
 			// 
-			this.tblTool.AutoSize = true;
+			this.tblTool.AutoSize = false;
 			this.tblTool.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.tblTool.ColumnCount = 5;
 			this.tblTool.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 0F));
