@@ -44,6 +44,7 @@ namespace TorsaZo.Core.Forms
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoSize = false;
             this.ClientSize = new System.Drawing.Size(494, 294);
             this.Name = "NewProjectAndNetworkForm";
             this.Text = "<New Project And Network>";
