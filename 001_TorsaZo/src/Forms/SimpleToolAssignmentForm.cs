@@ -47,6 +47,8 @@ namespace TorsaZo.Forms
 
             pnlContent.Controls.Add(dgvTools);
             pnlContent.Controls.Add(lblNetwork);
+            // Sized here: under Mono a form left AutoSize lays out no docked panel.
+            AutoSize = false;
             ClientSize = new System.Drawing.Size(560, 300);
             StartPosition = FormStartPosition.CenterParent;
 
