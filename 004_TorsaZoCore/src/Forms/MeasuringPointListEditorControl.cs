@@ -261,6 +261,7 @@ namespace TorsaZo.Core.Forms
             this.m_colDesignation.MaxInputLength = desginationMaxCharLength;
 			this.m_colDesignation.DataPropertyName = "Designation";
 			this.m_colDesignation.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+			this.m_colDesignation.MinimumWidth = 150;
 			this.dgvMeasuringPoints.Columns.Add(this.m_colDesignation);
 
 			// Measure point location column

@@ -99,7 +99,7 @@ namespace TorsaZo.Core.Forms
             this.tblNetwork.Controls.Add(this.txtNetworkName, 1, 0);
             this.tblNetwork.Controls.Add(this.txtProjectName, 3, 0);
             this.tblNetwork.Controls.Add(this.lblProjectName, 2, 0);
-            this.tblNetwork.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tblNetwork.Dock = System.Windows.Forms.DockStyle.Top;
             this.tblNetwork.Location = new System.Drawing.Point(8, 21);
             this.tblNetwork.Margin = new System.Windows.Forms.Padding(0);
             this.tblNetwork.Name = "tblNetwork";
