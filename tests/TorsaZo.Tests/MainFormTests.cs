@@ -49,6 +49,13 @@ namespace TorsaZo.Tests
                     Application.DoEvents();
                     Thread.Sleep(50);
                 }
+                // The start page's panel of each tester (its name, picture and description) has a width.
+                while (Descendants(form).OfType<TorsaZo.Controls.ToolDeviceArea>().Count() < 2)
+                {
+                    Assert.True(DateTime.Now < until, "the stand-in's devices did not reach the start page");
+                    Application.DoEvents();
+                }
+                Assert.All(Descendants(form).OfType<TorsaZo.Controls.ToolDeviceArea>(), area => Assert.True(area.Controls.Find("clpTool", true).Single().Width > 0));
             }
             finally
             {
@@ -67,6 +74,19 @@ namespace TorsaZo.Tests
                 }
                 form.Close();
                 closer.Dispose();
+            }
+        }
+
+        [Fact]
+        public void SwitchTool_DialogShowsItsButtons()
+        {
+            // It lists the testers the recorder manager knows.
+            Assert.NotNull(RecordingTests.Manager);
+            using (var dialog = new TorsaZo.Forms.SimpleToolAssignmentForm())
+            {
+                dialog.Show();
+                Control cancel = dialog.Controls.Find("btnCancel", true).Single();
+                Assert.True(dialog.ClientRectangle.Contains(dialog.RectangleToClient(cancel.RectangleToScreen(cancel.ClientRectangle))));
             }
         }
 
