@@ -594,6 +594,7 @@ namespace TorsaZo
             ssMain.SuspendLayout();
             if (viewer != null && viewer.StatusStrip != null)
             {
+                AllowMergeUnderMono(viewer.StatusStrip);
                 ToolStripManager.Merge(viewer.StatusStrip, ssMain);
                 m_lastMergedStatusStrip = viewer.StatusStrip;
             }
@@ -602,10 +603,24 @@ namespace TorsaZo
             //merge viewer menu strip with main form's menu strip
             if (viewer != null && viewer.MenuStrip != null)
             {
+                AllowMergeUnderMono(viewer.MenuStrip);
                 ToolStripManager.Merge(viewer.MenuStrip, msMain);
                 m_lastMergedMenuStrip = viewer.MenuStrip;
             }
             msMain.ResumeLayout(true);
+        }
+
+        /// <summary>
+        /// Mono merges no strip that is itself the target of a merge, as a viewer's strips are
+        /// (its parts merge their strips into them), so its flag is cleared before the merge.
+        /// </summary>
+        private static void AllowMergeUnderMono(ToolStrip strip)
+        {
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                typeof(ToolStrip).GetProperty("IsCurrentlyMerged", System.Reflection.BindingFlags.Instance |
+                    System.Reflection.BindingFlags.NonPublic).SetValue(strip, false, null);
+            }
         }
 
         private void ShowStartPage()
