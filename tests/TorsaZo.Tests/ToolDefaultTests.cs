@@ -275,5 +275,23 @@ namespace TorsaZo.Tests
                 File.Delete(file);
             }
         }
-    }
+
+        [Fact]
+        public void FrameViewerGrid_RowsFitTheViewersFont_AndOnlyTheDataColumnTakesTheSpareWidth()
+        {
+            // Under Mono the window's font is 11 pt: a plain cell of a lower row drew no text, and
+            // the time stamp column took all the spare width when added.
+            using (Form form = new Form { Width = 1100 })
+            {
+                FrameViewerControl viewer = new FrameViewerControl { Dock = DockStyle.Fill };
+                form.Controls.Add(viewer);
+                viewer.Font = new Font(viewer.Font.Name, 11f);
+                FramesDataGridView grid = (FramesDataGridView)viewer.Controls.Find("dgvFrames", true)[0];
+                grid.InitializeColumns();
+                Assert.True(grid.RowTemplate.Height >= new Font("Courier New", 11f).Height + 2);
+                Assert.Equal(120, grid.Columns[2].Width);
+                Assert.True(grid.Columns[7].Width > 350);
+            }
+        }
+}
 }

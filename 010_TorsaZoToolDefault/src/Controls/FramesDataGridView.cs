@@ -578,6 +578,9 @@ namespace TorsaZo.ToolDefault.Controls
 			textColumn.MinimumWidth = 120;
 			textColumn.FillWeight = 16.66f;
 			textColumn.Tag = FrameColumnType.TimeStamp;
+			// Mono widens a column to its minimum only when it is added, which then widens it as the
+			// last column by the whole gap; the width is set here as .NET sets it with the minimum.
+			textColumn.Width = textColumn.MinimumWidth;
 			
 			Columns.Add(textColumn);
 			
@@ -586,6 +589,7 @@ namespace TorsaZo.ToolDefault.Controls
 			textColumn.MinimumWidth = 120;
 			textColumn.FillWeight = 15.27f;
 			textColumn.Tag = FrameColumnType.Address;
+			textColumn.Width = textColumn.MinimumWidth;
 			
 			Columns.Add(textColumn);
 			
@@ -608,6 +612,7 @@ namespace TorsaZo.ToolDefault.Controls
 			textColumn.MinimumWidth = 120;
 			textColumn.FillWeight = 13.88f;
 			textColumn.Tag = FrameColumnType.Service;
+			textColumn.Width = textColumn.MinimumWidth;
 			
 			Columns.Add(textColumn);
 			

@@ -948,6 +948,8 @@ namespace TorsaZo.ToolDefault.Viewers {
     /// </summary>
     private void FrameViewerControl_FontChanged(object sender, EventArgs e)
     {
+      // Rows added later are as high as the font's line (Mono draws no text in a lower row).
+      dgvFrames.RowTemplate.Height = Math.Max(16, new System.Drawing.Font("Courier New", Font.Size).Height + 2);
       // DisplayedRowCount(true) includes a partially visible last row. Only the rows on screen get
       // the new font; rows scrolled into view later keep their existing cell style.
       for (int iRow = 0;
