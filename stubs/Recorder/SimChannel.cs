@@ -232,6 +232,13 @@ namespace Recording
                         BufferFull = true;
                     }
                 }
+                // a full ring drops its oldest frames at once, not one by one (each drop moves the whole list)
+                int drop = 0;
+                for (; m_bufferBytes > capacity && drop < Buffer.Count; drop++)
+                {
+                    m_bufferBytes -= 32 + Buffer[drop].Header.DataLength;
+                }
+                Buffer.RemoveRange(0, drop);
             }
         }
 
@@ -251,17 +258,12 @@ namespace Recording
         }
 
         /// <summary>
-        /// Adds a frame; a full buffer drops its oldest frames (ring) or stops taking frames.
+        /// Adds a frame; a full buffer takes it and drops its oldest frames after (ring) or stops taking frames.
         /// </summary>
         private void Add(CTraceFrameBuffer frame, uint capacity, bool ring)
         {
             int size = 32 + frame.Header.DataLength;
-            while (ring && Buffer.Count > 0 && m_bufferBytes + size > capacity)
-            {
-                m_bufferBytes -= 32 + Buffer[0].Header.DataLength;
-                Buffer.RemoveAt(0);
-            }
-            if (m_bufferBytes + size > capacity)
+            if (!ring && m_bufferBytes + size > capacity)
             {
                 BufferFull = true;
                 return;

@@ -134,6 +134,9 @@ namespace TorsaZo.ToolDefault.Viewers
 			if ( ( firstDisplayedRowIndex < 0 ) || ( firstDisplayedRowIndex >= dgvFrames.RowCount ) ) return;
 			
 			dgvFrames.FirstDisplayedScrollingRowIndex = firstDisplayedRowIndex;
+			// Mono raises no Scroll for this: the buffer follows as in dgvFrames_Scroll
+			m_framesBufferObject.FirstDisplayedRowIndex = dgvFrames.FirstDisplayedScrollingRowIndex;
+			UpdateBufferGridStyles();
 			
 			if ( dgvFrames.CurrentRow != null )
 			{
@@ -469,6 +472,13 @@ namespace TorsaZo.ToolDefault.Viewers
 			{
 				if ( ( rowIndex >= 0 ) && ( rowIndex < dgvFrames.RowCount ) && dgvFrames.RowCount > 0)
 				{
+					// Mono does not scroll a new current cell into view as .NET does
+					if ( ( rowIndex < dgvFrames.FirstDisplayedScrollingRowIndex ) || ( rowIndex >= dgvFrames.FirstDisplayedScrollingRowIndex + dgvFrames.DisplayedRowCount( false ) ) )
+					{
+						dgvFrames.FirstDisplayedScrollingRowIndex = rowIndex;
+						m_framesBufferObject.FirstDisplayedRowIndex = dgvFrames.FirstDisplayedScrollingRowIndex;
+						UpdateBufferGridStyles();
+					}
 					// unselect the current cell
 					dgvFrames.CurrentCell = null;
 					// assign the first cell of the row as currentcell
