@@ -273,6 +273,8 @@ namespace TorsaZo.ToolDefault.Viewers
         m_recorderChannel.StartTrace();
 
         m_recordingSettings.InstantRecording.UpdateSettings(m_recorderFileHeader.BufferSize);
+        // A file is read whole: its buffer is full once read, not a ring, so reading ends
+        m_recordingSettings.InstantRecording.RingBuffer = false;
 
         m_bookmarks.Clear();
         // The time formatter is created after the header is read, because it takes its start date
