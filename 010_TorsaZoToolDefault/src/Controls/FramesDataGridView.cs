@@ -12,6 +12,7 @@ namespace TorsaZo.ToolDefault.Controls
 		public event EventHandler CurrentRowChanged;
 		private int m_maximumNumberOfClipboardRows = 200;
 		private ContextMenuStrip m_bookmarksMenuStrip;
+		private ContextMenuStrip m_gridMenuStrip;
 		private int m_lastSelectedRow;
 		private int m_oldCurrentRowIndex = -1;
 		private int m_currentRowIndex = -1;
@@ -341,6 +342,13 @@ namespace TorsaZo.ToolDefault.Controls
 		
 		protected override void OnCellMouseDown( DataGridViewCellMouseEventArgs e )
 		{
+			// Mono shows only the grid's own menu: a column's menu (the bookmarks) takes its place
+			// for a right click in that column, as .NET shows the column's menu there.
+			if(e.Button == MouseButtons.Right && e.ColumnIndex > -1)
+			{
+				m_gridMenuStrip = m_gridMenuStrip ?? ContextMenuStrip;
+				ContextMenuStrip = Columns[e.ColumnIndex].ContextMenuStrip ?? m_gridMenuStrip;
+			}
 			if(e.RowIndex < 0)
 			{
 				base.OnCellMouseDown( e );
