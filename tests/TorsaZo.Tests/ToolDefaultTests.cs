@@ -277,7 +277,7 @@ namespace TorsaZo.Tests
         }
 
         [Fact]
-        public void FrameViewerGrid_RowsFitTheViewersFont_AndOnlyTheDataColumnTakesTheSpareWidth()
+        public void FrameViewerGrid_RowsFitTheViewersFont_OnlyTheDataColumnTakesTheSpareWidth_AndColumnZeroOpensTheBookmarks()
         {
             // Under Mono the window's font is 11 pt: a plain cell of a lower row drew no text, and
             // the time stamp column took all the spare width when added.
@@ -291,6 +291,16 @@ namespace TorsaZo.Tests
                 Assert.True(grid.RowTemplate.Height >= new Font("Courier New", 11f).Height + 2);
                 Assert.Equal(120, grid.Columns[2].Width);
                 Assert.True(grid.Columns[7].Width > 350);
+
+                // A right click in column 0 opens the bookmarks menu (Mono shows only the grid's own).
+                grid.BookmarksMenuStrip = new ContextMenuStrip();
+                ContextMenuStrip edit = grid.ContextMenuStrip = new ContextMenuStrip();
+                grid.RowCount = 1;
+                System.Reflection.MethodInfo mouseDown = typeof(FramesDataGridView).GetMethod("OnCellMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                mouseDown.Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(0, 0, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)) });
+                Assert.Same(grid.BookmarksMenuStrip, grid.ContextMenuStrip);
+                mouseDown.Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(3, 0, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)) });
+                Assert.Same(edit, grid.ContextMenuStrip);
             }
         }
 }
