@@ -12,6 +12,7 @@ namespace TorsaZo.ToolDefault.Controls
 		public event EventHandler CurrentRowChanged;
 		private int m_maximumNumberOfClipboardRows = 200;
 		private ContextMenuStrip m_bookmarksMenuStrip;
+		private ContextMenuStrip m_gridMenuStrip;
 		private int m_lastSelectedRow;
 		private int m_oldCurrentRowIndex = -1;
 		private int m_currentRowIndex = -1;
@@ -341,6 +342,13 @@ namespace TorsaZo.ToolDefault.Controls
 		
 		protected override void OnCellMouseDown( DataGridViewCellMouseEventArgs e )
 		{
+			// Mono shows only the grid's own menu: a column's menu (the bookmarks) takes its place
+			// for a right click in that column, as .NET shows the column's menu there.
+			if(e.Button == MouseButtons.Right && e.ColumnIndex > -1)
+			{
+				m_gridMenuStrip = m_gridMenuStrip ?? ContextMenuStrip;
+				ContextMenuStrip = Columns[e.ColumnIndex].ContextMenuStrip ?? m_gridMenuStrip;
+			}
 			if(e.RowIndex < 0)
 			{
 				base.OnCellMouseDown( e );
@@ -578,6 +586,9 @@ namespace TorsaZo.ToolDefault.Controls
 			textColumn.MinimumWidth = 120;
 			textColumn.FillWeight = 16.66f;
 			textColumn.Tag = FrameColumnType.TimeStamp;
+			// Mono widens a column to its minimum only when it is added, which then widens it as the
+			// last column by the whole gap; the width is set here as .NET sets it with the minimum.
+			textColumn.Width = textColumn.MinimumWidth;
 			
 			Columns.Add(textColumn);
 			
@@ -586,6 +597,7 @@ namespace TorsaZo.ToolDefault.Controls
 			textColumn.MinimumWidth = 120;
 			textColumn.FillWeight = 15.27f;
 			textColumn.Tag = FrameColumnType.Address;
+			textColumn.Width = textColumn.MinimumWidth;
 			
 			Columns.Add(textColumn);
 			
@@ -608,6 +620,7 @@ namespace TorsaZo.ToolDefault.Controls
 			textColumn.MinimumWidth = 120;
 			textColumn.FillWeight = 13.88f;
 			textColumn.Tag = FrameColumnType.Service;
+			textColumn.Width = textColumn.MinimumWidth;
 			
 			Columns.Add(textColumn);
 			
