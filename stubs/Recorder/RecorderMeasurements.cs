@@ -378,14 +378,56 @@ namespace Recording
         #endregion
 
         #region trend logger
+        /// <summary>
+        /// Writes the trend file under the network path: an XML header ended by a zero, then every
+        /// interval (10 s when automatic) the seconds since the start and, for each logged station
+        /// by address, its signal quality and four counters (the simulated network has no retries,
+        /// diagnoses, restarts or errors).
+        /// </summary>
         public static REC_Result DiagStartPBT3Logger(ushort channelId, CPBT3LoggerParam param, ushort mesId)
         {
-            return DiagSetPBT3LoggerFileName(channelId, param.FilePath, mesId);
+            REC_Result ret = DiagSetPBT3LoggerFileName(channelId, param.FilePath, mesId);
+            return ret != REC_Result.OK ? ret : Online(channelId, c =>
+            {
+                string path = Path.Combine(c.NetworkPath ?? string.Empty, param.FilePath);
+                char[] list = new char[128];
+                for (int i = 0; i < list.Length; i++)
+                {
+                    list[i] = param.Stations.Contains((byte)i) ? '1' : '0';
+                }
+                string header = string.Format("<?xml version=\"1.0\"?><QualityLogger><Header><Copyright>{0}</Copyright><Version>{1}</Version>" +
+                    "<StartTime>{2}</StartTime><Author>{3}</Author><ProjectName>{4}</ProjectName><NetworkName>{5}</NetworkName></Header>" +
+                    "<StationList>{6}</StationList><TimeInterval>{7}</TimeInterval><MeasuredData>{8}</MeasuredData></QualityLogger>\0",
+                    param.sCopyright, param.sVersion, param.sStartTime, param.sAuthor, param.sProjectName, param.sNetworkName,
+                    new string(list), param.TimeInterval, c.Device.ToolType);
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
+                File.WriteAllBytes(path, System.Text.Encoding.GetEncoding(1252).GetBytes(header));
+                DateTime start = DateTime.Now;
+                int ms = (param.TimeInterval == 0 ? 10 : param.TimeInterval) * 1000;
+                c.Logger = new System.Threading.Timer(o =>
+                {
+                    TimeSpan t = DateTime.Now - start;
+                    using (BinaryWriter w = new BinaryWriter(new FileStream(path, FileMode.Append, FileAccess.Write, FileShare.ReadWrite)))
+                    {
+                        w.Write((uint)t.TotalSeconds);
+                        w.Write((uint)(t.Ticks % TimeSpan.TicksPerSecond * 100));
+                        for (int i = 0; i < list.Length; i++)
+                        {
+                            if (list[i] == '1')
+                            {
+                                w.Write(Quality((ushort)i));
+                                w.Write(new byte[16]);
+                            }
+                        }
+                    }
+                }, null, ms, ms);
+                return REC_Result.OK;
+            });
         }
 
         public static REC_Result DiagStopPBT3Logger(ushort channelId)
         {
-            return Online(channelId, c => REC_Result.OK);
+            return Online(channelId, c => { c.Logger?.Dispose(); c.Logger = null; return REC_Result.OK; });
         }
 
         public static REC_Result DiagSetPBT3LoggerFileName(ushort channelId, string fileName, ushort mesId)

@@ -54,6 +54,8 @@ namespace Recording
         public EPlugVoltageMode PlugVoltageMode = EPlugVoltageMode.ePLVM_Normal;
         public string NetworkPath;
         public CCTFileParam CableFile;
+        /// <summary>appends a record to the trend file every interval while the logger runs</summary>
+        public System.Threading.Timer Logger;
         public bool MasterSimulator;
         #endregion
 
