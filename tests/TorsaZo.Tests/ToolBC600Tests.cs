@@ -95,6 +95,30 @@ namespace TorsaZo.Tests
         }
 
         [Fact]
+        public void TrendLoggedOnTheBc600ReadsBackWithTheStationsQuality()
+        {
+            // The Trends viewer's start: the logger on the live BC-600, its file read by the viewer's reader.
+            string file = Path.Combine(m_dir, "t.qlg");
+            Tool tool;
+            using (IRecorderChannel live = RecordingTests.OpenBc600Dp(out tool))
+            {
+                live.RefreshChannelData();
+                PBT3LoggerParameters param = new PBT3LoggerParameters(DateTime.Now, tool, file) { TimeInterval = 1 };
+                param.Stations.AddRange(new byte[] { 2, 7 });
+                live.StartTrend(live.CurrentMeasPoint.Id, param);
+                System.Threading.Thread.Sleep(2500);
+                live.StopTrend();
+            }
+            QualityLoggerFileReader reader = new QualityLoggerFileReader(file);
+            reader.Initialize();
+            Assert.Equal(ToolType.BC600, reader.ToolType);
+            Assert.Equal(new ushort[] { 2, 7 }, reader.Stations);
+            reader.SelectedStation = 7;
+            Assert.NotEmpty(reader.QualityLogValues);
+            Assert.All(reader.QualityLogValues, v => Assert.Equal(91, v.QualityValue));
+        }
+
+        [Fact]
         public void QualityLoggerFileReaderRejectsATruncatedHeader()
         {
             string full = WriteTrend("full.trd", "01", RecorderToolType.Tool_PBT3, Record(1, 1));
