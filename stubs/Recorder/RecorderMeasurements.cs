@@ -407,18 +407,25 @@ namespace Recording
                 c.Logger = new System.Threading.Timer(o =>
                 {
                     TimeSpan t = DateTime.Now - start;
-                    using (BinaryWriter w = new BinaryWriter(new FileStream(path, FileMode.Append, FileAccess.Write, FileShare.ReadWrite)))
+                    try
                     {
-                        w.Write((uint)t.TotalSeconds);
-                        w.Write((uint)(t.Ticks % TimeSpan.TicksPerSecond * 100));
-                        for (int i = 0; i < list.Length; i++)
+                        using (BinaryWriter w = new BinaryWriter(new FileStream(path, FileMode.Append, FileAccess.Write, FileShare.ReadWrite)))
                         {
-                            if (list[i] == '1')
+                            w.Write((uint)t.TotalSeconds);
+                            w.Write((uint)(t.Ticks % TimeSpan.TicksPerSecond * 100));
+                            for (int i = 0; i < list.Length; i++)
                             {
-                                w.Write(Quality((ushort)i));
-                                w.Write(new byte[16]);
+                                if (list[i] == '1')
+                                {
+                                    w.Write(Quality((ushort)i));
+                                    w.Write(new byte[16]);
+                                }
                             }
                         }
+                    }
+                    catch (IOException)
+                    {
+                        // the tester misses a record when its file or folder has gone (a stop's last tick may still run)
                     }
                 }, null, ms, ms);
                 return REC_Result.OK;

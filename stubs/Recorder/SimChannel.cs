@@ -173,6 +173,8 @@ namespace Recording
                 DiagRunning = false;
                 DiagStop = DateTime.Now;
             }
+            Logger?.Dispose();
+            Logger = null;
         }
 
         /// <summary>

@@ -291,7 +291,7 @@ EndModule
             {
                 m_deviceDescriptor = descriptor;
                 m_toolDefinition = TorsaZoConfiguration.Core.Tools.First(t => t.DeviceId == descriptor.DeviceId);
-                m_assignedNetwork = new Network(null) { Name = "Line1" };
+                m_assignedNetwork = Network.NetworkDefault;
             }
 
             public IRecorderChannel Connect()
