@@ -133,10 +133,7 @@ namespace TorsaZo.ToolDefault.Viewers
 			// scrolling.
 			if ( ( firstDisplayedRowIndex < 0 ) || ( firstDisplayedRowIndex >= dgvFrames.RowCount ) ) return;
 			
-			dgvFrames.FirstDisplayedScrollingRowIndex = firstDisplayedRowIndex;
-			// Mono raises no Scroll for this: the buffer follows as in dgvFrames_Scroll
-			m_framesBufferObject.FirstDisplayedRowIndex = dgvFrames.FirstDisplayedScrollingRowIndex;
-			UpdateBufferGridStyles();
+			ScrollGridTo( firstDisplayedRowIndex );
 			
 			if ( dgvFrames.CurrentRow != null )
 			{
@@ -155,6 +152,17 @@ namespace TorsaZo.ToolDefault.Viewers
 					SelectGridRow( firstDisplayedRowIndex );
 				}
 			}
+		}
+
+		/// <summary>
+		/// Scrolls the row to the top of the grid; the frames buffer follows as in dgvFrames_Scroll
+		/// (Mono raises no Scroll for a scroll made in code).
+		/// </summary>
+		private void ScrollGridTo( int rowIndex )
+		{
+			dgvFrames.FirstDisplayedScrollingRowIndex = rowIndex;
+			m_framesBufferObject.FirstDisplayedRowIndex = dgvFrames.FirstDisplayedScrollingRowIndex;
+			UpdateBufferGridStyles();
 		}
 
 		/// <summary>
@@ -475,9 +483,7 @@ namespace TorsaZo.ToolDefault.Viewers
 					// Mono does not scroll a new current cell into view as .NET does
 					if ( ( rowIndex < dgvFrames.FirstDisplayedScrollingRowIndex ) || ( rowIndex >= dgvFrames.FirstDisplayedScrollingRowIndex + dgvFrames.DisplayedRowCount( false ) ) )
 					{
-						dgvFrames.FirstDisplayedScrollingRowIndex = rowIndex;
-						m_framesBufferObject.FirstDisplayedRowIndex = dgvFrames.FirstDisplayedScrollingRowIndex;
-						UpdateBufferGridStyles();
+						ScrollGridTo( rowIndex );
 					}
 					// unselect the current cell
 					dgvFrames.CurrentCell = null;
