@@ -680,9 +680,6 @@ namespace Calrito.Controls
             return Rectangle.FromLTRB(rect.left, rect.top, rect.right, rect.bottom);
         }
 
-        /// <summary>
-        /// Retrieves the node under the mouse position.
-        /// </summary>
         private void SelectContextMenuNode()
         {
             ExecuteActionTreeNode nodeHover = GetNodeClickedOnLabel();
@@ -696,6 +693,9 @@ namespace Calrito.Controls
             }
         }
 
+        /// <summary>
+        /// Retrieves the node under the mouse position.
+        /// </summary>
         private ExecuteActionTreeNode GetNodeClickedOnLabel()
         {
             Point mousePos = PointToClient(new Point(MousePosition.X, MousePosition.Y));
