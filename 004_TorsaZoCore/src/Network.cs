@@ -1109,13 +1109,13 @@ namespace TorsaZo.Core
         {
             if (file != null)
             {
-                // Both sides lowercased, as the keys keep their case. A network matches when its path occurs
-                // anywhere in the file path, and the first such key in enumeration order wins.
-                string fileName = file.FileInfo.FullName.ToLower();
+                // Compared whatever the case, as the cache keys are. A network matches when its path
+                // occurs anywhere in the file path, and the first such key in enumeration order wins.
+                string fileName = file.FileInfo.FullName;
 
                 foreach (string networkPath in m_networkCache.Keys)
                 {
-                    if (fileName.Contains(networkPath.ToLower()))
+                    if (fileName.IndexOf(networkPath, StringComparison.OrdinalIgnoreCase) >= 0)
                     {
                         return m_networkCache[networkPath];
                     }
