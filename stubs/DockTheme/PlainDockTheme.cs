@@ -95,37 +95,35 @@ namespace DockTheme
 
             protected override Rectangle GetTabBounds(Tab tab)
             {
-                // Tabs that don't fit side by side share the width equally.
-                int[] widths = new int[Tabs.Count];
+                int index = Tabs.IndexOf(tab);
+                return index < 0 ? Rectangle.Empty : AllTabBounds()[index];
+            }
+
+            /// <summary>
+            /// The bounds of all tabs in one pass; tabs that don't fit side by side share the width equally.
+            /// </summary>
+            private Rectangle[] AllTabBounds()
+            {
+                Rectangle[] bounds = new Rectangle[Tabs.Count];
                 int total = 0;
                 for (int i = 0; i < Tabs.Count; i++)
                 {
-                    widths[i] = TextRenderer.MeasureText(Tabs[i].Content.DockHandler.TabText ?? string.Empty, Font).Width + TabPadding;
-                    total += widths[i];
+                    bounds[i].Width = TextRenderer.MeasureText(Tabs[i].Content.DockHandler.TabText ?? string.Empty, Font).Width + TabPadding;
+                    total += bounds[i].Width;
                 }
                 int x = 0;
                 for (int i = 0; i < Tabs.Count; i++)
                 {
-                    int width = total > Width ? Width / Tabs.Count : widths[i];
-                    if (Tabs[i] == tab)
-                    {
-                        return new Rectangle(x, 0, width, Height);
-                    }
+                    int width = total > Width ? Width / Tabs.Count : bounds[i].Width;
+                    bounds[i] = new Rectangle(x, 0, width, Height);
                     x += width;
                 }
-                return Rectangle.Empty;
+                return bounds;
             }
 
             protected override int HitTest(Point point)
             {
-                for (int i = 0; i < Tabs.Count; i++)
-                {
-                    if (GetTabBounds(Tabs[i]).Contains(point))
-                    {
-                        return i;
-                    }
-                }
-                return -1;
+                return System.Array.FindIndex(AllTabBounds(), bounds => bounds.Contains(point));
             }
 
             public override GraphicsPath GetOutline(int index)
@@ -138,9 +136,11 @@ namespace DockTheme
             protected override void OnPaint(PaintEventArgs e)
             {
                 e.Graphics.Clear(SystemColors.Control);
-                foreach (Tab tab in Tabs)
+                Rectangle[] allBounds = AllTabBounds();
+                for (int i = 0; i < Tabs.Count; i++)
                 {
-                    Rectangle bounds = GetTabBounds(tab);
+                    Tab tab = Tabs[i];
+                    Rectangle bounds = allBounds[i];
                     bool active = tab.Content == DockPane.ActiveContent;
                     if (active)
                     {
