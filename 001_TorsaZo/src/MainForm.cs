@@ -576,6 +576,7 @@ namespace TorsaZo
             {
                 ssMain.SuspendLayout();
                 ToolStripManager.RevertMerge(ssMain, m_lastMergedStatusStrip);
+                RevertPartItemsUnderMono(ssMain, m_lastMergedStatusStrip);
                 m_lastMergedStatusStrip = null;
                 ssMain.ResumeLayout();
             }
@@ -620,6 +621,31 @@ namespace TorsaZo
             {
                 typeof(ToolStrip).GetProperty("IsCurrentlyMerged", System.Reflection.BindingFlags.Instance |
                     System.Reflection.BindingFlags.NonPublic).SetValue(strip, false, null);
+            }
+        }
+
+        /// <summary>
+        /// Mono's merge leaves the items that a viewer's parts merged into its strip (the status labels of
+        /// the frame viewer and the start page) in the viewer's strip as well, and its revert leaves them in
+        /// the main strip, where they piled up with each merge. They are taken out of the main strip and
+        /// put back after the viewer's own items, as they stood before the merge.
+        /// </summary>
+        private static void RevertPartItemsUnderMono(ToolStrip mainStrip, ToolStrip viewerStrip)
+        {
+            if (Type.GetType("Mono.Runtime") == null)
+                return;
+            System.Reflection.BindingFlags nonPublic = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            System.Reflection.MethodInfo remove = typeof(ToolStripItemCollection).GetMethod("RemoveNoOwnerOrLayout", nonPublic);
+            System.Reflection.MethodInfo add = typeof(ToolStripItemCollection).GetMethod("AddNoOwnerOrLayout", nonPublic);
+            foreach (ToolStripItem item in new System.Collections.ArrayList(viewerStrip.Items))
+            {
+                if (mainStrip.Items.Contains(item))
+                {
+                    remove.Invoke(mainStrip.Items, new object[] { item });
+                    remove.Invoke(viewerStrip.Items, new object[] { item });
+                    add.Invoke(viewerStrip.Items, new object[] { item });
+                    typeof(ToolStripItem).GetProperty("Parent", nonPublic).SetValue(item, viewerStrip, null);
+                }
             }
         }
 

@@ -56,6 +56,23 @@ namespace TorsaZo.Tests
                     Application.DoEvents();
                 }
                 Assert.All(Descendants(form).OfType<TorsaZo.Controls.ToolDeviceArea>(), area => Assert.True(area.Controls.Find("clpTool", true).Single().Width > 0));
+
+                // A viewer's status labels, with those its parts merged into its strip (the frame viewer's),
+                // show in the main strip while it is the current viewer and leave with it, each time.
+                MethodInfo showViewer = typeof(MainForm).GetMethod("ShowViewerDependencies", BindingFlags.NonPublic | BindingFlags.Instance);
+                StatusStrip mainStrip = (StatusStrip)typeof(MainForm).GetField("ssMain", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                var frameViewer = new TorsaZo.ToolDefault.Viewers.FrameViewerControl();
+                int viewerLabels = frameViewer.StatusStrip.Items.Count;
+                showViewer.Invoke(form, new object[] { null });
+                int ownLabels = mainStrip.Items.Count;
+                for (int i = 0; i < 2; i++)
+                {
+                    showViewer.Invoke(form, new object[] { frameViewer });
+                    Assert.Equal(ownLabels + viewerLabels, mainStrip.Items.Count);
+                    showViewer.Invoke(form, new object[] { null });
+                    Assert.Equal(ownLabels, mainStrip.Items.Count);
+                    Assert.Equal(viewerLabels, frameViewer.StatusStrip.Items.Count);
+                }
             }
             finally
             {
