@@ -126,7 +126,7 @@ namespace TorsaZo.Core.Forms
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.tblBusActivity.ColumnCount = 2;
-            this.tblBusActivity.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25.86207F));
+            this.tblBusActivity.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tblBusActivity.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 74.13793F));
             this.tblBusActivity.Controls.Add(this.lblBusStateText, 0, 0);
             this.tblBusActivity.Controls.Add(this.lblBusState, 1, 0);
