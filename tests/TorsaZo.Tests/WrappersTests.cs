@@ -285,7 +285,7 @@ EndModule
             Assert.False(list[3].IsActive || list[11].IsActive);
         }
 
-        private class ConnectingTool : Tool
+        internal class ConnectingTool : Tool
         {
             public ConnectingTool(DeviceDescriptor descriptor)
             {
