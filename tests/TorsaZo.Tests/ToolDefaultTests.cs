@@ -277,6 +277,37 @@ namespace TorsaZo.Tests
         }
 
         [Fact]
+        public void UseSearch_FindNextAndPreviousSearchWithTheAppliedSearch()
+        {
+            // The settings tree's Use search kept the search the viewer started with for Find Next.
+            string file = Path.Combine(Path.GetTempPath(), "tz-use-" + Guid.NewGuid().ToString("N") + ".srch");
+            string customFile = SettingsConfiguration.CustomFrameViewerFile;
+            string userSettings = File.Exists(customFile) ? File.ReadAllText(customFile) : null;
+            SearchSettings search = SearchSettings.GetNewInstance();
+            Array.Clear(search.AddressAndService, 0, 128);
+            search.AddressAndService[9] = 1;
+            SearchSettings.WriteData(search, file);
+            try
+            {
+                FrameViewerControl viewer = new FrameViewerControl();
+                System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                typeof(FrameViewerControl).GetMethod("InitializeSettings", flags).Invoke(viewer, null);
+                viewer.UseSearch(file);
+                SearchFrameEventArgs args = (SearchFrameEventArgs)typeof(FrameViewerControl).GetField("m_searchFrameEventArgs", flags).GetValue(viewer);
+                Assert.Equal(search.AddressAndService, args.Filters);
+            }
+            finally
+            {
+                File.Delete(file);
+                File.Delete(customFile);
+                if (userSettings != null)
+                {
+                    File.WriteAllText(customFile, userSettings);
+                }
+            }
+        }
+
+        [Fact]
         public void FrameViewerGrid_RowsFitTheViewersFont_OnlyTheDataColumnTakesTheSpareWidth_AndColumnZeroOpensTheBookmarks()
         {
             // Under Mono the window's font is 11 pt: a plain cell of a lower row drew no text, and

@@ -453,6 +453,11 @@ namespace TorsaZo.ToolDefault.Viewers
     public void UseSearch(string fileName)
     {
       m_currentSearchSettings = SearchSettings.ReadData(fileName);
+      // Find Next and Find Previous search with the new settings, as InitializeSettings fills them.
+      using (SearchSettingsForm oForm = new SearchSettingsForm(m_currentSearchSettings, SearchMode.Search))
+      {
+        oForm.Initialize(m_searchFrameEventArgs);
+      }
       // Only the file name is stored, as for the filters and triggers.
       m_recordingSettings.LastUsedFiles.Search = Path.GetFileName(fileName);
       ApplyLastUsedFilesSettings();
