@@ -308,6 +308,25 @@ namespace TorsaZo.Tests
         }
 
         [Fact]
+        public void SearchFrames_ClosingTheSearchForm_ReleasesIt()
+        {
+            // Under Mono the closed form was kept, and the viewer's next activation showed it: the program ended.
+            FrameViewerControl viewer = new FrameViewerControl();
+            System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            typeof(FrameViewerControl).GetMethod("InitializeSettings", flags).Invoke(viewer, null);
+            FramesDataGridView grid = (FramesDataGridView)viewer.Controls.Find("dgvFrames", true)[0];
+            grid.InitializeColumns();
+            grid.RowCount = 1;
+            using (Timer close = new Timer { Interval = 100 })
+            {
+                close.Tick += (sender, e) => { close.Stop(); Application.OpenForms.OfType<core::TorsaZo.Core.Settings.SearchSettingsForm>().Single().Close(); };
+                close.Start();
+                typeof(FrameViewerControl).GetMethod("SearchFrames", flags).Invoke(viewer, null);
+            }
+            Assert.Null(typeof(FrameViewerControl).GetField("m_frmEditSearch", flags).GetValue(viewer));
+        }
+
+        [Fact]
         public void FrameViewerGrid_RowsFitTheViewersFont_OnlyTheDataColumnTakesTheSpareWidth_AndColumnZeroOpensTheBookmarks()
         {
             // Under Mono the window's font is 11 pt: a plain cell of a lower row drew no text, and

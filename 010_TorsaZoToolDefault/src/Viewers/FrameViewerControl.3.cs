@@ -822,9 +822,9 @@ namespace TorsaZo.ToolDefault.Viewers
 		/// </summary>
 		private void CleanupSearchReference()
 		{
-			// Only a form that is disposing is released. Its last file name is saved after OK, and
-			// only if it changed.
-			if ( ( m_frmEditSearch != null ) && ( m_frmEditSearch.Disposing ) )
+			// Only a form that is disposing is released (under Mono, Disposing is false already
+			// when Disposed is raised). Its last file name is saved after OK, and only if it changed.
+			if ( ( m_frmEditSearch != null ) && ( m_frmEditSearch.Disposing || m_frmEditSearch.IsDisposed ) )
 			{
 				if ( m_frmEditSearch.DialogResult == DialogResult.OK )
 				{
