@@ -585,6 +585,7 @@ namespace TorsaZo
             if (m_lastMergedMenuStrip != null)
             {
                 msMain.SuspendLayout();
+                RevertPartItemsUnderMono(msMain, m_lastMergedMenuStrip);
                 ToolStripManager.RevertMerge(msMain, m_lastMergedMenuStrip);
                 m_lastMergedMenuStrip = null;
                 msMain.ResumeLayout(true);
@@ -628,7 +629,10 @@ namespace TorsaZo
         /// Mono's merge leaves the items that a viewer's parts merged into its strip (the status labels of
         /// the frame viewer and the start page) in the viewer's strip as well, and its revert leaves them in
         /// the main strip, where they piled up with each merge. They are taken out of the main strip and
-        /// put back after the viewer's own items, as they stood before the merge.
+        /// put back after the viewer's own items, as they stood before the merge, with the control that an
+        /// item hosts (the frame viewer's buffer bar, else left showing in the main strip). A part's menu
+        /// (the frame viewer's hidden menu) is taken out before the revert, which ends the program on its
+        /// drop-down.
         /// </summary>
         private static void RevertPartItemsUnderMono(ToolStrip mainStrip, ToolStrip viewerStrip)
         {
@@ -645,6 +649,8 @@ namespace TorsaZo
                     remove.Invoke(viewerStrip.Items, new object[] { item });
                     add.Invoke(viewerStrip.Items, new object[] { item });
                     typeof(ToolStripItem).GetProperty("Parent", nonPublic).SetValue(item, viewerStrip, null);
+                    if (item is ToolStripControlHost)
+                        viewerStrip.Controls.Add(((ToolStripControlHost)item).Control);
                 }
             }
         }

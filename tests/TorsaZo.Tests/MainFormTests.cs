@@ -58,19 +58,24 @@ namespace TorsaZo.Tests
                 Assert.All(Descendants(form).OfType<TorsaZo.Controls.ToolDeviceArea>(), area => Assert.True(area.Controls.Find("clpTool", true).Single().Width > 0));
 
                 // A viewer's status labels, with those its parts merged into its strip (the frame viewer's),
-                // show in the main strip while it is the current viewer and leave with it, each time.
+                // show in the main strip while it is the current viewer and leave with it (the buffer bar
+                // too), each time; its menus (named as the main menus once translated) join the main menu
+                // and leave it (the revert ended the program on the frame viewer's hidden menu).
                 MethodInfo showViewer = typeof(MainForm).GetMethod("ShowViewerDependencies", BindingFlags.NonPublic | BindingFlags.Instance);
                 StatusStrip mainStrip = (StatusStrip)typeof(MainForm).GetField("ssMain", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
                 var frameViewer = new TorsaZo.ToolDefault.Viewers.FrameViewerControl();
+                frameViewer.Translate();
+                typeof(Viewer).GetField("m_menuStrip", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frameViewer, frameViewer.Controls.Find("msRecorderViewer", true)[0]);
                 int viewerLabels = frameViewer.StatusStrip.Items.Count;
                 showViewer.Invoke(form, new object[] { null });
-                int ownLabels = mainStrip.Items.Count;
+                int ownLabels = mainStrip.Items.Count, ownControls = mainStrip.Controls.Count;
                 for (int i = 0; i < 2; i++)
                 {
                     showViewer.Invoke(form, new object[] { frameViewer });
                     Assert.Equal(ownLabels + viewerLabels, mainStrip.Items.Count);
                     showViewer.Invoke(form, new object[] { null });
                     Assert.Equal(ownLabels, mainStrip.Items.Count);
+                    Assert.Equal(ownControls, mainStrip.Controls.Count);
                     Assert.Equal(viewerLabels, frameViewer.StatusStrip.Items.Count);
                 }
             }
