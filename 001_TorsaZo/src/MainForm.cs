@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -614,7 +614,10 @@ namespace TorsaZo
 
         /// <summary>
         /// Mono merges no strip that is itself the target of a merge, as a viewer's strips are
-        /// (its parts merge their strips into them), so its flag is cleared before the merge.
+        /// (its parts merge their strips into them), so its flag is cleared before the merge. The items
+        /// of its parts then stand in both strips, and the viewer's strip lays them out while merged
+        /// (the frame viewer's buffer bar was drawn over the main strip's labels): its layout waits
+        /// until the revert.
         /// </summary>
         private static void AllowMergeUnderMono(ToolStrip strip)
         {
@@ -622,6 +625,7 @@ namespace TorsaZo
             {
                 typeof(ToolStrip).GetProperty("IsCurrentlyMerged", System.Reflection.BindingFlags.Instance |
                     System.Reflection.BindingFlags.NonPublic).SetValue(strip, false, null);
+                strip.SuspendLayout();
             }
         }
 
@@ -638,6 +642,7 @@ namespace TorsaZo
         {
             if (Type.GetType("Mono.Runtime") == null)
                 return;
+            viewerStrip.ResumeLayout(false);
             System.Reflection.BindingFlags nonPublic = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
             System.Reflection.MethodInfo remove = typeof(ToolStripItemCollection).GetMethod("RemoveNoOwnerOrLayout", nonPublic);
             System.Reflection.MethodInfo add = typeof(ToolStripItemCollection).GetMethod("AddNoOwnerOrLayout", nonPublic);

@@ -73,6 +73,9 @@ namespace TorsaZo.Tests
                 {
                     showViewer.Invoke(form, new object[] { frameViewer });
                     Assert.Equal(ownLabels + viewerLabels, mainStrip.Items.Count);
+                    // The main strip, not the viewer's, lays out the buffer bar (else drawn over its labels).
+                    frameViewer.StatusStrip.PerformLayout();
+                    Assert.Same(mainStrip, mainStrip.Items["tsProgressBufferUsage"].GetCurrentParent());
                     showViewer.Invoke(form, new object[] { null });
                     Assert.Equal(ownLabels, mainStrip.Items.Count);
                     Assert.Equal(ownControls, mainStrip.Controls.Count);
