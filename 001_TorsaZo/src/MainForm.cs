@@ -607,9 +607,39 @@ namespace TorsaZo
             {
                 AllowMergeUnderMono(viewer.MenuStrip);
                 ToolStripManager.Merge(viewer.MenuStrip, msMain);
+                PreferMainMenuShortcutsUnderMono(msMain);
                 m_lastMergedMenuStrip = viewer.MenuStrip;
             }
             msMain.ResumeLayout(true);
+        }
+
+        /// <summary>
+        /// Mono hands a shortcut key to the first enabled menu item with that key in the form, in the
+        /// order the items were made, and not to the main menu's first: F3 searched in the frame viewer
+        /// of the first open document instead of the shown one. The main menu's items, with those just
+        /// merged into it, are put first.
+        /// </summary>
+        private static void PreferMainMenuShortcutsUnderMono(ToolStrip mainStrip)
+        {
+            if (Type.GetType("Mono.Runtime") == null)
+                return;
+            System.Collections.IList shortcutItems = (System.Collections.IList)typeof(ToolStripManager).GetField("menu_items",
+                System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+            Queue<ToolStripItem> pending = new Queue<ToolStripItem>();
+            foreach (ToolStripItem item in mainStrip.Items)
+                pending.Enqueue(item);
+            for (int first = 0; pending.Count > 0; )
+            {
+                ToolStripMenuItem item = pending.Dequeue() as ToolStripMenuItem;
+                if (item != null && shortcutItems.Contains(item))
+                {
+                    shortcutItems.Remove(item);
+                    shortcutItems.Insert(first++, item);
+                }
+                if (item != null && item.HasDropDownItems)
+                    foreach (ToolStripItem child in item.DropDownItems)
+                        pending.Enqueue(child);
+            }
         }
 
         /// <summary>

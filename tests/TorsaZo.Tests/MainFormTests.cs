@@ -63,6 +63,7 @@ namespace TorsaZo.Tests
                 // and leave it (the revert ended the program on the frame viewer's hidden menu).
                 MethodInfo showViewer = typeof(MainForm).GetMethod("ShowViewerDependencies", BindingFlags.NonPublic | BindingFlags.Instance);
                 StatusStrip mainStrip = (StatusStrip)typeof(MainForm).GetField("ssMain", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                var earlierViewer = new TorsaZo.ToolDefault.Viewers.FrameViewerControl();
                 var frameViewer = new TorsaZo.ToolDefault.Viewers.FrameViewerControl();
                 frameViewer.Translate();
                 typeof(Viewer).GetField("m_menuStrip", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frameViewer, frameViewer.Controls.Find("msRecorderViewer", true)[0]);
@@ -76,6 +77,9 @@ namespace TorsaZo.Tests
                     // The main strip, not the viewer's, lays out the buffer bar (else drawn over its labels).
                     frameViewer.StatusStrip.PerformLayout();
                     Assert.Same(mainStrip, mainStrip.Items["tsProgressBufferUsage"].GetCurrentParent());
+                    // Mono gives F3 to the first item with it in its list: the shown viewer's, not an earlier viewer's.
+                    var shortcutItems = (IEnumerable<ToolStripMenuItem>)typeof(ToolStripManager).GetField("menu_items", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                    Assert.Same(typeof(TorsaZo.ToolDefault.Viewers.FrameViewerControl).GetField("tsMenuItemEditSearchNext", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frameViewer), shortcutItems.First(item => item.ShortcutKeys == Keys.F3));
                     showViewer.Invoke(form, new object[] { null });
                     Assert.Equal(ownLabels, mainStrip.Items.Count);
                     Assert.Equal(ownControls, mainStrip.Controls.Count);
