@@ -1621,10 +1621,16 @@ namespace TorsaZo
 
         private void bkgLoadDevices_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
+            // The start page's status strip shows the loading progress; 100 hides the bar.
+            if (m_dockContentStartPage != null && !m_dockContentStartPage.IsDisposed)
+            {
+                m_dockContentStartPage.UpdateLoading(e.ProgressPercentage);
+            }
         }
 
         private void bkgLoadDevices_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            bkgLoadDevices_ProgressChanged(sender, new ProgressChangedEventArgs(100, null));
         }
 
     }

@@ -57,6 +57,14 @@ namespace TorsaZo.Tests
                 }
                 Assert.All(Descendants(form).OfType<TorsaZo.Controls.ToolDeviceArea>(), area => Assert.True(area.Controls.Find("clpTool", true).Single().Width > 0));
 
+                // The device-list worker's progress shows in the start page's loading bar; its end hides the bar.
+                var startPage = Descendants(form).OfType<TorsaZo.Controls.StartPageBaseViewer>().Single();
+                var loading = (ToolStripProgressBar)typeof(TorsaZo.Controls.StartPageBaseViewer).GetField("tsProgressLoading", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(startPage);
+                typeof(MainForm).GetMethod("bkgLoadDevices_ProgressChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, new System.ComponentModel.ProgressChangedEventArgs(50, null) });
+                Assert.True(loading.Available && loading.Value == 50);
+                typeof(MainForm).GetMethod("bkgLoadDevices_RunWorkerCompleted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
+                Assert.False(loading.Available);
+
                 // A viewer's status labels, with those its parts merged into its strip (the frame viewer's),
                 // show in the main strip while it is the current viewer and leave with it (the buffer bar
                 // too), each time; its menus (named as the main menus once translated) join the main menu
