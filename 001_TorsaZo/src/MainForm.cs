@@ -847,8 +847,11 @@ namespace TorsaZo
 
         private void DocumentControlContent_CurrentViewerChanged(object sender, EventArgs e)
         {
+            // Only the shown document's viewer owns the main strips; a closing document in the
+            // background sets its viewer to null as well.
             DocumentControl hasViewer = sender as DocumentControl;
-            if (hasViewer != null)
+            DocumentDockContent doc = dockPanel.ActiveDocument as DocumentDockContent;
+            if (hasViewer != null && doc != null && doc.DocumentControlContent == hasViewer)
             {
                 ShowViewerDependencies(hasViewer.CurrentViewer);
             }
