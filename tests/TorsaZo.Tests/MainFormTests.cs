@@ -93,6 +93,13 @@ namespace TorsaZo.Tests
                     Assert.Equal(ownControls, mainStrip.Controls.Count);
                     Assert.Equal(viewerLabels, frameViewer.StatusStrip.Items.Count);
                 }
+                // A document closed in the background (Window > Close all but this) leaves the shown viewer's labels.
+                showViewer.Invoke(form, new object[] { frameViewer });
+                var background = new core::TorsaZo.Core.Viewers.DocumentControl(null);
+                typeof(core::TorsaZo.Core.Viewers.DocumentControl).GetProperty("CurrentViewer").SetValue(background, earlierViewer, null);
+                background.CurrentViewerChanged += (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "DocumentControlContent_CurrentViewerChanged");
+                background.Dispose();
+                Assert.Equal(ownLabels + viewerLabels, mainStrip.Items.Count);
             }
             finally
             {
