@@ -837,6 +837,9 @@ namespace TorsaZo
                 // back to DockingWindow.
                 dockPanel.DocumentStyle = DocumentStyle.DockingWindow;
                 e.Object.DocumentControlContent.CurrentViewerChanged += DocumentControlContent_CurrentViewerChanged;
+                // Mono's modal dialog enables each document's form after this one; the items merged from its
+                // viewer's strips follow the document's state, so the main strips are painted again.
+                e.Object.EnabledChanged += delegate { msMain.Invalidate(); ssMain.Invalidate(); };
                 e.Object.Focus();
             }
 
