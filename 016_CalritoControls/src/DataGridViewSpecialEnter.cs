@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace Calrito.Controls
@@ -12,6 +13,7 @@ namespace Calrito.Controls
         {
             if ((keyData & Keys.KeyCode) == Keys.Enter)
             {
+                EndNewRowEditUnderMono();
                 EndEdit();
                 return true;
             }
@@ -22,10 +24,53 @@ namespace Calrito.Controls
         {
             if (e.KeyCode == Keys.Enter)
             {
+                EndNewRowEditUnderMono();
                 EndEdit();
                 return true;
             }
             return base.ProcessDataGridViewKey(e);
+        }
+
+        /// <summary>
+        /// Mono's grid adds the bound list's new item as soon as the new row is entered, and adds it
+        /// twice, with the editor left in the wrong row, and ending that edit throws. Under Mono the new
+        /// row stays unbound while it is edited: the item is added when the edit ends.
+        /// </summary>
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            if ((Type.GetType("Mono.Runtime") == null) || (DataSource == null))
+            {
+                base.OnUserAddedRow(e);
+            }
+        }
+
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            EndNewRowEditUnderMono();
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
+
+        /// <summary>
+        /// Under Mono, an edit in the unbound new row ends by adding one item to the bound list, in a
+        /// row before the new row, and giving its cell the edited value; an empty value adds nothing.
+        /// </summary>
+        private void EndNewRowEditUnderMono()
+        {
+            if ((Type.GetType("Mono.Runtime") == null) || (DataSource == null) || !IsCurrentCellInEditMode || !CurrentCell.OwningRow.IsNewRow)
+            {
+                return;
+            }
+            DataGridViewCell cell = CurrentCell;
+            object value = cell.ParseFormattedValue(cell.EditedFormattedValue, cell.InheritedStyle, null, null);
+            CancelEdit();
+            if (String.IsNullOrEmpty(Convert.ToString(value)))
+            {
+                return;
+            }
+            BindingManagerBase bindingManager = BindingContext[DataSource, DataMember];
+            bindingManager.AddNew();
+            Rows[NewRowIndex - 1].Cells[cell.ColumnIndex].Value = value;
+            bindingManager.EndCurrentEdit();
         }
     }
 }
