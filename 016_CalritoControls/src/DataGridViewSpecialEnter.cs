@@ -44,9 +44,21 @@ namespace Calrito.Controls
             }
         }
 
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            EndNewRowEditUnderMono();
+            base.OnMouseDown(e);
+        }
+
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
             EndNewRowEditUnderMono();
+            if ((Type.GetType("Mono.Runtime") != null) && (DataSource != null) && (rowIndex > 0) && (rowIndex == NewRowIndex))
+            {
+                // Mono moves the list's position to the new row's index, past the list's end, and so
+                // makes the last item's row current instead: that position is taken beforehand.
+                BindingContext[DataSource, DataMember].Position = rowIndex - 1;
+            }
             return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
         }
 
@@ -63,6 +75,7 @@ namespace Calrito.Controls
             DataGridViewCell cell = CurrentCell;
             object value = cell.ParseFormattedValue(cell.EditedFormattedValue, cell.InheritedStyle, null, null);
             CancelEdit();
+            Focus();
             if (String.IsNullOrEmpty(Convert.ToString(value)))
             {
                 return;
