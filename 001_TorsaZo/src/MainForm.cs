@@ -621,7 +621,7 @@ namespace TorsaZo
         /// </summary>
         private static void PreferMainMenuShortcutsUnderMono(ToolStrip mainStrip)
         {
-            if (Type.GetType("Mono.Runtime") == null)
+            if (!Win32Helper.IsRunningOnMono)
                 return;
             System.Collections.IList shortcutItems = (System.Collections.IList)typeof(ToolStripManager).GetField("menu_items",
                 System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
@@ -651,7 +651,7 @@ namespace TorsaZo
         /// </summary>
         private static void AllowMergeUnderMono(ToolStrip strip)
         {
-            if (Type.GetType("Mono.Runtime") != null)
+            if (Win32Helper.IsRunningOnMono)
             {
                 typeof(ToolStrip).GetProperty("IsCurrentlyMerged", System.Reflection.BindingFlags.Instance |
                     System.Reflection.BindingFlags.NonPublic).SetValue(strip, false, null);
@@ -670,12 +670,13 @@ namespace TorsaZo
         /// </summary>
         private static void RevertPartItemsUnderMono(ToolStrip mainStrip, ToolStrip viewerStrip)
         {
-            if (Type.GetType("Mono.Runtime") == null)
+            if (!Win32Helper.IsRunningOnMono)
                 return;
             viewerStrip.ResumeLayout(false);
             System.Reflection.BindingFlags nonPublic = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
             System.Reflection.MethodInfo remove = typeof(ToolStripItemCollection).GetMethod("RemoveNoOwnerOrLayout", nonPublic);
             System.Reflection.MethodInfo add = typeof(ToolStripItemCollection).GetMethod("AddNoOwnerOrLayout", nonPublic);
+            System.Reflection.PropertyInfo parent = typeof(ToolStripItem).GetProperty("Parent", nonPublic);
             foreach (ToolStripItem item in new System.Collections.ArrayList(viewerStrip.Items))
             {
                 if (mainStrip.Items.Contains(item))
@@ -683,7 +684,7 @@ namespace TorsaZo
                     remove.Invoke(mainStrip.Items, new object[] { item });
                     remove.Invoke(viewerStrip.Items, new object[] { item });
                     add.Invoke(viewerStrip.Items, new object[] { item });
-                    typeof(ToolStripItem).GetProperty("Parent", nonPublic).SetValue(item, viewerStrip, null);
+                    parent.SetValue(item, viewerStrip, null);
                     if (item is ToolStripControlHost)
                         viewerStrip.Controls.Add(((ToolStripControlHost)item).Control);
                 }
