@@ -9,6 +9,8 @@ namespace Calrito.Controls
     /// </summary>
     public class DataGridViewSpecialEnter : DataGridView
     {
+        private static readonly bool IsRunningOnMono = Type.GetType("Mono.Runtime") != null;
+
         protected override bool ProcessDialogKey(Keys keyData)
         {
             if ((keyData & Keys.KeyCode) == Keys.Enter)
@@ -38,7 +40,7 @@ namespace Calrito.Controls
         /// </summary>
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
         {
-            if ((Type.GetType("Mono.Runtime") == null) || (DataSource == null))
+            if (!IsRunningOnMono || (DataSource == null))
             {
                 base.OnUserAddedRow(e);
             }
@@ -53,7 +55,7 @@ namespace Calrito.Controls
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
             EndNewRowEditUnderMono();
-            if ((Type.GetType("Mono.Runtime") != null) && (DataSource != null) && (rowIndex > 0) && (rowIndex == NewRowIndex))
+            if (IsRunningOnMono && (DataSource != null) && (rowIndex > 0) && (rowIndex == NewRowIndex))
             {
                 // Mono moves the list's position to the new row's index, past the list's end, and so
                 // makes the last item's row current instead: that position is taken beforehand.
@@ -68,7 +70,7 @@ namespace Calrito.Controls
         /// </summary>
         private void EndNewRowEditUnderMono()
         {
-            if ((Type.GetType("Mono.Runtime") == null) || (DataSource == null) || !IsCurrentCellInEditMode || !CurrentCell.OwningRow.IsNewRow)
+            if (!IsRunningOnMono || (DataSource == null) || !IsCurrentCellInEditMode || !CurrentCell.OwningRow.IsNewRow)
             {
                 return;
             }
