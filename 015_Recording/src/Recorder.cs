@@ -341,7 +341,7 @@ namespace Recording
             }
             else
             {
-                // Without bSave, a newer minor under the same major (Unsup) is accepted as well. A
+                // Without bSave, a newer minor under the same major (OkNew) is accepted as well. A
                 // different major is rejected in both cases.
                 if ((eRetVal == E_SnapshotVersionCheck.eSVC_Ok)
                     || (eRetVal == E_SnapshotVersionCheck.eSVC_OkOld)

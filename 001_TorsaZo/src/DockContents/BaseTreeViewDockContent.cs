@@ -203,8 +203,8 @@ namespace TorsaZo.DockContents
                 }
 
                 // Overwrites whatever DirectoryActions Initialize gave this directory. The root
-                // passed in by the other overload also ends up with Add, Delete and Rename.
-                directory.DirectoryActions = DirectoryActions.None | DirectoryActions.Delete | DirectoryActions.None;
+                // passed in by the other overload also ends up with Delete.
+                directory.DirectoryActions = DirectoryActions.Delete;
 
                 try
                 {

@@ -401,7 +401,7 @@ namespace TorsaZo.DockContents
          if (file != null && file.FileInfo != null)
          {
             // Each test uses a flag that only one root in LoadSettings passes to CreateTreeNode:
-            // DisplayFilter for filters, StopTrigger for triggers, UseSearch for searches. If
+            // OpenByEditFilter, OpenByEditTrigger, OpenByEditSearch. If
             // those flag sets change, this dispatch must change with them, or the default action
             // falls through and does nothing.
             if ((file.FileActions & FileActions.OpenByEditFilter) == FileActions.OpenByEditFilter)

@@ -103,7 +103,7 @@ namespace TorsaZo.ToolBC600.UploadMeasurements
 			}
 			else
 			{
-				// Action is a flag set. A row without the Add flag shows nothing in network,
+				// Action is a flag set. A row without the Import flag shows nothing in network,
 				// project and test location, and its network and test location cells are locked.
 				if ((meas.Action & MeasurementActionType.Import) != MeasurementActionType.Import)
 				{
@@ -216,8 +216,8 @@ namespace TorsaZo.ToolBC600.UploadMeasurements
 			{
 				// Wenn die Aktion ausgewählt wird, soll die weitere Messstelle verfügbar sein
 				bool isAdded = ((IMeasurement)this.dgvMeasurements.Rows[e.RowIndex].DataBoundItem).Action == MeasurementActionType.Import;
-				// Network is editable only when the action is exactly Add. CellFormatting instead
-				// tests the Add flag.
+				// Network is editable only when the action is exactly Import. CellFormatting instead
+				// tests the Import flag.
 				this.dgvMeasurements.Rows[e.RowIndex].Cells["Network"].ReadOnly = !isAdded;
 			}
 

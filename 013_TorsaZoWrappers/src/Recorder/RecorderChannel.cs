@@ -396,8 +396,8 @@ namespace TorsaZo.Wrappers.Recorder
         //      Indicates whether a measurement is provided by this recorder channel.
         public bool ProvidesMeasurement(RunningMeasurement measurement)
         {
-            // False when no tool is connected, it has no definition, or it is not READY. Otherwise
-            // every bit of the argument must be in the tool's available measurements, so a
+            // False when no tool is connected, it has no definition, or it is not ToolStateConnected.
+            // Otherwise every bit of the argument must be in the tool's available measurements, so a
             // combined argument needs all of them.
             if (m_connectedTool != null && m_connectedTool.ToolDefinition != null &&
                 m_connectedTool.DeviceDescriptor.DeviceState == DeviceState.ToolStateConnected)
@@ -411,9 +411,9 @@ namespace TorsaZo.Wrappers.Recorder
         //      Indicates whether one ore more measurements are running or not. This method will give you an overview of the current PBT3 state.
         public bool IsRunningMeasurements(params RunningMeasurement[] measurements)
         {
-            // Same readiness rule as ProvidesMeasurement, so a tool that is not READY reports
+            // Same readiness rule as ProvidesMeasurement, so a tool not in ToolStateConnected reports
             // nothing running even while flags are set. Returns true as soon as any argument
-            // matches; NONE matches only when nothing at all runs.
+            // matches; None matches only when nothing at all runs.
             if (m_connectedTool != null && m_connectedTool.ToolDefinition != null &&
                 m_connectedTool.DeviceDescriptor.DeviceState == DeviceState.ToolStateConnected)
             {
