@@ -1323,7 +1323,7 @@ namespace TorsaZo.ToolDefault.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Record ({0})|*{0}.
+        ///   Looks up a localized string similar to File ({0} posible files) with &apos;Display Filter&apos; will be created. Continue?.
         /// </summary>
         public static string FrvwSaveRecFilesFilteringMsgFormat(object arg0) {
             return string.Format(_resourceCulture, FrvwSaveRecFilesFilteringMsg, arg0);
