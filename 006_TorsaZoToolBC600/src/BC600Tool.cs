@@ -240,7 +240,7 @@ namespace TorsaZo.ToolBC600
 
 			// This checks the globally connected tool, not this instance's descriptor. For any
 			// other device the whole line is shown as not connected.
-			if (ToolsManager.Instance.ConnectedTool != null && (ToolsManager.Instance.ConnectedTool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB || ToolsManager.Instance.ConnectedTool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB || ToolsManager.Instance.ConnectedTool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB))
+			if (ToolsManager.Instance.ConnectedTool != null && (ToolsManager.Instance.ConnectedTool.DeviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB))
 			{
 				// This switch overrides the bus and master icons set from the data above, so those
 				// two assignments only show for the device types excluded here.
@@ -411,7 +411,7 @@ namespace TorsaZo.ToolBC600
 			{
 				// These items are hidden for BC630/BC640, and nothing in this class makes them
 				// visible again.
-				if (m_deviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB || m_deviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB)
+				if (m_deviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB)
 				{
 					tsLblBusCycleTime.Visible = false;
 					tsLblBusCycleTimeVal.Visible = false;
@@ -441,7 +441,7 @@ namespace TorsaZo.ToolBC600
 		protected override IRecorderChannel GetRecorderChannel(IRecorderManager recorderManager, DEVICE_CHANNEL_TYPE channelType)
 		{
 			var recorderChannel = base.GetRecorderChannel(recorderManager, channelType);
-			if (recorderChannel != null && (m_deviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB || m_deviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB))
+			if (recorderChannel != null && (m_deviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB))
 			{
 				// The setting is cast to ushort unchecked, so values above 65535 wrap, e.g. 70000
 				// becomes 4464.

@@ -200,7 +200,7 @@ namespace TorsaZo.DockContents
          m_filtersTreeNode = this.CreateTreeNode(TorsaZoConfiguration.FiltersRootPath,
                                                    "\\.fil",
                                                    DirectoryActions.None,
-                                                   FileActions.OpenByEditFilter | FileActions.OpenByEditFilter);
+                                                   FileActions.OpenByEditFilter);
 
          if (m_filtersTreeNode != null)
          { 
@@ -226,7 +226,7 @@ namespace TorsaZo.DockContents
          m_triggersTreeNode = this.CreateTreeNode(TorsaZoConfiguration.TriggersRootPath,
                                                     "\\.tri",
                                                     DirectoryActions.None,
-                                                    FileActions.OpenByEditTrigger | FileActions.OpenByEditTrigger);
+                                                    FileActions.OpenByEditTrigger);
          if (m_triggersTreeNode != null)
          {
             // Translate (triggers root node)
@@ -245,7 +245,7 @@ namespace TorsaZo.DockContents
          m_searchesTreeNode = this.CreateTreeNode(TorsaZoConfiguration.SearchesRootPath, 
                                                     "\\.srch",
                                                     DirectoryActions.None,
-                                                    FileActions.OpenByEditSearch | FileActions.OpenByEditSearch);
+                                                    FileActions.OpenByEditSearch);
 
          if (m_searchesTreeNode != null)
          {

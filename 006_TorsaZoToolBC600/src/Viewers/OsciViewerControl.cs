@@ -416,7 +416,6 @@ namespace TorsaZo.ToolBC600.Viewers
 
                 tsBtnMainStart.Enabled = isOscilloscopeLicensed && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None) ||
                                                                 (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator) ||
-                                                                (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator) || 
                                                                 (m_recorderChannel.RunningMeasurement == RunningMeasurement.SignalQuality));
                 tsBtnMainStop.Enabled = isOscilloscopeLicensed && m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Osci);
 
@@ -426,8 +425,7 @@ namespace TorsaZo.ToolBC600.Viewers
                 // RunningMeasurement is tested as a flag set here, so the button is checked
                 // whenever master simulation is part of the combination.
                 tsBtnMasterSimulator.Checked = (m_recorderChannel != null) && ((m_recorderChannel.RunningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator);
-                tsBtnMasterSimulator.Enabled = isOscilloscopeLicensed && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None && (busState == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE
-                                                                        || busState == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE)) || m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator);
+                tsBtnMasterSimulator.Enabled = isOscilloscopeLicensed && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None && busState == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE) || m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator);
 
                 tsMenuItemMeasurementSetBaudrate.Enabled = false;
 
@@ -651,8 +649,7 @@ namespace TorsaZo.ToolBC600.Viewers
             // simulations alone) and the data came from the recorder.
             this.tsBtnMainSaveNetworkState.Enabled = m_recorderChannel != null
                 && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator)
-                    || (m_recorderChannel.RunningMeasurement == RunningMeasurement.None)
-                    || (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator));
+                    || (m_recorderChannel.RunningMeasurement == RunningMeasurement.None));
             this.tsBtnMainSaveNetworkState.Enabled = tsBtnMainSaveNetworkState.Enabled
                 && (m_osciData != null)
                 && m_isRecorderData;

@@ -719,7 +719,7 @@ namespace TorsaZo.ToolBC600.Viewers
                     // traffic, and stopped while it runs alone.
                     this.tsBtnMasterSimulator.Enabled = (isOsciDataAvailable
                         && ((this.m_recorderChannel.RunningMeasurement == RunningMeasurement.SignalQuality
-                            && (busstate == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE || busstate == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE))
+                            && busstate == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE)
                         || (this.m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator)));
 
                     // Switched off here and decided again by EnableSetBaudrateMenuItem at the end

@@ -208,8 +208,7 @@ namespace TorsaZo.ToolBC600.Viewers
             {
                 // Start needs at least one measuring point and none of the listed actions running.
                 tsBtnMainStart.Enabled = tsBtnMainStartInstMes.Enabled = m_recorderChannel.MeasPointList.Count > 0 && !m_recorderChannel.IsRunningMeasurements(
-                    RunningMeasurement.SignalQuality, RunningMeasurement.SignalQuality, RunningMeasurement.MasterSimulator,
-                    RunningMeasurement.MasterSimulator, RunningMeasurement.MasterSimulator, RunningMeasurement.MasterSimulator);
+                    RunningMeasurement.SignalQuality, RunningMeasurement.MasterSimulator);
             }
             else
             {
@@ -220,9 +219,8 @@ namespace TorsaZo.ToolBC600.Viewers
             {
                 // Stop is offered while a protocol/signal or continuous quality measurement runs,
                 // but not while a master profile is generated or the simulator is being switched.
-                tsBtnMainStop.Enabled = m_recorderChannel.IsRunningMeasurements(RunningMeasurement.SignalQuality,
-                    RunningMeasurement.SignalQuality) && !m_recorderChannel.IsRunningMeasurements(RunningMeasurement.MasterSimulator,
-                    RunningMeasurement.MasterSimulator);
+                tsBtnMainStop.Enabled = m_recorderChannel.IsRunningMeasurements(RunningMeasurement.SignalQuality)
+                    && !m_recorderChannel.IsRunningMeasurements(RunningMeasurement.MasterSimulator);
             }
             else
             {
@@ -238,8 +236,7 @@ namespace TorsaZo.ToolBC600.Viewers
             // or nothing running on a CLEAR or PRE_OPERATE bus.
             tsBtnMasterSimulator.Checked = (m_recorderChannel.RunningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator;
             tsBtnMasterSimulator.Enabled = m_recorderChannel != null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.SignalQuality) &&
-                                ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None && (m_recorderChannel.NetworkStateData.BusStateValue == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE ||
-                                    m_recorderChannel.NetworkStateData.BusStateValue == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE)) ||
+                                ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None && m_recorderChannel.NetworkStateData.BusStateValue == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE) ||
                                 m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator);
 
             base.SetButtonState();
@@ -853,7 +850,7 @@ namespace TorsaZo.ToolBC600.Viewers
 
             // The periodic refresh only runs for these two measurements. Other actions refresh
             // once on demand.
-            if (measurement == RunningMeasurement.SignalQuality || measurement == RunningMeasurement.SignalQuality)
+            if (measurement == RunningMeasurement.SignalQuality)
             {
                 timRefreshData.Stop();
                 UpdateData();
@@ -872,8 +869,7 @@ namespace TorsaZo.ToolBC600.Viewers
         {
             base.OnActionStarted(measurement);
 
-            if (measurement == RunningMeasurement.SignalQuality ||
-                measurement == RunningMeasurement.SignalQuality)
+            if (measurement == RunningMeasurement.SignalQuality)
             {
                 timRefreshData.Start();
             }

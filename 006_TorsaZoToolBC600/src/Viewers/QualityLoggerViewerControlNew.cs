@@ -183,7 +183,6 @@ namespace TorsaZo.ToolBC600.Viewers
                 if (toolinfo.Tool.DeviceDescriptor.DeviceState == DeviceState.ToolStateConnected &&
                     toolinfo.Tool.DeviceDescriptor.FirmwareState == FirmwareState.Ok &&
                     toolinfo.Tool.DeviceDescriptor.DeviceId != DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB &&
-                    toolinfo.Tool.DeviceDescriptor.DeviceId != DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB &&
                     toolinfo.Tool.DeviceDescriptor.DeviceId != DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB)
                 {
                     LoggerInterval loggerIntervalAuto = m_availableLoggerIntervals.Find

@@ -179,16 +179,14 @@ namespace TorsaZo.ToolBC600.Viewers
                                                   m_recorderChannel.ProvidesMeasurement(RunningMeasurement.SignalQuality);
 
                 tsBtnMainStartInstMes.Enabled   = hasInstallationMeasurement && !m_recorderChannel.IsRunningMeasurements(
-                                                        RunningMeasurement.SignalQuality, RunningMeasurement.SignalQuality,
-                                                        RunningMeasurement.StationScan, RunningMeasurement.StationScan,
-                                                        RunningMeasurement.StationScan, RunningMeasurement.StationScan) &&
+                                                        RunningMeasurement.SignalQuality, RunningMeasurement.StationScan) &&
                                                         m_recorderChannel.MeasPointList.Count > 0;
 
                 tsBtnMainStop.Enabled           = hasInstallationMeasurement &&
                                                         m_recorderChannel.IsRunningMeasurements(
-                                                            RunningMeasurement.SignalQuality, RunningMeasurement.SignalQuality) &&
+                                                            RunningMeasurement.SignalQuality) &&
                                                         !m_recorderChannel.IsRunningMeasurements(
-                                                            RunningMeasurement.StationScan, RunningMeasurement.StationScan);
+                                                            RunningMeasurement.StationScan);
             }
             else
             {
@@ -197,15 +195,14 @@ namespace TorsaZo.ToolBC600.Viewers
 
                 tsBtnMainStartInstMes.Enabled   = hasInstallationMeasurement && !m_recorderChannel.IsRunningMeasurements(
                                                           RunningMeasurement.SignalQuality,
-                                                          RunningMeasurement.StationScan, RunningMeasurement.StationScan,
-                                                          RunningMeasurement.StationScan, RunningMeasurement.StationScan) &&
+                                                          RunningMeasurement.StationScan) &&
                                                           m_recorderChannel.MeasPointList.Count > 0;
 
                 tsBtnMainStop.Enabled           = hasInstallationMeasurement &&
                                                         m_recorderChannel.IsRunningMeasurements(
                                                             RunningMeasurement.SignalQuality) &&
                                                         !m_recorderChannel.IsRunningMeasurements(
-                                                            RunningMeasurement.StationScan, RunningMeasurement.StationScan);
+                                                            RunningMeasurement.StationScan);
             }
 
 

@@ -454,7 +454,7 @@ namespace TorsaZo.ToolBC600.Viewers
                 busState = m_recorderChannel.GetNetworkStateData().BusStateValue;
                 // Topology start needs the bus in Passive or Halt243. The user may retry until it
                 // gets there, or cancel.
-                while(busState != BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE && busState != BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE)
+                while(busState != BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE)
                 {
                     DialogResult response = ExceptionMessageBox.ShowFriendlyMessage(Translation.TopvwrWrongBusStateMsgTitile, Translation.TopvwrWrongBusStateMsgTxt,
                         MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
@@ -648,7 +648,7 @@ namespace TorsaZo.ToolBC600.Viewers
             else
             {
                 RecorderToolType lastTool = m_recorderChannel.GetLastConnectedTool();
-                if (lastTool == RecorderToolType.Tool_PBT3 || lastTool == RecorderToolType.Tool_PBT3)
+                if (lastTool == RecorderToolType.Tool_PBT3)
                 {
                     isTC600 = true;
                 }
@@ -684,8 +684,6 @@ namespace TorsaZo.ToolBC600.Viewers
                     m_isBC600_PBT3 = true;
                     if (toolInfo.Tool.DeviceDescriptor.DeviceState == DeviceState.ToolStateConnected &&
                         toolInfo.Tool.DeviceDescriptor.FirmwareState == FirmwareState.Ok &&
-                        toolInfo.Tool.DeviceDescriptor.DeviceId != DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_PBT3 && 
-                        toolInfo.Tool.DeviceDescriptor.DeviceId != DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_PBT3 &&
                         toolInfo.Tool.DeviceDescriptor.DeviceId != DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_PBT3) 
                     {
                         m_isBC600_PBT3 = false;
@@ -950,7 +948,7 @@ namespace TorsaZo.ToolBC600.Viewers
             // measurement is running and the bus is Halt243 or Passive, or only the simulator runs
             // and the bus is Active. StartOnlineMeasurement stops the simulator in that case.
             tsBtnMainStart.Enabled = providesMeasurement &&
-                (((m_recorderChannel.RunningMeasurement == RunningMeasurement.None) && (busState == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE || busState == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE)) ||
+                (((m_recorderChannel.RunningMeasurement == RunningMeasurement.None) && (busState == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE)) ||
                 (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator  && busState == BusstatePBT3.SANA_BUSSTATE_LEVEL_CHANGE)) &&
                 m_recorderChannel.StationInfoList.Count > 0;
             tsBtnMainStop.Enabled = providesMeasurement && m_recorderChannel.IsRunningMeasurements(new RunningMeasurement[1] { RunningMeasurement.Topology });
@@ -965,7 +963,7 @@ namespace TorsaZo.ToolBC600.Viewers
                 (m_recorderChannel.RunningMeasurement == RunningMeasurement.None || m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator) &&
                 busState == BusstatePBT3.SANA_BUSSTATE_LEVEL_CHANGE;
             tsBtnMasterSimulator.Enabled = providesMeasurement &&
-                (((m_recorderChannel.RunningMeasurement == RunningMeasurement.None) && (busState == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE || busState == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE)) ||
+                (((m_recorderChannel.RunningMeasurement == RunningMeasurement.None) && (busState == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE)) ||
                 (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator));
             tsBtnMasterSimulator.Checked = ((m_recorderChannel.RunningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator);
 

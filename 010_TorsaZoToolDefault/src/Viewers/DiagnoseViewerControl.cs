@@ -2016,7 +2016,6 @@ namespace TorsaZo.ToolDefault.Viewers
                                                 RunningMeasurement.SignalQuality,
                                                 RunningMeasurement.SignalLevel,
                                                 RunningMeasurement.Trace,
-                                                RunningMeasurement.Trace,
                                                 RunningMeasurement.Topology)
                                             && (m_recorderChannel.MeasPointList.Count > 0);
                 tsBtnMainStart.Enabled = tsBtnMainStartInstMes.Enabled;
