@@ -12,7 +12,7 @@ namespace TorsaZo.Tests
 {
     public class ConfigurationTests
     {
-        private static string ShippedData(params string[] parts)
+        internal static string ShippedData(params string[] parts)
         {
             DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!Directory.Exists(Path.Combine(dir.FullName, "001_TorsaZo", "data")))

@@ -49,16 +49,6 @@ namespace TorsaZo.Tests
             public string Data { get { return "0A 0B"; } }
         }
 
-        private static string FramesReport()
-        {
-            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(dir.FullName, "001_TorsaZo", "data")))
-            {
-                dir = dir.Parent;
-            }
-            return Path.Combine(dir.FullName, "001_TorsaZo", "data", "reports", "Frames.rdlc");
-        }
-
         private static T Find<T>(Control control) where T : Control
         {
             return control as T ?? control.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(c => c != null);
@@ -94,7 +84,7 @@ namespace TorsaZo.Tests
             using (PrintReportForm form = new PrintReportForm("Frames"))
             using (Timer timer = new Timer { Interval = 100 })
             {
-                form.RefreshReport(FramesReport(), "Line 1 frames", "ReportFrames", frames, Translation.ResourceManager, new TempReportInfo(m_exportPath));
+                form.RefreshReport(ConfigurationTests.ShippedData("reports", "Frames.rdlc"), "Line 1 frames", "ReportFrames", frames, Translation.ResourceManager, new TempReportInfo(m_exportPath));
                 timer.Tick += AnswerDialogs;
                 timer.Start();
                 form.Show();

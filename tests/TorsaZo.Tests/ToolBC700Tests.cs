@@ -136,7 +136,7 @@ namespace TorsaZo.Tests
         {
             // The recorder stand-in's BC-700 PA channel, its stations at levels 800, 780, 745 and 710.
             DeviceDescriptor bc700 = RecordingTests.Manager.GetDevicesList().Single(d => d.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB);
-            Tool tool = new DeviceTool(bc700);
+            Tool tool = new WrappersTests.DeviceTool(bc700);
             IRecorderChannel channel = RecordingTests.Manager.GetRecorderChannel(tool, bc700.DeviceId, bc700.BoardNumber, (ushort)DEVICE_CHANNEL_TYPE.PA, false);
             try
             {
@@ -170,7 +170,7 @@ namespace TorsaZo.Tests
         {
             // As BC700Tool.LoadNetworkToDevice checks a network against the stand-in's BC-700.
             DeviceDescriptor bc700 = RecordingTests.Manager.GetDevicesList().Single(d => d.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB);
-            Tool tool = new DeviceTool(bc700);
+            Tool tool = new WrappersTests.DeviceTool(bc700);
             var viewModel = new BC700DownloadDeviceNetworksViewModel(tool,
                 (IDownloadManager<DeviceNetwork>)RecordingTests.Manager.GetDownloadManager(bc700.DeviceId));
             Assert.NotNull(Network.NetworkDefault);
@@ -207,19 +207,11 @@ namespace TorsaZo.Tests
             }
         }
 
-        private class DeviceTool : Tool
-        {
-            public DeviceTool(DeviceDescriptor descriptor)
-            {
-                m_deviceDescriptor = descriptor;
-            }
-        }
-
         [Fact]
         public void UploadForm_BuildsItsColumns_AndReportsTheProgressOfAMeasurement()
         {
             // The recorder stand-in's BC-700 (board 1), as BC700Tool.ShowUploadDialog opens its dialog.
-            var tool = new DeviceTool(new DeviceDescriptor { DeviceId = DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB, BoardNumber = 1 });
+            var tool = new WrappersTests.DeviceTool(new DeviceDescriptor { DeviceId = DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB, BoardNumber = 1 });
             var recorderManager = RecordingTests.Manager;
             var manager = (IUploadManager<BC700Measurement>)recorderManager.GetUploadManager(DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB);
             using (var form = new BC700UploadMeasurementsForm(new BC700UploadMeasurementViewModel(tool, manager)))

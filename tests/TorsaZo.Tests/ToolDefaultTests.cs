@@ -21,16 +21,6 @@ namespace TorsaZo.Tests
 {
     public class ToolDefaultTests
     {
-        private static string ShippedConfig(string file)
-        {
-            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(dir.FullName, "001_TorsaZo", "data")))
-            {
-                dir = dir.Parent;
-            }
-            return Path.Combine(dir.FullName, "001_TorsaZo", "data", "config", file);
-        }
-
         [Fact]
         public void FrameViewerSettings_SaveWritesTheCustomFile_LoadPrefersIt_LoadDefaultReadsTheShippedOne()
         {
@@ -43,7 +33,7 @@ namespace TorsaZo.Tests
             File.Delete(customFile);
             try
             {
-                File.Copy(ShippedConfig("FrameViewerSettings.cfg"), defaultFile, true);
+                File.Copy(ConfigurationTests.ShippedData("config", "FrameViewerSettings.cfg"), defaultFile, true);
                 FrameViewerSettings.Load();
                 RowStyleSettings diagnosis = FrameViewerSettings.Instance.GetRowStyleSettings(RowType.ServiceDP).Single(s => s.StyleName == "DIAGNOSIS");
                 Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), diagnosis.ForeColor.ToArgb());
@@ -78,7 +68,7 @@ namespace TorsaZo.Tests
         public void DiagnoseViewerData_FromTheShippedSettings_HoldsThePropertiesTheViewerFills()
         {
             // The viewer writes these by key; one missing ended the program when a snapshot or tester opened.
-            File.Copy(ShippedConfig("DiagnoseViewerSettings.cfg"), SettingsConfiguration.DefaultDiagnoseViewerFile, true);
+            File.Copy(ConfigurationTests.ShippedData("config", "DiagnoseViewerSettings.cfg"), SettingsConfiguration.DefaultDiagnoseViewerFile, true);
             DiagnoseViewerSettings.LoadDefault();
             DiagnoseViewerData data = new DiagnoseViewerData();
             Assert.NotNull(data.SegmentInfo["SI_RESTART_COUNTER"]);
@@ -353,5 +343,5 @@ namespace TorsaZo.Tests
                 Assert.Same(edit, grid.ContextMenuStrip);
             }
         }
-}
+    }
 }
