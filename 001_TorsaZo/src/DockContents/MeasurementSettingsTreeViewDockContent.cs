@@ -200,7 +200,7 @@ namespace TorsaZo.DockContents
          m_filtersTreeNode = this.CreateTreeNode(TorsaZoConfiguration.FiltersRootPath,
                                                    "\\.fil",
                                                    DirectoryActions.None,
-                                                   FileActions.OpenByEditFilter | FileActions.OpenByEditFilter);
+                                                   FileActions.OpenByEditFilter);
 
          if (m_filtersTreeNode != null)
          { 
@@ -226,7 +226,7 @@ namespace TorsaZo.DockContents
          m_triggersTreeNode = this.CreateTreeNode(TorsaZoConfiguration.TriggersRootPath,
                                                     "\\.tri",
                                                     DirectoryActions.None,
-                                                    FileActions.OpenByEditTrigger | FileActions.OpenByEditTrigger);
+                                                    FileActions.OpenByEditTrigger);
          if (m_triggersTreeNode != null)
          {
             // Translate (triggers root node)
@@ -245,7 +245,7 @@ namespace TorsaZo.DockContents
          m_searchesTreeNode = this.CreateTreeNode(TorsaZoConfiguration.SearchesRootPath, 
                                                     "\\.srch",
                                                     DirectoryActions.None,
-                                                    FileActions.OpenByEditSearch | FileActions.OpenByEditSearch);
+                                                    FileActions.OpenByEditSearch);
 
          if (m_searchesTreeNode != null)
          {
@@ -401,7 +401,7 @@ namespace TorsaZo.DockContents
          if (file != null && file.FileInfo != null)
          {
             // Each test uses a flag that only one root in LoadSettings passes to CreateTreeNode:
-            // DisplayFilter for filters, StopTrigger for triggers, UseSearch for searches. If
+            // OpenByEditFilter, OpenByEditTrigger, OpenByEditSearch. If
             // those flag sets change, this dispatch must change with them, or the default action
             // falls through and does nothing.
             if ((file.FileActions & FileActions.OpenByEditFilter) == FileActions.OpenByEditFilter)
