@@ -128,6 +128,19 @@ namespace TorsaZo.Tests
         }
 
         [Fact]
+        public void TrendControlShowsTheValuesOfAFileWhosePathHasCapitals()
+        {
+            // The trends viewer hands the control the file's own path; this one lies below "ToolBC600Tests…".
+            string file = WriteTrend("Trend.qlg", "01", RecorderToolType.Tool_PBT3, Record(100, 3000), Record(110, 2500));
+            using (QualityLoggerControlNew control = new QualityLoggerControlNew())
+            {
+                control.Initialize();
+                control.RefreshData(file, 1, 0);
+                Assert.Equal(new ushort[] { 3000, 2500 }, control.CurrentLoggerData.Select(v => v.QualityValue));
+            }
+        }
+
+        [Fact]
         public void NetworkRendererMakesOneBarPerStationWithItsQuality()
         {
             NetworkDataImageRenderer renderer = new NetworkDataImageRenderer();

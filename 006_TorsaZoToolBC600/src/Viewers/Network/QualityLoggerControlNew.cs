@@ -513,11 +513,12 @@ namespace TorsaZo.ToolBC600.Viewers.Network
 
       if (!string.IsNullOrEmpty(filePath))
       {
-        filePath = filePath.ToLower();
+        // The lower-cased path is only the cache key; the file is opened by its own path.
+        string key = filePath.ToLower();
 
         lock (m_synkFileReaders)
         {
-          if (!this.m_fileReaders.ContainsKey(filePath))
+          if (!this.m_fileReaders.ContainsKey(key))
           {
             if (System.IO.File.Exists(filePath))
             {
@@ -530,7 +531,7 @@ namespace TorsaZo.ToolBC600.Viewers.Network
                 this.m_timeInterval = this.m_currentLogReader.Initialize();
                 // A reader is cached only after Initialize succeeds. A failing file is not cached
                 // and is retried on the next call.
-                this.m_fileReaders.Add(filePath, this.m_currentLogReader);
+                this.m_fileReaders.Add(key, this.m_currentLogReader);
 
                 if (this.m_timeIntervalOld != this.m_timeInterval)
                 {
@@ -551,7 +552,7 @@ namespace TorsaZo.ToolBC600.Viewers.Network
           }
           else
           {
-            this.m_currentLogReader = this.m_fileReaders[filePath];
+            this.m_currentLogReader = this.m_fileReaders[key];
           }
         }
 
