@@ -18,6 +18,13 @@ namespace TorsaZo
         {
             Application.EnableVisualStyles();
             MultiLanguageManager.SetCurrentLanguage();
+            // Mono counts itself not interactive and ends the program on an exception that a window
+            // procedure passes on (e.g. a viewer's Load, which it raises while creating the window);
+            // as .NET does, the exception dialog is shown instead and the program goes on.
+            if (WeifenLuo.WinFormsUI.Docking.Win32Helper.IsRunningOnMono)
+            {
+                Application.ThreadException += delegate(object sender, System.Threading.ThreadExceptionEventArgs e) { new ThreadExceptionDialog(e.Exception).ShowDialog(); };
+            }
             Application.Run(new TorsaZoApplicationContext(args));
         }
     }
