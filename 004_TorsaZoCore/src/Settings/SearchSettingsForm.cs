@@ -758,9 +758,10 @@ namespace TorsaZo.Core.Settings
 
 		private void bkgWorkerTask_DoWork(object sender, DoWorkEventArgs e)
 		{
+			// Only the UI thread pumps messages (Hold); the worker just waits for the form to close.
 			while (!m_isClosed)
 			{
-				Application.DoEvents();
+				System.Threading.Thread.Sleep(10);
 			}
 		}
 
