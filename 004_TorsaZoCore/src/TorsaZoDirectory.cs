@@ -139,7 +139,9 @@ namespace TorsaZo.Core
 			// 64 KB buffer, so a burst of changes is less likely to overflow the buffer and lose
 			// events.
 			m_fileWatcher.InternalBufferSize = 65536;
-			m_fileWatcher.NotifyFilter = NotifyFilters.FileName | NotifyFilters.DirectoryName | NotifyFilters.LastWrite | NotifyFilters.LastAccess;
+			// Mono reports last access as every read of a file, so a reader watching its own file would
+			// reload it without end; last access is watched only where it is not so.
+			m_fileWatcher.NotifyFilter = NotifyFilters.FileName | NotifyFilters.DirectoryName | NotifyFilters.LastWrite | (Type.GetType("Mono.Runtime") == null ? NotifyFilters.LastAccess : 0);
 			m_fileWatcher.Created += m_fileWatcher_Created;
 			m_fileWatcher.Deleted += m_fileWatcher_Deleted;
 			m_fileWatcher.Renamed += m_fileWatcher_Renamed;

@@ -146,6 +146,42 @@ namespace TorsaZo.Tests
             }
         }
 
+        [Fact]
+        public void LoggerFileViewer_ShowsTheLogsStates_AndReadingTheLogRaisesNoChange()
+        {
+            // Opened from the project tree: under Mono each read of the log raised a change, which read it again without end.
+            string dir = Path.Combine(Path.GetTempPath(), "tz-loggerfile-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllLines(Path.Combine(dir, "states.log"), new[] { "Slave states", "Segment 1", "Master;Slave;State;Date;Device",
+                                                                       "3;5;64;2026-12-13 10:00:00;Slave5", "3;7;64;2026-12-13 10:00:01;Slave7" });
+            TorsaZoDirectory logs = TorsaZoDirectory.GetInstance(new DirectoryInfo(dir));
+            logs.Initialize(DirectoryActions.None, FileActions.All);
+            int changes = 0;
+            logs.FileWatcher.Changed += delegate { changes++; };
+            try
+            {
+                LoggerFileViewer viewer = new LoggerFileViewer { TorsaZoFile = logs.Files["states.log"], Dock = DockStyle.Fill };
+                Assert.True(viewer.Initialize());
+                using (Form form = new Form { Controls = { viewer } })
+                {
+                    form.Show();
+                    for (int i = 0; i < 50; i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(10);
+                    }
+                    SlaveStatesFileBrowserControl control = (SlaveStatesFileBrowserControl)viewer.Controls.Find("slaveStatesFileBrowserControl", true)[0];
+                    Assert.Equal(new[] { "2026-12-13 10:00:00", "2026-12-13 10:00:01" }, control.DiagLogStates.Select(s => s.DateTime).ToArray());
+                    Assert.Equal(0, changes);
+                }
+            }
+            finally
+            {
+                logs.FileWatcher.EnableRaisingEvents = false;
+                Directory.Delete(dir, true);
+            }
+        }
+
         /// <summary>A recording in the recorder stand-in's file format: frames numbered from 1, one a second,
         /// sent to address 5 by addresses 2, 3, 4 in turn.</summary>
         private static void WriteRecording(string file, int frames)
