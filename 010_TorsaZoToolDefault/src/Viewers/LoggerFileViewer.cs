@@ -24,8 +24,8 @@ namespace TorsaZo.ToolDefault.Viewers
 
         public override bool Initialize()
         {
-            // Hands the opened file to the browser control; this always reports success.
-            slaveStatesFileBrowserControl.FileSelected(m_file);
+            // Hands the opened file to the browser control after its Load, once it and its grid are made; this always reports success.
+            slaveStatesFileBrowserControl.Load += delegate { slaveStatesFileBrowserControl.BeginInvoke(new MethodInvoker(delegate { slaveStatesFileBrowserControl.FileSelected(m_file); })); };
             return true;
         }
 
