@@ -28,6 +28,12 @@ namespace Recording
         /// <summary>the base version in the upper 16 bits, as the program reads it: 2.00.01.00</summary>
         public uint FirmwareVersion = (uint)FirmwareBaseVersion << 16 | 0x0100;
         public readonly DateTime Detected = DateTime.Now;
+        /// <summary>
+        /// The licence key the tester holds and reports (the descriptors carry this array): format
+        /// version 1 at byte 0, which ViewerLicenseAttribute refuses, no feature bits, no expiry
+        /// date, the serial at bytes 16-19. Only a test's own call sets its bytes, and sets them back.
+        /// </summary>
+        public readonly byte[] Key = new byte[20];
 
         /// <summary>stored measurements (uploaded and erased by index)</summary>
         public readonly List<CBC600GetSAMeasMetaDataEntry> Measurements = new List<CBC600GetSAMeasMetaDataEntry>();
@@ -41,6 +47,8 @@ namespace Recording
             DeviceId = deviceId;
             Serial = serial;
             ToolType = toolType;
+            Key[0] = 1;
+            BitConverter.GetBytes(serial).CopyTo(Key, 16);
             DateTime start = new DateTime(2026, 1, 5, 8, 0, 0);
             Measurements.Add(Entry(0, E_SAMeasType.eSAMT_Trend, start, start.AddHours(2)));
             Measurements.Add(Entry(1, E_SAMeasType.eSAMT_Quick, start.AddDays(1), start.AddDays(1).AddMinutes(5)));
@@ -106,8 +114,7 @@ namespace Recording
         }
 
         /// <summary>
-        /// The descriptor of this tester. Its licence key carries the format version (0), no feature
-        /// bits, no expiry date and the tester's serial number at bytes 16-19.
+        /// The descriptor of this tester, with its licence key.
         /// </summary>
         public CDeviceDescriptor Descriptor()
         {
@@ -131,8 +138,7 @@ namespace Recording
             dd.DevInfo.bMeasAvailCountReady = 1;
             dd.DevInfo.DeviceModeInfo = 0;
             dd.LicenseKey.bFeature = 0;
-            dd.LicenseKey.Key = new byte[20];
-            BitConverter.GetBytes(Serial).CopyTo(dd.LicenseKey.Key, 16);
+            dd.LicenseKey.Key = Key;
             return dd;
         }
 
