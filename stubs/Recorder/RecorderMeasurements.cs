@@ -25,6 +25,18 @@ namespace Recording
             return (ushort)(s == null ? 0 : 100 - s.Distance / 10);
         }
 
+        /// <summary>
+        /// A measurement whose feature bit the tester's key lacks is refused at its start, with the
+        /// result its caller turns into the program's message: -0x23, which the program's
+        /// RecErrorDescription names REC_ERR_GET_SET_LICENSE.
+        /// </summary>
+        private static REC_Result Licensed(ushort channelId, byte feature, Func<SimChannel, REC_Result> action)
+        {
+            return Online(channelId, c => c.Device.Licensed(feature) ? action(c) : NoLicence);
+        }
+
+        private const REC_Result NoLicence = (REC_Result)(-0x23);
+
         #region station scan and topology
         public static REC_Result DiagStartPBT3StationScan(ushort channelId, byte useLiveList)
         {
@@ -73,7 +85,7 @@ namespace Recording
         /// </summary>
         public static REC_Result DiagStartPBT3TopoScan(ushort channelId, ushort mesId, CPBT3TopoParam param)
         {
-            return Online(channelId, c =>
+            return Licensed(channelId, SimDevice.LIC_FEATURE_TOPOLOGY, c =>
             {
                 CDiagGetPBT3TopoInfo topo = new CDiagGetPBT3TopoInfo();
                 topo.bIsTopoMeasured = 1;
@@ -155,7 +167,8 @@ namespace Recording
         }
 
         /// <summary>
-        /// The master simulator may only run where no master is active; the network has one.
+        /// The master simulator needs its feature and may only run where no master is active; the
+        /// network has one, so the start is refused either way.
         /// </summary>
         public static REC_Result PBT3StartMasterSimulator(ushort channelId)
         {
@@ -387,7 +400,7 @@ namespace Recording
         public static REC_Result DiagStartPBT3Logger(ushort channelId, CPBT3LoggerParam param, ushort mesId)
         {
             REC_Result ret = DiagSetPBT3LoggerFileName(channelId, param.FilePath, mesId);
-            return ret != REC_Result.OK ? ret : Online(channelId, c =>
+            return ret != REC_Result.OK ? ret : Licensed(channelId, SimDevice.LIC_FEATURE_TREND, c =>
             {
                 string path = Path.Combine(c.NetworkPath ?? string.Empty, param.FilePath);
                 char[] list = new char[128];
@@ -462,7 +475,7 @@ namespace Recording
 
         public static REC_Result StartBC6x0OscilloscopeScan(ushort channelId)
         {
-            return Online(channelId, c => { c.OsciStart = DateTime.Now; return REC_Result.OK; });
+            return Licensed(channelId, SimDevice.LIC_FEATURE_OSCI, c => { c.OsciStart = DateTime.Now; return REC_Result.OK; });
         }
 
         public static REC_Result StopBC6x0OscilloscopeScan(ushort channelId)
@@ -531,7 +544,7 @@ namespace Recording
             }
             lock (device.Measurements)
             {
-                metadata.AddRange(device.Measurements);
+                metadata.AddRange(device.Measurements.FindAll(m => device.Allows(m.Type)));
             }
             return REC_Result.OK;
         }
@@ -566,12 +579,17 @@ namespace Recording
         /// <summary>
         /// Uploads a stored measurement into a measurement point of the channel: the point gets the
         /// quality (QM, trend) of every station, as if measured at the stored time; a cable test is
-        /// written to the file set by DiagSetCTFileParameters.
+        /// written to the file set by DiagSetCTFileParameters. A kind the key lacks is refused (a
+        /// cable test with 0xE04, the cable test's CT_ERR_NOLICENCE).
         /// </summary>
         private static REC_Result Upload(ushort channelId, ushort index, ushort mesId, E_SAMeasType type, SAMeasUploadProgressCallback callback)
         {
             return Online(channelId, c =>
             {
+                if (!c.Device.Allows(type))
+                {
+                    return type == E_SAMeasType.eSAMT_Cable ? (REC_Result)0xE04 : NoLicence;
+                }
                 CBC600GetSAMeasMetaDataEntry entry;
                 lock (c.Device.Measurements)
                 {

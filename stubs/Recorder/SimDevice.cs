@@ -14,6 +14,8 @@ namespace Recording
         public const ushort BC600 = (ushort)DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB;
         public const ushort BC700 = (ushort)DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB;
         public const ushort FirmwareBaseVersion = 0x0200;
+        /// <summary>the feature bits of licence key byte 1, as LicenseInformation reads them</summary>
+        public const byte LIC_FEATURE_OSCI = 0x01, LIC_FEATURE_CABLE_TEST = 0x02, LIC_FEATURE_TOPOLOGY = 0x10, LIC_FEATURE_TREND = 0x20;
 
         public static readonly SimDevice[] All =
         {
@@ -60,6 +62,19 @@ namespace Recording
                 DeviceObjects.Add(new CDevObject { eType = E_DevObjType.eOBJ_SEG, idObj = 1, idParent = 0, sName = SimNetwork.SegmentName });
                 DeviceObjects.Add(new CDevObjectTL { eType = E_DevObjType.eOBJ_TL, idObj = 2, idParent = 0, sName = "MP 1", idSegment = 1, addrDev = 0xFF });
             }
+        }
+
+        /// <summary>whether the key holds the feature bit</summary>
+        public bool Licensed(byte feature)
+        {
+            return (Key[1] & feature) != 0;
+        }
+
+        /// <summary>a trend or cable test is only taken, and so stored, with its feature; a quick measurement always</summary>
+        public bool Allows(E_SAMeasType type)
+        {
+            return type == E_SAMeasType.eSAMT_Trend ? Licensed(LIC_FEATURE_TREND)
+                : type != E_SAMeasType.eSAMT_Cable || Licensed(LIC_FEATURE_CABLE_TEST);
         }
 
         public static SimDevice ByBoard(ushort board)
@@ -114,7 +129,8 @@ namespace Recording
         }
 
         /// <summary>
-        /// The descriptor of this tester, with its licence key.
+        /// The descriptor of this tester, with its licence key. A BC-700 works in DP mode: its PA mode
+        /// needs the PA feature, which the key lacks.
         /// </summary>
         public CDeviceDescriptor Descriptor()
         {
@@ -134,9 +150,9 @@ namespace Recording
             dd.DevInfo.BootblockVersionString = VersionString(0x0100);
             dd.DevInfo.State = FirmwareVersion >> 16 < FirmwareBaseVersion ? 1 : (FirmwareVersion >> 16 > FirmwareBaseVersion ? 2 : 0);
             dd.DevInfo.FWUpdateBehaviour = 2; // automatic: a newer firmware in the firmware folder is offered
-            dd.DevInfo.MeasAvailCount = (uint)Measurements.Count;
+            dd.DevInfo.MeasAvailCount = (uint)Measurements.FindAll(m => Allows(m.Type)).Count;
             dd.DevInfo.bMeasAvailCountReady = 1;
-            dd.DevInfo.DeviceModeInfo = 0;
+            dd.DevInfo.DeviceModeInfo = (ushort)(DeviceId == BC700 ? 1 : 0); // DeviceMode.DP
             dd.LicenseKey.bFeature = 0;
             dd.LicenseKey.Key = Key;
             return dd;

@@ -100,6 +100,21 @@ namespace TorsaZo.Tests
                 background.CurrentViewerChanged += (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "DocumentControlContent_CurrentViewerChanged");
                 background.Dispose();
                 Assert.Equal(ownLabels + viewerLabels, mainStrip.Items.Count);
+
+                // The BC-700's live document, as its tool tree node opens it, is its DP channel: without the PA
+                // feature the tester works in DP mode.
+                Tool bc700 = ToolsManager.Instance.GetTool(RecordingTests.Manager.GetDevicesList().Single(d => d.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB).SerialDeviceNumber);
+                bc700.AssignedNetwork = Network.NetworkDefault;
+                var channels = (core::TorsaZo.Core.Viewers.DocumentInfoToolMultiChannel)bc700.DocumentInfo;
+                try
+                {
+                    Assert.True(MainController.OpenDocument(channels));
+                    Assert.Equal(DEVICE_CHANNEL_TYPE.DP, channels.AdditionalChannelDocuments.Single(d => d.IsOpen).ChannelType);
+                }
+                finally
+                {
+                    channels.CloseDocument();
+                }
             }
             finally
             {

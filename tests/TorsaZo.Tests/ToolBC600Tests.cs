@@ -98,6 +98,7 @@ namespace TorsaZo.Tests
         public void TrendLoggedOnTheBc600ReadsBackWithTheStationsQuality()
         {
             // The Trends viewer's start: the logger on the live BC-600, its file read by the viewer's reader.
+            // The tester refuses it without the trend feature; this test gives its key the feature and takes it back.
             string file = Path.Combine(m_dir, "t.qlg");
             Tool tool;
             using (IRecorderChannel live = RecordingTests.OpenBc600Dp(out tool))
@@ -105,9 +106,20 @@ namespace TorsaZo.Tests
                 live.RefreshChannelData();
                 PBT3LoggerParameters param = new PBT3LoggerParameters(DateTime.Now, tool, file) { TimeInterval = 1 };
                 param.Stations.AddRange(new byte[] { 2, 7 });
-                live.StartTrend(live.CurrentMeasPoint.Id, param);
-                System.Threading.Thread.Sleep(2500);
-                live.StopTrend();
+                Assert.Throws<core::TorsaZo.Core.Exceptions.RecorderChannelException>(() => live.StartTrend(live.CurrentMeasPoint.Id, param));
+                Assert.Equal(RunningMeasurement.None, live.RunningMeasurement);
+                byte[] key = tool.DeviceDescriptor.LicenseInformation.Key;
+                key[1] = 0x20;
+                try
+                {
+                    live.StartTrend(live.CurrentMeasPoint.Id, param);
+                    System.Threading.Thread.Sleep(2500);
+                    live.StopTrend();
+                }
+                finally
+                {
+                    key[1] = 0;
+                }
             }
             QualityLoggerFileReader reader = new QualityLoggerFileReader(file);
             reader.Initialize();

@@ -265,12 +265,24 @@ EndModule
         [Fact]
         public void Bc700MeasurementList_NamesEachTypeByPattern_TakesNetworkAndLocationFromTheDevice_AndFillsEmptySlots()
         {
-            // The recorder stand-in's BC-700 (board 1) holds a trend, a QM and a cable measurement, 4 slots of each type.
+            // The recorder stand-in's BC-700 (board 1) holds a trend, a QM and a cable measurement, 4 slots of each type;
+            // it offers the trend and the cable test only with their features, which this test gives its key and takes back.
             var tool = new DeviceTool(new DeviceDescriptor { DeviceId = TorsaZo.Configuration.DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB, BoardNumber = 1 });
             var recorderManager = RecordingTests.Manager;
             var manager = (IUploadManager<BC700Measurement>)recorderManager.GetUploadManager(TorsaZo.Configuration.DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB);
+            Assert.Equal(MeasurementType.Quick, Assert.Single(manager.GetMeasurementList(tool), m => m.IsActive).Type);
 
-            List<BC700Measurement> list = manager.GetMeasurementList(tool);
+            byte[] key = recorderManager.GetDevicesList().Single(d => d.BoardNumber == 1).LicenseInformation.Key;
+            key[1] = 0x22;
+            List<BC700Measurement> list;
+            try
+            {
+                list = manager.GetMeasurementList(tool);
+            }
+            finally
+            {
+                key[1] = 0;
+            }
 
             Assert.Equal(12, list.Count);
             Assert.Equal(string.Format(BC700Measurement.MeasurementNamePattern, TorsaZo.Resources.Translation.UplMeasDlgTrendMName, 1), list[0].Name);
