@@ -14,6 +14,8 @@ namespace Recording
         public const ushort BC600 = (ushort)DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB;
         public const ushort BC700 = (ushort)DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB;
         public const ushort FirmwareBaseVersion = 0x0200;
+        /// <summary>the feature bits of licence key byte 1, as LicenseInformation reads them</summary>
+        public const byte LIC_FEATURE_OSCI = 0x01, LIC_FEATURE_CABLE_TEST = 0x02, LIC_FEATURE_TOPOLOGY = 0x10, LIC_FEATURE_TREND = 0x20;
 
         public static readonly SimDevice[] All =
         {
@@ -28,6 +30,12 @@ namespace Recording
         /// <summary>the base version in the upper 16 bits, as the program reads it: 2.00.01.00</summary>
         public uint FirmwareVersion = (uint)FirmwareBaseVersion << 16 | 0x0100;
         public readonly DateTime Detected = DateTime.Now;
+        /// <summary>
+        /// The licence key the tester holds and reports (the descriptors carry this array): format
+        /// version 1 at byte 0, which ViewerLicenseAttribute refuses, no feature bits, no expiry
+        /// date, the serial at bytes 16-19. Only a test's own call sets its bytes, and sets them back.
+        /// </summary>
+        public readonly byte[] Key = new byte[20];
 
         /// <summary>stored measurements (uploaded and erased by index)</summary>
         public readonly List<CBC600GetSAMeasMetaDataEntry> Measurements = new List<CBC600GetSAMeasMetaDataEntry>();
@@ -41,6 +49,8 @@ namespace Recording
             DeviceId = deviceId;
             Serial = serial;
             ToolType = toolType;
+            Key[0] = 1;
+            BitConverter.GetBytes(serial).CopyTo(Key, 16);
             DateTime start = new DateTime(2026, 1, 5, 8, 0, 0);
             Measurements.Add(Entry(0, E_SAMeasType.eSAMT_Trend, start, start.AddHours(2)));
             Measurements.Add(Entry(1, E_SAMeasType.eSAMT_Quick, start.AddDays(1), start.AddDays(1).AddMinutes(5)));
@@ -52,6 +62,19 @@ namespace Recording
                 DeviceObjects.Add(new CDevObject { eType = E_DevObjType.eOBJ_SEG, idObj = 1, idParent = 0, sName = SimNetwork.SegmentName });
                 DeviceObjects.Add(new CDevObjectTL { eType = E_DevObjType.eOBJ_TL, idObj = 2, idParent = 0, sName = "MP 1", idSegment = 1, addrDev = 0xFF });
             }
+        }
+
+        /// <summary>whether the key holds the feature bit</summary>
+        public bool Licensed(byte feature)
+        {
+            return (Key[1] & feature) != 0;
+        }
+
+        /// <summary>a trend or cable test is only taken, and so stored, with its feature; a quick measurement always</summary>
+        public bool Allows(E_SAMeasType type)
+        {
+            return type == E_SAMeasType.eSAMT_Trend ? Licensed(LIC_FEATURE_TREND)
+                : type != E_SAMeasType.eSAMT_Cable || Licensed(LIC_FEATURE_CABLE_TEST);
         }
 
         public static SimDevice ByBoard(ushort board)
@@ -106,8 +129,8 @@ namespace Recording
         }
 
         /// <summary>
-        /// The descriptor of this tester. Its licence key carries the format version (0), no feature
-        /// bits, no expiry date and the tester's serial number at bytes 16-19.
+        /// The descriptor of this tester, with its licence key. A BC-700 works in DP mode: its PA mode
+        /// needs the PA feature, which the key lacks.
         /// </summary>
         public CDeviceDescriptor Descriptor()
         {
@@ -127,12 +150,11 @@ namespace Recording
             dd.DevInfo.BootblockVersionString = VersionString(0x0100);
             dd.DevInfo.State = FirmwareVersion >> 16 < FirmwareBaseVersion ? 1 : (FirmwareVersion >> 16 > FirmwareBaseVersion ? 2 : 0);
             dd.DevInfo.FWUpdateBehaviour = 2; // automatic: a newer firmware in the firmware folder is offered
-            dd.DevInfo.MeasAvailCount = (uint)Measurements.Count;
+            dd.DevInfo.MeasAvailCount = (uint)Measurements.FindAll(m => Allows(m.Type)).Count;
             dd.DevInfo.bMeasAvailCountReady = 1;
-            dd.DevInfo.DeviceModeInfo = 0;
+            dd.DevInfo.DeviceModeInfo = (ushort)(DeviceId == BC700 ? 1 : 0); // DeviceMode.DP
             dd.LicenseKey.bFeature = 0;
-            dd.LicenseKey.Key = new byte[20];
-            BitConverter.GetBytes(Serial).CopyTo(dd.LicenseKey.Key, 16);
+            dd.LicenseKey.Key = Key;
             return dd;
         }
 
