@@ -550,7 +550,12 @@ namespace TorsaZo.Core.Forms
         {
             if (null != m_colVisible && e.ColumnIndex == m_colVisible.Index)
             {
+                // The handler is off during UpdateCheckBoxState: its EndEdit commits the cell again,
+                // and Mono's grid then raises CellValueChanged for the unchanged value (.NET does
+                // not), which would recurse without end.
+                dgvTopologies.CellValueChanged -= dgvTopologies_CellValueChanged;
                 UpdateCheckBoxState();
+                dgvTopologies.CellValueChanged += dgvTopologies_CellValueChanged;
             }
             else
             {
