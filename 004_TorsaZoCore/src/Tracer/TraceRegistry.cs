@@ -400,7 +400,7 @@ namespace TorsaZo.Core.Tracer
                 RegistryKey regKey = key.CreateSubKey(string.Format(@"{0}\{1}", @"Software\Calrito\Profibus\TorsaZo", s));
                 if (regKey != null)
                 {
-                    CreateKeyValue(regKey, CategoryMaskKey, CategoryMask, RegistryValueKind.DWord);
+                    CreateKeyValue(regKey, CategoryMaskKey, (int)m_category, RegistryValueKind.DWord);
                     CreateKeyValue(regKey, CategoryMaskCommentKey, CategoryMaskCommentValue, RegistryValueKind.String);
 
                     CreateKeyValue(regKey, EnabledKey, Enabled, RegistryValueKind.DWord);
