@@ -452,12 +452,17 @@ namespace TorsaZo.Core.Settings
 
                             // These fields are set on the existing settings object because the
                             // BindingSource from BindControls and the caller both hold that
-                            // instance.
+                            // instance. It tells of no change, so the mode buttons and frame
+                            // boxes are set from it again.
                             m_triggerSettings.TriggerMode = triggerSettings.TriggerMode;
                             m_triggerSettings.PreTriggerNoFrames = triggerSettings.PreTriggerNoFrames;
                             m_triggerSettings.PostTriggerNoFrames = triggerSettings.PostTriggerNoFrames;
                             m_triggerSettings.UserData = triggerSettings.UserData;
                             userDataControl.Update(triggerSettings.UserData);
+                            radOneShotGeneral.Checked = (m_triggerSettings.TriggerMode == 0);
+                            radRetriggeredGeneral.Checked = (m_triggerSettings.TriggerMode > 0);
+                            numPreTrigFrGeneral.DataBindings[0].ReadValue();
+                            numPostTrigFrGeneral.DataBindings[0].ReadValue();
 
                             // The backup is taken first, so IsChanged compares against the file
                             // just loaded. Then only the visible tab is refreshed, since the
