@@ -236,5 +236,26 @@ namespace TorsaZo.Tests
                 Assert.Contains(first.Name, (string)progress.Invoke(form, new object[] { 50, first }));
             }
         }
+
+        [Fact]
+        public void UploadForm_ActionChosenInARowsList_IsTheMeasurementsAction()
+        {
+            // Copy and delete chosen in the action list of the stand-in BC-700's quick measurement, then the cell left.
+            var tool = new WrappersTests.DeviceTool(new DeviceDescriptor { DeviceId = DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB, BoardNumber = 1 });
+            var viewModel = new BC700UploadMeasurementViewModel(tool,
+                (IUploadManager<BC700Measurement>)RecordingTests.Manager.GetUploadManager(DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB));
+            using (var form = new BC700UploadMeasurementsForm(viewModel))
+            {
+                form.Show();
+                var grid = (DataGridView)typeof(BC700UploadMeasurementsForm).GetField("dgvMeasurements", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => ((BC700Measurement)r.DataBoundItem).Type == MeasurementType.Quick);
+                grid.CurrentCell = row.Cells["Action"];
+                grid.BeginEdit(true);
+                ((ComboBox)grid.EditingControl).SelectedIndex = 1;
+                grid.EndEdit();
+
+                Assert.Equal(MeasurementActionType.ImportDelete, ((BC700Measurement)row.DataBoundItem).Action);
+            }
+        }
     }
 }

@@ -101,5 +101,15 @@ namespace TorsaZo.Core.UploadMeasurements
       }
     }
 
+    /// <summary>
+    /// The value of the item chosen in the editor. Mono's cell converts the chosen label itself to
+    /// the value's type, which refuses every label, so no action could be chosen.
+    /// </summary>
+    public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
+    {
+      ComboBox editor = DataGridView.EditingControl as ComboBox;
+      return editor != null && editor.SelectedItem != null ? editor.SelectedValue : base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+    }
+
   }
 }
