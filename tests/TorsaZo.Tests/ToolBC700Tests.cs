@@ -165,6 +165,18 @@ namespace TorsaZo.Tests
             }
         }
 
+        // A project in the temporary folder, as the new project page puts one on disk.
+        private static Project CreateTempProject(string prefix)
+        {
+            Project project = new Project();
+            project.BeginEdit();
+            project.PathProject = Path.GetTempPath();
+            project.Name = prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
+            project.EndEdit();
+            Assert.True(ProjectsManager.Instance.CreateProjectOnFileSystem(project));
+            return project;
+        }
+
         [Fact]
         public void NetworkDownload_RefusesOverLongNames_AndDuplicateTestLocations()
         {
@@ -180,12 +192,7 @@ namespace TorsaZo.Tests
             Assert.Equal(DeviceObjType.NW, Assert.Single(names).DevObjType);
 
             // Two of the three test locations in the network's last snapshot share a name.
-            Project project = new Project();
-            project.BeginEdit();
-            project.PathProject = Path.GetTempPath();
-            project.Name = "Download" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            project.EndEdit();
-            Assert.True(ProjectsManager.Instance.CreateProjectOnFileSystem(project));
+            Project project = CreateTempProject("Download");
             IRecorderChannel live = RecordingTests.Manager.GetRecorderChannel(tool, bc700.DeviceId, bc700.BoardNumber, (ushort)DEVICE_CHANNEL_TYPE.DP, false);
             try
             {
@@ -255,6 +262,48 @@ namespace TorsaZo.Tests
                 grid.EndEdit();
 
                 Assert.Equal(MeasurementActionType.ImportDelete, ((BC700Measurement)row.DataBoundItem).Action);
+            }
+        }
+
+        [Fact]
+        public void UploadForm_NetworkChosenInARow_IsTheNetworkTheMeasurementUploadsInto()
+        {
+            // The stand-in BC-700's quick measurement, to be copied to the PC: a project's network
+            // chosen in the dialog its network cell opens.
+            var tool = new WrappersTests.DeviceTool(new DeviceDescriptor { DeviceId = DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB, BoardNumber = 1 });
+            var viewModel = new BC700UploadMeasurementViewModel(tool,
+                (IUploadManager<BC700Measurement>)RecordingTests.Manager.GetUploadManager(DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB));
+            Project project = CreateTempProject("Upload");
+            Network network = new Network(project) { Name = "Line1" };
+            project.AddNetwork(network);
+            try
+            {
+                using (var form = new BC700UploadMeasurementsForm(viewModel))
+                using (var choose = new Timer { Interval = 100 })
+                {
+                    form.Show();
+                    var grid = (DataGridView)typeof(BC700UploadMeasurementsForm).GetField("dgvMeasurements", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => ((BC700Measurement)r.DataBoundItem).Type == MeasurementType.Quick);
+                    ((BC700Measurement)row.DataBoundItem).Action = MeasurementActionType.Import;
+                    grid.Refresh();
+                    choose.Tick += (sender, e) =>
+                    {
+                        choose.Stop();
+                        var dialog = Application.OpenForms.OfType<core::TorsaZo.Core.Forms.SimpleNetworkAssignmentForm>().Single();
+                        dialog.Network = network;
+                        dialog.DialogResult = DialogResult.OK;
+                    };
+                    choose.Start();
+                    typeof(DataGridViewCell).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(row.Cells["NetworkName"],
+                        new object[] { new DataGridViewCellMouseEventArgs(row.Cells["NetworkName"].ColumnIndex, row.Index, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+
+                    Assert.Same(network, ((BC700Measurement)row.DataBoundItem).Network);
+                    Assert.Equal(-1, viewModel.AllMeasurementsValid());
+                }
+            }
+            finally
+            {
+                ProjectsManager.Instance.DeleteProjectOnFileSystem(project);
             }
         }
     }

@@ -1,3 +1,4 @@
+using System;
 using TorsaZo.Core;
 using TorsaZo.Core.Recorder;
 
@@ -14,7 +15,23 @@ namespace TorsaZo.Wrappers.UploadMeasurements
         /// </summary>
         public static readonly string MeasurementNamePattern = "{0} {1}";
 
-        public string NetworkName { get; set; }
+        private string m_networkName;
+
+        /// <summary>
+        /// Setting the name takes the network of that name in the project ProjectName names (in
+        /// any project when it names none), as the network dialog looks a network up.
+        /// </summary>
+        public string NetworkName
+        {
+            get { return m_networkName; }
+            set
+            {
+                m_networkName = value;
+                Network = Array.Find(ProjectsManager.Instance.Networks, network =>
+                    string.Equals(network.Name, value, StringComparison.OrdinalIgnoreCase) && (string.IsNullOrEmpty(ProjectName) ||
+                    network.ParentProject != null && string.Equals(network.ParentProject.Name, ProjectName, StringComparison.OrdinalIgnoreCase)));
+            }
+        }
 
         /// <summary>
         /// The project of the chosen network.
