@@ -1,5 +1,3 @@
-// Stand-in for the BC-600/BC-700 testers and the native recorder libraries: the half of the
-// channel manager that opens and closes recorder channels on a simulated tester or on a file.
 using System;
 using System.Collections.Generic;
 using Recording;
@@ -11,11 +9,12 @@ namespace ChannelManagement
         /// <summary>more channels than this are refused with REC_InitChannel_NotEnoughMemory</summary>
         private const int MaxChannels = 16;
 
-        private readonly Dictionary<ushort, SimChannel> m_channels = new Dictionary<ushort, SimChannel>();
-
-        internal REC_Result OpenChannel(SimChannel channel, ref ushort channelId)
+        /// <summary>
+        /// Gives a channel on a tester's board or on a file its id and descriptor.
+        /// </summary>
+        internal REC_Result OpenChannel(ushort boardNumber, PbDiagOpenMode openMode, string fileName, T_CHM_OPEN_MODE fileOpenMode, ref ushort channelId)
         {
-            lock (m_channels)
+            lock (channelDescriptorList)
             {
                 if (uiNrOfOpenChannels >= MaxChannels)
                 {
@@ -23,24 +22,14 @@ namespace ChannelManagement
                 }
                 CChannelDescriptor desc = new CChannelDescriptor();
                 desc.RecChannelId = uiChannelIdBase++;
-                desc.BoardNumber = channel.Device != null ? channel.Device.BoardNumber : (ushort)0xFFFF;
-                desc.OpenMode = channel.OpenMode;
-                desc.FileName = channel.FileName;
-                desc.FileOpenMode = channel.FileOpenMode;
+                desc.BoardNumber = boardNumber;
+                desc.OpenMode = openMode;
+                desc.FileName = fileName;
+                desc.FileOpenMode = fileOpenMode;
                 channelDescriptorList.Add(desc);
-                m_channels[desc.RecChannelId] = channel;
                 uiNrOfOpenChannels++;
                 channelId = desc.RecChannelId;
                 return REC_Result.OK;
-            }
-        }
-
-        internal SimChannel GetChannel(ushort channelId)
-        {
-            lock (m_channels)
-            {
-                SimChannel channel;
-                return m_channels.TryGetValue(channelId, out channel) ? channel : null;
             }
         }
 
@@ -50,7 +39,7 @@ namespace ChannelManagement
         /// </summary>
         internal bool IsFileLocked(string fileName, T_CHM_OPEN_MODE mode)
         {
-            lock (m_channels)
+            lock (channelDescriptorList)
             {
                 foreach (CChannelDescriptor desc in channelDescriptorList)
                 {
@@ -64,22 +53,11 @@ namespace ChannelManagement
             }
         }
 
-        internal REC_Result CloseRecorderChannel(ushort channelId)
-        {
-            SimChannel channel = GetChannel(channelId);
-            if (channel == null)
-            {
-                return REC_Result.E_SC6X0_INVALID_HANDLE;
-            }
-            channel.Stop();
-            return REC_Result.OK;
-        }
-
         internal REC_Result TerminateRecorderChannel(ushort channelId)
         {
-            lock (m_channels)
+            lock (channelDescriptorList)
             {
-                if (!m_channels.Remove(channelId))
+                if (!TerminateChannel(channelId))
                 {
                     return REC_Result.E_SC6X0_INVALID_HANDLE;
                 }
@@ -93,7 +71,7 @@ namespace ChannelManagement
         /// </summary>
         internal void ReleaseDescriptor(ushort channelId)
         {
-            lock (m_channels)
+            lock (channelDescriptorList)
             {
                 channelDescriptorList.RemoveAll(d => d.RecChannelId == channelId);
             }
@@ -105,7 +83,7 @@ namespace ChannelManagement
         internal void CloseAll()
         {
             List<CChannelDescriptor> all;
-            lock (m_channels)
+            lock (channelDescriptorList)
             {
                 all = new List<CChannelDescriptor>(channelDescriptorList);
             }

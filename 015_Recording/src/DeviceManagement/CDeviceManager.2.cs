@@ -1,5 +1,3 @@
-// Stand-in for the BC-600/BC-700 testers and the native recorder libraries: the half of the
-// device manager that inquires the USB bus. Its inquiry always finds the two simulated testers.
 using System;
 using System.Collections.Generic;
 using Recording;
@@ -108,12 +106,13 @@ namespace DeviceManagement
             DeviceNotificationCallback callback;
             lock (syncrObject)
             {
+                CDeviceDescriptor[] present = ReadDeviceDescriptors();
                 allDeviceInfos = new CGetAllDeviceInfos();
-                allDeviceInfos.NumberOfDevices = (ushort)SimDevice.All.Length;
-                allDeviceInfos.DevInfos = new DeviceInfo[SimDevice.All.Length];
-                for (int i = 0; i < SimDevice.All.Length; i++)
+                allDeviceInfos.NumberOfDevices = (ushort)present.Length;
+                allDeviceInfos.DevInfos = new DeviceInfo[present.Length];
+                for (int i = 0; i < present.Length; i++)
                 {
-                    CDeviceDescriptor dd = SimDevice.All[i].Descriptor();
+                    CDeviceDescriptor dd = present[i];
                     allDeviceInfos.DevInfos[i] = dd.DevInfo;
                     CDeviceDescriptor known = SearchDeviceDescriptor(dd);
                     if (known == null)
