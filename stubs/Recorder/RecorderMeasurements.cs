@@ -259,7 +259,8 @@ namespace Recording
         }
 
         /// <summary>
-        /// The quality history of one station: one value per measurement point that measured it.
+        /// The quality history of one station: one value per measurement point that measured it
+        /// (a point that did not gives none).
         /// </summary>
         public static REC_Result DiagGetQualityData(ushort channelId, ushort address, out List<CDiagGetQualityDataPerDevice?> list)
         {
@@ -268,7 +269,10 @@ namespace Recording
             {
                 foreach (CDiagGetMesPointInfo p in c.MesPoints)
                 {
-                    r.Add(p.bSQualMeasured ? QualityOf(c, address) : (CDiagGetQualityDataPerDevice?)null);
+                    if (p.bSQualMeasured)
+                    {
+                        r.Add(QualityOf(c, address));
+                    }
                 }
                 return REC_Result.OK;
             });

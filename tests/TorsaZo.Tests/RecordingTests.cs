@@ -132,6 +132,27 @@ namespace TorsaZo.Tests
         }
 
         [Fact]
+        public void QualityPerStationOfTheBc600ListsOnlyTheMeasuredPoints()
+        {
+            Tool tool;
+            IRecorderChannel live = OpenBc600Dp(out tool);
+            try
+            {
+                live.RefreshChannelData();
+                IRecorderStationStatistics statistics = (IRecorderStationStatistics)live;
+                List<MeasuringPointInformation> points = new List<MeasuringPointInformation>(live.MeasPointList);
+                points.Add(new MeasuringPointInformation(1, "MP 2"));
+                statistics.SetMeasuringInformationList(points);
+                statistics.StartSignalQuality(1);
+                Assert.Equal(new ushort[] { 98 }, statistics.GetQualityDataPerStation(3).Select(q => q.QualityData.Quality));
+            }
+            finally
+            {
+                live.Dispose();
+            }
+        }
+
+        [Fact]
         public void SnapshotSavedFromTheBc600LoadsItsLiveListAndStationInfos()
         {
             string file = Path.Combine(Path.GetTempPath(), "tz_snap_" + Guid.NewGuid().ToString("N") + ".pds");
