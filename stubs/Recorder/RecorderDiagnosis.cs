@@ -153,7 +153,7 @@ namespace Recording
             {
                 i.State = 0x0020;   // data exchange
                 i.MasterAddress = SimNetwork.Master.Address;
-                i.QualityValue = 100;
+                i.QualityValue = Quality(s.Address);
                 i.BusCycleNumber = i.PollCycleNumber = c.Cycles;
                 i.StationAddress = s.Address;
                 i.SlaveName = Name(c, s.Address, s.Name);
@@ -357,7 +357,11 @@ namespace Recording
                 v.Baudrate = (byte)c.Baudrate;
                 v.TotalNumberOfMasters = (ushort)c.Stations.FindAll(s => s.IsMaster != 0).Count;
                 v.TotalNumberOfSlaves = (ushort)c.Stations.FindAll(s => s.IsMaster == 0).Count;
-                v.MinQualityValue = v.MaxQualityValue = v.AverageQualityValue = 100;
+                CDiagGetQualitySummaryData quality;
+                DiagGetQualitySummaryData(channelId, out quality, mesPointId);
+                v.MinQualityValue = quality.usMinQuality;
+                v.MaxQualityValue = quality.usMaxQuality;
+                v.AverageQualityValue = quality.usAvgQuality;
                 v.QualityThreshold = c.QualThreshold;
                 v.TopologyMesTime = c.DiagStart;
                 v.PhysStatus.MesId = mesPointId;
