@@ -480,10 +480,20 @@ namespace Recording
         {
             return On(channelId, c =>
             {
+                List<CDiagGetMesPointInfo> known = c.MesPoints;
                 c.MesPoints = new List<CDiagGetMesPointInfo>();
                 foreach (CDiagGetMesPointInfo p in points)
                 {
                     CDiagGetMesPointInfo q = p;
+                    int i = known.FindIndex(m => m.MesId == p.MesId);
+                    if (i >= 0)
+                    {
+                        // what was measured at a point stays with its id: the program sets its name, place and logger file
+                        q.MesFlags = known[i].MesFlags;
+                        q.bSQualMeasured = known[i].bSQualMeasured;
+                        q.SQualStartTime = known[i].SQualStartTime;
+                        q.SQualStopTime = known[i].SQualStopTime;
+                    }
                     if (q.MesFlags.QualDisturbLogger == null)
                     {
                         q.MesFlags.QualDisturbLogger = new CQualityDisturbLogger[128];

@@ -132,7 +132,7 @@ namespace TorsaZo.Tests
         }
 
         [Fact]
-        public void QualityPerStationOfTheBc600ListsOnlyTheMeasuredPoints()
+        public void QualityMeasuredAtOneOfTwoPointsOfTheBc600StaysWithThatPointAlone()
         {
             Tool tool;
             IRecorderChannel live = OpenBc600Dp(out tool);
@@ -140,10 +140,11 @@ namespace TorsaZo.Tests
             {
                 live.RefreshChannelData();
                 IRecorderStationStatistics statistics = (IRecorderStationStatistics)live;
+                statistics.StartSignalQuality(live.MeasPointList[0].Id);
                 List<MeasuringPointInformation> points = new List<MeasuringPointInformation>(live.MeasPointList);
                 points.Add(new MeasuringPointInformation(1, "MP 2"));
                 statistics.SetMeasuringInformationList(points);
-                statistics.StartSignalQuality(1);
+                Assert.Equal(new[] { true, false }, live.MeasPointList.Select(p => p.IsQLMeasured));
                 Assert.Equal(new ushort[] { 98 }, statistics.GetQualityDataPerStation(3).Select(q => q.QualityData.Quality));
             }
             finally
