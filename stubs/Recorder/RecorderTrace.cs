@@ -108,7 +108,7 @@ namespace Recording
             REC_Result ret = Online(channelId, c =>
             {
                 c.Update();
-                i.tcFileName = c.LongTerm.sFileName;
+                i.tcFileName = c.LongTermFile;
                 i.uiFrameCount = (uint)c.Buffer.Count;
                 int size = 0;
                 lock (c.Buffer)

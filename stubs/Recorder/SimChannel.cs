@@ -2,6 +2,7 @@
 // channel, on a simulated tester (live) or on a file (offline), with its trace and diagnosis state.
 using System;
 using System.Collections.Generic;
+using System.IO;
 
 namespace Recording
 {
@@ -143,6 +144,20 @@ namespace Recording
             return REC_Result.OK;
         }
 
+        /// <summary>
+        /// The file a long-term recording writes: its file name numbered, as the recorder numbers
+        /// the files of a series (rec.rpb: rec1.rpb). The ring keeps all its frames in the first.
+        /// </summary>
+        public string LongTermFile
+        {
+            get
+            {
+                string name = LongTerm.sFileName;
+                return string.IsNullOrEmpty(name) ? name
+                    : Path.Combine(Path.GetDirectoryName(name), Path.GetFileNameWithoutExtension(name) + "1" + Path.GetExtension(name));
+            }
+        }
+
         public REC_Result StopTrace()
         {
             if (!TraceRunning)
@@ -154,7 +169,7 @@ namespace Recording
             TraceStop = DateTime.Now;
             if (RecMode == REC_Mode.RecModeLong && !string.IsNullOrEmpty(LongTerm.sFileName))
             {
-                SimFiles.SaveRecording(LongTerm.sFileName, Header, Buffer);
+                SimFiles.SaveRecording(LongTermFile, Header, Buffer);
             }
             return REC_Result.OK;
         }

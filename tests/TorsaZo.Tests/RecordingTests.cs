@@ -154,6 +154,32 @@ namespace TorsaZo.Tests
         }
 
         [Fact]
+        public void LongTermRecordingOfTheBc600WritesTheFirstNumberedFileOfItsSeries()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "tz_long_" + Guid.NewGuid().ToString("N"));
+            Tool tool;
+            IRecorderChannel live = OpenBc600Dp(out tool);
+            try
+            {
+                IRecorderChannelTrace trace = (IRecorderChannelTrace)live;
+                live.ChannelDefinition = TorsaZoConfiguration.Core.GetChannelDefinition(DEVICE_CHANNEL_TYPE.DP);
+                RecordingSettings settings = new RecordingSettings();
+                settings.LongTermRecording.FileName = "rec";
+                settings.LongTermRecording.RecordsFolder = folder;
+                trace.SetParams(RecordingType.RECORDING_LONG_TERM, settings);
+                trace.StartTrace();
+                trace.StopTrace();
+                // the frame viewer asks before overwriting a series by its numbered files
+                Assert.Equal(new[] { "rec1" + live.ChannelDefinition.RecordFileExtension }, Directory.GetFiles(folder).Select(Path.GetFileName));
+            }
+            finally
+            {
+                live.Dispose();
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void SnapshotSavedFromTheBc600LoadsItsLiveListAndStationInfos()
         {
             string file = Path.Combine(Path.GetTempPath(), "tz_snap_" + Guid.NewGuid().ToString("N") + ".pds");
