@@ -533,10 +533,12 @@ namespace Recording
 
         /// <summary>
         /// Loads a snapshot into the channel; its stations, names and measurement points replace the channel's.
+        /// The header carries the recorder's own version until the file's is read, so a file that is no
+        /// snapshot comes back with REC_FileError under that version.
         /// </summary>
         public static REC_Result DiagLoadSnapshot(string fileName, ushort channelId, out CHeader header)
         {
-            CHeader h = new CHeader();
+            CHeader h = new CHeader { Version = GetCurrentVersion() };
             REC_Result ret = On(channelId, c =>
             {
                 try

@@ -10,6 +10,7 @@ using Recording;
 using TorsaZo.Configuration;
 using TorsaZo.Configuration.Definitions;
 using core::TorsaZo.Core;
+using core::TorsaZo.Core.Exceptions;
 using core::TorsaZo.Core.Recorder;
 using TorsaZo.Wrappers.Recorder;
 using Xunit;
@@ -176,6 +177,24 @@ namespace TorsaZo.Tests
             {
                 live.Dispose();
                 Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void JunkFileLoadedAsNetworkStateOfTheBc600IsRefusedAsABadFile()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "tz_junk_" + Guid.NewGuid().ToString("N") + ".npb");
+            File.WriteAllText(file, "no network state");
+            Tool tool;
+            IRecorderChannel live = OpenBc600Dp(out tool);
+            try
+            {
+                Assert.Throws<RecorderChannelException>(() => ((IRecorderChannelDiagnose)live).LoadSnapshot(file));
+            }
+            finally
+            {
+                live.Dispose();
+                File.Delete(file);
             }
         }
 
