@@ -205,6 +205,11 @@ namespace Recording
             lock (Buffer)
             {
                 uint due = (uint)Math.Min((DateTime.Now - TraceStart).Ticks * 100 / SimNetwork.FrameSpacingNs, int.MaxValue);
+                if (Baudrate != (REC_PBBaudrate)SimNetwork.BaudrateIndex)
+                {
+                    // at another baud rate than the network's the tester sees no frames
+                    m_generated = due;
+                }
                 uint size = RecMode == REC_Mode.RecModeLong ? LongTerm.ulFileSize : Inst.bufferSize;
                 uint capacity = size > 0 ? size : 1024 * 1024;
                 bool ring = RecMode == REC_Mode.RecModeLong || Inst.ringBuffer;
