@@ -297,6 +297,7 @@ namespace Recording
                 return REC_Result.REC_FileError;
             }
             device.FirmwareVersion = version;
+            device.Detected = DateTime.Now; // the tester restarts with it and is announced again
             return REC_Result.OK;
         }
 

@@ -27,7 +27,8 @@ namespace Recording
         public readonly REC_ToolType ToolType;
         /// <summary>the base version in the upper 16 bits, as the program reads it: 2.00.01.00</summary>
         public uint FirmwareVersion = (uint)FirmwareBaseVersion << 16 | 0x0100;
-        public readonly DateTime Detected = DateTime.Now;
+        /// <summary>renewed when the tester restarts (after a firmware download)</summary>
+        public DateTime Detected = DateTime.Now;
 
         /// <summary>stored measurements (uploaded and erased by index)</summary>
         public readonly List<CBC600GetSAMeasMetaDataEntry> Measurements = new List<CBC600GetSAMeasMetaDataEntry>();

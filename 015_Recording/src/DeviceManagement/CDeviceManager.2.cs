@@ -98,7 +98,8 @@ namespace DeviceManagement
 
         /// <summary>
         /// Reads all device infos; a tester not yet in the list is added and notified as plugged in, and
-        /// so is every tester present when a listener has registered since the last inquiry.
+        /// so is a tester detected anew (it restarted) and every tester present when a listener has
+        /// registered since the last inquiry.
         /// </summary>
         private void InquireDevices()
         {
@@ -123,8 +124,9 @@ namespace DeviceManagement
                     else
                     {
                         known.DevInfo = dd.DevInfo;
-                        if (m_notifyPresentDevices)
+                        if (m_notifyPresentDevices || known.TimeStampDetected != dd.TimeStampDetected)
                         {
+                            known.TimeStampDetected = dd.TimeStampDetected;
                             plugged.Add(known);
                         }
                     }
