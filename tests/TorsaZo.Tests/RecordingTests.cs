@@ -62,6 +62,34 @@ namespace TorsaZo.Tests
             Assert.NotEqual(devices[0].DevInfo.SerialDeviceNumber, devices[1].DevInfo.SerialDeviceNumber);
         }
 
+        [Fact]
+        public void TesterIsAnnouncedAgainWithItsNewFirmwareAfterADownload()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "tz_fw_" + Guid.NewGuid().ToString("N") + ".txt");
+            DeviceDescriptor bc600 = Manager.GetDevicesList().Single(d => d.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB);
+            List<uint> announced = new List<uint>();
+            EventHandler<core::TorsaZo.Core.CustomEventArgs.EventArgs<DeviceDescriptor>> heard = (s, e) => { lock (announced) announced.Add(e.Object.FirmwareVersion); };
+            Manager.DeviceNotification += heard;
+            try
+            {
+                File.WriteAllText(file, (int)bc600.DeviceId + " 2.00.01.05");
+                Manager.DownloadFirmware(file, bc600.BoardNumber);
+                Manager.StartDeviceListening();
+                lock (announced)
+                {
+                    Assert.Contains(0x02000105u, announced);
+                }
+            }
+            finally
+            {
+                // the tester takes back the version it came with
+                Manager.DeviceNotification -= heard;
+                File.WriteAllText(file, (int)bc600.DeviceId + " 2.00.01.00");
+                Manager.DownloadFirmware(file, bc600.BoardNumber);
+                File.Delete(file);
+            }
+        }
+
         /// <summary>
         /// RecorderManager.Instance as the tools take it. Its mandatory-files check looks beside the
         /// process, under dotnet test the SDK's test host and not the test output that holds the
