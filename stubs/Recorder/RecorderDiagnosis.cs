@@ -153,7 +153,7 @@ namespace Recording
             {
                 i.State = 0x0020;   // data exchange
                 i.MasterAddress = SimNetwork.Master.Address;
-                i.QualityValue = 100;
+                i.QualityValue = Quality(s.Address);
                 i.BusCycleNumber = i.PollCycleNumber = c.Cycles;
                 i.StationAddress = s.Address;
                 i.SlaveName = Name(c, s.Address, s.Name);
@@ -357,7 +357,11 @@ namespace Recording
                 v.Baudrate = (byte)c.Baudrate;
                 v.TotalNumberOfMasters = (ushort)c.Stations.FindAll(s => s.IsMaster != 0).Count;
                 v.TotalNumberOfSlaves = (ushort)c.Stations.FindAll(s => s.IsMaster == 0).Count;
-                v.MinQualityValue = v.MaxQualityValue = v.AverageQualityValue = 100;
+                CDiagGetQualitySummaryData quality;
+                DiagGetQualitySummaryData(channelId, out quality, mesPointId);
+                v.MinQualityValue = quality.usMinQuality;
+                v.MaxQualityValue = quality.usMaxQuality;
+                v.AverageQualityValue = quality.usAvgQuality;
                 v.QualityThreshold = c.QualThreshold;
                 v.TopologyMesTime = c.DiagStart;
                 v.PhysStatus.MesId = mesPointId;
@@ -476,10 +480,20 @@ namespace Recording
         {
             return On(channelId, c =>
             {
+                List<CDiagGetMesPointInfo> known = c.MesPoints;
                 c.MesPoints = new List<CDiagGetMesPointInfo>();
                 foreach (CDiagGetMesPointInfo p in points)
                 {
                     CDiagGetMesPointInfo q = p;
+                    int i = known.FindIndex(m => m.MesId == p.MesId);
+                    if (i >= 0)
+                    {
+                        // what was measured at a point stays with its id: the program sets its name, place and logger file
+                        q.MesFlags = known[i].MesFlags;
+                        q.bSQualMeasured = known[i].bSQualMeasured;
+                        q.SQualStartTime = known[i].SQualStartTime;
+                        q.SQualStopTime = known[i].SQualStopTime;
+                    }
                     if (q.MesFlags.QualDisturbLogger == null)
                     {
                         q.MesFlags.QualDisturbLogger = new CQualityDisturbLogger[128];
@@ -519,10 +533,12 @@ namespace Recording
 
         /// <summary>
         /// Loads a snapshot into the channel; its stations, names and measurement points replace the channel's.
+        /// The header carries the recorder's own version until the file's is read, so a file that is no
+        /// snapshot comes back with REC_FileError under that version.
         /// </summary>
         public static REC_Result DiagLoadSnapshot(string fileName, ushort channelId, out CHeader header)
         {
-            CHeader h = new CHeader();
+            CHeader h = new CHeader { Version = GetCurrentVersion() };
             REC_Result ret = On(channelId, c =>
             {
                 try

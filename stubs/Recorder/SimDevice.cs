@@ -29,7 +29,8 @@ namespace Recording
         public readonly REC_ToolType ToolType;
         /// <summary>the base version in the upper 16 bits, as the program reads it: 2.00.01.00</summary>
         public uint FirmwareVersion = (uint)FirmwareBaseVersion << 16 | 0x0100;
-        public readonly DateTime Detected = DateTime.Now;
+        /// <summary>renewed when the tester restarts (after a firmware download)</summary>
+        public DateTime Detected = DateTime.Now;
         /// <summary>
         /// The licence key the tester holds and reports (the descriptors carry this array): format
         /// version 1 at byte 0, which ViewerLicenseAttribute refuses, no feature bits, no expiry

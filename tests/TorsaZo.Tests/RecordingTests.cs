@@ -10,6 +10,7 @@ using Recording;
 using TorsaZo.Configuration;
 using TorsaZo.Configuration.Definitions;
 using core::TorsaZo.Core;
+using core::TorsaZo.Core.Exceptions;
 using core::TorsaZo.Core.Recorder;
 using TorsaZo.Wrappers.Recorder;
 using Xunit;
@@ -59,6 +60,34 @@ namespace TorsaZo.Tests
             Recorder.GetDevicesList(ref devices);
             Assert.Equal(2, devices.Count);
             Assert.NotEqual(devices[0].DevInfo.SerialDeviceNumber, devices[1].DevInfo.SerialDeviceNumber);
+        }
+
+        [Fact]
+        public void TesterIsAnnouncedAgainWithItsNewFirmwareAfterADownload()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "tz_fw_" + Guid.NewGuid().ToString("N") + ".txt");
+            DeviceDescriptor bc600 = Manager.GetDevicesList().Single(d => d.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB);
+            List<uint> announced = new List<uint>();
+            EventHandler<core::TorsaZo.Core.CustomEventArgs.EventArgs<DeviceDescriptor>> heard = (s, e) => { lock (announced) announced.Add(e.Object.FirmwareVersion); };
+            Manager.DeviceNotification += heard;
+            try
+            {
+                File.WriteAllText(file, (int)bc600.DeviceId + " 2.00.01.05");
+                Manager.DownloadFirmware(file, bc600.BoardNumber);
+                Manager.StartDeviceListening();
+                lock (announced)
+                {
+                    Assert.Contains(0x02000105u, announced);
+                }
+            }
+            finally
+            {
+                // the tester takes back the version it came with
+                Manager.DeviceNotification -= heard;
+                File.WriteAllText(file, (int)bc600.DeviceId + " 2.00.01.00");
+                Manager.DownloadFirmware(file, bc600.BoardNumber);
+                File.Delete(file);
+            }
         }
 
         /// <summary>
@@ -123,6 +152,72 @@ namespace TorsaZo.Tests
                     Assert.Equal(frames.Select(f => f.FrameNumber + f.Address + f.Data + f.TimeStampTotalNanoSeconds),
                         read.Select(f => f.FrameNumber + f.Address + f.Data + f.TimeStampTotalNanoSeconds));
                 }
+            }
+            finally
+            {
+                live.Dispose();
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void QualityMeasuredAtOneOfTwoPointsOfTheBc600StaysWithThatPointAlone()
+        {
+            Tool tool;
+            IRecorderChannel live = OpenBc600Dp(out tool);
+            try
+            {
+                live.RefreshChannelData();
+                IRecorderStationStatistics statistics = (IRecorderStationStatistics)live;
+                statistics.StartSignalQuality(live.MeasPointList[0].Id);
+                List<MeasuringPointInformation> points = new List<MeasuringPointInformation>(live.MeasPointList);
+                points.Add(new MeasuringPointInformation(1, "MP 2"));
+                statistics.SetMeasuringInformationList(points);
+                Assert.Equal(new[] { true, false }, live.MeasPointList.Select(p => p.IsQLMeasured));
+                Assert.Equal(new ushort[] { 98 }, statistics.GetQualityDataPerStation(3).Select(q => q.QualityData.Quality));
+            }
+            finally
+            {
+                live.Dispose();
+            }
+        }
+
+        [Fact]
+        public void LongTermRecordingOfTheBc600WritesTheFirstNumberedFileOfItsSeries()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "tz_long_" + Guid.NewGuid().ToString("N"));
+            Tool tool;
+            IRecorderChannel live = OpenBc600Dp(out tool);
+            try
+            {
+                IRecorderChannelTrace trace = (IRecorderChannelTrace)live;
+                live.ChannelDefinition = TorsaZoConfiguration.Core.GetChannelDefinition(DEVICE_CHANNEL_TYPE.DP);
+                RecordingSettings settings = new RecordingSettings();
+                settings.LongTermRecording.FileName = "rec";
+                settings.LongTermRecording.RecordsFolder = folder;
+                trace.SetParams(RecordingType.RECORDING_LONG_TERM, settings);
+                trace.StartTrace();
+                trace.StopTrace();
+                // the frame viewer asks before overwriting a series by its numbered files
+                Assert.Equal(new[] { "rec1" + live.ChannelDefinition.RecordFileExtension }, Directory.GetFiles(folder).Select(Path.GetFileName));
+            }
+            finally
+            {
+                live.Dispose();
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void JunkFileLoadedAsNetworkStateOfTheBc600IsRefusedAsABadFile()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "tz_junk_" + Guid.NewGuid().ToString("N") + ".npb");
+            File.WriteAllText(file, "no network state");
+            Tool tool;
+            IRecorderChannel live = OpenBc600Dp(out tool);
+            try
+            {
+                Assert.Throws<RecorderChannelException>(() => ((IRecorderChannelDiagnose)live).LoadSnapshot(file));
             }
             finally
             {

@@ -1,5 +1,3 @@
-// Stand-in for the BC-600/BC-700 testers and the native recorder libraries: the half of the
-// device manager that inquires the USB bus. Its inquiry always finds the two simulated testers.
 using System;
 using System.Collections.Generic;
 using Recording;
@@ -100,7 +98,8 @@ namespace DeviceManagement
 
         /// <summary>
         /// Reads all device infos; a tester not yet in the list is added and notified as plugged in, and
-        /// so is every tester present when a listener has registered since the last inquiry.
+        /// so is a tester detected anew (it restarted) and every tester present when a listener has
+        /// registered since the last inquiry.
         /// </summary>
         private void InquireDevices()
         {
@@ -108,12 +107,13 @@ namespace DeviceManagement
             DeviceNotificationCallback callback;
             lock (syncrObject)
             {
+                CDeviceDescriptor[] present = ReadDeviceDescriptors();
                 allDeviceInfos = new CGetAllDeviceInfos();
-                allDeviceInfos.NumberOfDevices = (ushort)SimDevice.All.Length;
-                allDeviceInfos.DevInfos = new DeviceInfo[SimDevice.All.Length];
-                for (int i = 0; i < SimDevice.All.Length; i++)
+                allDeviceInfos.NumberOfDevices = (ushort)present.Length;
+                allDeviceInfos.DevInfos = new DeviceInfo[present.Length];
+                for (int i = 0; i < present.Length; i++)
                 {
-                    CDeviceDescriptor dd = SimDevice.All[i].Descriptor();
+                    CDeviceDescriptor dd = present[i];
                     allDeviceInfos.DevInfos[i] = dd.DevInfo;
                     CDeviceDescriptor known = SearchDeviceDescriptor(dd);
                     if (known == null)
@@ -124,8 +124,9 @@ namespace DeviceManagement
                     else
                     {
                         known.DevInfo = dd.DevInfo;
-                        if (m_notifyPresentDevices)
+                        if (m_notifyPresentDevices || known.TimeStampDetected != dd.TimeStampDetected)
                         {
+                            known.TimeStampDetected = dd.TimeStampDetected;
                             plugged.Add(known);
                         }
                     }
