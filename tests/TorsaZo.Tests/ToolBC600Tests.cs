@@ -13,6 +13,7 @@ using TorsaZo.Configuration;
 using core::TorsaZo.Core;
 using core::TorsaZo.Core.Recorder;
 using core::TorsaZo.Core.UploadMeasurements;
+using core::TorsaZo.Core.Viewers;
 using TorsaZo.ToolBC600.UploadMeasurements;
 using TorsaZo.ToolBC600.Viewers.Network;
 using TorsaZo.ToolBC600.Viewers.Topology;
@@ -149,6 +150,25 @@ namespace TorsaZo.Tests
                 control.Initialize();
                 control.RefreshData(file, 1, 0);
                 Assert.Equal(new ushort[] { 3000, 2500 }, control.CurrentLoggerData.Select(v => v.QualityValue));
+            }
+        }
+
+        [Fact]
+        public void TrendFileOpenedFromTheProjectTreeOffersItsStationsInTheViewersToolbar()
+        {
+            // Under Mono a tool strip merged into another is not merged again, so the station selector must reach the toolbar otherwise.
+            TorsaZoFile file = new TorsaZoFile(WriteTrend("Stations.qlg", "0011", RecorderToolType.Tool_PBT3, Record(100, 3000, 2500)));
+            DocumentInfoFile info = DocumentInfoFileFactory.CreateDocumentInfoFile(file);
+            try
+            {
+                info.OpenDocument();
+                ToolStripComboBox stations = info.DocumentControl.Viewers.Single().ToolStrip.Items.OfType<ToolStripComboBox>().Single(c => c.Name == "tsCmbStations");
+                Assert.Equal(new ushort?[] { null }, stations.Items.Cast<StationInformation>().Select(s => s.Address));
+            }
+            finally
+            {
+                info.CloseDocument();
+                DocumentInfoFileFactory.RemoveInfoFromCache(file);
             }
         }
 

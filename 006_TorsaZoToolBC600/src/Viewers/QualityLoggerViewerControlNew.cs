@@ -124,9 +124,12 @@ namespace TorsaZo.ToolBC600.Viewers
 
         public override bool Initialize ()
         {
-            // The viewer's own tool strip items are merged into tsPbt3Viewer, which is why
-            // tsQualLogViewer itself is created invisible.
-            ToolStripManager.Merge(tsQualLogViewer, tsPbt3Viewer);
+            // The viewer's own tool strip items are appended to tsPbt3Viewer, which is why
+            // tsQualLogViewer itself is created invisible. They are moved, not merged: Mono merges
+            // one level only, so a merged tsPbt3Viewer would not reach the main toolbar below.
+            ToolStripItem[] qualLogItems = new ToolStripItem[tsQualLogViewer.Items.Count];
+            tsQualLogViewer.Items.CopyTo(qualLogItems, 0);
+            tsPbt3Viewer.Items.AddRange(qualLogItems);
 
             // With the all-stations entry, m_selectedStationID can be null. The labels then use
             // their summary, maximum and minimum variants.
