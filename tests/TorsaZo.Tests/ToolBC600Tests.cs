@@ -156,14 +156,15 @@ namespace TorsaZo.Tests
         [Fact]
         public void TrendFileOpenedFromTheProjectTreeOffersItsStationsInTheViewersToolbar()
         {
-            // Under Mono a tool strip merged into another is not merged again, so the station selector must reach the toolbar otherwise.
+            // Under Mono a tool strip merged into another is not merged again, so the station selector must reach the toolbar otherwise;
+            // the file's stations, made by the viewer with the station defaults, are all listed as the recorded ones were in the test run.
             TorsaZoFile file = new TorsaZoFile(WriteTrend("Stations.qlg", "0011", RecorderToolType.Tool_PBT3, Record(100, 3000, 2500)));
             DocumentInfoFile info = DocumentInfoFileFactory.CreateDocumentInfoFile(file);
             try
             {
                 info.OpenDocument();
                 ToolStripComboBox stations = info.DocumentControl.Viewers.Single().ToolStrip.Items.OfType<ToolStripComboBox>().Single(c => c.Name == "tsCmbStations");
-                Assert.Equal(new ushort?[] { null }, stations.Items.Cast<StationInformation>().Select(s => s.Address));
+                Assert.Equal(new ushort?[] { null, 2, 3 }, stations.Items.Cast<StationInformation>().Select(s => s.Address));
             }
             finally
             {

@@ -18,7 +18,7 @@ namespace TorsaZo.Core.Recorder
         private string m_designation = "";
         private ushort? m_idNumber;
         private float m_distance;
-        private bool m_isVisible;
+        private bool m_isVisible = true;
         private bool m_isMaster;
         private bool m_isDoubleAddress;
         private bool m_isTakeOver;
