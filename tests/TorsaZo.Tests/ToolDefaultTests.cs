@@ -379,5 +379,45 @@ namespace TorsaZo.Tests
                 Assert.Same(edit, grid.ContextMenuStrip);
             }
         }
+
+        [Fact]
+        public void FrameViewerGrid_ScrolledFarDown_TheFramesBufferFollowsTheFirstDisplayedRow()
+        {
+            // Under Mono a vertical scroll came as horizontal, in pixels, and the grid kept its first
+            // displayed row: the buffer stayed on the first 200 frames and the rows below were blank.
+            string file = Path.Combine(Path.GetTempPath(), "tz-scroll-" + Guid.NewGuid().ToString("N") + ".rpb");
+            WriteRecording(file, 700);
+            try
+            {
+                using (Form form = new Form { Height = 500 })
+                {
+                    FrameViewerControl viewer = new FrameViewerControl { Dock = DockStyle.Fill };
+                    form.Controls.Add(viewer);
+                    form.Show();
+                    FramesDataGridView grid = (FramesDataGridView)viewer.Controls.Find("dgvFrames", true)[0];
+                    grid.InitializeColumns();
+                    FramesBuffer buffer = new FramesBuffer(OpenRecording(file));
+                    System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                    typeof(FrameViewerControl).GetField("m_framesBufferObject", flags).SetValue(viewer, buffer);
+                    typeof(FrameViewerControl).GetMethod("InitializeSettings", flags).Invoke(viewer, null);
+                    typeof(FrameViewerControl).GetMethod("InitializeTimeFormatter", flags).Invoke(viewer, null);
+                    buffer.ReadRecorderFramesCount();
+                    grid.RowCount = buffer.RecorderFramesCount;
+                    grid.Refresh();
+                    buffer.DisplayedRowsCount = grid.DisplayedRowCount(true);
+                    System.Reflection.MethodInfo wheel = typeof(Control).GetMethod("OnMouseWheel", flags);
+                    for (int i = 0; i < 150; i++)
+                    {
+                        wheel.Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.None, 0, 5, 50, -120) });
+                    }
+                    Assert.True(grid.FirstDisplayedScrollingRowIndex > 300);
+                    Assert.Equal((uint)grid.FirstDisplayedScrollingRowIndex + 1, buffer.GetFrameAtIndex(grid.FirstDisplayedScrollingRowIndex).FrameNumber);
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }

@@ -387,6 +387,14 @@ namespace TorsaZo.ToolDefault.Controls
 		
 		protected override void OnScroll( ScrollEventArgs e )
 		{
+			// Mono raises a vertical scroll as horizontal, with the scroll bar's offset in pixels, and
+			// keeps FirstDisplayedScrollingRowIndex as last set; .NET gives and keeps the first row.
+			int firstRow = Type.GetType("Mono.Runtime") == null ? -1 : HitTest(ClientSize.Width / 2, ColumnHeadersHeight + 1).RowIndex;
+			if(firstRow > -1 && firstRow != FirstDisplayedScrollingRowIndex)
+			{
+				e = new ScrollEventArgs(e.Type, FirstDisplayedScrollingRowIndex, firstRow, ScrollOrientation.VerticalScroll);
+				FirstDisplayedScrollingRowIndex = firstRow;
+			}
 			if(MouseButtons == MouseButtons.Left && e.ScrollOrientation == ScrollOrientation.VerticalScroll)
 			{
 				int index = e.NewValue;
