@@ -10,6 +10,7 @@ namespace TorsaZo.ToolDefault.Controls
 	public class FramesDataGridView : DataGridView, IMultiLanguage
 	{
 		public event EventHandler CurrentRowChanged;
+		private static readonly bool IsRunningOnMono = Type.GetType("Mono.Runtime") != null;
 		private int m_maximumNumberOfClipboardRows = 200;
 		private ContextMenuStrip m_bookmarksMenuStrip;
 		private ContextMenuStrip m_gridMenuStrip;
@@ -389,7 +390,7 @@ namespace TorsaZo.ToolDefault.Controls
 		{
 			// Mono raises a vertical scroll as horizontal, with the scroll bar's offset in pixels, and
 			// keeps FirstDisplayedScrollingRowIndex as last set; .NET gives and keeps the first row.
-			int firstRow = Type.GetType("Mono.Runtime") == null ? -1 : HitTest(ClientSize.Width / 2, ColumnHeadersHeight + 1).RowIndex;
+			int firstRow = !IsRunningOnMono ? -1 : HitTest(ClientSize.Width / 2, ColumnHeadersHeight + 1).RowIndex;
 			if(firstRow > -1 && firstRow != FirstDisplayedScrollingRowIndex)
 			{
 				e = new ScrollEventArgs(e.Type, FirstDisplayedScrollingRowIndex, firstRow, ScrollOrientation.VerticalScroll);
