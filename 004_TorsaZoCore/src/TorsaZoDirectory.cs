@@ -141,7 +141,7 @@ namespace TorsaZo.Core
 			m_fileWatcher.InternalBufferSize = 65536;
 			// Mono reports last access as every read of a file, so a reader watching its own file would
 			// reload it without end; last access is watched only where it is not so.
-			m_fileWatcher.NotifyFilter = NotifyFilters.FileName | NotifyFilters.DirectoryName | NotifyFilters.LastWrite | (Type.GetType("Mono.Runtime") == null ? NotifyFilters.LastAccess : 0);
+			m_fileWatcher.NotifyFilter = NotifyFilters.FileName | NotifyFilters.DirectoryName | NotifyFilters.LastWrite | (WeifenLuo.WinFormsUI.Docking.Win32Helper.IsRunningOnMono ? 0 : NotifyFilters.LastAccess);
 			m_fileWatcher.Created += m_fileWatcher_Created;
 			m_fileWatcher.Deleted += m_fileWatcher_Deleted;
 			m_fileWatcher.Renamed += m_fileWatcher_Renamed;
