@@ -298,5 +298,37 @@ namespace TorsaZo.Tests
                 ProjectsManager.Instance.DeleteProjectOnFileSystem(project);
             }
         }
+
+        [Fact]
+        public void Upload_CableTestCopiedToANetwork_IsWrittenIntoItsCablesFolder()
+        {
+            // The stand-in BC-700's cable test, copied to a project's network chosen in its row, as
+            // Start checks and uploads it; the tester keeps it only with the cable test feature,
+            // which this test gives its key and takes back.
+            DeviceDescriptor bc700 = RecordingTests.Manager.GetDevicesList().Single(d => d.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB);
+            var tool = new WrappersTests.ConnectingTool(bc700);
+            Project project = CreateTempProject("Cable");
+            project.AddNetwork(new Network(project) { Name = "Line1" });
+            byte[] key = bc700.LicenseInformation.Key;
+            key[1] = 0x02;
+            try
+            {
+                tool.Connect();
+                var viewModel = new BC700UploadMeasurementViewModel(tool, (IUploadManager<BC700Measurement>)RecordingTests.Manager.GetUploadManager(bc700.DeviceId));
+                BC700Measurement cable = viewModel.Measurements.First(m => m.Type == MeasurementType.Cable && m.IsActive);
+                cable.ProjectName = project.Name;
+                cable.NetworkName = "Line1";
+                cable.Action = MeasurementActionType.Import;
+
+                Assert.Equal(-1, viewModel.AllMeasurementsValid());
+                viewModel.StartUpload(new System.ComponentModel.BackgroundWorker { WorkerReportsProgress = true }, new System.ComponentModel.DoWorkEventArgs(null));
+                Assert.True(File.Exists(Path.Combine(cable.Network.CablesDirectory.DirectoryInfo.FullName, cable.UploadFileName)));
+            }
+            finally
+            {
+                key[1] = 0;
+                ProjectsManager.Instance.DeleteProjectOnFileSystem(project);
+            }
+        }
     }
 }
