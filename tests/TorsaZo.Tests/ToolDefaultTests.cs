@@ -381,7 +381,7 @@ namespace TorsaZo.Tests
         }
 
         [Fact]
-        public void FrameViewerGrid_ScrolledFarDown_TheFramesBufferFollowsTheFirstDisplayedRow()
+        public void FrameViewerGrid_ScrolledFarDownOrPaged_TheFramesBufferFollowsTheFirstDisplayedRow()
         {
             // Under Mono a vertical scroll came as horizontal, in pixels, and the grid kept its first
             // displayed row: the buffer stayed on the first 200 frames and the rows below were blank.
@@ -412,6 +412,14 @@ namespace TorsaZo.Tests
                     }
                     Assert.True(grid.FirstDisplayedScrollingRowIndex > 300);
                     Assert.Equal((uint)grid.FirstDisplayedScrollingRowIndex + 1, buffer.GetFrameAtIndex(grid.FirstDisplayedScrollingRowIndex).FrameNumber);
+                    // Next and Previous page move the rows a page (a scroll made in code), and the buffer follows
+                    int page = grid.DisplayedRowCount(false);
+                    foreach (string button in new[] { "tsBtnFirst_Click", "tsBtnNext_Click", "tsBtnNext_Click", "tsBtnPrevious_Click" })
+                    {
+                        typeof(FrameViewerControl).GetMethod(button, flags).Invoke(viewer, new object[] { null, EventArgs.Empty });
+                    }
+                    Assert.Equal(page, grid.HitTest(5, grid.ColumnHeadersHeight + 1).RowIndex);
+                    Assert.Equal((uint)page + 1, buffer.GetFrameAtIndex(page).FrameNumber);
                 }
             }
             finally

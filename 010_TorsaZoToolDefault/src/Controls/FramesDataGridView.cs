@@ -417,6 +417,20 @@ namespace TorsaZo.ToolDefault.Controls
 			base.OnScroll( e );
 		}
 		
+		/// <summary>
+		/// Scrolls the row to the top. Mono only keeps FirstDisplayedScrollingRowIndex: it shows the rows
+		/// at its scroll bar's offset, which its resize handling takes over (raising Scroll).
+		/// </summary>
+		public void ScrollToRow( int rowIndex )
+		{
+			FirstDisplayedScrollingRowIndex = rowIndex;
+			if(IsRunningOnMono)
+			{
+				VerticalScrollBar.Value = Math.Min(rowIndex * RowTemplate.Height, VerticalScrollBar.Maximum);
+				base.OnResize( EventArgs.Empty );
+			}
+		}
+		
 		protected override void OnCellMouseMove( DataGridViewCellMouseEventArgs e )
 		{
 			if(e.Button == MouseButtons.Left && e.RowIndex > -1)

@@ -156,11 +156,11 @@ namespace TorsaZo.ToolDefault.Viewers
 
 		/// <summary>
 		/// Scrolls the row to the top of the grid; the frames buffer follows as in dgvFrames_Scroll
-		/// (Mono raises no Scroll for a scroll made in code).
+		/// (Mono's Scroll for a scroll made in code carries no row).
 		/// </summary>
 		private void ScrollGridTo( int rowIndex )
 		{
-			dgvFrames.FirstDisplayedScrollingRowIndex = rowIndex;
+			dgvFrames.ScrollToRow( rowIndex );
 			m_framesBufferObject.FirstDisplayedRowIndex = dgvFrames.FirstDisplayedScrollingRowIndex;
 			UpdateBufferGridStyles();
 		}
