@@ -18,11 +18,11 @@ namespace Recording
             return Stamp(DateTime.Now - c.DiagStart);
         }
 
-        /// <summary>signal quality of a station in percent: 100 less one per 10 m of cable</summary>
+        /// <summary>signal quality of a station on the program's scale (0-5000): 5000 less 100 per 10 m of cable</summary>
         private static ushort Quality(ushort address)
         {
             SimStation s = SimNetwork.Find(address);
-            return (ushort)(s == null ? 0 : 100 - s.Distance / 10);
+            return (ushort)(s == null ? 0 : 5000 - s.Distance / 10 * 100);
         }
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace Recording
                 i.BusState = (short)(c.Online ? 1 : 0);
                 i.BusVoltage = 5000;
                 i.MasterAddr = SimNetwork.Master.Address;
-                i.BusCycleTimeAct = i.BusCycleTimeMin = i.BusCycleTimeMax = (ushort)(CycleTime().NanoSeconds / 1000);
+                i.BusCycleTimeAct = i.BusCycleTimeMin = i.BusCycleTimeMax = (ushort)(CycleTime().NanoSeconds / 100000); // in 0.1 ms
                 i.RTSData.RTSStatus = E_RTS_Status.eRTSS_Updated;
                 i.RTSData.RTSBits = new byte[16];
                 i.PlugVoltage = (ushort)(c.PlugVoltage == EPlugVoltageState.ePLVS_On ? 1 : 0);
@@ -329,14 +329,14 @@ namespace Recording
         }
 
         /// <summary>
-        /// Noise of a station: a small constant per 10 m of cable; the oscilloscope trace is flat.
+        /// Noise of a station in mV: what its quality lost, 100 per 10 m of cable; the oscilloscope trace is flat.
         /// </summary>
         private static CDiagGetDisturbDataPerDevice DisturbOf(SimChannel c, ushort address)
         {
             CDiagGetDisturbDataPerDevice d = new CDiagGetDisturbDataPerDevice();
             d.usDeviceId = address;
             d.timeStamp = Now(c);
-            uint noise = (uint)(100 - Quality(address));
+            uint noise = (uint)(5000 - Quality(address));
             d.disturbData.usSignalNoise = d.disturbData.usMinSignalNoise = d.disturbData.usMaxSignalNoise = noise;
             d.disturbData.MinNoiseTimeStamp = d.disturbData.MaxNoiseTimeStamp = d.timeStamp;
             d.disturbData.usLevel = 5000;

@@ -46,7 +46,7 @@ namespace Recording
         public readonly List<REC_ToolType> TakenMeasurements = new List<REC_ToolType>();
         public REC_ToolType LastConnectedTool = REC_ToolType.NO_TOOL;
         public ushort LastMesId;
-        public ushort QualThreshold = 50;
+        public ushort QualThreshold = 2500;
         public REC_PBBaudrate Baudrate = (REC_PBBaudrate)SimNetwork.BaudrateIndex;
         public CBC600OSCIParam OsciParam;
         public DateTime OsciStart = DateTime.Now;

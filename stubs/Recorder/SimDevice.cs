@@ -130,8 +130,8 @@ namespace Recording
         }
 
         /// <summary>
-        /// The descriptor of this tester, with its licence key. A BC-700 works in DP mode: its PA mode
-        /// needs the PA feature, which the key lacks.
+        /// The descriptor of this tester, with its licence key. A BC-700 whose key lacks the PA-mode
+        /// bit (0x08) is in DeviceMode.PA_NO_LIC: the program opens its PA channel.
         /// </summary>
         public CDeviceDescriptor Descriptor()
         {
@@ -153,7 +153,7 @@ namespace Recording
             dd.DevInfo.FWUpdateBehaviour = 2; // automatic: a newer firmware in the firmware folder is offered
             dd.DevInfo.MeasAvailCount = (uint)Measurements.FindAll(m => Allows(m.Type)).Count;
             dd.DevInfo.bMeasAvailCountReady = 1;
-            dd.DevInfo.DeviceModeInfo = (ushort)(DeviceId == BC700 ? 1 : 0); // DeviceMode.DP
+            dd.DevInfo.DeviceModeInfo = 0; // DeviceMode.PA_NO_LIC
             dd.LicenseKey.bFeature = 0;
             dd.LicenseKey.Key = Key;
             return dd;

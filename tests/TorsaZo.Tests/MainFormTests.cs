@@ -101,15 +101,15 @@ namespace TorsaZo.Tests
                 background.Dispose();
                 Assert.Equal(ownLabels + viewerLabels, mainStrip.Items.Count);
 
-                // The BC-700's live document, as its tool tree node opens it, is its DP channel: without the PA
-                // feature the tester works in DP mode.
+                // The BC-700's live document, as its tool tree node opens it, is its PA channel: without the PA-mode
+                // bit in its key the tester is in DeviceMode.PA_NO_LIC.
                 Tool bc700 = ToolsManager.Instance.GetTool(RecordingTests.Manager.GetDevicesList().Single(d => d.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB).SerialDeviceNumber);
                 bc700.AssignedNetwork = Network.NetworkDefault;
                 var channels = (core::TorsaZo.Core.Viewers.DocumentInfoToolMultiChannel)bc700.DocumentInfo;
                 try
                 {
                     Assert.True(MainController.OpenDocument(channels));
-                    Assert.Equal(DEVICE_CHANNEL_TYPE.DP, channels.AdditionalChannelDocuments.Single(d => d.IsOpen).ChannelType);
+                    Assert.Equal(DEVICE_CHANNEL_TYPE.PA, channels.AdditionalChannelDocuments.Single(d => d.IsOpen).ChannelType);
                 }
                 finally
                 {

@@ -174,11 +174,22 @@ namespace TorsaZo.Tests
                 points.Add(new MeasuringPointInformation(1, "MP 2"));
                 statistics.SetMeasuringInformationList(points);
                 Assert.Equal(new[] { true, false }, live.MeasPointList.Select(p => p.IsQLMeasured));
-                Assert.Equal(new ushort[] { 98 }, statistics.GetQualityDataPerStation(3).Select(q => q.QualityData.Quality));
+                Assert.Equal(new ushort[] { 4800 }, statistics.GetQualityDataPerStation(3).Select(q => q.QualityData.Quality));
             }
             finally
             {
                 live.Dispose();
+            }
+        }
+
+        [Fact]
+        public void BusCycleOfTheBc600ShowsInMilliseconds()
+        {
+            // The status line's bus cycle is read in tenths of a millisecond: the bus's 1.4 ms cycle.
+            Tool tool;
+            using (IRecorderChannel live = OpenBc600Dp(out tool))
+            {
+                Assert.Equal(string.Format("{0:f} / {0:f} / {0:f} msec", 1.4), live.GetNetworkStateData().BusCycleTime);
             }
         }
 

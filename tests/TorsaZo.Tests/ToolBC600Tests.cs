@@ -128,7 +128,7 @@ namespace TorsaZo.Tests
             Assert.Equal(new ushort[] { 2, 7 }, reader.Stations);
             reader.SelectedStation = 7;
             Assert.NotEmpty(reader.QualityLogValues);
-            Assert.All(reader.QualityLogValues, v => Assert.Equal(91, v.QualityValue));
+            Assert.All(reader.QualityLogValues, v => Assert.Equal(4100, v.QualityValue));
         }
 
         [Fact]
