@@ -174,6 +174,24 @@ namespace TorsaZo.Tests
         }
 
         [Fact]
+        public void StationsViewerShowsTheNetworkSummaryOnceTheInstallationMeasurementEnds()
+        {
+            // The BC-600's live document; the installation measurement's dialog starts and stops the quality scan.
+            CoreTests.WithBc600Document(tool =>
+            {
+                RecorderViewer viewer = (RecorderViewer)tool.DocumentInfo.DocumentControl.Viewers.Single(v => v.GetType().Name == "StationsViewerControl");
+                Control min = (Control)viewer.GetType().GetField("txtMinimumValue", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(viewer);
+                IRecorderChannel channel = tool.ToolRecorderChannels[TorsaZo.Configuration.Definitions.DEVICE_CHANNEL_TYPE.DP];
+                channel.DDBResetPBT3Data(); // the viewer's network reset
+                viewer.RefreshRecorderDataOnDemand();
+                Assert.Equal("-", min.Text);
+                channel.StartSignalQuality(channel.CurrentMeasPoint.Id);
+                channel.StopSignalQuality();
+                Assert.Equal("91", min.Text);
+            });
+        }
+
+        [Fact]
         public void NetworkRendererMakesOneBarPerStationWithItsQuality()
         {
             NetworkDataImageRenderer renderer = new NetworkDataImageRenderer();

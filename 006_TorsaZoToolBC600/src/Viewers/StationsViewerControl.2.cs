@@ -44,6 +44,19 @@ namespace TorsaZo.ToolBC600.Viewers
         }
 
         /// <summary>
+        /// The graph and the summary are read again once a quality measurement ends, also one run
+        /// by the installation measurement's dialog, while no refresh timer runs.
+        /// </summary>
+        protected override void OnActionStopped(RunningMeasurement measurement)
+        {
+            base.OnActionStopped(measurement);
+            if (measurement == RunningMeasurement.SignalQuality)
+            {
+                RefreshRecorderDataOnDemand();
+            }
+        }
+
+        /// <summary>
         /// Virtual-mode supply: rows come from the RowData array stored in the grid's Tag. Rows
         /// beyond the array and columns other than 0 to 3 leave the value unset.
         /// </summary>
