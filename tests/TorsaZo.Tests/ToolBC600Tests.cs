@@ -187,7 +187,7 @@ namespace TorsaZo.Tests
                 Assert.Equal("-", min.Text);
                 channel.StartSignalQuality(channel.CurrentMeasPoint.Id);
                 channel.StopSignalQuality();
-                Assert.Equal("91", min.Text);
+                Assert.Equal(4100.ToString("N0"), min.Text);
             });
         }
 
