@@ -52,6 +52,11 @@ namespace TorsaZo.Core.Forms
         /// Set in CellValidating when "-" is entered and read in CellValidated.
         /// </summary>
         private bool m_isDistanceMinus;
+        /// <summary>
+        /// Set in CurrentCellChanged when the visibility cell's edit is begun as it becomes current;
+        /// under Mono the next click on the cell commits that edit and clears it (CellContentClick).
+        /// </summary>
+        private bool m_isVisibleEditBegun;
 
         #endregion Private Rrivate Members
 
@@ -276,6 +281,7 @@ namespace TorsaZo.Core.Forms
             dgvTopologies.RowLeave -= dgvTopologies_RowLeave;
             dgvTopologies.Sorted -= dgvTopologies_Sorted;
             dgvTopologies.EditingControlShowing -= dgvTopologies_EditingControlShowing;
+            dgvTopologies.CellContentClick -= dgvTopologies_CellContentClick;
 
             //Set data source to null
             dgvTopologies.DataSource = null;
@@ -397,6 +403,7 @@ namespace TorsaZo.Core.Forms
             dgvTopologies.RowLeave += dgvTopologies_RowLeave;
             dgvTopologies.Sorted += dgvTopologies_Sorted;
             dgvTopologies.EditingControlShowing += dgvTopologies_EditingControlShowing;
+            dgvTopologies.CellContentClick += dgvTopologies_CellContentClick;
         }
 
         /// <summary>
@@ -584,6 +591,27 @@ namespace TorsaZo.Core.Forms
         }
 
         /// <summary>
+        /// Handles the CellContentClick event of the dgvTopologies control. Mono's grid never raises
+        /// CurrentCellDirtyStateChanged; its check box cell turns its editing value on every click,
+        /// beginning an edit itself where none is open, shows that value from then on and commits it
+        /// when the cell is left. As under .NET, a click on the visibility cell is committed at once
+        /// if the cell's edit was begun as it became current, and is dropped if that edit was ended;
+        /// the cell then shows its value.
+        /// </summary>
+        void dgvTopologies_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            IDataGridViewEditingCell cell = dgvTopologies.CurrentCell as IDataGridViewEditingCell;
+            if (null != cell && e.ColumnIndex == m_colVisible.Index && WeifenLuo.WinFormsUI.Docking.Win32Helper.IsRunningOnMono)
+            {
+                if (m_isVisibleEditBegun)
+                    dgvTopologies.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                else
+                    dgvTopologies.CancelEdit();
+                cell.EditingCellValueChanged = m_isVisibleEditBegun = false;
+            }
+        }
+
+        /// <summary>
         /// Handles the CurrentCellChanged event of the dgvStations control.
         /// </summary>
         /// <param name="sender">The source of the event.</param>
@@ -606,6 +634,7 @@ namespace TorsaZo.Core.Forms
 
                 if (null != m_colVisible && dgvTopologies.CurrentCell.ColumnIndex == m_colVisible.Index)
                 {
+                    m_isVisibleEditBegun = dgvTopologies.IsCurrentCellInEditMode;
                     // A white editing panel keeps the check box cell free of the selection colour.
                     SetEditingPanelBackColor(Color.White);
                     if (dgvTopologies.EditingControl != null)
