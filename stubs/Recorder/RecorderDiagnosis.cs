@@ -73,8 +73,8 @@ namespace Recording
         }
 
         /// <summary>
-        /// The live list: every master with the slaves it polls, all green; on a file the stations
-        /// of the loaded snapshot, the slaves under the first master. Custom names by address, -1 the segment.
+        /// The live list: every master with the slaves it polls, all green (none on the idle bus); on a
+        /// file the stations of the loaded snapshot, the slaves under the first master. Custom names by address, -1 the segment.
         /// </summary>
         public static REC_Result DiagGetLiveList(ushort channelId, out CDiagGetLiveList liveList, out Dictionary<int, string> customNames)
         {
@@ -87,7 +87,7 @@ namespace Recording
                 List<byte> slaves = new List<byte>();
                 foreach (CDiagGetStationInfo s in c.Stations)
                 {
-                    if (s.IsVisible != 0 && s.Address < 127)
+                    if (s.IsVisible != 0 && s.Address < 127 && !(c.Online && SimNetwork.Idle))
                     {
                         (s.IsMaster != 0 ? masters : slaves).Add((byte)s.Address);
                     }

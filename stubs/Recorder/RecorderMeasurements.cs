@@ -95,7 +95,7 @@ namespace Recording
                 topo.TopoData.Status = new ushort[127];
                 foreach (SimStation s in SimNetwork.Stations)
                 {
-                    if (param.Stations == null || param.Stations.Count == 0 || param.Stations.Contains(s.Address))
+                    if ((param.Stations == null || param.Stations.Count == 0 || param.Stations.Contains(s.Address)) && !(s.IsMaster && SimNetwork.NoMaster))
                     {
                         topo.TopoData.Distances[s.Address] = s.Distance;
                         topo.TopoData.Progresses[s.Address] = 100;
@@ -132,9 +132,9 @@ namespace Recording
             REC_Result ret = On(channelId, c =>
             {
                 i.BaudRate = c.Online ? (ushort)c.Baudrate : (ushort)REC_PBBaudrate.INDEX_UNDEFINED;
-                i.BusState = (short)(c.Online ? 1 : 0);
+                i.BusState = (short)(!c.Online ? 0 : SimNetwork.Idle ? 3 : 1);
                 i.BusVoltage = 5000;
-                i.MasterAddr = SimNetwork.Master.Address;
+                i.MasterAddr = c.Online && SimNetwork.Idle ? (byte)0xFF : SimNetwork.Master.Address;
                 i.BusCycleTimeAct = i.BusCycleTimeMin = i.BusCycleTimeMax = (ushort)(CycleTime().NanoSeconds / 1000);
                 i.RTSData.RTSStatus = E_RTS_Status.eRTSS_Updated;
                 i.RTSData.RTSBits = new byte[16];
@@ -167,12 +167,20 @@ namespace Recording
         }
 
         /// <summary>
-        /// The master simulator needs its feature and may only run where no master is active; the
-        /// network has one, so the start is refused either way.
+        /// The master simulator needs its feature and may only run on an idle bus (no master
+        /// active); there the tester polls the slaves as the master does until it is stopped.
         /// </summary>
         public static REC_Result PBT3StartMasterSimulator(ushort channelId)
         {
-            return Online(channelId, c => REC_Result.PBT3_START_MASTER_SIMULATOR_FAILED);
+            return Licensed(channelId, SimDevice.LIC_FEATURE_MASTER_SIM, c =>
+            {
+                if (!SimNetwork.Idle)
+                {
+                    return REC_Result.PBT3_START_MASTER_SIMULATOR_FAILED;
+                }
+                c.MasterSimulator = true;
+                return REC_Result.OK;
+            });
         }
 
         public static REC_Result PBT3StopMasterSimulator(ushort channelId)

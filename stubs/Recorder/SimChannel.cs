@@ -57,7 +57,24 @@ namespace Recording
         public CCTFileParam CableFile;
         /// <summary>appends a record to the trend file every interval while the logger runs</summary>
         public System.Threading.Timer Logger;
-        public bool MasterSimulator;
+        public bool MasterSimulator
+        {
+            get { lock (SimNetwork.MasterSimulators) { return SimNetwork.MasterSimulators.Contains(this); } }
+            set
+            {
+                lock (SimNetwork.MasterSimulators)
+                {
+                    if (value)
+                    {
+                        SimNetwork.MasterSimulators.Add(this);
+                    }
+                    else
+                    {
+                        SimNetwork.MasterSimulators.Remove(this);
+                    }
+                }
+            }
+        }
         #endregion
 
         /// <summary>
@@ -190,6 +207,7 @@ namespace Recording
             }
             Logger?.Dispose();
             Logger = null;
+            MasterSimulator = false;
         }
 
         /// <summary>
@@ -205,9 +223,9 @@ namespace Recording
             lock (Buffer)
             {
                 uint due = (uint)Math.Min((DateTime.Now - TraceStart).Ticks * 100 / SimNetwork.FrameSpacingNs, int.MaxValue);
-                if (Baudrate != (REC_PBBaudrate)SimNetwork.BaudrateIndex)
+                if (Baudrate != (REC_PBBaudrate)SimNetwork.BaudrateIndex || SimNetwork.Idle)
                 {
-                    // at another baud rate than the network's the tester sees no frames
+                    // at another baud rate than the network's, or on the idle bus, the tester sees no frames
                     m_generated = due;
                 }
                 uint size = RecMode == REC_Mode.RecModeLong ? LongTerm.ulFileSize : Inst.bufferSize;

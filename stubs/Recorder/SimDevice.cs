@@ -16,6 +16,7 @@ namespace Recording
         public const ushort FirmwareBaseVersion = 0x0200;
         /// <summary>the feature bits of licence key byte 1, as LicenseInformation reads them</summary>
         public const byte LIC_FEATURE_OSCI = 0x01, LIC_FEATURE_CABLE_TEST = 0x02, LIC_FEATURE_TOPOLOGY = 0x10, LIC_FEATURE_TREND = 0x20;
+        public const byte LIC_FEATURE_MASTER_SIM = 0x04;
 
         public static readonly SimDevice[] All =
         {

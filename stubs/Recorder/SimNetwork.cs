@@ -91,6 +91,18 @@ namespace Recording
 
         public static SimStation Master { get { return Stations[0]; } }
 
+        /// <summary>
+        /// The stand-in's setting: with the environment variable TORSAZO_SIM_NO_MASTER set (not
+        /// empty) the master is off the segment, which stays idle while no tester runs the master
+        /// simulator (it then polls the slaves as the master does).
+        /// </summary>
+        public static bool NoMaster { get { return !string.IsNullOrEmpty(Environment.GetEnvironmentVariable("TORSAZO_SIM_NO_MASTER")); } }
+
+        /// <summary>the channels whose tester runs the master simulator</summary>
+        public static readonly HashSet<SimChannel> MasterSimulators = new HashSet<SimChannel>();
+
+        public static bool Idle { get { lock (MasterSimulators) { return NoMaster && MasterSimulators.Count == 0; } } }
+
         public static SimStation Find(int address)
         {
             foreach (SimStation station in Stations)

@@ -120,6 +120,62 @@ namespace TorsaZo.Tests
         }
 
         [Fact]
+        public void MasterSimulatorOfTheBc600RunsOnTheIdleBusOnlyWithItsFeature()
+        {
+            // The stand-in's setting takes the master off the segment; the tester refuses the simulator
+            // without its feature (0x04), which this test gives its key and takes back.
+            DeviceDescriptor bc600 = Manager.GetDevicesList().Single(d => d.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB);
+            Environment.SetEnvironmentVariable("TORSAZO_SIM_NO_MASTER", "1");
+            IRecorderChannel live = new WrappersTests.ConnectingTool(bc600).Connect();
+            IRecorderStationStatistics statistics = (IRecorderStationStatistics)live;
+            try
+            {
+                Assert.Equal(BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE, live.GetNetworkStateData().BusStateValue);
+                Assert.Throws<RecorderChannelException>(() => statistics.StartMasterSimulator());
+                bc600.LicenseInformation.Key[1] = 0x04;
+                statistics.StartMasterSimulator();
+                Assert.Equal(RunningMeasurement.MasterSimulator, live.RunningMeasurement);
+                NetworkStateData state = live.GetNetworkStateData();
+                Assert.Equal(1, state.IsMasterSimulatorRunning);
+                Assert.Equal(BusstatePBT3.SANA_BUSSTATE_LEVEL_CHANGE, state.BusStateValue);
+                statistics.StopMasterSimulator();
+                Assert.Equal(BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE, live.GetNetworkStateData().BusStateValue);
+            }
+            finally
+            {
+                bc600.LicenseInformation.Key[1] = 0;
+                Environment.SetEnvironmentVariable("TORSAZO_SIM_NO_MASTER", null);
+                live.Dispose();
+            }
+        }
+
+        [Fact]
+        public void TopologyOfTheBc600OnTheIdleBusMeasuresTheSlavesDistances()
+        {
+            // The topology feature (0x10) is given to the key by this test and taken back.
+            Tool tool;
+            Environment.SetEnvironmentVariable("TORSAZO_SIM_NO_MASTER", "1");
+            IRecorderChannel live = OpenBc600Dp(out tool);
+            IRecorderStationStatistics statistics = (IRecorderStationStatistics)live;
+            tool.DeviceDescriptor.LicenseInformation.Key[1] = 0x10;
+            try
+            {
+                live.RefreshChannelData();
+                PBT3TopoInfo topo = new PBT3TopoInfo(live.CurrentTopoMeasPoint.Id);
+                statistics.StartTopology(new List<byte> { 3, 5, 7 });
+                statistics.StopTopology();
+                statistics.DiagGetPBT3TopoInfo(topo);
+                Assert.Equal(new ushort[] { 20, 55, 90 }, new[] { 3, 5, 7 }.Select(a => topo.Distances[a]));
+            }
+            finally
+            {
+                tool.DeviceDescriptor.LicenseInformation.Key[1] = 0;
+                Environment.SetEnvironmentVariable("TORSAZO_SIM_NO_MASTER", null);
+                live.Dispose();
+            }
+        }
+
+        [Fact]
         public void TraceSavedFromTheBc600ReopensOfflineWithTheSameFrames()
         {
             string file = Path.Combine(Path.GetTempPath(), "tz_trace_" + Guid.NewGuid().ToString("N") + ".rec");
