@@ -2056,13 +2056,13 @@ namespace TorsaZo.ToolDefault.Viewers
                                                                 RunningMeasurement.MasterSimulator) ==
                                                                 RunningMeasurement.MasterSimulator;
                     // Otherwise the simulator can be switched on only when the channel is idle and
-                    // the bus state is SEGMENTNOTEXIST or UNKNOWN. It can be switched off while it
+                    // the bus carries no traffic (idle or static). It can be switched off while it
                     // is the only running measurement.
                     tsBtnMasterSimulator.Enabled = measurementEnabled &&
                                                 (
                                                     (m_recorderChannel.RunningMeasurement == RunningMeasurement.None &&
                                                      (busState == BusstatePBT3.SANA_BUSSTATE_STATIC ||
-                                                      busState == BusstatePBT3.SANA_BUSSTATE_NO_DEVICE))
+                                                      busState == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE))
                                                     ||
                                                     (m_recorderChannel.RunningMeasurement ==
                                                      RunningMeasurement.MasterSimulator)
