@@ -167,14 +167,16 @@ namespace Recording
         }
 
         /// <summary>
-        /// The master simulator needs its feature and may only run on an idle bus (no master
-        /// active); there the tester polls the slaves as the master does until it is stopped.
+        /// The master simulator needs its feature (0x04) and may only run on an idle bus (no master
+        /// active); there the tester polls the slaves as the master does until it is stopped. Without
+        /// the feature, or on an active bus, it is refused with PBT3_START_MASTER_SIMULATOR_FAILED,
+        /// the refusal every caller of the program handles.
         /// </summary>
         public static REC_Result PBT3StartMasterSimulator(ushort channelId)
         {
-            return Licensed(channelId, SimDevice.LIC_FEATURE_MASTER_SIM, c =>
+            return Online(channelId, c =>
             {
-                if (!SimNetwork.Idle)
+                if (!c.Device.Licensed(SimDevice.LIC_FEATURE_MASTER_SIM) || !SimNetwork.Idle)
                 {
                     return REC_Result.PBT3_START_MASTER_SIMULATOR_FAILED;
                 }

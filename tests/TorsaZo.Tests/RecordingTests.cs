@@ -123,7 +123,8 @@ namespace TorsaZo.Tests
         public void MasterSimulatorOfTheBc600RunsOnTheIdleBusOnlyWithItsFeature()
         {
             // The stand-in's setting takes the master off the segment; the tester refuses the simulator
-            // without its feature (0x04), which this test gives its key and takes back.
+            // without its feature (0x04) with the refusal the program handles, PBT3StartMasterSimulatorException;
+            // this test gives the key the feature and takes it back.
             DeviceDescriptor bc600 = Manager.GetDevicesList().Single(d => d.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_600_PB);
             Environment.SetEnvironmentVariable("TORSAZO_SIM_NO_MASTER", "1");
             IRecorderChannel live = new WrappersTests.ConnectingTool(bc600).Connect();
@@ -131,7 +132,7 @@ namespace TorsaZo.Tests
             try
             {
                 Assert.Equal(BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE, live.GetNetworkStateData().BusStateValue);
-                Assert.Throws<RecorderChannelException>(() => statistics.StartMasterSimulator());
+                Assert.Throws<PBT3StartMasterSimulatorException>(() => statistics.StartMasterSimulator());
                 bc600.LicenseInformation.Key[1] = 0x04;
                 statistics.StartMasterSimulator();
                 Assert.Equal(RunningMeasurement.MasterSimulator, live.RunningMeasurement);
