@@ -183,7 +183,7 @@ namespace Recording
         public static REC_Result GetSystemStartTimeReference(ushort channelId, out DateTime dt)
         {
             DateTime t = DateTime.Now;
-            REC_Result ret = On(channelId, c => { t = c.Buffer.Count > 0 || !c.Online ? c.TraceStart : c.DiagStart; return REC_Result.OK; });
+            REC_Result ret = On(channelId, c => { t = c.Buffer.Count > 0 || !c.Online && SimFiles.IsRecording(c.FileName) ? c.TraceStart : c.DiagStart; return REC_Result.OK; });
             dt = t;
             return ret;
         }

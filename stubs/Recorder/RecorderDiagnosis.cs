@@ -363,6 +363,7 @@ namespace Recording
                 v.MaxQualityValue = quality.usMaxQuality;
                 v.AverageQualityValue = quality.usAvgQuality;
                 v.QualityThreshold = c.QualThreshold;
+                v.QualityBelowThreshold = (ushort)Array.FindAll(SimNetwork.Stations, s => Quality(s.Address) < c.QualThreshold).Length;
                 v.TopologyMesTime = c.DiagStart;
                 v.PhysStatus.MesId = mesPointId;
                 v.PhysStatus.PhysicalStatus = REC_DeviceColours.DIAG_DEVICE_COLOUR_GREEN;

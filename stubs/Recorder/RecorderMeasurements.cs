@@ -134,6 +134,7 @@ namespace Recording
                 i.BaudRate = c.Online ? (ushort)c.Baudrate : (ushort)REC_PBBaudrate.INDEX_UNDEFINED;
                 i.BusState = (short)(!c.Online ? 0 : SimNetwork.Idle ? 3 : 1);
                 i.BusVoltage = 5000;
+                i.DCVoltage_PA = (ushort)(c.OpenMode == PbDiagOpenMode.OPEN_MODE_PA ? 24000 : 0); // a PA segment coupler's 24 V, in mV as the program reads it
                 i.MasterAddr = c.Online && SimNetwork.Idle ? (byte)0xFF : SimNetwork.Master.Address;
                 i.BusCycleTimeAct = i.BusCycleTimeMin = i.BusCycleTimeMax = (ushort)(CycleTime().NanoSeconds / 100000); // in 0.1 ms
                 i.RTSData.RTSStatus = E_RTS_Status.eRTSS_Updated;

@@ -307,6 +307,7 @@ namespace TorsaZo.Tests
                 {
                     IRecorderChannelDiagnose diagnose = (IRecorderChannelDiagnose)offline;
                     Assert.Equal(tool.DeviceDescriptor.SerialDeviceNumber.ToString(), diagnose.LoadSnapshot(file).LastConnectedToolSerialDeviceNumber);
+                    Assert.True(diagnose.GetDiagStartTimeReference() <= diagnose.GetDiagStopTimeReference());
                     diagnose.UpdateLiveList();
                     var master = diagnose.LiveListRoot.Nodes.Single();
                     Assert.Equal((byte)2, master.Id);

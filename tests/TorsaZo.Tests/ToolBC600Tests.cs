@@ -188,6 +188,11 @@ namespace TorsaZo.Tests
                 channel.StartSignalQuality(channel.CurrentMeasPoint.Id);
                 channel.StopSignalQuality();
                 Assert.Equal(4100.ToString("N0"), min.Text);
+                // The Overview's threshold box set to 4500: the farthest station (4100) alone is below it.
+                channel.SetQualityThreshold(4500);
+                OverviewData overview = new OverviewData();
+                channel.GetMainDiagViewData(overview, channel.CurrentMeasPoint.Id);
+                Assert.Equal(TorsaZo.Resources.Translation.TxtNofMFormat(1, 4), overview.NumBellowThresholds.Value);
             });
         }
 
