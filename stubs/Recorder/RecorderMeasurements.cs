@@ -405,9 +405,7 @@ namespace Recording
         #region trend logger
         /// <summary>
         /// Writes the trend file under the network path: an XML header ended by a zero, then every
-        /// interval (10 s when automatic) the seconds since the start and, for each logged station
-        /// by address, its signal quality and four counters (the simulated network has no retries,
-        /// diagnoses, restarts or errors).
+        /// interval (10 s when automatic) a record of the logged stations.
         /// </summary>
         public static REC_Result DiagStartPBT3Logger(ushort channelId, CPBT3LoggerParam param, ushort mesId)
         {
@@ -415,38 +413,14 @@ namespace Recording
             return ret != REC_Result.OK ? ret : Licensed(channelId, SimDevice.LIC_FEATURE_TREND, c =>
             {
                 string path = Path.Combine(c.NetworkPath ?? string.Empty, param.FilePath);
-                char[] list = new char[128];
-                for (int i = 0; i < list.Length; i++)
-                {
-                    list[i] = param.Stations.Contains((byte)i) ? '1' : '0';
-                }
-                string header = string.Format("<?xml version=\"1.0\"?><QualityLogger><Header><Copyright>{0}</Copyright><Version>{1}</Version>" +
-                    "<StartTime>{2}</StartTime><Author>{3}</Author><ProjectName>{4}</ProjectName><NetworkName>{5}</NetworkName></Header>" +
-                    "<StationList>{6}</StationList><TimeInterval>{7}</TimeInterval><MeasuredData>{8}</MeasuredData></QualityLogger>\0",
-                    param.sCopyright, param.sVersion, param.sStartTime, param.sAuthor, param.sProjectName, param.sNetworkName,
-                    new string(list), param.TimeInterval, c.Device.ToolType);
-                Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
-                File.WriteAllBytes(path, System.Text.Encoding.GetEncoding(1252).GetBytes(header));
+                WriteTrend(path, param, c.Device.ToolType, true);
                 DateTime start = DateTime.Now;
                 int ms = (param.TimeInterval == 0 ? 10 : param.TimeInterval) * 1000;
                 c.Logger = new System.Threading.Timer(o =>
                 {
-                    TimeSpan t = DateTime.Now - start;
                     try
                     {
-                        using (BinaryWriter w = new BinaryWriter(new FileStream(path, FileMode.Append, FileAccess.Write, FileShare.ReadWrite)))
-                        {
-                            w.Write((uint)t.TotalSeconds);
-                            w.Write((uint)(t.Ticks % TimeSpan.TicksPerSecond * 100));
-                            for (int i = 0; i < list.Length; i++)
-                            {
-                                if (list[i] == '1')
-                                {
-                                    w.Write(Quality((ushort)i));
-                                    w.Write(new byte[16]);
-                                }
-                            }
-                        }
+                        WriteTrend(path, param, c.Device.ToolType, false, DateTime.Now - start);
                     }
                     catch (IOException)
                     {
@@ -455,6 +429,49 @@ namespace Recording
                 }, null, ms, ms);
                 return REC_Result.OK;
             });
+        }
+
+        /// <summary>
+        /// Writes a trend file: with header, the file anew with its XML header ended by a zero;
+        /// then a record for each time since the start given: the seconds and nanoseconds and, for
+        /// each logged station by address, its signal quality and four counters (the simulated
+        /// network has no retries, diagnoses, restarts or errors).
+        /// </summary>
+        private static void WriteTrend(string path, CPBT3LoggerParam param, REC_ToolType tool, bool header, params TimeSpan[] times)
+        {
+            char[] list = new char[128];
+            for (int i = 0; i < list.Length; i++)
+            {
+                list[i] = param.Stations.Contains((byte)i) ? '1' : '0';
+            }
+            if (header)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
+            }
+            using (BinaryWriter w = new BinaryWriter(new FileStream(path, header ? FileMode.Create : FileMode.Append, FileAccess.Write, FileShare.ReadWrite)))
+            {
+                if (header)
+                {
+                    w.Write(System.Text.Encoding.GetEncoding(1252).GetBytes(string.Format("<?xml version=\"1.0\"?><QualityLogger><Header><Copyright>{0}</Copyright><Version>{1}</Version>" +
+                        "<StartTime>{2}</StartTime><Author>{3}</Author><ProjectName>{4}</ProjectName><NetworkName>{5}</NetworkName></Header>" +
+                        "<StationList>{6}</StationList><TimeInterval>{7}</TimeInterval><MeasuredData>{8}</MeasuredData></QualityLogger>\0",
+                        param.sCopyright, param.sVersion, param.sStartTime, param.sAuthor, param.sProjectName, param.sNetworkName,
+                        new string(list), param.TimeInterval, tool)));
+                }
+                foreach (TimeSpan t in times)
+                {
+                    w.Write((uint)t.TotalSeconds);
+                    w.Write((uint)(t.Ticks % TimeSpan.TicksPerSecond * 100));
+                    for (int i = 0; i < list.Length; i++)
+                    {
+                        if (list[i] == '1')
+                        {
+                            w.Write(Quality((ushort)i));
+                            w.Write(new byte[16]);
+                        }
+                    }
+                }
+            }
         }
 
         public static REC_Result DiagStopPBT3Logger(ushort channelId)
@@ -590,8 +607,9 @@ namespace Recording
 
         /// <summary>
         /// Uploads a stored measurement into a measurement point of the channel: the point gets the
-        /// quality (QM, trend) of every station, as if measured at the stored time; a cable test is
-        /// written to the file set by DiagSetCTFileParameters. A kind the key lacks is refused (a
+        /// quality (QM, trend) of every station, as if measured at the stored time; a trend is also
+        /// written to the file set by DiagSetPBT3SALoggerParameters, a cable test to the one set by
+        /// DiagSetCTFileParameters. A kind the key lacks is refused (a
         /// cable test with 0xE04, the cable test's CT_ERR_NOLICENCE).
         /// </summary>
         private static REC_Result Upload(ushort channelId, ushort index, ushort mesId, E_SAMeasType type, SAMeasUploadProgressCallback callback)
@@ -628,6 +646,23 @@ namespace Recording
                         c.MesPoints.Add(SimChannel.NewMesPoint(mesId));
                     }
                     DiagPBT3StartQualityScan(channelId, mesId);
+                    if (type == E_SAMeasType.eSAMT_Trend && c.TrendFile.FilePath != null)
+                    {
+                        // the tester logged every station of its segment over the stored span
+                        CPBT3LoggerParam param = c.TrendFile;
+                        param.Stations = new List<byte>();
+                        foreach (SimStation s in SimNetwork.Stations)
+                        {
+                            param.Stations.Add(s.Address);
+                        }
+                        List<TimeSpan> times = new List<TimeSpan>();
+                        TimeSpan interval = TimeSpan.FromSeconds(param.TimeInterval == 0 ? 10 : param.TimeInterval);
+                        for (TimeSpan t = interval; t <= SimDevice.Time(entry.EndTime) - SimDevice.Time(entry.StartTime); t += interval)
+                        {
+                            times.Add(t);
+                        }
+                        WriteTrend(Path.Combine(c.NetworkPath ?? string.Empty, param.FilePath), param, c.Device.ToolType, true, times.ToArray());
+                    }
                     if (!c.TakenMeasurements.Contains(c.Device.ToolType))
                     {
                         c.TakenMeasurements.Add(c.Device.ToolType);
@@ -676,7 +711,8 @@ namespace Recording
 
         public static REC_Result DiagSetPBT3SALoggerParameters(ushort channelId, CPBT3LoggerParam param, ushort mesId)
         {
-            return DiagSetPBT3LoggerFileName(channelId, param.FilePath, mesId);
+            REC_Result ret = DiagSetPBT3LoggerFileName(channelId, param.FilePath, mesId);
+            return ret != REC_Result.OK ? ret : Online(channelId, c => { c.TrendFile = param; return REC_Result.OK; });
         }
 
         public static REC_Result DiagSetCTFileParameters(ushort channelId, CCTFileParam param)

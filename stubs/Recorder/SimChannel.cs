@@ -55,6 +55,8 @@ namespace Recording
         public EPlugVoltageMode PlugVoltageMode = EPlugVoltageMode.ePLVM_Normal;
         public string NetworkPath;
         public CCTFileParam CableFile;
+        /// <summary>the logger parameters an uploaded trend is written with</summary>
+        public CPBT3LoggerParam TrendFile;
         /// <summary>appends a record to the trend file every interval while the logger runs</summary>
         public System.Threading.Timer Logger;
         public bool MasterSimulator

@@ -117,6 +117,11 @@ namespace Recording
             return entry;
         }
 
+        public static DateTime Time(CRTCTime rtc)
+        {
+            return new DateTime(rtc.usYear, rtc.ucMonth, rtc.ucDay, rtc.ucHours, rtc.ucMinutes, rtc.ucSeconds);
+        }
+
         private static CRTCTime Rtc(DateTime t)
         {
             CRTCTime rtc = new CRTCTime();

@@ -330,5 +330,43 @@ namespace TorsaZo.Tests
                 ProjectsManager.Instance.DeleteProjectOnFileSystem(project);
             }
         }
+
+        [Fact]
+        public void Upload_TrendImportedIntoANetwork_IsWrittenIntoItsTrendsFolderWithTheStationsQualities()
+        {
+            // The stand-in BC-700's trend (two hours from 8:00), imported into a project's network
+            // as Start uploads it; the tester keeps it only with the trend feature, which this test
+            // gives its key and takes back. The trends viewer's reader reads the file back.
+            DeviceDescriptor bc700 = RecordingTests.Manager.GetDevicesList().Single(d => d.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB);
+            var tool = new WrappersTests.ConnectingTool(bc700);
+            Project project = CreateTempProject("Trend");
+            project.AddNetwork(new Network(project) { Name = "Line1" });
+            byte[] key = bc700.LicenseInformation.Key;
+            key[1] = 0x20;
+            try
+            {
+                tool.Connect();
+                var viewModel = new BC700UploadMeasurementViewModel(tool, (IUploadManager<BC700Measurement>)RecordingTests.Manager.GetUploadManager(bc700.DeviceId));
+                BC700Measurement trend = viewModel.Measurements.First(m => m.Type == MeasurementType.Trend && m.IsActive);
+                trend.ProjectName = project.Name;
+                trend.NetworkName = "Line1";
+                trend.Action = MeasurementActionType.Import;
+
+                Assert.Equal(-1, viewModel.AllMeasurementsValid());
+                viewModel.StartUpload(new System.ComponentModel.BackgroundWorker { WorkerReportsProgress = true }, new System.ComponentModel.DoWorkEventArgs(null));
+                var reader = new TorsaZo.ToolBC600.Viewers.Network.QualityLoggerFileReader(
+                    Path.Combine(trend.Network.TrendsDirectory.DirectoryInfo.FullName, trend.UploadFileName));
+                Assert.Equal(10, reader.Initialize());
+                Assert.Equal(new ushort[] { 2, 3, 5, 7 }, reader.Stations);
+                reader.SelectedStation = 7;
+                Assert.Equal(720, reader.QualityLogValues.Count);
+                Assert.All(reader.QualityLogValues, v => Assert.Equal(4100, v.QualityValue));
+            }
+            finally
+            {
+                key[1] = 0;
+                ProjectsManager.Instance.DeleteProjectOnFileSystem(project);
+            }
+        }
     }
 }
