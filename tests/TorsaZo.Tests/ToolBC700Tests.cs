@@ -303,57 +303,19 @@ namespace TorsaZo.Tests
         public void Upload_CableTestCopiedToANetwork_IsWrittenIntoItsCablesFolder()
         {
             // The stand-in BC-700's cable test, copied to a project's network chosen in its row, as
-            // Start checks and uploads it; the tester keeps it only with the cable test feature,
-            // which this test gives its key and takes back.
-            DeviceDescriptor bc700 = RecordingTests.Manager.GetDevicesList().Single(d => d.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB);
-            var tool = new WrappersTests.ConnectingTool(bc700);
-            Project project = CreateTempProject("Cable");
-            project.AddNetwork(new Network(project) { Name = "Line1" });
-            byte[] key = bc700.LicenseInformation.Key;
-            key[1] = 0x02;
-            try
-            {
-                tool.Connect();
-                var viewModel = new BC700UploadMeasurementViewModel(tool, (IUploadManager<BC700Measurement>)RecordingTests.Manager.GetUploadManager(bc700.DeviceId));
-                BC700Measurement cable = viewModel.Measurements.First(m => m.Type == MeasurementType.Cable && m.IsActive);
-                cable.ProjectName = project.Name;
-                cable.NetworkName = "Line1";
-                cable.Action = MeasurementActionType.Import;
-
-                Assert.Equal(-1, viewModel.AllMeasurementsValid());
-                viewModel.StartUpload(new System.ComponentModel.BackgroundWorker { WorkerReportsProgress = true }, new System.ComponentModel.DoWorkEventArgs(null));
-                Assert.True(File.Exists(Path.Combine(cable.Network.CablesDirectory.DirectoryInfo.FullName, cable.UploadFileName)));
-            }
-            finally
-            {
-                key[1] = 0;
-                ProjectsManager.Instance.DeleteProjectOnFileSystem(project);
-            }
+            // Start checks and uploads it; the tester keeps it only with the cable test feature.
+            ImportIntoANetwork("Cable", MeasurementType.Cable, 0x02, cable =>
+                Assert.True(File.Exists(Path.Combine(cable.Network.CablesDirectory.DirectoryInfo.FullName, cable.UploadFileName))));
         }
 
         [Fact]
         public void Upload_TrendImportedIntoANetwork_IsWrittenIntoItsTrendsFolderWithTheStationsQualities()
         {
             // The stand-in BC-700's trend (two hours from 8:00), imported into a project's network
-            // as Start uploads it; the tester keeps it only with the trend feature, which this test
-            // gives its key and takes back. The trends viewer's reader reads the file back.
-            DeviceDescriptor bc700 = RecordingTests.Manager.GetDevicesList().Single(d => d.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB);
-            var tool = new WrappersTests.ConnectingTool(bc700);
-            Project project = CreateTempProject("Trend");
-            project.AddNetwork(new Network(project) { Name = "Line1" });
-            byte[] key = bc700.LicenseInformation.Key;
-            key[1] = 0x20;
-            try
+            // as Start uploads it; the tester keeps it only with the trend feature. The trends
+            // viewer's reader reads the file back.
+            ImportIntoANetwork("Trend", MeasurementType.Trend, 0x20, trend =>
             {
-                tool.Connect();
-                var viewModel = new BC700UploadMeasurementViewModel(tool, (IUploadManager<BC700Measurement>)RecordingTests.Manager.GetUploadManager(bc700.DeviceId));
-                BC700Measurement trend = viewModel.Measurements.First(m => m.Type == MeasurementType.Trend && m.IsActive);
-                trend.ProjectName = project.Name;
-                trend.NetworkName = "Line1";
-                trend.Action = MeasurementActionType.Import;
-
-                Assert.Equal(-1, viewModel.AllMeasurementsValid());
-                viewModel.StartUpload(new System.ComponentModel.BackgroundWorker { WorkerReportsProgress = true }, new System.ComponentModel.DoWorkEventArgs(null));
                 var reader = new TorsaZo.ToolBC600.Viewers.Network.QualityLoggerFileReader(
                     Path.Combine(trend.Network.TrendsDirectory.DirectoryInfo.FullName, trend.UploadFileName));
                 Assert.Equal(10, reader.Initialize());
@@ -361,6 +323,33 @@ namespace TorsaZo.Tests
                 reader.SelectedStation = 7;
                 Assert.Equal(720, reader.QualityLogValues.Count);
                 Assert.All(reader.QualityLogValues, v => Assert.Equal(4100, v.QualityValue));
+            });
+        }
+
+        /// <summary>
+        /// Uploads the stand-in BC-700's stored measurement of a kind into network Line1 of a new
+        /// project, with the feature the kind needs given to the tester's key and taken back.
+        /// </summary>
+        private static void ImportIntoANetwork(string name, MeasurementType type, byte feature, Action<BC700Measurement> check)
+        {
+            DeviceDescriptor bc700 = RecordingTests.Manager.GetDevicesList().Single(d => d.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB);
+            var tool = new WrappersTests.ConnectingTool(bc700);
+            Project project = CreateTempProject(name);
+            project.AddNetwork(new Network(project) { Name = "Line1" });
+            byte[] key = bc700.LicenseInformation.Key;
+            key[1] = feature;
+            try
+            {
+                tool.Connect();
+                var viewModel = new BC700UploadMeasurementViewModel(tool, (IUploadManager<BC700Measurement>)RecordingTests.Manager.GetUploadManager(bc700.DeviceId));
+                BC700Measurement measurement = viewModel.Measurements.First(m => m.Type == type && m.IsActive);
+                measurement.ProjectName = project.Name;
+                measurement.NetworkName = "Line1";
+                measurement.Action = MeasurementActionType.Import;
+
+                Assert.Equal(-1, viewModel.AllMeasurementsValid());
+                viewModel.StartUpload(new System.ComponentModel.BackgroundWorker { WorkerReportsProgress = true }, new System.ComponentModel.DoWorkEventArgs(null));
+                check(measurement);
             }
             finally
             {
