@@ -749,8 +749,7 @@ namespace TorsaZo.Controls
 
             if (ToolsManager.Instance.DefaultTool.RecorderManager != null)
             {
-                // Device listening is stopped for the whole download and restarted only on the
-                // non-negative path below.
+                // Device listening is stopped for the whole download and restarted afterwards.
                 ToolsManager.Instance.DefaultTool.RecorderManager.StopDeviceListening();
             }
 
@@ -778,6 +777,11 @@ namespace TorsaZo.Controls
             }
             else
             {
+                if (ToolsManager.Instance.DefaultTool.RecorderManager != null)
+                {
+                    ToolsManager.Instance.DefaultTool.RecorderManager.StartDeviceListening();
+                }
+
                 MessageBox.Show(Translation.StartPgDownloadFailedMsg, Translation.MsgErrorCaption);
             }
 
