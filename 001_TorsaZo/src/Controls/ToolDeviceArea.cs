@@ -320,6 +320,8 @@ namespace TorsaZo.Controls
 					{
 						clpTool.TextColor = clpTool.DefaultTextColor;
 						lblSelectChannel.ForeColor = clpTool.DefaultTextColor;
+						cbDP.Enabled = dd.FirmwareState == FirmwareState.Ok;
+						cbPA.Enabled = dd.FirmwareState == FirmwareState.Ok;
 					}
 				}
 				#endregion
