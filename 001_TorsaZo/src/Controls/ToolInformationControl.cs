@@ -56,7 +56,10 @@ namespace TorsaZo.Controls
 					this.m_tool = value;
 
 					HardwareInfo deviceInfo = new HardwareInfo();
-					deviceInfo.Initialize(m_tool.DeviceDescriptor);
+					if (m_tool.DeviceDescriptor != null)
+					{
+						deviceInfo.Initialize(m_tool.DeviceDescriptor);
+					}
 
                     // Columns bind through their DataPropertyName of Name and Value. With auto
                     // generation off, no extra columns are created from AssignedToData.
@@ -66,7 +69,7 @@ namespace TorsaZo.Controls
 					dataSources.Add(new AssignedToData(Translation.DEVICE_ID, deviceInfo.DeviceId));
 					// The device state's enum text is used as the resource key for its translated
 					// name.
-					dataSources.Add(new AssignedToData(Translation.ToolInfoHardwareStateTxt, TranslationHelper.GetResourceString(Translation.ResourceManager, m_tool.DeviceDescriptor.DeviceState.ToString())));
+					dataSources.Add(new AssignedToData(Translation.ToolInfoHardwareStateTxt, (m_tool.DeviceDescriptor != null) ? TranslationHelper.GetResourceString(Translation.ResourceManager, m_tool.DeviceDescriptor.DeviceState.ToString()) : ""));
                     // The network row appears only when the USED flag is set among the state flags
                     // and a network is assigned.
                     if ((m_tool.DeviceDescriptor != null) && ((m_tool.DeviceDescriptor.DeviceState & DeviceState.ToolStateConnected) == DeviceState.ToolStateConnected) && (m_tool.AssignedNetwork != null))
