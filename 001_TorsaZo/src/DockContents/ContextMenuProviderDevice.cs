@@ -149,7 +149,7 @@ namespace TorsaZo.DockContents
 
       DeviceContextMenu.Enabled = true;
 
-      DocumentInfoTool documentInfo = m_treeView.GetSelectedNodeInfo<DocumentInfoTool>();
+      DocumentInfoTool documentInfo = m_treeView.GetLastClickeNodeInfo<DocumentInfoTool>();
 
       // When the node has no tool or no device descriptor, no item is updated and the states from
       // the previous opening stay.
