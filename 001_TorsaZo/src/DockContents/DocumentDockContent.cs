@@ -115,7 +115,8 @@ namespace TorsaZo.DockContents
                 Icon = icon;
 
                 // Ensure the tab refreshes the Icon.
-                PanelPane.Refresh();
+                if (PanelPane != null)
+                    PanelPane.Refresh();
             }
         }
 
