@@ -344,11 +344,13 @@ namespace TorsaZo.DockContents
 
                 if (selectedNetwork != null)
                 {
-                    ToolConnectNetwork(tool, selectedNetwork);
-                    if (Application.MessageLoop) { Application.DoEvents(); }
-                    // The document comes from selectedNetwork.ConnectedTool, which must have been
-                    // set by the connect call above.
-                    MainController.OpenDocument(selectedNetwork.ConnectedTool.DocumentInfo);
+                    if (ToolConnectNetwork(tool, selectedNetwork))
+                    {
+                        if (Application.MessageLoop) { Application.DoEvents(); }
+                        // The document comes from selectedNetwork.ConnectedTool, which must have been
+                        // set by the connect call above.
+                        MainController.OpenDocument(selectedNetwork.ConnectedTool.DocumentInfo);
+                    }
                 }
             }
         }
@@ -521,7 +523,7 @@ namespace TorsaZo.DockContents
                             foreach (ExecuteActionTreeNode channelNode in baseNode.Nodes)
                             {
                                 DocumentInfoToolMultiChannel channelTag = channelNode.Tag as DocumentInfoToolMultiChannel;
-                                if (channelTag != null)
+                                if (channelTag != null && channelTag.Tool == tool)
                                 {
                                     DocumentInfoTool docInfoTool = Array.Find(channelTag.AdditionalChannelDocuments,
                                     delegate(DocumentInfoTool searchDocInf)
@@ -689,6 +691,7 @@ namespace TorsaZo.DockContents
                 else
                 {
                     execNode = CreateTreeNode(toolDefinition);
+                    m_toolNodes.Add(toolDefinition, execNode);
                     m_contextMenuProviderDevice.TreeView.Nodes.Add(execNode);
                     MainController.Translate(execNode);
                 }
