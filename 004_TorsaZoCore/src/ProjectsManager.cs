@@ -142,7 +142,7 @@ namespace TorsaZo.Core
                 DirectoryInfo diProject = diProjectPath.CreateSubdirectory(project.Name);
                 // The file is named after the created folder, for example folder "Demo" gives
                 // "Demo.bc6".
-                ProjectSettings.Write(Path.Combine(diProject.FullName, string.Format(diProject.Name + ".bc6")), project.ProjectSettings);
+                ProjectSettings.Write(Path.Combine(diProject.FullName, diProject.Name + ".bc6"), project.ProjectSettings);
                 //Add to list of projects and save the config status
                 m_projects.Add(project);
                 // The stored path is made relative by removing DataRootPath from the full path.

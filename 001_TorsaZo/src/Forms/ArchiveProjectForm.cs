@@ -177,7 +177,7 @@ namespace TorsaZo.Forms
             // default archive is C:\Proj\Bus1.zip, next to the project folder.
             this.txtProjectPath.Text = Path.Combine(m_project.PathProject, m_project.Name);
             this.txtDestinationFolder.Text = m_project.PathProject;
-            this.txtZipFileName.Text = string.Format(m_project.Name + ".zip");
+            this.txtZipFileName.Text = m_project.Name + ".zip";
         }
 
         private void btnBrowse_Click(object sender, EventArgs e)
