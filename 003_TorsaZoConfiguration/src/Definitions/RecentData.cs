@@ -762,6 +762,7 @@ namespace TorsaZo.Configuration.Definitions
                 Array.Resize<NetworkDefinition>(ref networkDefinitionField, newNetCount + 1);
                 netDef = new NetworkDefinition(networkName);
                 networkDefinitionField[newNetCount] =  netDef; 
+                this.RaisePropertyChanged("NetworkDefinition");
             }
             return netDef;
         }
@@ -782,6 +783,7 @@ namespace TorsaZo.Configuration.Definitions
                     }
                 }
                 networkDefinitionField = netList.ToArray();
+                this.RaisePropertyChanged("NetworkDefinition");
             }
         }
 
