@@ -139,6 +139,8 @@ namespace TorsaZo.Configuration.Definitions {
                 customerDataField = (CustomerData)this.customerDataField.Clone(),
                 testerDataField = (TesterData)this.testerDataField.Clone(),
                 remarksField = (string[])this.remarksField.Clone(),
+                screenOptionsField = (CommonScreenOptions)this.screenOptionsField.Clone(),
+                versionField = this.versionField,
             };
         }
 
