@@ -456,6 +456,7 @@ namespace TorsaZo.Configuration.UserData
         private bool Parse(ref T_SETTING_DATA userData, byte[] dataArray, UserDataSettings userDataSettings)
         {
             var funcRet = true;
+            var parseRet = true;
             uint userDataMinVal,  userDataMaxVal;
             char[] separator = { ',',' ','\t','\n'};
             char[] separator2 ={ '-'};
@@ -535,6 +536,7 @@ namespace TorsaZo.Configuration.UserData
                             foreach (var value in userDataSeq)
                             {
                                 userDataMinVal = userDataMaxVal = 0;
+                                boolMultipleBinValues = false;
 
                                 // "-N" means 0 to N; an unparsable N gives 0.
                                 if (value.StartsWith("-"))
@@ -590,6 +592,7 @@ namespace TorsaZo.Configuration.UserData
                                 }
                                 else
                                 {
+                                    parseMode = 0;
                                     funcRet = StringToUInt32(value, out userDataMinVal);
                                     if (funcRet)
                                     {
@@ -610,9 +613,9 @@ namespace TorsaZo.Configuration.UserData
                                                 {
                                                     // Each cell is a bit mask over the lines: line k,
                                                     // its index in UserDataArray counting inactive lines
-                                                    // too, adds 2^k, so up to four lines share one
+                                                    // too, sets 2^k, so up to four lines share one
                                                     // ushort.
-                                                    userData.Data[posRowData0 + actOffset, uiValues[i]] += (ushort)Math.Pow(2, userDataArrayElementIndex);
+                                                    userData.Data[posRowData0 + actOffset, uiValues[i]] |= (ushort)Math.Pow(2, userDataArrayElementIndex);
                                                 }
                                             }
                                             else //OUT_OF_RANGE
@@ -624,7 +627,7 @@ namespace TorsaZo.Configuration.UserData
                                                 // ascending list from StringToAllBinValuesUInt32.
                                                 // Values above the largest listed one stay unmarked:
                                                 // "0b1x0" marks 0-127 and 160-191.
-                                                for (actData = 0; actData <= uiValues[uiValues.Length - 1]; actData++)
+                                                for (actData = 0; uiValues.Length > 0 && actData <= uiValues[uiValues.Length - 1]; actData++)
                                                 {
                                                     if (actData == uiValues[actPosArray])
                                                     {
@@ -632,7 +635,7 @@ namespace TorsaZo.Configuration.UserData
                                                     }
                                                     else
                                                     {
-                                                        userData.Data[posRowData0 + actOffset, actData] += (ushort)Math.Pow(2, userDataArrayElementIndex);
+                                                        userData.Data[posRowData0 + actOffset, actData] |= (ushort)Math.Pow(2, userDataArrayElementIndex);
                                                     }
                                                 }
                                             }
@@ -653,10 +656,10 @@ namespace TorsaZo.Configuration.UserData
                                                 // Out of range marks the two spans around the
                                                 // bounds: min 10 and max 20 give columns 0-9 and
                                                 // 21-255.
-                                                offsetMaxRange[0] = 0;
-                                                maxOffsetArray[0] = (byte)(USIGN16_LOW_BYTE(userDataMinVal) - 1);
-                                                offsetMaxRange[1] = (byte)(USIGN16_LOW_BYTE(userDataMaxVal) + 1);
-                                                maxOffsetArray[1] = 255;
+                                                offsetMaxRange[0] = (byte)(USIGN16_LOW_BYTE(userDataMinVal) == 0 ? 1 : 0);
+                                                maxOffsetArray[0] = (byte)Math.Max(USIGN16_LOW_BYTE(userDataMinVal) - 1, 0);
+                                                offsetMaxRange[1] = (byte)Math.Min(USIGN16_LOW_BYTE(userDataMaxVal) + 1, 255);
+                                                maxOffsetArray[1] = (byte)(USIGN16_LOW_BYTE(userDataMaxVal) == 255 ? 254 : 255);
                                                 sizeOfArray = 2;
                                             }
                                             else
@@ -676,7 +679,7 @@ namespace TorsaZo.Configuration.UserData
                                                 // exceed 255.
                                                 for (uint j = offsetMaxRange[i]; j <= maxOffsetArray[i]; j++)
                                                 {
-                                                    userData.Data[posRowData0 + actOffset, j] += (ushort)Math.Pow(2, userDataArrayElementIndex);
+                                                    userData.Data[posRowData0 + actOffset, j] |= (ushort)Math.Pow(2, userDataArrayElementIndex);
                                                 }
                                             }
                                         }
@@ -728,16 +731,19 @@ namespace TorsaZo.Configuration.UserData
                                                     maxOffsetArray[0] = offsetMaxRange[0];
 
                                                     maxOffsetArray[1] = USIGN16_LOW_BYTE(userDataMaxVal);
-                                                    maxOffsetArray[2] = (byte)(USIGN16_HIGH_BYTE(userDataMaxVal) - 1);
+                                                    offsetMaxRange[2] = (byte)(USIGN16_HIGH_BYTE(userDataMaxVal) == 0 ? 1 : 0);
+                                                    maxOffsetArray[2] = (byte)Math.Max(USIGN16_HIGH_BYTE(userDataMaxVal) - 1, 0);
                                                     maxOffsetArray[3] = 255;
                                                 }
                                                 else
                                                 {
-                                                    offsetMaxRange[0] = USIGN16_HIGH_BYTE(userDataMinVal);
-                                                    offsetMaxRange[1] = (byte)(USIGN16_LOW_BYTE(userDataMinVal) + 1);
+                                                    offsetMaxRange[0] = USIGN16_HIGH_BYTE(userDataMaxVal);
+                                                    offsetMaxRange[1] = (byte)(USIGN16_LOW_BYTE(userDataMaxVal) + 1);
 
                                                     maxOffsetArray[0] = offsetMaxRange[0];
-                                                    maxOffsetArray[2] = (byte)(USIGN16_HIGH_BYTE(userDataMaxVal) - 1);
+                                                    maxOffsetArray[1] = 255;
+                                                    offsetMaxRange[2] = (byte)(USIGN16_HIGH_BYTE(userDataMaxVal) + 1);
+                                                    maxOffsetArray[2] = 255;
                                                     maxOffsetArray[3] = 255;
                                                 }
                                             }
@@ -789,17 +795,21 @@ namespace TorsaZo.Configuration.UserData
                                                 // k+1.
                                                 for (uint j = offsetMaxRange[i]; j <= maxOffsetArray[i]; j++)
                                                 {
-                                                    userData.Data[posRowData0 + actOffset + i, j] += (ushort)Math.Pow(2, userDataArrayElementIndex);
+                                                    userData.Data[posRowData0 + actOffset + i, j] |= (ushort)Math.Pow(2, userDataArrayElementIndex);
                                                 }
 
                                                 for (uint j = offsetMaxRange[i + 2]; j <= maxOffsetArray[i + 2]; j++)
                                                 {
-                                                    userData.Data[posRowData0 + actOffset + i, j] += (ushort)Math.Pow(2, 1 + userDataArrayElementIndex);
+                                                    userData.Data[posRowData0 + actOffset + i, j] |= (ushort)Math.Pow(2, 1 + userDataArrayElementIndex);
                                                 }
                                             }
                                             // COLUMNS ADDED FOR ALPHA 8.5 (2/2)
                                         }
                                     }
+                                }
+                                if (!funcRet)
+                                {
+                                    parseRet = false;
                                 }
                             }
                         }
@@ -825,7 +835,7 @@ namespace TorsaZo.Configuration.UserData
                     }
                 }
             }
-            return funcRet;
+            return funcRet && parseRet;
         }
         #endregion helper
 
