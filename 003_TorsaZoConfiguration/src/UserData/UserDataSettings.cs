@@ -129,7 +129,7 @@ namespace TorsaZo.Configuration.UserData
         {
             // Resize allocates a new array, so arrays taken earlier from UserDataArray do not see
             // the added item; the item itself is stored, not copied.
-            Array.Resize<UserDataDefinition>(ref m_userDataArray, m_userDataArray.Length + 1);
+            Array.Resize<UserDataDefinition>(ref m_userDataArray, (m_userDataArray == null ? 0 : m_userDataArray.Length) + 1);
             m_userDataArray[m_userDataArray.Length-1] = userDataDef;
         }
 
@@ -162,7 +162,7 @@ namespace TorsaZo.Configuration.UserData
 
         private bool m_bUserDataChecked;	// is user trigger data transmit selected.
         /// <summary>
-        /// Null after the parameterless constructor; Clone, both CopyTo methods, Add and RemoveAt
+        /// Null after the parameterless constructor; Clone, both CopyTo methods and RemoveAt
         /// read its Length, so assign UserDataArray first.
         /// </summary>
         private UserDataDefinition[] m_userDataArray;	// UserDataDefinition objects array.
