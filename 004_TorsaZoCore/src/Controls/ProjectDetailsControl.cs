@@ -265,7 +265,9 @@ namespace TorsaZo.Core.Controls {
 					this.txtProjectPath.Text = folderBrowser.SelectedPath;
 					// Setting the text fires txtProjectPath_TextChanged, which recomputes the name
 					// MaxLength for the new folder.
-					this.m_project.PathProject = folderBrowser.SelectedPath;
+					if (this.m_project != null) {
+						this.m_project.PathProject = folderBrowser.SelectedPath;
+					}
 				}
 			}
 		}
