@@ -3,8 +3,7 @@ using System;
 namespace TorsaZo.Core
 {
     /// <summary>
-    /// ExpandAll and All both equal Delete | AddSubDirectory, so flag tests cannot tell these three
-    /// apart.
+    /// All equals Delete | AddSubDirectory.
     /// </summary>
     [Flags]
     public enum DirectoryActions
@@ -12,7 +11,7 @@ namespace TorsaZo.Core
         None = 0,
         Delete = 1,
         AddSubDirectory = 2,
-        ExpandAll = 3,
+        ExpandAll = 8,
         CollapseAll = 4,
         All = 3
     }
