@@ -33,6 +33,9 @@ namespace TorsaZo.Core.Forms {
 
         private StationInformation[]    m_stationsInfoChanged  = null;
 
+        private Font                    m_fontBold             = null;
+        private Font                    m_fontRegular          = null;
+
         #endregion
 
         public StationListScanResultControl() {
@@ -142,10 +145,12 @@ namespace TorsaZo.Core.Forms {
                 m_colTakeOver.Width = 120;
                 dgvStations.Columns.Add(m_colTakeOver);
             }
-            // With a null or empty array the DataSource is not assigned, so the grid keeps
-            // whatever was bound before.
+            // With a null or empty array the DataSource is cleared, so the grid shows no rows.
             if(m_stationsInfoChanged != null && m_stationsInfoChanged.Length > 0) {
                 dgvStations.DataSource = m_stationsInfoChanged;
+            }
+            else {
+                dgvStations.DataSource = null;
             }
         }
 
@@ -186,13 +191,19 @@ namespace TorsaZo.Core.Forms {
             DataGridViewCellFormattingEventArgs e
             ) {
 
-            // Runs for every cell painted, so each call creates a new Font.
+            // Runs for every cell painted, so the fonts are created once and reused.
             var info                = m_stationsInfoChanged[e.RowIndex];
             if(info.IsMaster) {
-                e.CellStyle.Font    = new Font(dgvStations.DefaultCellStyle.Font, FontStyle.Bold);
+                if(m_fontBold == null) {
+                    m_fontBold      = new Font(dgvStations.DefaultCellStyle.Font, FontStyle.Bold);
+                }
+                e.CellStyle.Font    = m_fontBold;
             }
             else {
-                e.CellStyle.Font    = new Font(dgvStations.DefaultCellStyle.Font, FontStyle.Regular);
+                if(m_fontRegular == null) {
+                    m_fontRegular   = new Font(dgvStations.DefaultCellStyle.Font, FontStyle.Regular);
+                }
+                e.CellStyle.Font    = m_fontRegular;
             }
 
             // Ident number
