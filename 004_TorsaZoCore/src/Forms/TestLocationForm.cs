@@ -271,7 +271,10 @@ namespace TorsaZo.Core.Forms
                         break;
 
                     if (i == m_recChannel.MeasPointList.Count - 1)
+                    {
                         extendList = true;
+                        break;
+                    }
                 }
 
                
