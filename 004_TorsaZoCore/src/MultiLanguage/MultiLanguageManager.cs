@@ -21,8 +21,8 @@ namespace TorsaZo.Core.MultiLanguage
         public static void SetCurrentLanguage()
         {
             // The formatting culture follows the UI culture, so numbers and dates match the chosen
-            // language. An unmatched saved name gives a null culture here.
-            Thread.CurrentThread.CurrentUICulture = GetCultureByName(RecentData.Instance.Language);
+            // language. An unmatched saved name falls back to English here.
+            Thread.CurrentThread.CurrentUICulture = GetCultureByName(RecentData.Instance.Language) ?? GetCultureByName("en");
             Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture;
         }
 
