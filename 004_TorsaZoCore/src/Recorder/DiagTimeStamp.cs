@@ -20,8 +20,7 @@ namespace TorsaZo.Core.Recorder
     #endregion
 
     /// <summary>
-    /// Tells only equal or not equal: any difference returns 1 and never -1, so this gives no
-    /// ordering for sorting.
+    /// Orders by Seconds first, then by NanoSeconds.
     /// </summary>
     public int CompareTo(DiagTimeStamp other)
     {
@@ -29,7 +28,11 @@ namespace TorsaZo.Core.Recorder
       {
         return 0;
       }
-      return 1;
+      if (this.Seconds != other.Seconds)
+      {
+        return this.Seconds.CompareTo(other.Seconds);
+      }
+      return this.NanoSeconds.CompareTo(other.NanoSeconds);
     }
   }
 }
