@@ -345,7 +345,7 @@ namespace TorsaZo.Core.Recorder
             if (m_designation == other.Designation && m_id == other.Id && 
                 m_location == other.Location && m_logFilePath == other.LogFilePath && 
                 m_number == other.Number && m_qualStartTime == other.QualStartTime && m_qualStopTime == other.m_qualStopTime &&
-                m_takenMeasurements.CompareTo(other.TakenMeasurements) != 0)
+                m_takenMeasurements.CompareTo(other.TakenMeasurements) == 0)
                 return 0; //equal
 
             return 1; //not equal

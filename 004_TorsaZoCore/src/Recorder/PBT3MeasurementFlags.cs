@@ -104,11 +104,11 @@ namespace TorsaZo.Core.Recorder
             if (
                 (m_stationAddress == other.StationAddress) &&
                 (m_bQuality == other.IsQuality) &&
-                (m_qualityTimeStamp.CompareTo(other.QualityTimeStamp) != 0) &&
+                (m_qualityTimeStamp.CompareTo(other.QualityTimeStamp) == 0) &&
                 (m_bDisturb == other.IsDisturb) &&
-                (m_disturbancyTimeStamp.CompareTo(other.DisturbancyTimeStamp) != 0) &&
+                (m_disturbancyTimeStamp.CompareTo(other.DisturbancyTimeStamp) == 0) &&
                 (m_bLogger == other.IsLogger) &&
-                (m_loggerTimeStamp.CompareTo(other.LoggerTimeStamp) != 0))
+                (m_loggerTimeStamp.CompareTo(other.LoggerTimeStamp) == 0))
                 return 0; //equal
 
             return 1; //not equal
