@@ -258,6 +258,22 @@ namespace TorsaZo.Core.Recorder
             }
             else
             {
+                List<TopologyInformation> staleTis = this.m_topologyInformationList.ItemList.FindAll(delegate(TopologyInformation staleSearch)
+                {
+                    return !stations.Exists(delegate(StationInformation siSearch)
+                    {
+                        return siSearch.Address.HasValue && staleSearch.Address.HasValue && siSearch.Address.Value == staleSearch.Address.Value;
+                    });
+                });
+                if (staleTis.Count > 0)
+                {
+                    foreach (TopologyInformation staleTi in staleTis)
+                    {
+                        this.m_topologyInformationList.ItemList.Remove(staleTi);
+                    }
+                    this.UpdateStations(stations);
+                    return;
+                }
                 for(int index = 0; index < stations.Count; index ++)
                 {
                     StationInformation si = stations[index];
