@@ -70,9 +70,9 @@ namespace TorsaZo.Core.Recorder {
 
                     m_measPoints = measPoints;
                 } else {
-                    // Only a change in count is handled; a list of equal size with different ids
-                    // leaves everything unchanged.
-                    if (m_measPoints.Count > measPoints.Count) {
+                    // Points whose id left the list are removed and points with a new id are
+                    // added, whatever the counts.
+                    {
                         // Old points whose id is absent from the new list are dropped from both
                         // maps and from the stored list.
                         List<MeasuringPointInformation> missingItems = GetMissingMeasPoints(m_measPoints, measPoints);
@@ -86,7 +86,8 @@ namespace TorsaZo.Core.Recorder {
                             }
                             m_measPoints.Remove(measPointInfo);
                         }
-                    } else if (m_measPoints.Count < measPoints.Count) {
+                    }
+                    {
                         // New points are those whose id is not yet in the stored list.
                         List<MeasuringPointInformation> missingItems = GetMissingMeasPoints(measPoints, m_measPoints);
 
