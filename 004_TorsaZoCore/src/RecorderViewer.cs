@@ -2086,9 +2086,8 @@ namespace TorsaZo.Core
 
                 // A rebind happens only when the tool holds a channel of this type and it is a
                 // different instance from the current one. A reconnect can create a new channel
-                // object. This dereferences m_recorderChannel, so it needs a channel whatever the
-                // null check above found.
-                if (toolInfo != null && toolInfo.Tool != null &&
+                // object. Without a channel there is nothing to rebind, so this step is skipped.
+                if (toolInfo != null && toolInfo.Tool != null && m_recorderChannel != null &&
                     toolInfo.Tool.ToolRecorderChannels.
                         ContainsKey(m_recorderChannel.ChannelDefinition.ChannelType) &&
                     m_recorderChannel !=
