@@ -309,7 +309,7 @@ namespace TorsaZo.Core.Reports
 		/// Updates the data to display in the report
 		/// </summary>
 		/// <param name="bStop">Flag to check if you need to stop the data gathering</param>
-		private void UpdateReportData(bool bStop)
+		private void UpdateReportData(ref bool bStop)
 		{
 			// The lists are reused across runs, so they are emptied first to keep a repeated print
 			// from duplicating rows.
@@ -535,7 +535,7 @@ namespace TorsaZo.Core.Reports
 			e.BkgWorkerTask.ReportProgress(20);
 
 			// Update Report data
-			UpdateReportData(e.IsAbort);
+			UpdateReportData(ref e.IsAbort);
 
 			// Update BkgWorkerTask progress
 			e.BkgWorkerTask.ReportProgress(30);
