@@ -452,8 +452,11 @@ namespace TorsaZo.Core.Reports
                 setFileDlg.DefaultExt = REP_EXPORT_CSV_EXTENSION;
                 setFileDlg.CheckFileExists = false;
                 setFileDlg.ValidateNames = true;
-                setFileDlg.InitialDirectory = this.m_reportInfo.ExportPath;
-                setFileDlg.FileName = String.Format("{0}_{1}.{2}", Path.GetFileNameWithoutExtension(m_reportInfo.ScreenTitle), TorsaZoConfiguration.TimeStampForFileName, REP_EXPORT_CSV_EXTENSION);
+                if (this.m_reportInfo != null)
+                {
+                    setFileDlg.InitialDirectory = this.m_reportInfo.ExportPath;
+                    setFileDlg.FileName = String.Format("{0}_{1}.{2}", Path.GetFileNameWithoutExtension(m_reportInfo.ScreenTitle), TorsaZoConfiguration.TimeStampForFileName, REP_EXPORT_CSV_EXTENSION);
+                }
                 setFileDlg.Filter = ReportResources.PrnRptCSVFilter;
 
                 if (setFileDlg.ShowDialog(this.reportViewer) == DialogResult.OK)
@@ -502,6 +505,7 @@ namespace TorsaZo.Core.Reports
             catch (Exception ex)
             {
                 m_logger.Publish(ex, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
+                MessageBox.Show(ex.Message, ReportResources.PrnRptAborted, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion
@@ -739,9 +743,11 @@ namespace TorsaZo.Core.Reports
                 // Save file
                 System.IO.File.WriteAllBytes(this.m_saveFileName, bytes);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                m_logger.Publish(ex, ExceptionTraceLevel.Warning, TraceClass.BCTraceApplicationLevel);
                 e.BkgWorkerTask.ReportProgress(100);
+                reportViewer.Invoke(new MethodInvoker(delegate { MessageBox.Show(ex.Message, ReportResources.PrnRptAborted, MessageBoxButtons.OK, MessageBoxIcon.Error); }));
             }
         }
 
