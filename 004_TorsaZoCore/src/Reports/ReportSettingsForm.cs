@@ -112,6 +112,7 @@ namespace TorsaZo.Core.Reports
          if (m_isInEdit)
          {
             m_isInEdit = false;
+            m_viewerReport.EndEdit();
          }
          // Always false, so ending an edit is never refused.
          return false;
@@ -125,8 +126,8 @@ namespace TorsaZo.Core.Reports
          if (m_isInEdit)
          {
             m_isInEdit = false;
-            // Edits are rolled back only if an edit was begun. EndEdit keeps them and does not
-            // call the report.
+            // Edits are rolled back only if an edit was begun. EndEdit keeps them and ends the
+            // report's edit.
             m_viewerReport.CancelEdit();
          }
       }
