@@ -226,6 +226,14 @@ namespace TorsaZo.Core
             m_viewerReport = null;
           }
         }
+        else
+        {
+          m_viewerReport = null;
+        }
+      }
+      else
+      {
+        m_viewerReport = null;
       }
       bkgWorkerTask.ReportProgress(100);
     }
