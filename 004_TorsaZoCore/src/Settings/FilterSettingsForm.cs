@@ -139,6 +139,8 @@ namespace TorsaZo.Core.Settings
             if (m_filterSettingsForm.m_filterFileName.Equals(String.Empty))
             {
               bSuccess = m_filterSettingsForm.SaveAs();
+              if (m_filterSettingsForm.m_filterFileName.Equals(String.Empty))
+                return bSuccess;
             }
             else
             {
@@ -475,7 +477,8 @@ namespace TorsaZo.Core.Settings
         m_isInEdit = false;
         // Restores the snapshot taken by BeginEdit, or by the last Open, which overwrites it with
         // the file's data.
-        m_protocolSettings.RollbackDataArray(m_bkpProtocolSettings);
+        if (m_protocolSettings != null)
+          m_protocolSettings.RollbackDataArray(m_bkpProtocolSettings);
       }
     }
 
@@ -588,7 +591,8 @@ namespace TorsaZo.Core.Settings
 
     private void SaveToBackup()
     {
-      m_bkpProtocolSettings = (ProtocolSettings)m_protocolSettings.Clone();
+      if (m_protocolSettings != null)
+        m_bkpProtocolSettings = (ProtocolSettings)m_protocolSettings.Clone();
     }
 
     /// <summary>
