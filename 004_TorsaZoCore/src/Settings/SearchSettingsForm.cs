@@ -154,7 +154,7 @@ namespace TorsaZo.Core.Settings
 
 		/// <summary>
 		/// SaveToBackup clones m_protocolSettings. Initialize only creates it when
-		/// AddressAndService is non-empty, so that must have happened before the first edit.
+		/// AddressAndService is non-empty; before that, the protocol backup stays null.
 		/// </summary>
 		public void BeginEdit()
 		{
@@ -341,7 +341,7 @@ namespace TorsaZo.Core.Settings
 
 		private void SaveToBackup()
 		{
-			m_bkpProtocolSettings = (ProtocolSettings)m_protocolSettings.Clone();
+			m_bkpProtocolSettings = (m_protocolSettings != null) ? (ProtocolSettings)m_protocolSettings.Clone() : null;
 
 			// Calling clone method.
 			m_bkpSearchSettings = (SearchSettings)m_searchSettings.Clone();
@@ -1118,7 +1118,7 @@ namespace TorsaZo.Core.Settings
 					case EditMode.Add:
 						if (m_searchSettingsForm.m_searchFileName.Equals(String.Empty))
 						{
-							ok = m_searchSettingsForm.SaveAs();
+							return m_searchSettingsForm.SaveAs();
 						}
 						else
 						{
