@@ -311,9 +311,9 @@ namespace TorsaZo.Core.Settings
 
         private void SaveToBackup()
         {
-            // Needs m_protocolSettings, which Initialize sets only when AddressAndService is
-            // non-empty. Before that, Clone is called on null and throws NullReferenceException.
-            m_bkpProtocolSettings = (ProtocolSettings)m_protocolSettings.Clone();
+            // m_protocolSettings is set by Initialize only when AddressAndService is non-empty.
+            // Before that, the protocol backup stays null.
+            m_bkpProtocolSettings = (m_protocolSettings != null) ? (ProtocolSettings)m_protocolSettings.Clone() : null;
             m_bkpTriggerSettings = (TorsaZo.Configuration.Definitions.TriggerSettings)m_triggerSettings.Clone();
         }
 
@@ -1309,10 +1309,11 @@ namespace TorsaZo.Core.Settings
                 {
                     case EditMode.Add:
                         {
-                            // An Add form with no file yet falls back to Save As.
+                            // An Add form with no file yet falls back to Save As, which clears
+                            // the change flags itself only when a file was written.
                             if (m_triggerSettingsForm.m_triggerFileName.Equals(String.Empty))
                             {
-                                result = m_triggerSettingsForm.SaveAs();
+                                return m_triggerSettingsForm.SaveAs();
                             }
                             else
                             {
