@@ -53,14 +53,15 @@ namespace TorsaZo.Core
         }
 
         /// <summary>
-        /// This constructor leaves m_toolRecorderChannels null, so the channel methods here would
-        /// throw until it is set.
+        /// This constructor also creates m_toolRecorderChannels, so the channel methods here can
+        /// be used at once.
         /// </summary>
         public Tool(System.ComponentModel.IContainer container)
         {
             container.Add(this);
 
             InitializeComponent();
+            m_toolRecorderChannels = new System.Collections.Generic.Dictionary<DEVICE_CHANNEL_TYPE, IRecorderChannel>();
         }
 
         public string Name
