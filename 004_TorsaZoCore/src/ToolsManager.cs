@@ -368,7 +368,7 @@ namespace TorsaZo.Core
             // update the tool state
             if (m_defaultTool != null)
             {
-                if (m_connectedTool != null)
+                if ((m_connectedTool != null) && (m_connectedTool.DeviceDescriptor != null))
                 {
                     // This assigns the whole flag set rather than OR-ing in a flag, so any other
                     // state flags are dropped. The ConnectedTool getter later tests exactly this
@@ -542,7 +542,7 @@ namespace TorsaZo.Core
                             m_toolInstances[dd.SerialDeviceNumber].DeviceDescriptor = dd;
 
                             // Update of SelectedTool needed because this property has no reference to DeviceDescriptor!
-                            if (m_selectedTool != null)
+                            if ((m_selectedTool != null) && (m_selectedTool.DeviceDescriptor != null))
                             {
                                 if (m_selectedTool.DeviceDescriptor.SerialDeviceNumber == dd.SerialDeviceNumber)
                                 {
