@@ -125,6 +125,7 @@ namespace TorsaZo.Core
 						// Recursion builds the whole subtree now, and each folder gets its own
 						// watcher.
 						var torsaZoDirectory = GetInstance(subDirectoryInfo);
+						if (m_fileTypes != null) torsaZoDirectory.m_fileTypes = m_fileTypes;
 						torsaZoDirectory.Initialize(m_defaultSubDirectoryActions, m_defaultFileActions);
 						// Initialize does not set DirectoryActions, so it is assigned here after
 						// the subtree is built.
@@ -320,7 +321,10 @@ namespace TorsaZo.Core
 			else if (m_directories.ContainsKey(e.OldName.ToLower()))
 			{
 				TorsaZoDirectory torsaZoDirectory = m_directories[e.OldName.ToLower()];
+				torsaZoDirectory.SetFileWatcherActive(false);
 				torsaZoDirectory.DirectoryInfo = new DirectoryInfo(e.FullPath);
+				torsaZoDirectory.ChangeParentPath(m_directoryInfo.FullName);
+				torsaZoDirectory.SetFileWatcherActive(true);
 				m_directories.Remove(e.OldName.ToLower());
 				m_directories.Add(e.Name.ToLower(), torsaZoDirectory);
 				OnDirectoryRenamed(new EventArgs<TorsaZoDirectory>(torsaZoDirectory));
@@ -386,10 +390,15 @@ namespace TorsaZo.Core
 			}
 			else if (Directory.Exists(e.FullPath))
 			{
+				DirectoryInfo subDirectoryInfo = new DirectoryInfo(e.FullPath);
+				if ((subDirectoryInfo.Attributes & FileAttributes.Hidden) == FileAttributes.Hidden) return;
 				// May return a cached, already initialized instance, in which case Initialize does
 				// nothing.
-				TorsaZoDirectory torsaZoDirectory = GetInstance(new DirectoryInfo(e.FullPath));
+				TorsaZoDirectory torsaZoDirectory = GetInstance(subDirectoryInfo);
+				if (m_fileTypes != null) torsaZoDirectory.m_fileTypes = m_fileTypes;
 				torsaZoDirectory.Initialize(m_defaultSubDirectoryActions, m_defaultFileActions);
+				torsaZoDirectory.DirectoryActions = m_defaultSubDirectoryActions;
+				torsaZoDirectory.Parent = this;
 				// Add throws if the lower-cased name is already a key.
 				m_directories.Add(e.Name.ToLower(), torsaZoDirectory);
 				OnDirectoryAdded(new EventArgs<TorsaZoDirectory>(torsaZoDirectory));
@@ -410,7 +419,7 @@ namespace TorsaZo.Core
 			{
 				// remove instance from cache
 				string key = directoryWatcher.Path.ToLower();
-				if (m_directoriesCache.ContainsKey(key)) m_directoriesCache.Remove(key);
+				lock (m_directoriesCache) { if (m_directoriesCache.ContainsKey(key)) m_directoriesCache.Remove(key); }
 			}
 		}
 
@@ -570,8 +579,42 @@ namespace TorsaZo.Core
 			// Watchers stop first so the recursive delete's events are not applied, and the tree
 			// leaves the cache before it is disposed.
 			SetFileWatcherActive(false);
-			m_directoryInfo.Delete(true);
+			try
+			{
+				m_directoryInfo.Delete(true);
+			}
+			catch
+			{
+				ResumeRemaining();
+				throw;
+			}
 			Dispose();
+		}
+
+		// Drops what a partial delete removed and watches what is left again.
+		private void ResumeRemaining()
+		{
+			foreach (string name in new List<string>(m_files.Keys))
+			{
+				TorsaZoFile torsaZoFile = m_files[name];
+				if (File.Exists(torsaZoFile.FileInfo.FullName)) continue;
+				OnFileDeleted(new EventArgs<TorsaZoFile>(torsaZoFile));
+				m_files.Remove(name);
+			}
+			foreach (string name in new List<string>(m_directories.Keys))
+			{
+				TorsaZoDirectory torsaZoDirectory = m_directories[name];
+				if (Directory.Exists(torsaZoDirectory.m_directoryInfo.FullName))
+				{
+					torsaZoDirectory.ResumeRemaining();
+					continue;
+				}
+				OnDirectoryDeleted(new EventArgs<TorsaZoDirectory>(torsaZoDirectory));
+				m_directories.Remove(name);
+				torsaZoDirectory.Dispose();
+			}
+			m_fileWatcher.EnableRaisingEvents = true;
+			lock (m_directoriesCache) m_directoriesCache[m_directoryInfo.FullName.ToLower()] = this;
 		}
 
         /// <summary>
@@ -586,13 +629,16 @@ namespace TorsaZo.Core
 			// The key is the lower-cased full path, so paths differing only in case share one
 			// instance, which may already be initialized.
 			string key = directoryInfo.FullName.ToLower();
-			if ( m_directoriesCache.ContainsKey(key))
+			lock (m_directoriesCache)
 			{
-				return m_directoriesCache[key];
+				if ( m_directoriesCache.ContainsKey(key))
+				{
+					return m_directoriesCache[key];
+				}
+				TorsaZoDirectory torsaZoDirectory = new TorsaZoDirectory(directoryInfo);
+				m_directoriesCache.Add(key, torsaZoDirectory);
+				return torsaZoDirectory;
 			}
-			TorsaZoDirectory torsaZoDirectory = new TorsaZoDirectory(directoryInfo);
-			m_directoriesCache.Add(key, torsaZoDirectory);
-			return torsaZoDirectory;
 		}
 
         /// <summary>
@@ -664,9 +710,12 @@ namespace TorsaZo.Core
             var key = m_directoryInfo.FullName.ToLower();
 			// Dropping the entry on disable and re-adding it on enable below rekeys the cache
 			// under the current path, so after a move the instance is found by its new location.
-			if (!enabled && m_directoriesCache.ContainsKey(key))
+			lock (m_directoriesCache)
 			{
-				m_directoriesCache.Remove(key);
+				if (!enabled && m_directoriesCache.ContainsKey(key))
+				{
+					m_directoriesCache.Remove(key);
+				}
 			}
 
 			m_fileWatcher.EnableRaisingEvents = enabled;
@@ -674,9 +723,12 @@ namespace TorsaZo.Core
 			{
 				di.SetFileWatcherActive(enabled);
 			}
-			if (enabled && !m_directoriesCache.ContainsKey(key))
+			lock (m_directoriesCache)
 			{
-				m_directoriesCache.Add(key, this);
+				if (enabled && !m_directoriesCache.ContainsKey(key))
+				{
+					m_directoriesCache.Add(key, this);
+				}
 			}
 		}
 
