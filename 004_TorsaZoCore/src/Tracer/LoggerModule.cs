@@ -95,11 +95,11 @@ namespace TorsaZo.Core.Tracer
         {
             get
             {
-                // MaxFileSize is not compared, so a size-only edit leaves IsChanged false and
-                // EndEdit writes nothing.
+                // OptionsMask, MaxFileSize and Enabled are compared against the backup.
                 if (  (null != _bkpLoggerRegistry)
                     &&(null != _loggerRegistry)
                     &&(   (_loggerRegistry.OptionsMask   != _bkpLoggerRegistry.OptionsMask)
+                        ||(_loggerRegistry.MaxFileSize   != _bkpLoggerRegistry.MaxFileSize)
                         ||(Convert.ToInt32(_loggerRegistry.Enabled) != 
                            Convert.ToInt32(_bkpLoggerRegistry.Enabled))))
                 {
@@ -154,9 +154,12 @@ namespace TorsaZo.Core.Tracer
         {
             if ((null != _loggerRegistry) && (null != _bkpLoggerRegistry))
             {
-                // Replaces the live object with a clone, so the PropertyChanged handler attached
-                // in the constructor is not on the new instance.
+                // Replaces the live object with a clone and moves the PropertyChanged handler
+                // attached in the constructor to the new instance.
+                _loggerRegistry.PropertyChanged -= LoggerRegistryChangedEventHandler;
                 _loggerRegistry = (LoggerRegistry)_bkpLoggerRegistry.Clone();
+                _loggerRegistry.PropertyChanged += LoggerRegistryChangedEventHandler;
+                OnPropertyChanged("SelectedModule");
             }
         }
 
