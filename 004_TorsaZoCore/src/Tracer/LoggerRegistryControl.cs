@@ -286,6 +286,7 @@ namespace TorsaZo.Core.Tracer
                 try
                 {
                     SelectedModule.WriteRegistry();
+                    OnTracerRegistrySaved();
                     // The error icons are refreshed from the module's flags after the write.
                     errorProvider.SetError(txtOptionsMask, SelectedModule["IsOptionsMaskChanged"] ? "The option value has changed!" : "");
                     errorProvider.SetError(chkEnabled, SelectedModule["Enabled"] ? "The Enabled registry tracing has changed!" : "");
@@ -394,6 +395,20 @@ namespace TorsaZo.Core.Tracer
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                ModulesManager modManager = ModulesManager.Instance;
+                if (modManager != null)
+                {
+                    foreach (Module mod in modManager.Modules)
+                    {
+                        if (mod is LoggerModule)
+                        {
+                            mod.PropertyChanged -= ModuleChangedEventHandler;
+                        }
+                    }
+                }
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
@@ -540,6 +555,9 @@ namespace TorsaZo.Core.Tracer
             this.txtOptionsMask.Size = new System.Drawing.Size(132, 22);
             this.txtOptionsMask.TabIndex = 9;
             this.txtOptionsMask.Visible = false;
+            this.txtOptionsMask.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtOptionsMask_KeyDown);
+            this.txtOptionsMask.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtOptionsMask_KeyPress);
+            this.txtOptionsMask.TextChanged += new System.EventHandler(this.txtOptionsMask_TextChanged);
             // 
             // btnSave
             // 

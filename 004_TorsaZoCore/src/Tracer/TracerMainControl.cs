@@ -498,6 +498,13 @@ namespace TorsaZo.Core.Tracer
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				foreach (Module module in ModulesManager.Instance.Modules)
+				{
+					module.PropertyChanged -= ModuleChangedEventHandler;
+				}
+			}
 			if (disposing && (components != null))
 			{
 				components.Dispose();
