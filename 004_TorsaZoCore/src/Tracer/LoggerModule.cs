@@ -193,6 +193,7 @@ namespace TorsaZo.Core.Tracer
             // Forces validation so EndEdit writes whenever something changed.
             IsValidated = true;
             EndEdit();
+            IsValidated = false;
             OnPropertyChanged("SelectedModule");
         }
         #endregion Methods - Common

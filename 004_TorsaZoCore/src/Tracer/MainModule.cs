@@ -219,6 +219,7 @@ namespace TorsaZo.Core.Tracer
             // Sets validation itself, so EndEdit saves whenever something changed.
             IsValidated = true;
             EndEdit();
+            IsValidated = false;
             // Raised even when nothing was saved, so views always refresh after Save.
             OnPropertyChanged("SelectedModule");
         }

@@ -181,6 +181,7 @@ namespace TorsaZo.Core.Tracer
 			//write changes to registry
             IsValidated = true;
 			EndEdit();
+			IsValidated = false;
 			OnPropertyChanged("SelectedModule");
 		}
 
