@@ -108,7 +108,7 @@ namespace TorsaZo.Core.Tracer
             }
             catch
             {
-
+                throw;
             }
         }
     }
