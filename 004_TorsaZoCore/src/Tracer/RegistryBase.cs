@@ -21,7 +21,7 @@ namespace TorsaZo.Core.Tracer
             // the stored type differs from T.
             if (0 < regKey.ValueCount)
             {
-                return (T)regKey.GetValue(keyName);
+                return (T)regKey.GetValue(keyName, default(T));
             }
             return default(T);
         }
