@@ -40,12 +40,12 @@ namespace TorsaZo.Core.Tracer
             SetKeyValue(regKey, keyName, value, regKind);
         }
         //
-        // delete a sub key (for logger registry data only!) .
+        // delete a single key value (for logger registry data only!) .
         //
         protected void DeleteKey(RegistryKey regKey, String keyName)
         {
-            // False suppresses the exception when the sub key does not exist.
-            regKey.DeleteSubKey(keyName, false);
+            // False suppresses the exception when the value does not exist.
+            regKey.DeleteValue(keyName, false);
         }
     }
 }

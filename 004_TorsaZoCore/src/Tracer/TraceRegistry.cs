@@ -306,10 +306,8 @@ namespace TorsaZo.Core.Tracer
             reg.MaxFileSize = MaxFileSize;
             reg.TargetPath = TargetPath;
             reg.Tracking = Tracking;
-            // The constructor has already filled the clone's own ten categories. AddRange appends
-            // this object's Category instances after them, so the list holds shared references
-            // too. Find in the clone resolves to its own entries first.
-            reg.Categories.AddRange(this.Categories);
+            // The constructor has already filled the clone's own ten categories, and setting
+            // CategoryMask above has ticked them, so the clone shares no Category instances.
             return (object)reg;
         }
         #endregion
@@ -378,7 +376,13 @@ namespace TorsaZo.Core.Tracer
 
                     SetKeyValue(regKey, EnabledKey, Enabled, RegistryValueKind.DWord);
 
+                    SetKeyValue(regKey, KeepFileOpenKey, KeepFileOpen, RegistryValueKind.DWord);
+
                     SetKeyValue(regKey, MaxFileSizeKey, MaxFileSize, RegistryValueKind.DWord);
+
+                    SetKeyValue(regKey, TargetPathKey, TargetPath, RegistryValueKind.String);
+
+                    SetKeyValue(regKey, TrackingKey, Tracking, RegistryValueKind.DWord);
                 }
                 else
                 {
@@ -423,7 +427,8 @@ namespace TorsaZo.Core.Tracer
 
         public override void Delete()
         {
-            RegistryKey key = Registry.CurrentUser;
+            string s = string.Format(@"{0}\{1}", m_name, TraceRegPath);
+            RegistryKey key = Registry.CurrentUser.OpenSubKey(string.Format(@"{0}\{1}", @"Software\Calrito\Profibus\TorsaZo", s), true);
             if (key != null)
             {
                 DeleteKey(key, CategoryMaskKey);
