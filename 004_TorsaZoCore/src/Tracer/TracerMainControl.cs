@@ -272,8 +272,8 @@ namespace TorsaZo.Core.Tracer
                             switch (tagName)
                             {
                                 case "fileSize":
-                                    // Convert.ToByte rounds the decimal to the nearest integer and
-                                    // throws OverflowException for values above 255.
+                                    // Convert.ToByte rounds the decimal to the nearest integer; the
+                                    // box stops at 255, the most the stored byte holds.
                                     SelectedModule.FileSize = Convert.ToByte(num.Value);
                                     errorProvider.SetError(num, SelectedModule["FileSize"] ? "The file size has changed!" : "");
                                     break;
@@ -729,7 +729,7 @@ namespace TorsaZo.Core.Tracer
 			this.numFileSize.Location = new System.Drawing.Point(184, 79);
 			this.numFileSize.Margin = new System.Windows.Forms.Padding(11, 5, 21, 5);
 			this.numFileSize.Maximum = new decimal(new int[] {
-            1000,
+            255,
             0,
             0,
             0});
