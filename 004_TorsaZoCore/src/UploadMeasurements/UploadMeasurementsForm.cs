@@ -373,6 +373,11 @@ namespace TorsaZo.Core.UploadMeasurements
                 pbUploadProgress.Value = 0;
                 lblStatus.Text += System.Environment.NewLine + Translation.UplMeasDlgUploadCanceledTxt;
             }
+            else if (e.Error != null)
+            {
+                pbUploadProgress.Value = 0;
+                lblStatus.Text = e.Error.Message;
+            }
             else
             {
                 lblStatus.Text = UpdateProgress(0, e.Result);
