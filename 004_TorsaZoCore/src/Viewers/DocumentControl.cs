@@ -444,7 +444,7 @@ namespace TorsaZo.Core.Viewers
                 {
                     TabControl tab = tabPage.Tag as TabControl;
 
-                    if (tab != null)
+                    if ((tab != null) && (tab.SelectedTab != null))
                     {
                         tabPage = tab.SelectedTab;
                         continue;
@@ -533,10 +533,12 @@ namespace TorsaZo.Core.Viewers
             if (viewerName == null)
                 return null;
 
-            // The cast in the foreach throws if any registered viewer is not a RecorderViewer.
-            foreach (RecorderViewer recorderViewer in m_viewerToolStripParent.Keys)
+            // Registered viewers that are not RecorderViewers are skipped.
+            foreach (Viewer viewer in m_viewerToolStripParent.Keys)
             {
-                if (recorderViewer.ViewerControlDefinition.viewerName == viewerName)
+                RecorderViewer recorderViewer = viewer as RecorderViewer;
+
+                if ((recorderViewer != null) && (recorderViewer.ViewerControlDefinition.viewerName == viewerName))
                     return recorderViewer;
             }
 
