@@ -252,9 +252,9 @@ namespace TorsaZo.Core.Viewers
                 tabText = Resources.Translation.VwTabMultiChannelOnlineTxtFormat(m_recChannelDefinition.ChannelType.ToString(), TorsaZoConfiguration.GetDeviceIdTypeName(m_tool.DeviceDescriptor.DeviceId));
             }
 
-            // Assumes AssignedNetwork is set; InitializeRecorderChannel itself tolerates null
-            // there.
-            return String.Format("{0} [{1}]", tabText, m_tool.AssignedNetwork.Name);
+            // Falls back to the default network when AssignedNetwork is not set, as
+            // InitializeRecorderChannel does.
+            return String.Format("{0} [{1}]", tabText, (m_tool.AssignedNetwork != null ? m_tool.AssignedNetwork : Network.NetworkDefault).Name);
         }
 
         public override string GetTreeNodeDisplayText()
@@ -304,7 +304,7 @@ namespace TorsaZo.Core.Viewers
                 else
                 {
                     ReopenRecorderChannel();
-                    if (m_recorderChannel.RunningMeasurement != Configuration.RunningMeasurement.None)
+                    if (m_recorderChannel != null && m_recorderChannel.RunningMeasurement != Configuration.RunningMeasurement.None)
                     {
                         Icon = Resources.Images.ToolRunning;
                     }
