@@ -437,7 +437,10 @@ namespace TorsaZo.Logger
                         // Replace works on substrings, so each unknown name, and any matching part
                         // of a longer name, is replaced with the default class name in the shared
                         // configuration instance. Later reads then see the corrected value.
-                        TraceConfiguration.Instance.ExceptionPublisher.traceClass = TraceConfiguration.Instance.ExceptionPublisher.traceClass.Replace(param, TraceConfiguration.DefaultTraceClassName);
+                        if (param.Length > 0)
+                        {
+                            TraceConfiguration.Instance.ExceptionPublisher.traceClass = TraceConfiguration.Instance.ExceptionPublisher.traceClass.Replace(param, TraceConfiguration.DefaultTraceClassName);
+                        }
                     }
                 }
 
@@ -467,7 +470,10 @@ namespace TorsaZo.Logger
                         sb.Append(param).Append(",");
                         // As with trace classes, unknown level names are rewritten in the shared
                         // configuration by substring replacement with the default level name.
-                        TraceConfiguration.Instance.ExceptionPublisher.traceLevel = TraceConfiguration.Instance.ExceptionPublisher.traceLevel.Replace(param, TraceConfiguration.DefaultExcPublisherTraceLevelName);
+                        if (param.Length > 0)
+                        {
+                            TraceConfiguration.Instance.ExceptionPublisher.traceLevel = TraceConfiguration.Instance.ExceptionPublisher.traceLevel.Replace(param, TraceConfiguration.DefaultExcPublisherTraceLevelName);
+                        }
                     }
                 }
 
