@@ -227,8 +227,8 @@ namespace TorsaZo.ToolBC600.Reports
                 qualityLoggerFileReader.ReadQualityValuesBC600();
             }
             List<QualityLoggerValue> lstQualityLoggerValues = qualityLoggerFileReader.QualityLogValues;
-            DateTime referenceTime = qualityLoggerFileReader.LoggerFileHeader.Header.StartTimeDateTime;
-            ushort timeInterval = qualityLoggerFileReader.LoggerFileHeader.TimeInterval;
+            DateTime referenceTime = qualityLoggerFileReader.LoggerFileHeader != null ? qualityLoggerFileReader.LoggerFileHeader.Header.StartTimeDateTime : default(DateTime);
+            ushort timeInterval = qualityLoggerFileReader.LoggerFileHeader != null ? qualityLoggerFileReader.LoggerFileHeader.TimeInterval : default(ushort);
             // Convert.ToUInt16 throws OverflowException for a critical value outside 0..65535.
             ushort reference = Convert.ToUInt16(qualityLoggerFileReader.CriticalValue);
             // The BC600 quality types enable both curves. Voltage enables only the voltage curve
