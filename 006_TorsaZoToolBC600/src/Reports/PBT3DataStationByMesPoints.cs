@@ -581,8 +581,8 @@ namespace TorsaZo.ToolBC600.Reports
       get
       {
         // The oscilloscope image is rendered only for a visible station that has recorded
-        // oscilloscope samples. m_stationInfo is read here without a null check.
-        return (m_disturbData != null && m_stationInfo.IsVisible && m_disturbData.OsziData.Length > 0) 
+        // oscilloscope samples.
+        return (m_disturbData != null && m_stationInfo != null && m_stationInfo.IsVisible && m_disturbData.OsziData.Length > 0) 
                ? PBT3SettingsControl.UpdateImage(Calrito.Controls.OscilloscopeImageRenderer.RenderImage(m_disturbData.OsziData)) : null;
       }
     }
