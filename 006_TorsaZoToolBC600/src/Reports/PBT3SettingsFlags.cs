@@ -180,8 +180,8 @@ namespace TorsaZo.ToolBC600.Reports {
         index++;
       }
       // Equals only asks whether every source value occurs in the reference, so all-true arrays
-      // give true, and an empty list gives true for all three flags.
-      m_bIsQualityAllOneTrue = Equals(bKOnekArray, bTrueeArray);
+      // give true, and an empty list gives true for AllData and AllPartial. OneTrue needs one set entry.
+      m_bIsQualityAllOneTrue = Array.Exists<bool>(bKOnekArray, delegate(bool bOnek) { return bOnek; });
       m_bIsQualityAllData = Equals(bKDataArray, bTrueeArray);
       m_bIsQualityAllPartial = Equals(bKPartialArray, bTrueeArray);
       
@@ -198,7 +198,7 @@ namespace TorsaZo.ToolBC600.Reports {
         bTrueeArray[index] = true;
         index++;
       }
-      m_bIsDisturbAllOneTrue = Equals(bSKOnekArray, bTrueeArray);
+      m_bIsDisturbAllOneTrue = Array.Exists<bool>(bSKOnekArray, delegate(bool bOnek) { return bOnek; });
       m_bIsDisturbAllData = Equals(bSKDataArray, bTrueeArray);
       m_bIsDisturbAllPartial = Equals(bSKPartialArray, bTrueeArray);
 
@@ -215,7 +215,7 @@ namespace TorsaZo.ToolBC600.Reports {
         bTrueeArray[index] = true;
         index++;
       }
-      m_bIsLoggerAllOneTrue = Equals(bLKOnekArray, bTrueeArray);
+      m_bIsLoggerAllOneTrue = Array.Exists<bool>(bLKOnekArray, delegate(bool bOnek) { return bOnek; });
       m_bIsLoggerAllData = Equals(bLKDataArray, bTrueeArray);
       m_bIsLoggerAllPartial = Equals(bLKPartialArray, bTrueeArray);
     }
@@ -237,18 +237,18 @@ namespace TorsaZo.ToolBC600.Reports {
       bPartialArray = new bool[measuringPointInfos.Length];
       bTrueArray = new bool[measuringPointInfos.Length];
 
+      m_bIsQualityAllOneTrue = false;
+      m_bIsDisturbAllOneTrue = false;
+      m_bIsLoggerAllOneTrue = false;
       foreach (MeasuringPointInformation mesPointInfo in measuringPointInfos) {
-        // Measuring points without a record for this station leave false in all arrays and in
-        // bTrueArray.
+        // Measuring points without a record for this station are skipped and not counted.
         pbt3MesFlags = Array.Find<PBT3MeasurementFlags>(mesPointInfo.TakenMeasurements.FlagsArray, delegate(PBT3MeasurementFlags pbt3MesFlags1) { return pbt3MesFlags1.StationAddress == stationAddress; });
         if (pbt3MesFlags != null) {
           /// write all flags in a bool array
           bQKArray[index] = pbt3MesFlags.IsQuality;
           bSKArray[index] = pbt3MesFlags.IsDisturb;
           bLKArray[index] = pbt3MesFlags.IsLogger;
-          // bTrueArray holds true only at matched points. With matches at two of three points it
-          // is {true, true, false}, so any value passes Equals and AllData becomes true even when
-          // a flag is false.
+          // Only matched points are written, so bTrueArray holds true values only.
           bTrueArray[index] = true;
 
           /// check, if there is at least one true flag in all arrays for current state
@@ -258,9 +258,13 @@ namespace TorsaZo.ToolBC600.Reports {
             m_bIsDisturbAllOneTrue = true;
           if (pbt3MesFlags.IsLogger)
             m_bIsLoggerAllOneTrue = true;
+          index++;
         }
-        index++;
       }
+      Array.Resize<bool>(ref bQKArray, index);
+      Array.Resize<bool>(ref bSKArray, index);
+      Array.Resize<bool>(ref bLKArray, index);
+      Array.Resize<bool>(ref bTrueArray, index);
       m_bIsQualityAllData = Equals(bQKArray, bTrueArray);
       m_bIsQualityAllPartial = Equals(bQKArray, bPartialArray);
       m_bIsDisturbAllData = Equals(bSKArray, bTrueArray);
