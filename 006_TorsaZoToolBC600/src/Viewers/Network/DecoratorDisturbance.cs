@@ -63,9 +63,7 @@ namespace TorsaZo.ToolBC600.Viewers.Network
             {
                 foreach (DisturbDataPerDevice disturbData in m_disturbDataList)
                 {
-                    // The device id is read before the null check below, so a null entry in the
-                    // list throws here.
-                    if (m_barDecorators.ContainsKey((int)disturbData.DeviceId))
+                    if (disturbData != null && m_barDecorators.ContainsKey((int)disturbData.DeviceId))
                     {
                         if (disturbData != null && disturbData.DisturbData != null)
                         {

@@ -85,7 +85,7 @@ namespace TorsaZo.ToolBC600.Viewers.Network
                 foreach (DisturbDataPerDevice disturbDataPerDevice in disturbDataList)
                 {
                     //falling edge
-                    if (m_barDecorators.ContainsKey(disturbDataPerDevice.DeviceId))
+                    if (disturbDataPerDevice != null && m_barDecorators.ContainsKey(disturbDataPerDevice.DeviceId))
                     {   
                         if (disturbDataPerDevice != null && disturbDataPerDevice.DisturbData != null)
                         {
@@ -102,7 +102,7 @@ namespace TorsaZo.ToolBC600.Viewers.Network
                 foreach (DisturbDataPerDevice disturbDataPerDevice in disturbDataList)
                 {
                     //rising edge
-                    if (m_barDecoratorsRisingEdge.ContainsKey(disturbDataPerDevice.DeviceId))
+                    if (disturbDataPerDevice != null && m_barDecoratorsRisingEdge.ContainsKey(disturbDataPerDevice.DeviceId))
                     {
                         if (disturbDataPerDevice != null && disturbDataPerDevice.DisturbData != null)
                         {

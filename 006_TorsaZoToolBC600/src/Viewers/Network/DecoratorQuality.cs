@@ -54,9 +54,7 @@ namespace TorsaZo.ToolBC600.Viewers.Network
                 {
                     foreach (QualityDataPerDevice qualityData in qualityDataList)
                     {
-                        // The device id is read before the null check below, so a null entry in
-                        // the list throws here.
-                        if (m_barDecorators.ContainsKey((int)qualityData.DeviceId))
+                        if (qualityData != null && m_barDecorators.ContainsKey((int)qualityData.DeviceId))
                         {
                             // Bars get the whole record. Other decorators, such as square glyphs,
                             // get only the numeric quality.

@@ -163,7 +163,7 @@ namespace TorsaZo.ToolBC700.Viewers.Network
                         // InitializeBarDecorators must run first. Level decorators take the whole
                         // record, and others take only the numeric level, or null when it is
                         // absent.
-                        if (m_barDecorators.ContainsKey(sd.DeviceId))
+                        if (sd != null && m_barDecorators.ContainsKey(sd.DeviceId))
                         {
                             BarDecoratorLevel bdg = m_barDecorators[sd.DeviceId] as BarDecoratorLevel;
                             if (bdg != null)
