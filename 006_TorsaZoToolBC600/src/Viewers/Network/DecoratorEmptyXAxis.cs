@@ -65,7 +65,7 @@ namespace TorsaZo.ToolBC600.Viewers.Network
                 format.FormatFlags = (StringFormatFlags)(-1) ^ StringFormatFlags.NoWrap;
                 format.Alignment = StringAlignment.Far;
                 format.LineAlignment = StringAlignment.Far;
-                graphics.DrawString(m_label, m_imageRenderer.Font, Brushes.Black, new Rectangle(100, 100, m_imageRenderer.PreferedSize.Width, m_imageRenderer.PreferedSize.Height));
+                graphics.DrawString(m_label, m_imageRenderer.Font, Brushes.Black, new Rectangle(0, 0, m_imageRenderer.PreferedSize.Width, m_imageRenderer.PreferedSize.Height), format);
             }
         }
 
