@@ -153,11 +153,19 @@ namespace TorsaZo.ToolBC600.Viewers.Network
                     // registered on the bar.
                     m_barDecorators.Add(address, new BarDecoratorSquareGliph(m_imageRenderer.Bars[address], this));
 				}
+				else
+				{
+					m_imageRenderer.Bars[address].AddDecorator(m_barDecorators[address]);
+				}
 
                 // falling and rising edge
                 if (!m_barDecoratorsRisingEdge.ContainsKey(address))
                 {
                     m_barDecoratorsRisingEdge.Add(address, new BarDecoratorSquareGliph(m_imageRenderer.Bars[address], this));
+                }
+                else
+                {
+                    m_imageRenderer.Bars[address].AddDecorator(m_barDecoratorsRisingEdge[address]);
                 }
 			}
 		}

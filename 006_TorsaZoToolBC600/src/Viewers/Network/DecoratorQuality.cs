@@ -125,9 +125,13 @@ namespace TorsaZo.ToolBC600.Viewers.Network
 
                         if ((m_barDecorators.ContainsKey((int)deviceId)) == false)
                         {
-                            // Unlike Bars, an existing square decorator is not attached to its bar
+                            // As with Bars, an existing square decorator is attached to its bar
                             // again.
                             m_barDecorators.Add((int)deviceId, new BarDecoratorSquareGliph(m_imageRenderer.Bars[(int)deviceId], this));
+                        }
+                        else
+                        {
+                            m_imageRenderer.Bars[(int)deviceId].AddDecorator(m_barDecorators[(int)deviceId]);
                         }
                     }
                     break;

@@ -139,6 +139,10 @@ namespace TorsaZo.ToolBC700.Viewers.Network
                         {
                             m_barDecorators.Add(id, new BarDecoratorSquareGliph(m_imageRenderer.Bars[id], this));
                         }
+                        else
+                        {
+                            m_imageRenderer.Bars[id].AddDecorator(m_barDecorators[id]);
+                        }
                     }
                     break;
             }
