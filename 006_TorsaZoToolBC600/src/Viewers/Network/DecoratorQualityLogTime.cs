@@ -93,7 +93,7 @@ namespace TorsaZo.ToolBC600.Viewers.Network
                 int currentBarIndex = 0;
                 BarDecoratorQualityLogTime barDecorator;
                 // Skips the stamps that lie left of the scroll offset so they are not drawn.
-                while (currentBarsOffsetX < m_barsOffsetX && currentBarIndex < m_barDecorators.Count)
+                while (currentBarIndex < m_barDecorators.Count && m_barDecorators[currentBarIndex].Bar.Left < m_barsOffsetX)
                 {
                     barDecorator = m_barDecorators[currentBarIndex++];
                     currentBarsOffsetX = barDecorator.Bar.Left;
@@ -125,7 +125,7 @@ namespace TorsaZo.ToolBC600.Viewers.Network
                 format.FormatFlags = (StringFormatFlags)(-1) ^ StringFormatFlags.NoWrap;
                 format.Alignment = StringAlignment.Far;
                 format.LineAlignment = StringAlignment.Far;
-                graphics.DrawString(m_label, m_imageRenderer.Font, Brushes.Black, new Rectangle(100, 100, m_imageRenderer.PreferedSize.Width, m_imageRenderer.PreferedSize.Height));
+                graphics.DrawString(m_label, m_imageRenderer.Font, Brushes.Black, new Rectangle(0, 0, m_imageRenderer.PreferedSize.Width, m_imageRenderer.PreferedSize.Height), format);
             }
         }
 
