@@ -739,7 +739,7 @@ namespace TorsaZo.ToolBC600.Viewers.Network
                 // also returns null when no X-axis decorator was added.
                 if (m_rulerRightRectangle.Right > 0 && (size.Height * m_rowCount) > 0)
                 {
-                    Image image = new Bitmap(size.Width, size.Height);
+                    Image image = new Bitmap(size.Width, size.Height * m_rowCount);
                     
                     Graphics gc = Graphics.FromImage(image);
                     gc.Clear(Color.WhiteSmoke);
@@ -789,6 +789,11 @@ namespace TorsaZo.ToolBC600.Viewers.Network
                             {
                                 currentX = m_bars[barId].Left;
                             }
+                        }
+
+                        if (index > 0 && currentX >= m_barsRectangle.Left + m_partialPictureOffsetX)
+                        {
+                            index--;
                         }
                         
                         // Draws bars until the visible grid width past the offset is covered. Each
@@ -987,6 +992,11 @@ namespace TorsaZo.ToolBC600.Viewers.Network
                 // Add all bars of the new network.
                 foreach (StationInformation stationInfo in stationInfoList)
                 {
+                    if (stationInfo.Address == null)
+                    {
+                        continue;
+                    }
+
                     // Add a new bar if it was not present before allready
                     if (stationInfo.Address != null && !m_bars.ContainsKey((int)stationInfo.Address.Value))
                     {
