@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Xml;
 using System.Xml.Serialization;
 using TorsaZo.Core.Recorder;
@@ -11,16 +12,17 @@ namespace TorsaZo.ToolBC600.Viewers.Network
     {
         private const string FILE_HEADER_ROOT_ELEMENT_NAME = "Oscilloscope";
 
+        private static XmlSerializer fileHeaderSerializer;
+
         public static OsciData ReadFile(string fileName)
         {
             string fileContent = null;
             using (TextReader reader = new StreamReader(new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite), Encoding.UTF8))
             {
                 fileContent = reader.ReadToEnd();
-                // Collapsing already escaped ampersands first keeps them from being escaped twice,
+                // Only ampersands that do not start an entity or character reference are escaped,
                 // so "&amp;" stays "&amp;" and a bare "&" becomes "&amp;".
-                fileContent = fileContent.Replace("&amp;", "&");
-                fileContent = fileContent.Replace("&", "&amp;");
+                fileContent = Regex.Replace(fileContent, "&(?!(?:amp|lt|gt|quot|apos|#[0-9]+|#x[0-9A-Fa-f]+);)", "&amp;");
             }
 
             // Writes the repaired text back over the original file before parsing, so the file on
@@ -80,6 +82,9 @@ namespace TorsaZo.ToolBC600.Viewers.Network
         /// </summary>
         internal static XmlSerializer CreateFileHeaderSerializer()
         {
+            if (fileHeaderSerializer != null)
+                return fileHeaderSerializer;
+
             XmlAttributes xmlAttributes = new XmlAttributes();
             XmlRootAttribute xmlRootAttribute = new XmlRootAttribute();
             xmlRootAttribute.ElementName = FILE_HEADER_ROOT_ELEMENT_NAME;
@@ -89,6 +94,7 @@ namespace TorsaZo.ToolBC600.Viewers.Network
             xmlOverrides.Add(typeof(OsciFileData), xmlAttributes);
 
             XmlSerializer serializer = new XmlSerializer(typeof(OsciFileData), xmlOverrides);
+            fileHeaderSerializer = serializer;
             return serializer;
         }
     }
