@@ -259,7 +259,7 @@ namespace TorsaZo.ToolBC600.Viewers
         protected override void SaveNetworkStateAs()
         {
             // this operation is valid in online configuration :
-            if ((m_recorderChannel == null) || (m_recorderChannel.CurrentMeasPoint == null))
+            if ((m_recorderChannel == null) || (m_recorderChannel.CurrentMeasPoint == null) || (m_osciData == null))
                 return;
 
             // The display's trigger index is put back to the one the data was captured with, so
@@ -607,6 +607,10 @@ namespace TorsaZo.ToolBC600.Viewers
                     // GetOsciData fills the existing object, which StartOnlineMeasurement creates
                     // before the capture starts. While Hold is checked nothing is fetched, so the
                     // display keeps the frozen data.
+                    if (m_osciData == null)
+                    {
+                        m_osciData = new OsciData();
+                    }
                     m_recorderChannel.GetOsciData(m_osciData);
                     m_osciData.MeasPointDesignation = this.tsCmbMeasuringPoint.Text;
                     m_osciData.StationName = this.tsCmbStations.Text;
