@@ -1512,11 +1512,11 @@ namespace TorsaZo.ToolBC600.Viewers
                         ret = OsciSamplingRate.SR_46KHz;
                         break;
 
-                    case 23438:
+                    case 23437:
                         ret = OsciSamplingRate.SR_23KHz;
                         break;
 
-                    case 11719:
+                    case 11718:
                         ret = OsciSamplingRate.SR_11KHz;
                         break;
                 }
