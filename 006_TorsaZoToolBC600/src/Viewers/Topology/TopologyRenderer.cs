@@ -156,7 +156,7 @@ namespace TorsaZo.ToolBC600.Viewers.Topology
             tempTopologyRenderer.Size = size;
             tempTopologyRenderer.SetNetworkData(stationsInfo, measurementInfoBindList);
 
-            return tempTopologyRenderer.Image;
+            return new Bitmap(tempTopologyRenderer.Image);
         }
 
         /// <summary>
@@ -177,12 +177,19 @@ namespace TorsaZo.ToolBC600.Viewers.Topology
 
             // Save measurement list
 
+            if (m_measurementsInfoList != null)
+            {
+                m_measurementsInfoList.ListChanged -= m_measurementsInfoBindList_ListChanged;
+            }
             m_measurementsInfoList = measurementInfoBindList;
             m_measurementsInfoList.ListChanged += new System.ComponentModel.ListChangedEventHandler(m_measurementsInfoBindList_ListChanged);
 
             // Register events
             foreach (StationInformation tempStationInfo in stationsInfo)
             {
+                tempStationInfo.DistanceChanged -= stationInfo_DistanceChanged;
+                tempStationInfo.IsVisibleChanged -= stationInfo_IsVisibleChanged;
+                tempStationInfo.Changed -= stationInfo_Changed;
                 tempStationInfo.DistanceChanged += new EventHandler(stationInfo_DistanceChanged);
                 tempStationInfo.IsVisibleChanged += new EventHandler(stationInfo_IsVisibleChanged);
                 tempStationInfo.Changed += new EventHandler(stationInfo_Changed);
@@ -212,12 +219,19 @@ namespace TorsaZo.ToolBC600.Viewers.Topology
 
             // Save measurement list
 
+            if (m_measurementsInfoList != null)
+            {
+                m_measurementsInfoList.ListChanged -= m_measurementsInfoBindList_ListChanged;
+            }
             m_measurementsInfoList = measurementInfoBindList;
             m_measurementsInfoList.ListChanged += m_measurementsInfoBindList_ListChanged;
 
             // Register events
             foreach (TopologyInformation tempTopologyInfo in topologiesInfo)
             {
+                tempTopologyInfo.DistanceChanged -= stationInfo_DistanceChanged;
+                tempTopologyInfo.IsVisibleChanged -= stationInfo_IsVisibleChanged;
+                tempTopologyInfo.Changed -= stationInfo_Changed;
                 tempTopologyInfo.DistanceChanged += new EventHandler(stationInfo_DistanceChanged);
                 tempTopologyInfo.IsVisibleChanged += new EventHandler(stationInfo_IsVisibleChanged);
                 tempTopologyInfo.Changed += new EventHandler(stationInfo_Changed);
@@ -362,6 +376,7 @@ namespace TorsaZo.ToolBC600.Viewers.Topology
             m_graphicElements.Clear();
             m_stations.Clear();
             m_wires.Clear();
+            m_measurements.Clear();
 
             // Create all elements first
 
