@@ -403,6 +403,9 @@ namespace TorsaZo.ToolBC600.Configuration.Definitions {
                 m_logger.Publish(ex, TorsaZo.Configuration.Definitions.ExceptionTraceLevel.Fatal, TorsaZo.Configuration.Definitions.TraceClass.BCTraceApplicationLevel);
             }
 
+            // A corrupt custom file falls back to the default file.
+            if (fileName != TorsaZo.ToolBC600.Settings.SettingsConfiguration.DefaultStationViewerFile)
+                return LoadFromFile(TorsaZo.ToolBC600.Settings.SettingsConfiguration.DefaultStationViewerFile);
             return new StationViewerSettings();
         }
 

@@ -199,7 +199,8 @@ namespace TorsaZo.ToolBC700.Configuration.Definitions {
                 m_logger.Publish(exc, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
             }
 
-            return new SignalViewerSettings();
+            LoadDefault();
+            return m_instance;
         }
 
         private static ExceptionPublisher m_logger = new ExceptionPublisher(typeof(SignalViewerSettings));
