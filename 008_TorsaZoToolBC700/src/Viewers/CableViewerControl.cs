@@ -356,7 +356,7 @@ namespace TorsaZo.ToolBC700.Viewers
         string filePath = SaveAs(fileName, m_file.FileInfo.DirectoryName);
         if (!String.IsNullOrEmpty(filePath))
         {
-          if (!File.Exists(filePath))
+          if (!String.Equals(Path.GetFullPath(filePath), m_file.FileInfo.FullName, StringComparison.OrdinalIgnoreCase))
           {
             File.Copy(m_file.FileInfo.FullName, filePath, true);
           }
