@@ -201,12 +201,12 @@ namespace TorsaZo.ToolBC700.Viewers.Network
         }
 
         /// <summary>
-        /// The loop variable is typed BarDecoratorLevel. A square-glyph decorator in the dictionary
-        /// makes the foreach cast throw InvalidCastException.
+        /// The loop variable is typed BarDecoratorLevel. Square-glyph decorators in the dictionary
+        /// are skipped.
         /// </summary>
         private void ResetLowerLimit(ushort lowerLimit)
         {
-            foreach (BarDecoratorLevel b in m_barDecorators.Values)
+            foreach (BarDecoratorLevel b in m_barDecorators.Values.OfType<BarDecoratorLevel>())
             {
                 b.LowerLimit = lowerLimit;
             }
@@ -214,7 +214,7 @@ namespace TorsaZo.ToolBC700.Viewers.Network
 
         private void ResetUpperLimit(ushort upperLimit)
         {
-            foreach (BarDecoratorLevel b in m_barDecorators.Values)
+            foreach (BarDecoratorLevel b in m_barDecorators.Values.OfType<BarDecoratorLevel>())
             {
                 b.UpperLimit = upperLimit;
             }
@@ -222,7 +222,7 @@ namespace TorsaZo.ToolBC700.Viewers.Network
 
         private void ResetCritJitter(byte critJitter)
         {
-            foreach (BarDecoratorLevel b in m_barDecorators.Values)
+            foreach (BarDecoratorLevel b in m_barDecorators.Values.OfType<BarDecoratorLevel>())
             {
                 b.CritJitter = critJitter;
             }
