@@ -151,12 +151,29 @@ namespace TorsaZo.ToolDefault.Configuration.Definitions
          {
             DiagnoseViewerSettings defaultInstance = LoadFromFile(SettingsConfiguration.DefaultDiagnoseViewerFile);
             m_instance = LoadFromFile(SettingsConfiguration.CustomDiagnoseViewerFile);
-            m_instance.Merge(defaultInstance);
+            if (!HasSubSettings(m_instance))
+            {
+               m_instance = defaultInstance;
+            }
+            else if (HasSubSettings(defaultInstance))
+            {
+               m_instance.Merge(defaultInstance);
+            }
          }
          else
          {
             LoadDefault();
          }
+      }
+
+      /// <summary>
+      /// Checks whether the settings contain all sub-settings.
+      /// </summary>
+      /// <param name="settings">the settings</param>
+      /// <returns>true if all sub-settings are present</returns>
+      private static bool HasSubSettings(DiagnoseViewerSettings settings)
+      {
+         return settings.SegmentSettings != null && settings.MasterSettings != null && settings.SlaveSettings != null;
       }
 
       /// <summary>
