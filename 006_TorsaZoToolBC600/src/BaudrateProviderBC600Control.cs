@@ -171,7 +171,8 @@ namespace TorsaZo.ToolBC600
       if (m_isInEdit)
       {
         m_isInEdit = false;
-        // Only the field is restored; the radio checks are not reset here.
+        m_selectedBaudrate = m_bkpSelectedBaudrate;
+        SelectBaudrate();
         m_selectedBaudrate = m_bkpSelectedBaudrate;
       }
     }

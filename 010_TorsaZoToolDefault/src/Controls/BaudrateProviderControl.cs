@@ -135,6 +135,8 @@ namespace TorsaZo.ToolDefault.Controls
             {
                 m_isInEdit = false;
                 m_selectedBaudrate = m_bkpSelectedBaudrate;
+                SelectBaudrate();
+                m_selectedBaudrate = m_bkpSelectedBaudrate;
             }
         }
 
