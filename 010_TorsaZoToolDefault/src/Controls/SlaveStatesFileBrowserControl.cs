@@ -116,10 +116,15 @@ namespace TorsaZo.ToolDefault.Controls {
                     // Resume where the previous load stopped, so only appended content is parsed.
                     fileStream.Position = filePos;
                 }
-                while (ParseFileLine(fileName, textReader.ReadLine())) ;
+                // Only complete lines are parsed; a trailing unterminated line is left for the next load.
+                string text = textReader.ReadToEnd();
+                int end = text.LastIndexOf('\n') + 1;
+                TextReader lineReader = new StringReader(text.Substring(0, end));
+                while (ParseFileLine(fileName, lineReader.ReadLine())) ;
                 UpdateData();
-                // Stored through ref; the next load resumes from here.
-                filePos = fileStream.Position;
+                // Stored through ref; the next load resumes from the start of any unterminated line.
+                filePos = fileStream.Position -
+                    ((StreamReader)textReader).CurrentEncoding.GetByteCount(text.Substring(end));
                 textReader.Close();
             }
         }
