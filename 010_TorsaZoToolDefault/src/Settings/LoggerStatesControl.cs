@@ -221,12 +221,13 @@ namespace TorsaZo.ToolDefault.Settings
 
         /// <summary>
         /// No Minimum or Maximum is set in the designer, so every bound NumericUpDown keeps the
-        /// default range of 0 to 100. A threshold of 250, for example, cannot be shown or entered.
+        /// default minimum of 0; the maximum is raised here before binding.
         /// </summary>
         private void BindControl(NumericUpDown numericUpDown, string nameKey)
         {
             BindingSource bindingSource =
                 new BindingSource(this.m_diagnoseLoggerSettings, null);
+            numericUpDown.Maximum = uint.MaxValue;
             numericUpDown.DataBindings.Clear();
             numericUpDown.DataBindings.Add("Value", bindingSource,
                 nameKey);
