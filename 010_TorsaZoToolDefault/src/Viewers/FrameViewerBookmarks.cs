@@ -96,9 +96,11 @@ namespace TorsaZo.ToolDefault.Viewers
                     m_disabledCount--;
                 m_dictPositionBookmarks.Remove(position);
 
-                // The current index is not adjusted, so after a delete it may point at a different
-                // bookmark or past the end.
+                // The current index is only pulled back inside the list, so after a delete it may
+                // point at a different bookmark.
                 m_bookmarkedOrder.Remove(position);
+                if (m_currentBookmarkIndex >= m_bookmarkedOrder.Count)
+                    m_currentBookmarkIndex = m_bookmarkedOrder.Count - 1;
             }
         }
         public void Clear()
