@@ -198,7 +198,7 @@ namespace TorsaZo.ToolDefault.Viewers
 					m_gotoForm.SetParameters(firstFrame, lastFrame, m_framesBufferObject.CurrentFrame ?? firstFrame, m_recorderFileHeader.DateTime);
 					if ( m_gotoForm.ShowDialog() == DialogResult.OK )
 					{
-						int index = this.dgvFrames.CurrentCell.RowIndex;
+						int index;
                         if (m_gotoForm.IsFrameNumberSelection)
 						{
 							// The channel maps a frame number or a time stamp to a grid row.
@@ -770,6 +770,14 @@ namespace TorsaZo.ToolDefault.Viewers
 						m_frmEditSearch.BringToFront();
 						m_frmEditSearch.Hold();
 					}
+					else
+					{
+						DisposeUnshownSearchForm();
+					}
+				}
+				else
+				{
+					DisposeUnshownSearchForm();
 				}
 			}
 			finally
@@ -778,6 +786,16 @@ namespace TorsaZo.ToolDefault.Viewers
 				// disposing, so a form that is still open keeps its reference.
 				CleanupSearchReference();
 			}
+		}
+
+		/// <summary>
+		/// Releases a search form that was created but not shown.
+		/// </summary>
+		private void DisposeUnshownSearchForm()
+		{
+			m_frmEditSearch.SearchFrame -= OnSearchFrame;
+			m_frmEditSearch.Dispose();
+			m_frmEditSearch = null;
 		}
 
 		/// <summary>
