@@ -457,7 +457,7 @@ namespace TorsaZo.ToolDefault.Viewers
           string fileExt = this.DocumentInfo.RecorderChannel.ChannelDefinition.RecordFileExtension;
 
           // check if the file exist
-          DirectoryInfo recDirectory = new DirectoryInfo(m_recorderChannel.RecordsDirectory.DirectoryInfo.FullName);
+          DirectoryInfo recDirectory = new FileInfo(m_recordingSettings.LongTermRecording.FileFullName(fileExt)).Directory;
           // The file list is narrowed first by extension, then by the regex below.
           FileInfo[] allFiles = recDirectory.GetFiles(String.Format("*{0}", fileExt));
           List<FileInfo> files = new List<FileInfo>();
