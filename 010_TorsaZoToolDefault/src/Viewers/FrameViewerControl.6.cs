@@ -584,7 +584,7 @@ namespace TorsaZo.ToolDefault.Viewers {
     private void bwGetPrintFrames_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
       // A null or empty result counts as no frames and shows a message instead of a report.
-      PrintFrame[] printableFrames = e.Result as PrintFrame[];
+      PrintFrame[] printableFrames = (e.Error == null && !e.Cancelled) ? e.Result as PrintFrame[] : null;
       if (printableFrames != null && printableFrames.Length > 0)
       {
         ReportInfo reportInfo = null;
