@@ -313,19 +313,9 @@ namespace TorsaZo.ToolDefault.Viewers
         /// <returns></returns>
         public IDisplayFrame[] GetFramesBetweenFrameNumbersFromBuffer(int startFrameNumber, int endFrameNumber)
         {
-            var framesLength = endFrameNumber - startFrameNumber;
-            if (framesLength>0)
-            {
-                var framesToBeReturned = new IDisplayFrame[framesLength];
-                for (var i = 0; i < framesLength; i++)
-                {
-                    // The arguments are used directly as local buffer indexes, without subtracting
-                    // Offset.
-                    framesToBeReturned[i] = m_localFramesBuffer[startFrameNumber + i];
-                }
-                return framesToBeReturned;
-            }
-            return new IDisplayFrame[0];
+            // Only the frames of the local window are returned, picked by their frame numbers.
+            return m_localFramesBuffer.Take(m_localBufferLength)
+                .Where(frame => frame.FrameNumber >= startFrameNumber && frame.FrameNumber < endFrameNumber).ToArray();
         }
 
         /// <summary>
