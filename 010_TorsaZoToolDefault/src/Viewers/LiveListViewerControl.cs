@@ -39,7 +39,7 @@ namespace TorsaZo.ToolDefault.Viewers
         [System.Runtime.InteropServices.DllImport("User32.dll", EntryPoint = "PostMessage")]
         internal static extern int PostMessage(IntPtr hWnd, uint Msg, IntPtr wParam, string lPar);
 
-        internal const int TVM_GETEDITCONTROL = 0x1107;
+        internal const int TVM_GETEDITCONTROL = 0x110F;
         internal const int EM_SETSEL = 0x00B1;
         internal const int WM_SETTEXT = 0x000C;
 
@@ -183,7 +183,7 @@ namespace TorsaZo.ToolDefault.Viewers
                             {
                                 // Drops the leading baud rate and one separator character. With
                                 // BaudRate "500k", "500k Segment" becomes "Segment".
-                                if (label.Contains(nodeInfo.BaudRate))
+                                if (label.StartsWith(nodeInfo.BaudRate, StringComparison.Ordinal) && label.Length > nodeInfo.BaudRate.Length)
                                     label = label.Remove(0, nodeInfo.BaudRate.Length + 1);
 
                                 m_recorderChannel.SetSegmentName(label);
