@@ -45,6 +45,11 @@ namespace TorsaZo.ToolDefault.Viewers
         /// </summary>
         private int m_numberOfDisplayedLines = LINES_TO_READ;
 
+        /// <summary>
+        /// Lines shown when the file was only partly read; -1 when the whole file is shown.
+        /// </summary>
+        private int m_linesShown = -1;
+
         private FileViewerSearchForm m_searchFrm;
         #endregion Private Fields
 
@@ -141,6 +146,8 @@ namespace TorsaZo.ToolDefault.Viewers
 
                             lineCount++;
                         }
+
+                        this.m_linesShown = sr.Peek() >= 0 ? lineCount : -1;
 
                         // -1 == end of stream is reached
                         if (sr.Peek() >= 0)
@@ -288,8 +295,8 @@ namespace TorsaZo.ToolDefault.Viewers
 
         /// <summary>
         /// Returns false only when the user cancels. Yes overwrites the whole file with the text
-        /// box content, since FileMode.Create truncates an existing file. No keeps the file as it
-        /// is.
+        /// box content followed by any lines that were not displayed, since FileMode.Create
+        /// truncates an existing file. No keeps the file as it is.
         /// </summary>
         public override bool SaveChanges()
         {
@@ -302,8 +309,9 @@ namespace TorsaZo.ToolDefault.Viewers
                     MessageBoxIcon.Question);
                 if (res == DialogResult.Yes)
                 {
+                    var content = this.m_linesShown >= 0 ? this.AppendUnshownLines(this.txtData.Text) : this.txtData.Text;
                     var sw = new StreamWriter(this.m_file.FileInfo.Open(FileMode.Create, FileAccess.Write));
-                    sw.Write(this.txtData.Text);
+                    sw.Write(content);
                     sw.Close();
 
                     return true;
@@ -319,6 +327,28 @@ namespace TorsaZo.ToolDefault.Viewers
             }
 
             return base.SaveChanges();
+        }
+
+        private string AppendUnshownLines(string shown)
+        {
+            if (shown.EndsWith("..."))
+            {
+                shown = shown.Substring(0, shown.Length - 3);
+            }
+
+            string rest;
+            using (var sr = new StreamReader(new FileStream(this.m_file.FileInfo.FullName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+            {
+                for (int i = 0; i < this.m_linesShown; i++)
+                {
+                    sr.ReadLine();
+                }
+
+                rest = sr.ReadToEnd();
+            }
+
+            this.m_linesShown = shown.Split('\n').Length - 1;
+            return shown + rest;
         }
 
         private void ViewerActivated(object sender, EventArgs<bool> e)
@@ -417,7 +447,7 @@ namespace TorsaZo.ToolDefault.Viewers
                     // EM_LINEINDEX takes a zero-based line number and returns the character index
                     // of that line's first character, or -1 when the line does not exist; in that
                     // case the caret stays where it was.
-                    int index = (int)User32.SendMessage(this.txtData.Handle, EM_LINEINDEX, (int)line, (int)IntPtr.Zero);
+                    int index = (int)User32.SendMessage(this.txtData.Handle, EM_LINEINDEX, (int)line - 1, (int)IntPtr.Zero);
 
                     if (index != -1)
                     {
