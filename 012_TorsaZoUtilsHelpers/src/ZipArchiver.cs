@@ -87,10 +87,11 @@ namespace TorsaZo.Utils.Helpers
         public static void ZipFiles(string sourceFolder, string destinationZipFilePath, string password)
         {
             List<string> files = GenerateFileList(sourceFolder);
-            // Always adds one for the separator, unlike the overload above, so a source folder
-            // whose parent is a drive root gets one character cut from each entry name.
+            // Adds one for the separator unless the parent path already ends with one, as in the
+            // overload above.
             int Parent = Directory.GetParent(sourceFolder).ToString().Length;
-            Parent++;
+            if (!Directory.GetParent(sourceFolder).ToString().EndsWith("\\"))
+                Parent++;
 
             using (ZipOutputStream output = new ZipOutputStream(File.Create(destinationZipFilePath)))
             {
