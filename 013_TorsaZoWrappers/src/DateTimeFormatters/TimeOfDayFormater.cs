@@ -33,11 +33,13 @@ namespace TorsaZo.Wrappers.DateTimeFormatters
 
         /// <summary>
         /// Subtracting the start's time of day turns a displayed wall-clock time back into an
-        /// offset into the recording. A recording that crosses midnight gives a negative span here.
+        /// offset into the recording. A recording that crosses midnight gives a negative span here, so a day is added back.
         /// </summary>
         private TimeSpan GetTimeSpan(string formattedDateString)
         {
             TimeSpan span = ParseDateTimeString(formattedDateString).TimeOfDay.Subtract(m_startDate.TimeOfDay);
+            if (span < TimeSpan.Zero)
+                span = span.Add(TimeSpan.FromDays(1));
             return span;
         }
     }
