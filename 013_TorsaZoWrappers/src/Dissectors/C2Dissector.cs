@@ -196,10 +196,10 @@ namespace TorsaZo.Wrappers.Dissectors
                             {
 
                                 // The send timeout is a big-endian 16-bit count in units of 10 ms.
-                                // For example, bytes 0x01 0x2C give 300 × 0.01 = 3.0, which is
+                                // For example, bytes 0x01 0x2C give 300 × 10 = 3000, which is
                                 // shown with a "ms" suffix. The request must hold at least ten
                                 // bytes, because bytes 4 to 9 are read unconditionally.
-                                double ms = (m_displayFrame.RawData[4] * 256 + m_displayFrame.RawData[5]) * (0.01);
+                                double ms = (m_displayFrame.RawData[4] * 256 + m_displayFrame.RawData[5]) * (10.0);
                                 // Bytes 1 to 3 are shown together as one formatted field ahead of
                                 // the decoded timeout.
                                 treeItems.Add(new TreeNodeInfo(FRAME_NODE_KEYS.FNK_DATA_TRANSPORT_DATA, ":", ByteFormatter.Format(m_displayFrame.RawData, 1, 3)));
