@@ -212,23 +212,27 @@ namespace TorsaZo.Wrappers.Dissectors.Diagnose
                         }
                         break;
                     case 0x40:
-                        info.TranslationKeys.Add(DecodeLengthByte(m_pdu[startIndex + 1]));
+                        if (startIndex + 1 < m_length)
+                            info.TranslationKeys.Add(DecodeLengthByte(m_pdu[startIndex + 1]));
                         TreeNodeInfo inNode = new TreeNodeInfo(CONFIGURATION_NODE_NAMES.GSDK_INPUT);
                         info.TranslationKeys.Add(inNode);
                         offset = 2;
                         break;
                     case 0x80:
-                        info.TranslationKeys.Add(DecodeLengthByte(m_pdu[startIndex + 1]));
+                        if (startIndex + 1 < m_length)
+                            info.TranslationKeys.Add(DecodeLengthByte(m_pdu[startIndex + 1]));
                         TreeNodeInfo outNode = new TreeNodeInfo(CONFIGURATION_NODE_NAMES.GSDK_OUTPUT);
                         info.TranslationKeys.Add(outNode);
                         offset = 2;
                         break;
                     case 0xC0:
-                        info.TranslationKeys.Add(DecodeLengthByte(m_pdu[startIndex + 1]));
+                        if (startIndex + 1 < m_length)
+                            info.TranslationKeys.Add(DecodeLengthByte(m_pdu[startIndex + 1]));
                         outNode = new TreeNodeInfo(CONFIGURATION_NODE_NAMES.GSDK_OUTPUT);
                         info.TranslationKeys.Add(outNode);
                         info.TranslationKeys.Add(",");
-                        info.TranslationKeys.Add(DecodeLengthByte(m_pdu[startIndex + 2]));
+                        if (startIndex + 2 < m_length)
+                            info.TranslationKeys.Add(DecodeLengthByte(m_pdu[startIndex + 2]));
                         inNode = new TreeNodeInfo(CONFIGURATION_NODE_NAMES.GSDK_INPUT);
                         info.TranslationKeys.Add(inNode);
                         offset = 3;
@@ -430,9 +434,8 @@ namespace TorsaZo.Wrappers.Dissectors.Diagnose
                 TreeNodeInfo identNode = new TreeNodeInfo(CONFIGURATION_NODE_NAMES.GSDK_IDENT, ":");
 
                 int identLength = this.GetLengthOfIdentifier(address);
-                // In this loop the hex dump is not clipped at m_length, unlike the loop in
-                // CompactDevice.
-                for (int i = 0; i < identLength; i++)
+                // As in CompactDevice, the hex dump stops at m_length.
+                for (int i = 0; i < identLength && address + i < m_length; i++)
                 {
                     identNode.TranslationKeys.Add(m_pdu[address + i].ToString("X2"));
                 }
@@ -449,7 +452,7 @@ namespace TorsaZo.Wrappers.Dissectors.Diagnose
                     {
                         for (int i = 0; i < identLength; i++)
                         {
-                            found = found && m_pdu[address + i] == modCfgBytes[i];
+                            found = found && address + i < m_length && m_pdu[address + i] == modCfgBytes[i];
                         }
 
                         if (found)
@@ -477,7 +480,7 @@ namespace TorsaZo.Wrappers.Dissectors.Diagnose
                 // Type bytes exist only when the identifier is longer than its header and length
                 // bytes. For example, for 0x42 the offset is 2 and the length is 4, so two type
                 // bytes are decoded.
-                if (offset < identLength)
+                if (offset < identLength && address + identLength <= m_length)
                 {
                     moduleInfoNode.Nodes.Add(DecodeTypeInfo(address + offset, identLength - offset));
                 }
