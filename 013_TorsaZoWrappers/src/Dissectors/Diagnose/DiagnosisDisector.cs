@@ -302,7 +302,7 @@ namespace TorsaZo.Wrappers.Dissectors.Diagnose
             }
 
             // If Block 157 is 08, the redundancy Status is available
-            if (this.m_pduLength >= 154 && this.m_pdu[153].Equals(0x08))
+            if (this.m_pduLength >= 162 && this.m_pdu[153].Equals(0x08))
             {
                 nodes.Add(this.ParseRedundancyStatusDiag(154, 8));
                 start = 162;
