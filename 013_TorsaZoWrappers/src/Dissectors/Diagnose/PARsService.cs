@@ -100,9 +100,9 @@ namespace TorsaZo.Wrappers.Dissectors.Diagnose {
         GSDK_V1_DATA_EXCHANGE = 0x0008,
         GSDK_V1_FAIL_SAFE = 0x0010,
         /// <summary>
-        /// Shares 0x0010 with GSDK_V1_FAIL_SAFE, so a status with that bit set matches both names.
+        /// Occupies its own bit, distinct from GSDK_V1_FAIL_SAFE.
         /// </summary>
-        GSDK_V1_BAUD_RATE = 0x0010,
+        GSDK_V1_BAUD_RATE = 0x0020,
         GSDK_V1_OUTPUT_HOLD = 0x0040
     } // REDUNDANCY_DPV1_STATUS
 
