@@ -199,7 +199,7 @@ namespace TorsaZo.Wrappers.Dissectors.Diagnose
 
 				// For DPV1 the first three user bytes are DPV1 status. Decoding only follows when
 				// more bytes remain.
-				if ((this.m_extParameterLength > 0 && !this.m_isDPV1) || (this.m_extParameterLength > 3 && this.m_isDPV1))// no parameters if only 3 Bytes
+				if (this.m_extParameterLength > 0)// no parameters if only 3 Bytes
 				{
 					if (this.m_isGSDAvailable)
 					{
@@ -736,7 +736,7 @@ namespace TorsaZo.Wrappers.Dissectors.Diagnose
 			{
 				alarmMoadeNode |= PARAMETERS_ALARM_MODE_NODE.GSDK_ISOCHRON;
 			}
-			if ((this.GetExtParameterData(2) & 0x10) != 0)
+			if ((this.GetExtParameterData(2) & 0x80) != 0)
 			{
 				alarmMoadeNode |= PARAMETERS_ALARM_MODE_NODE.GSDK_PARAMS_CMD;
 			}
