@@ -96,10 +96,9 @@ namespace TorsaZo.Wrappers.Recorder
 
                     var testLocNames = channel.MeasPointList.GroupBy(meas => meas.Designation).ToList(); 
 
-                    // The duplicate scan runs only when there are at least two distinct
-                    // designations. Each repeated designation is reported once, and the scan goes
-                    // on so that all of them are collected.
-                    if (testLocNames.LongCount() > 1)
+                    // Each repeated designation is reported once, and the scan goes on so that all
+                    // of them are collected.
+                    if (testLocNames.LongCount() > 0)
                     {
                         foreach (var testLocName in testLocNames)
                         {
@@ -224,7 +223,7 @@ namespace TorsaZo.Wrappers.Recorder
 
                     var testLocNames = channel.MeasPointList.GroupBy(meas => meas.Designation).ToList();
 
-                    if (testLocNames.LongCount() > 1)
+                    if (testLocNames.LongCount() > 0)
                     {
                         foreach (var testLocName in testLocNames)
                         {
