@@ -279,11 +279,12 @@ namespace TorsaZo.Wrappers.Recorder
         /// <returns>the estimated bus length in meters where the signal runtime is neglected.</returns>
         public int GetBusLength(long baudRate)
         {
-            // The first result is cached no matter which baud rate was passed in. Later calls with
-            // another rate return the same length.
-            if (m_busLength == null)
+            // The result is cached together with the baud rate that was passed in. A call with
+            // another rate computes the length again.
+            if (m_busLength == null || m_busLengthBaudRate != baudRate)
             {
                 m_busLength = FrameDissector.GetFrameBusLength(baudRate, this);
+                m_busLengthBaudRate = baudRate;
             }
             return m_busLength.Value;
         }
@@ -358,6 +359,8 @@ namespace TorsaZo.Wrappers.Recorder
         private ulong m_timeStampTotalNanoSeconds;
         // Bus length
         private int? m_busLength;
+        // Baud rate used for the cached bus length
+        private long m_busLengthBaudRate;
         #endregion
     }
 }
