@@ -250,7 +250,7 @@ namespace TorsaZo.Wrappers.Recorder
                 {
                     network = meas.Network;
 
-                    if (!measSortedByNetwork.ContainsKey(network))
+                    if (null != network && !measSortedByNetwork.ContainsKey(network))
                     {
                         currentNetwork = network;
                         measSortedByNetwork.Add(network, new List<T>());
@@ -313,6 +313,7 @@ namespace TorsaZo.Wrappers.Recorder
                     foreach (T item in listMeasurements)
                     {
                         T measurement = item;
+                        m_currentUploadingMeasurement = measurement;
 
                         if (m_currentWorker.CancellationPending)
                         {
