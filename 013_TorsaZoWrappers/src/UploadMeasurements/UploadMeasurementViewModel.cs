@@ -35,13 +35,13 @@ namespace TorsaZo.Wrappers.UploadMeasurements
             m_importManager = importManager;
 			try
 			{
-				// If reading the list fails, the error is shown and m_measurements stays null, so
-				// later members that enumerate it will throw.
+				// If reading the list fails, the error is shown and m_measurements is left empty.
 				m_measurements = importManager.GetMeasurementList(tool);
 			}
 			catch (Exception ex)
 			{
 				MessageBox.Show(ex.ToString());
+				m_measurements = new List<T>();
 			}
         }
 
