@@ -40,7 +40,7 @@ namespace Recording
         /// array must hold that many elements before the struct is marshalled.
         /// </summary>
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 65536)]
-        public ushort[,] Matrix;
+        public ushort[] Matrix;
         /// <summary>
         /// This has no check against the size of Matrix, so the caller has to keep the count within
         /// what the array holds.

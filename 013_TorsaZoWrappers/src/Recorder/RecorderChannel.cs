@@ -925,7 +925,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             Recording.FilterParams filterParams = new Recording.FilterParams();
             filterParams.filters = filterSettings.AddressAndService;
-            filterParams.Matrix = filterSettings.FilterData.Data;
+            filterParams.Matrix = ToMatrixLines(filterSettings.FilterData.Data);
             REC_Result ret = Recording.Recorder.SetFilter((ushort)m_channelID, filterParams);
             RecorderManager.HandleRecorderResult(ret, "SetFilter", m_channelID);
         }
@@ -944,7 +944,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             Recording.FilterParams filterParams = new Recording.FilterParams();
             filterParams.filters = filterSettings.AddressAndService;
-            filterParams.Matrix = filterSettings.FilterData.Data;
+            filterParams.Matrix = ToMatrixLines(filterSettings.FilterData.Data);
             REC_Result ret = Recording.Recorder.SetDisplFilter((ushort)m_channelID, filterParams);
             RecorderManager.HandleRecorderResult(ret, "SetDisplFilter", m_channelID);
         }
@@ -1255,13 +1255,24 @@ namespace TorsaZo.Wrappers.Recorder
         }
 
         // Summary:
+        //      Copies the 256 x 256 matrix into one row of 65536 values for the recorder, as
+        //      ByValArray marshals only one-dimensional arrays.
+        private static ushort[] ToMatrixLines(ushort[,] matrix)
+        {
+            if (matrix == null) return null;
+            ushort[] lines = new ushort[matrix.Length];
+            Buffer.BlockCopy(matrix, 0, lines, 0, matrix.Length * sizeof(ushort));
+            return lines;
+        }
+
+        // Summary:
         //      Searches and returns the frame index accordig to the search mode.
         public uint SearchFrame(TorsaZo.Core.CustomEventArgs.SearchFrameEventArgs searchFrameEventArgs)
         {
             CSearchFrame frame = new CSearchFrame();
             frame.lastFramePos = searchFrameEventArgs.CurrentPos;
             frame.pFilterParams.filters = searchFrameEventArgs.Filters;
-            frame.pFilterParams.Matrix = searchFrameEventArgs.Matrix;
+            frame.pFilterParams.Matrix = ToMatrixLines(searchFrameEventArgs.Matrix);
             frame.pSearchMode = (REC_SearchMode)searchFrameEventArgs.SearchMode;
             frame.pFilterParams.uiNumberLines = searchFrameEventArgs.UserDataNumberLines;
             frame.pFilterParams.ActPosition = searchFrameEventArgs.UserDataActPos;
