@@ -504,10 +504,9 @@ namespace Recording
         /// <param name="str">string to convert</param>
         public static string ConvertUncPath(string str)
         {
-            // "\\?\UNC" is prefixed to the string as given. For the usual extended UNC form the
-            // input's own leading backslashes should be reduced to one, so that "\\server\share"
-            // becomes "\\?\UNC\server\share".
-            return str.Insert(0, @"\\?\UNC");
+            // "\\?\UNC" is prefixed after the input's own leading two backslashes are reduced to
+            // one, so that "\\server\share" becomes "\\?\UNC\server\share".
+            return str.StartsWith(@"\\") ? str.Substring(1).Insert(0, @"\\?\UNC") : str.Insert(0, @"\\?\UNC");
         }
 
         #endregion read_write_functions
