@@ -98,14 +98,14 @@ namespace Calrito.Controls
     {
       get
       {
-        short maxVal = 0;
+        int maxVal = 0;
         if (m_waveData != null && m_waveData.Length > 0)
         {
           maxVal = m_waveData[0];
           foreach (short val in m_waveData)
           {
-            // Math.Abs throws OverflowException for -32768.
-            short absVal = Math.Abs(val);
+            // Widened to int so that -32768 has an absolute value.
+            int absVal = Math.Abs((int)val);
             if (absVal > maxVal)
               maxVal = absVal;
           }
