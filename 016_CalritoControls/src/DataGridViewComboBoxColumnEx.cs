@@ -74,6 +74,14 @@ namespace Calrito.Controls
                 return;
             }
 
+            // The grid shares its editing control between combo box columns, so only act for ours.
+            if (this.DataGridView.CurrentCell.OwningColumn != this)
+            {
+                comboBox.Validating -=
+                    new CancelEventHandler(HandleComboBoxValidating);
+                return;
+            }
+
             // Change the drop down style.
             comboBox.DropDownStyle = ComboBoxStyle.DropDown;
 
