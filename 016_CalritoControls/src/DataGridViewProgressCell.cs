@@ -126,7 +126,8 @@ namespace Calrito.Controls
             if (cellValue >= 0)
             {
                 // Draw the progress bar and the text
-                g.FillRectangle(new SolidBrush(m_progressBarColor),
+                using (Brush barBrush = new SolidBrush(m_progressBarColor))
+                g.FillRectangle(barBrush,
                     cellBounds.X + 2,
                     cellBounds.Y + 2,
                     Convert.ToInt32((cellValue * cellBounds.Width * 0.94)),
@@ -139,11 +140,12 @@ namespace Calrito.Controls
             else
             {
                 // Check that this cell is currently selected.
-                if (this.DataGridView.CurrentRow.Index == rowIndex)    // RowIndex
+                if (this.DataGridView.CurrentRow != null && this.DataGridView.CurrentRow.Index == rowIndex)    // RowIndex
                 {
                     // Draw progrees Precent text & results
+                    using (Brush selectionBrush = new SolidBrush(cellStyle.SelectionForeColor))
                     g.DrawString(intValue.ToString() + "%",
-                        cellStyle.Font, new SolidBrush(cellStyle.SelectionForeColor), posX, textPercentPosY);
+                        cellStyle.Font, selectionBrush, posX, textPercentPosY);
                 }
                 else
                 {
@@ -152,6 +154,9 @@ namespace Calrito.Controls
                         forColorBrush, posX, textPercentPosY);
                 }
             }
+
+            backColorBrush.Dispose();
+            forColorBrush.Dispose();
         }
 
         //Set Progress Bar color
