@@ -439,8 +439,8 @@ namespace Calrito.Controls
                         fixedScrollBarControl.ScrollWidth = fixedScrollBarControl.Width / EdgeControl.COLUMNS_NUMBER * Steepness;
                     }
                     float fixedScrollBarPosition = (fixedScrollBarControl.Width - fixedScrollBarControl.ScrollWidth) / 2;
-                    // The position is only set when there is spare space on both sides.
-                    if (fixedScrollBarPosition > 0)
+                    // The position is only set when the bar fits within the width.
+                    if (fixedScrollBarPosition >= 0)
                     {
                         fixedScrollBarControl.ScrollPosition = (int)fixedScrollBarPosition;
                     }
