@@ -57,7 +57,7 @@ namespace Calrito.Controls
 
         bool HasUrl
         {
-            get { return (m_url != null && (m_url.StartsWith("http:") || m_url.StartsWith("www."))); }
+            get { return (m_url != null && (m_url.StartsWith("http:") || m_url.StartsWith("https:") || m_url.StartsWith("www."))); }
         }
 
         bool IsOverHotSpot
@@ -96,6 +96,7 @@ namespace Calrito.Controls
         protected override void OnMouseLeave(EventArgs e)
         {
             base.OnMouseLeave(e);
+            m_hasPopup = false;
 
             Invalidate(GetRectangleHotSpot());
         }
