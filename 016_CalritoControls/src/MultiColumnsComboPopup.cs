@@ -158,7 +158,7 @@ namespace Calrito.Controls
       {
         // Click, key and mouse-up handlers report this index. It stays -1 until the mouse passes
         // over a row.
-        m_selectedIndex = lvContent.SelectedIndices[0];
+        m_selectedIndex = item != null ? item.Index : lvContent.SelectedIndices[0];
 
         foreach (ListViewItem curItem in lvContent.Items)
         {
