@@ -1109,8 +1109,9 @@ namespace Calrito.Controls
             g.SmoothingMode = SmoothingMode.AntiAlias;
 
             // Cursor x uses the on-screen translate and scale with the report grid's left edge. It
-            // is then stretched by imageRenderingScale.
-            float utranslateFactorForCursor = imageRenderer.GridRectangle.Left - (int)Math.Round(this.zoomScrollBarControl.ScrollPosition * zoomScrollBarControl.ScrollRatio);
+            // is then stretched by imageRenderingScale, so the left edge is divided by that scale
+            // beforehand and ends up unscaled.
+            float utranslateFactorForCursor = (float)(imageRenderer.GridRectangle.Left / imageRenderingScale) - (int)Math.Round(this.zoomScrollBarControl.ScrollPosition * zoomScrollBarControl.ScrollRatio);
 
             float cursor1SpaceValue = (float)(utranslateFactorForCursor + 
                 m_imageRenderer.TransformTimePosInSpacePos(m_cursor1Value) * m_timeScaleFactor);
