@@ -2296,8 +2296,8 @@ namespace Calrito.Controls
 
 		public void SetMaxOsciPoints(int maxOsciPoints)
 		{
-			// This affects TSPInNS and the trigger percentage, but not MAX_OSCI_POINTS, which
-			// GetTriggerPosition and WindowTimeIntervalChanges use.
+			// This affects TSPInNS, the trigger percentage, GetTriggerPosition and the middle
+			// sample that WindowTimeIntervalChanges uses for an inactive trigger.
 			this.m_maxOsciPoints = maxOsciPoints;
 		}
 
@@ -2317,8 +2317,8 @@ namespace Calrito.Controls
 				this.TotalTimeInterval = totalTimeInterval;
 				if (IsNotActiveTrigger)
 				{
-					// With an inactive trigger the trigger is placed at the middle sample, 4096.
-					m_triggerSamplePosition = MAX_OSCI_POINTS / 2;
+					// With an inactive trigger the trigger is placed at the middle sample.
+					m_triggerSamplePosition = m_maxOsciPoints / 2;
 				}
 				float currentTimeInterval = this.WindowTimeInterval;
 				m_timeScaleMultiplier = 1;
@@ -2347,7 +2347,7 @@ namespace Calrito.Controls
 			// A percentage becomes a sample index counted from the end. Example: 25% gives 8192 *
 			// 0.75 = 6144, which is the inverse of the percentage in SetTriggerSamplePosition when
 			// m_maxOsciPoints is 8192.
-			return MAX_OSCI_POINTS * (1-triggerPercent);
+			return m_maxOsciPoints * (1-triggerPercent);
 		}
 
 		public void SetTriggerSamplePosition(float triggerPosition)
