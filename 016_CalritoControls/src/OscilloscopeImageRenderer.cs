@@ -444,12 +444,14 @@ namespace Calrito.Controls
 
             System.Drawing.Drawing2D.Matrix matrix = new System.Drawing.Drawing2D.Matrix();
             matrix.Translate(20, 0);
-            path.Transform(matrix);
+            if (path != null)
+                path.Transform(matrix);
 
             Pen pen = new Pen(Color.Black, 2f);
             pen.LineJoin = System.Drawing.Drawing2D.LineJoin.Round;
 
-            graphics.DrawPath(pen, path);
+            if (path != null)
+                graphics.DrawPath(pen, path);
             pen.Dispose();
 
             // Rotating by 270 degrees about the bottom-left corner runs the label text upward
