@@ -252,17 +252,18 @@ namespace Calrito.Controls.PropertyPage
             //preprocess the list of properties - setting display attributes 
             PropertyGridExtBindingList bList = PreprocessBindingList(properties);
 
-            // After this, the grid shows m_initialBindingList itself, because
-            // SetDataGridViewDataSource stores it as m_currentBindingList.
+            // After this, the grid shows m_currentBindingList, a separate list holding the same
+            // rows, so m_initialBindingList keeps the order built here.
             m_initialBindingList.Clear();
             m_currentBindingList.Clear();
             foreach (LocalizableProperty lp in bList)
             {
                 m_initialBindingList.Add(lp);
+                m_currentBindingList.Add(lp);
             }
 
             //set the data source on DataGridView
-            SetDataGridViewDataSource(m_initialBindingList);
+            SetDataGridViewDataSource(m_currentBindingList);
         }
 
 
@@ -835,8 +836,9 @@ namespace Calrito.Controls.PropertyPage
                 idx++;
             }
 
-            // If no header with this key exists, nothing is inserted. Otherwise the rows go right
-            // after the header in collection order, ahead of any rows already under it.
+            // If no header with this key exists, the rows are added at the end of the list, as
+            // for headerless "NONE" rows. Otherwise the rows go right after the header in
+            // collection order, ahead of any rows already under it.
             if (bFound)
             {
                 idx++;
@@ -844,6 +846,10 @@ namespace Calrito.Controls.PropertyPage
                 {
                     bList.Insert(idx++, lp);
                 }
+            }
+            else
+            {
+                AddToBindingList(bList, collectionToAdd);
             }
         }
 
@@ -907,6 +913,19 @@ namespace Calrito.Controls.PropertyPage
                     lpCategory.CategoryKey,
                     bList,
                     properties);
+
+                foreach (LocalizableProperty lp in properties)
+                {
+                    PreprocessBindingListItem(bList, lp, bList.IndexOf(lp) + 1);
+                }
+            }
+
+            // Properties keyed "NONE" have no header and go at the end.
+            properties = GetPropertiesByCategoryKeyFromBindingLst("NONE", m_currentBindingList);
+            AddPropertiesToBindingList("NONE", bList, properties);
+            foreach (LocalizableProperty lp in properties)
+            {
+                PreprocessBindingListItem(bList, lp, bList.IndexOf(lp) + 1);
             }
 
             //set new pgergridext binding list to our data source
