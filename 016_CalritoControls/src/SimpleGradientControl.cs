@@ -57,7 +57,8 @@ namespace Calrito.Controls
         // update the line brush when sizing up/down etc
         void UpdateBrush()
         {
-            m_brush = new LinearGradientBrush(ClientRectangle, Color1, m_color2, 90);
+            Rectangle rect = ClientRectangle;
+            m_brush = (rect.Width > 0 && rect.Height > 0) ? new LinearGradientBrush(rect, Color1, m_color2, 90) : null;
         }
     }
 }
