@@ -139,6 +139,11 @@ namespace TorsaZo.Tests
             Assert.False(UserDataCompiler.Parse(bad));
             Assert.Same(before, bad.TriggerData.Data);
             Assert.False(UserDataCompiler.Parse(Trigger("0b1x", "Unsigned16")));
+            Assert.False(UserDataCompiler.Parse(Trigger("zz 40", "Unsigned8(byte)")));
+
+            TriggerSettings overlapping = Trigger("0x10-0x20 0x18", "Unsigned8(byte)");
+            Assert.True(UserDataCompiler.Parse(overlapping));
+            Assert.Equal(1, overlapping.TriggerData.Data[9, 0x18]);
         }
 
         [Fact]
