@@ -61,7 +61,7 @@ namespace TorsaZo.Tests
         [Fact]
         public void OsciFileSavedReadsBackTheSameSamples()
         {
-            OsciFileData file = new OsciFileData { Header = new Header(), Mode = OsciMode.OM_1Chan, StationAddress = 7 };
+            OsciFileData file = new OsciFileData { Header = new Header(), Mode = OsciMode.OM_1Chan, StationAddress = 7, StationName = "Drive <2>" };
             file.SetOsciWavesData(new List<short[]> { new short[] { 1, -2, 300 } });
             string path = Path.Combine(m_dir, "saved.osc");
             OsciFileReader.SaveToFile(path, file);
@@ -69,6 +69,7 @@ namespace TorsaZo.Tests
             OsciData read = OsciFileReader.ReadFile(path);
             Assert.Equal(new short[] { 1, -2, 300 }, read.Data);
             Assert.Equal(7, read.SourceAddress);
+            Assert.Equal("Drive <2>", read.StationName);
         }
 
         [Fact]
