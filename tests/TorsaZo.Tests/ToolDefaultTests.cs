@@ -98,6 +98,14 @@ namespace TorsaZo.Tests
             bookmarks.UpdateCurrentBookmark(30);
             Assert.Equal(20, bookmarks.GetNextBookmarkFramePosition(1));
             Assert.Equal(2, bookmarks.Count);
+
+            // The current (last created) one deleted and the others disabled: the first is found, not a hang.
+            bookmarks.CreateBookmark(40);
+            bookmarks.DeleteBookmark(40);
+            bookmarks.DisableAll();
+            System.Threading.Tasks.Task<int?> next = System.Threading.Tasks.Task.Run(() => bookmarks.GetNextBookmarkFramePosition(1));
+            Assert.True(next.Wait(5000));
+            Assert.Equal(30, next.Result);
         }
 
         [Fact]
@@ -234,6 +242,8 @@ namespace TorsaZo.Tests
                 Assert.Equal(430, buffer.Offset);
                 Assert.Equal(531u, buffer.GetFrameAtIndex(530).FrameNumber);
                 Assert.Null(buffer.GetFrameAtIndex(0));
+                // printing a long-term recording takes the frames by their numbers from the window
+                Assert.Equal(new[] { 501u, 502u }, buffer.GetFramesBetweenFrameNumbersFromBuffer(501, 503).Select(frame => frame.FrameNumber));
 
                 buffer.FirstDisplayedRowIndex = 100;
                 Assert.Equal(0, buffer.Offset);
