@@ -206,6 +206,14 @@ namespace TorsaZo.Tests
 
                 Assert.Equal(NetDeviceErrors.DuplicatedTestLocs, viewModel.VerifyNetworkNames(tool, network, names));
                 Assert.Equal(DeviceObjType.TL, Assert.Single(names).DevObjType);
+
+                // Two test locations that share the network's only name.
+                live.SetMeasuringInformationList(new List<MeasuringPointInformation>
+                    { new MeasuringPointInformation(1, "Pump"), new MeasuringPointInformation(2, "Pump") });
+                ((IRecorderChannelDiagnose)live).SaveSnapshotAs(network.UploadFilePath, tool, true);
+                names.Clear();
+
+                Assert.Equal(NetDeviceErrors.DuplicatedTestLocs, viewModel.VerifyNetworkNames(tool, network, names));
             }
             finally
             {
