@@ -1,9 +1,12 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Calrito.Controls;
 using Calrito.Controls.CustomEventArgs;
+using Calrito.Controls.PropertyPage;
 using Xunit;
 
 namespace TorsaZo.Tests
@@ -114,6 +117,33 @@ namespace TorsaZo.Tests
             Assert.Equal("Network Busy", node.Text);
             node.RemoveTextItemAt(1);
             Assert.Equal("Network", node.Text);
+        }
+
+        [Fact]
+        public void PropertyGrid_PropertiesWithoutACategory_StaySortedFromTheirMenu_AndGoBackToTheDefaultOrder()
+        {
+            // "NONE" properties, as in the diagnose viewer's master info, have no header row.
+            PropertyGridExt grid = new PropertyGridExt();
+            using (Form form = new Form { Controls = { grid } })
+            {
+                form.Show();
+                List<LocalizableProperty> properties = new List<LocalizableProperty>();
+                foreach (string[] keys in new[] { new[] { "SI_BAUD_RATE", "SI_BUS_DATA" }, new[] { "MI_VENDOR", "NONE" }, new[] { "MI_HSA", "NONE" } })
+                {
+                    properties.Add(new LocalizableProperty(new PropertyVisibility { NameKey = keys[0], IsVisible = true }, keys[1], null));
+                }
+                grid.SetData(properties);
+                DataGridView rows = (DataGridView)grid.Controls.Find("dataGridView", true)[0];
+
+                // A right-click on a property remembers it for the menu: default order, -, ascending, descending.
+                BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                typeof(PropertyGridExt).GetField("m_propertyGridRowHitContextMenu", flags).SetValue(grid, properties[1]);
+                Menu.MenuItemCollection menu = ((ContextMenu)typeof(PropertyGridExt).GetField("m_propertiesContextMenu", flags).GetValue(grid)).MenuItems;
+                menu[2].PerformClick();
+                Assert.Equal(new[] { "SI_BUS_DATA", "SI_BAUD_RATE", "MI_HSA", "MI_VENDOR" }, rows.Rows.Cast<DataGridViewRow>().Select(r => ((LocalizableProperty)r.DataBoundItem).PropertyKey).ToArray());
+                menu[0].PerformClick();
+                Assert.Equal(new[] { "SI_BUS_DATA", "SI_BAUD_RATE", "MI_VENDOR", "MI_HSA" }, rows.Rows.Cast<DataGridViewRow>().Select(r => ((LocalizableProperty)r.DataBoundItem).PropertyKey).ToArray());
+            }
         }
 
         public class Folder
