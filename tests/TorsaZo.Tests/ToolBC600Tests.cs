@@ -291,6 +291,12 @@ namespace TorsaZo.Tests
                 var first = (Measurement)grid.Rows[0].DataBoundItem;
                 MethodInfo progress = typeof(BC600UploadMeasurementsForm).GetMethod("UpdateProgress", BindingFlags.NonPublic | BindingFlags.Instance).MakeGenericMethod(typeof(Measurement));
                 Assert.Contains(first.Name, (string)progress.Invoke(form, new object[] { 50, first }));
+
+                // An upload that fails (the tester stops answering) shows its error and unlocks the grid.
+                grid.ReadOnly = true;
+                MethodInfo completed = typeof(UploadMeasurementsForm<Measurement>).GetMethod("bkgWorkerUpload_RunWorkerCompleted", BindingFlags.NonPublic | BindingFlags.Instance);
+                completed.Invoke(form, new object[] { null, new System.ComponentModel.RunWorkerCompletedEventArgs(null, new TimeoutException("The tester does not answer."), false) });
+                Assert.False(grid.ReadOnly);
             }
         }
     }
