@@ -61,7 +61,7 @@ namespace TorsaZo.Logger
                 {
                     // The priority is read before the header is built, because the header prints
                     // the current priority and level.
-                    _prioLevel = (PriorityLevel)((Configuration.Definitions.TraceConfiguration)traceConfig).AppStatusTracePriorityLevel;
+                    _prioLevel = (PriorityLevel)traceConfig.AppStatusTracePriorityLevel;
 
                     _traceLogLevel = this.GetTraceLogLevel((Configuration.Definitions.AppStatusTraceLevel)traceConfig.AppStatusTraceLevelMask);
 

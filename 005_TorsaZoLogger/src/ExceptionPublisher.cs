@@ -280,7 +280,7 @@ namespace TorsaZo.Logger
                     // further values are ignored. With no optional parameters no EventID is set.
                     if (aOptionalParams.Length > 0)
                     {
-                        logEvent.Properties ["EventID"] = (int)aOptionalParams[0];
+                        logEvent.Properties ["EventID"] = aOptionalParams[0];
                     }
                     #endregion
 

@@ -26,7 +26,7 @@ namespace TorsaZo.Utils.Helpers
         {
             SHFILEINFO shinfo = new SHFILEINFO();
 
-            uint size = (uint)(iconSize == IconSize.Large ? SHGFI_LARGEICON : SHGFI_SMALLICON);
+            uint size = iconSize == IconSize.Large ? SHGFI_LARGEICON : SHGFI_SMALLICON;
             // With SHGFI_USEFILEATTRIBUTES the path need not exist; the icon comes from its
             // extension and the normal-file attribute.
             uint flags = SHGFI_USEFILEATTRIBUTES | size | SHGFI_ICON;

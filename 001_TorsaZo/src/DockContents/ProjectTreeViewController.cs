@@ -413,20 +413,20 @@ namespace TorsaZo.DockContents
         private static Boolean ReadSlaveDbInfo(int identNo, GsdStationInfo gsdInfo)
         {
             UInt16 iIdentNo = (UInt16)identNo;
-            string s = SlaveDBFileHelper.ReadProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.Gsd); //read PNO;
+            string s = SlaveDBFileHelper.ReadProperty(iIdentNo, SlaveDBFileHelper.EntryOption.Gsd); //read PNO;
             if (s == "")
             {
                 return false;
             }
-            String sPNO = SlaveDBFileHelper.ReadProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.Family);
+            String sPNO = SlaveDBFileHelper.ReadProperty(iIdentNo, SlaveDBFileHelper.EntryOption.Family);
             gsdInfo.m_iSlaveFamily = StringToInt(sPNO);
             gsdInfo.m_iIdentNo = identNo;
             gsdInfo.m_sGsdFileName = s;
-            gsdInfo.m_sVendorName = SlaveDBFileHelper.ReadProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.Vendor); //read Name
-            gsdInfo.m_sModelName = SlaveDBFileHelper.ReadProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.Model); //read ModelName
-            gsdInfo.m_sBitmapDevice = SlaveDBFileHelper.ReadProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.Device); //read BitmapDevice
-            gsdInfo.m_sBitmapDiag = SlaveDBFileHelper.ReadProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.Diag); //read BitmapDiag
-            gsdInfo.m_sBitmapSF = SlaveDBFileHelper.ReadProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.SF); //read BitmapSF
+            gsdInfo.m_sVendorName = SlaveDBFileHelper.ReadProperty(iIdentNo, SlaveDBFileHelper.EntryOption.Vendor); //read Name
+            gsdInfo.m_sModelName = SlaveDBFileHelper.ReadProperty(iIdentNo, SlaveDBFileHelper.EntryOption.Model); //read ModelName
+            gsdInfo.m_sBitmapDevice = SlaveDBFileHelper.ReadProperty(iIdentNo, SlaveDBFileHelper.EntryOption.Device); //read BitmapDevice
+            gsdInfo.m_sBitmapDiag = SlaveDBFileHelper.ReadProperty(iIdentNo, SlaveDBFileHelper.EntryOption.Diag); //read BitmapDiag
+            gsdInfo.m_sBitmapSF = SlaveDBFileHelper.ReadProperty(iIdentNo, SlaveDBFileHelper.EntryOption.SF); //read BitmapSF
             return true;
         }
 
@@ -437,13 +437,13 @@ namespace TorsaZo.DockContents
         private static void WriteGsdInfoToSlaveDbIni(GsdStationInfo gsdInfo)
         {
             UInt16 iIdentNo = (UInt16)gsdInfo.m_iIdentNo;
-            SlaveDBFileHelper.WriteProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.Family, gsdInfo.m_iSlaveFamily.ToString()); //write family
-            SlaveDBFileHelper.WriteProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.Vendor, gsdInfo.m_sVendorName); //write Name
-            SlaveDBFileHelper.WriteProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.Model, gsdInfo.m_sModelName); //write ModelName
-            SlaveDBFileHelper.WriteProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.Gsd, gsdInfo.m_sGsdFileName); //write PNO
-            SlaveDBFileHelper.WriteProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.Device, gsdInfo.m_sBitmapDevice); //write BitmapDevice
-            SlaveDBFileHelper.WriteProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.Diag, gsdInfo.m_sBitmapDiag); //write BitmapDiag
-            SlaveDBFileHelper.WriteProperty((ushort)iIdentNo, SlaveDBFileHelper.EntryOption.SF, gsdInfo.m_sBitmapSF); //write BitmapSF
+            SlaveDBFileHelper.WriteProperty(iIdentNo, SlaveDBFileHelper.EntryOption.Family, gsdInfo.m_iSlaveFamily.ToString()); //write family
+            SlaveDBFileHelper.WriteProperty(iIdentNo, SlaveDBFileHelper.EntryOption.Vendor, gsdInfo.m_sVendorName); //write Name
+            SlaveDBFileHelper.WriteProperty(iIdentNo, SlaveDBFileHelper.EntryOption.Model, gsdInfo.m_sModelName); //write ModelName
+            SlaveDBFileHelper.WriteProperty(iIdentNo, SlaveDBFileHelper.EntryOption.Gsd, gsdInfo.m_sGsdFileName); //write PNO
+            SlaveDBFileHelper.WriteProperty(iIdentNo, SlaveDBFileHelper.EntryOption.Device, gsdInfo.m_sBitmapDevice); //write BitmapDevice
+            SlaveDBFileHelper.WriteProperty(iIdentNo, SlaveDBFileHelper.EntryOption.Diag, gsdInfo.m_sBitmapDiag); //write BitmapDiag
+            SlaveDBFileHelper.WriteProperty(iIdentNo, SlaveDBFileHelper.EntryOption.SF, gsdInfo.m_sBitmapSF); //write BitmapSF
         }
         #endregion
 
