@@ -76,9 +76,7 @@ namespace TorsaZo.Forms
 
         public override bool ValidateFields()
         {
-            bool retVal = this.ctrlEditNetworkProperties.ValidateFields();
-
-            return retVal;
+            return this.ctrlEditNetworkProperties.ValidateFields();
         }
         #endregion
 

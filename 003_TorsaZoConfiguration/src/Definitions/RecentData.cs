@@ -534,8 +534,7 @@ namespace TorsaZo.Configuration.Definitions
 
         public FolderDefinition UpdateFolderDefinition(string folderName)
         {
-            FolderDefinition folderDefinitionFound = Array.Find<FolderDefinition>(folderDefinitionField, folderDef => folderDef.Name == folderName);
-            return folderDefinitionFound;
+            return Array.Find<FolderDefinition>(folderDefinitionField, folderDef => folderDef.Name == folderName);
         }
 
         public Boolean ExistsFolderDefinition(string folderName)
@@ -741,8 +740,7 @@ namespace TorsaZo.Configuration.Definitions
         {
             get 
             { 
-                NetworkDefinition netDefFound = Array.Find<NetworkDefinition>(this.networkDefinitionField, networkDef => networkDef.Name == networkName);
-                return netDefFound;
+                return Array.Find<NetworkDefinition>(this.networkDefinitionField, networkDef => networkDef.Name == networkName);
             }
         }
 

@@ -115,8 +115,7 @@ namespace TorsaZo.Configuration.Definitions
             using (XmlTextReader r = new XmlTextReader(fileName))
             {
                 r.XmlResolver = null;
-                ReportBC4x0Settings configInfo = s.Deserialize(r) as ReportBC4x0Settings;
-                return configInfo;
+                return s.Deserialize(r) as ReportBC4x0Settings;
             }
         }
         
