@@ -212,7 +212,7 @@ namespace TorsaZo.Logger
                 // Bit 32 in the general mask marks an unknown trace class name in the
                 // configuration; the default class's combination mask is then OR-ed in, so
                 // filtering goes on with the default class instead of rejecting everything.
-                if ((traceBitmask & 32) == 32)
+                if ((traceBitmask & (ushort)TraceClass.BCSystemTraceClassParamError) == (ushort)TraceClass.BCSystemTraceClassParamError)
                 {
                     strWrongParams = GetReplaceWrongTraceClassParameterNames();
                     sb = new StringBuilder("The trace class(es) : ");
@@ -232,7 +232,7 @@ namespace TorsaZo.Logger
                 #region TraceLevel bitmask violation checks
                 // Bit 8192 in the general mask marks an unknown trace level name; the default
                 // exception trace level is OR-ed in the same way as the class fallback above.
-                if ((traceBitmask & 8192) == 8192)
+                if ((traceBitmask & (ushort)ExceptionTraceLevel.SystemTraceLevelError) == (ushort)ExceptionTraceLevel.SystemTraceLevelError)
                 {
                     strWrongParams = GetReplaceWrongTraceLevelParameterNames();
                     sb = new StringBuilder("The trace level(es) : ");

@@ -184,9 +184,9 @@ namespace TorsaZo.Configuration.Definitions {
         /// <returns>File size in Bytes.</returns>
         public uint FileFullSize() {
             if (fileSizeUnitField == "KB") {
-                return (this.fileSizeField) * System.Convert.ToUInt32(1024);
+                return (this.fileSizeField) * Constants.KB_SIZE;
             } else if (fileSizeUnitField == "MB") {
-                return (this.fileSizeField) * System.Convert.ToUInt32(1048576);
+                return (this.fileSizeField) * Constants.MB_SIZE;
             } else
                 return (this.fileSizeField);
         }
