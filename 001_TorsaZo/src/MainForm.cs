@@ -297,9 +297,9 @@ namespace TorsaZo
                         if (((DocumentDockContent)d).DocumentControlContent != null
                            && ((DocumentDockContent)d).DocumentControlContent.DocumentInfo != null)
                         {
-                            IToolInfo hastoolinfo = ((DocumentDockContent)d).DocumentControlContent.DocumentInfo as IToolInfo;
-                            if (hastoolinfo != null && hastoolinfo.Tool != null && hastoolinfo.Tool.DeviceDescriptor != null
-                                && hastoolinfo.Tool.DeviceDescriptor.SerialDeviceNumber == deviceDescriptor.SerialDeviceNumber)
+                            IToolInfo toolInfo = ((DocumentDockContent)d).DocumentControlContent.DocumentInfo as IToolInfo;
+                            if (toolInfo != null && toolInfo.Tool != null && toolInfo.Tool.DeviceDescriptor != null
+                                && toolInfo.Tool.DeviceDescriptor.SerialDeviceNumber == deviceDescriptor.SerialDeviceNumber)
                             {
                                 IRecorderChannel ch = ((DocumentDockContent)d).DocumentControlContent.DocumentInfo.RecorderChannel;
                                 if (ch != null)
@@ -989,8 +989,8 @@ namespace TorsaZo
 
         private void tsMenuItemHelpHardwareInfo_Click(object sender, EventArgs e)
         {
-            HardwareInfoForm portinfo = new HardwareInfoForm();
-            portinfo.ShowDialog();
+            HardwareInfoForm hardwareInfoForm = new HardwareInfoForm();
+            hardwareInfoForm.ShowDialog();
         }
 
         private void tsMenuItemWindowWindows_Click(object sender, EventArgs e)

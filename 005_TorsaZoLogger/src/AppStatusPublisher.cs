@@ -285,13 +285,13 @@ namespace TorsaZo.Logger
             string sDestinationPath = Path.Combine(Path.Combine(Path.GetDirectoryName(traceConfig.AppStatusFilePath), traceConfig.Paths.logsPath), traceConfig.Paths.appStatusPath);
             string sFile = Path.GetFileNameWithoutExtension(traceConfig.AppStatusFilePath);
   
-            FileTarget microsoftTraceAppender = new FileTarget();
-            microsoftTraceAppender.Header = PatternLayoutHeaderFmt + GetHeaderText();
-            microsoftTraceAppender.Layout = PatternLayoutFmt;
+            FileTarget fileTarget = new FileTarget();
+            fileTarget.Header = PatternLayoutHeaderFmt + GetHeaderText();
+            fileTarget.Layout = PatternLayoutFmt;
             // The file stays open between writes, and ConcurrentWrites is set below so several
             // processes can share the file.
-            microsoftTraceAppender.KeepFileOpen = true;
-            microsoftTraceAppender.Encoding = System.Text.Encoding.ASCII;
+            fileTarget.KeepFileOpen = true;
+            fileTarget.Encoding = System.Text.Encoding.ASCII;
 
             // calculate number of bytes
             long fileSize = System.Convert.ToInt64(traceConfig.AppStatusPublisher.fileSize);
@@ -341,31 +341,31 @@ namespace TorsaZo.Logger
                 // The file name is fixed, so only the size limit starts a new archive, numbered
                 // with four digits.
                 case "Size":
-                    microsoftTraceAppender.ArchiveAboveSize = fileSize;
+                    fileTarget.ArchiveAboveSize = fileSize;
                     
-                    microsoftTraceAppender.FileName = string.Format(
+                    fileTarget.FileName = string.Format(
                         "{0}\\{1}.trc", sDestinationPath, sFile);
-                    microsoftTraceAppender.ArchiveFileName = string.Format(
+                    fileTarget.ArchiveFileName = string.Format(
                         "{0}\\{1}-{2}.trc", sDestinationPath, sFile, "{####}");
                     break;
                 // The date stamp in the name makes NLog start a new file at each period boundary.
                 case "Date":
-                    microsoftTraceAppender.ArchiveEvery = oArchivePeriod;
+                    fileTarget.ArchiveEvery = oArchivePeriod;
                     
-                    microsoftTraceAppender.FileName = string.Format(
+                    fileTarget.FileName = string.Format(
                         "{0}\\{1}.{2}.trc", sDestinationPath, sFile, sDateNameTemplate);
-                    microsoftTraceAppender.ArchiveFileName = string.Format(
+                    fileTarget.ArchiveFileName = string.Format(
                         "{0}\\{1}.{2}.trc", sDestinationPath, sFile, sDateNameTemplate);
                     break;
                 // The date stamp and a four-digit counter together let the file roll on either the
                 // period or the size limit.
                 case "Composite":
-                    microsoftTraceAppender.ArchiveAboveSize = fileSize;
-                    microsoftTraceAppender.ArchiveEvery = oArchivePeriod;
+                    fileTarget.ArchiveAboveSize = fileSize;
+                    fileTarget.ArchiveEvery = oArchivePeriod;
                     
-                    microsoftTraceAppender.FileName = string.Format(
+                    fileTarget.FileName = string.Format(
                         "{0}\\{1}.{2}.trc", sDestinationPath, sFile, sDateNameTemplate);
-                    microsoftTraceAppender.ArchiveFileName = string.Format(
+                    fileTarget.ArchiveFileName = string.Format(
                         "{0}\\{1}.{2}-{3}.trc", sDestinationPath, sFile, sDateNameTemplate, "{####}");
                     break;
                 // For an unknown rotationType, no FileName is set on the target.
@@ -373,12 +373,12 @@ namespace TorsaZo.Logger
             }
             
             // common settins:
-            microsoftTraceAppender.ArchiveNumbering = ArchiveNumberingMode.Rolling;
-            microsoftTraceAppender.MaxArchiveFiles = (int)traceConfig.AppStatusPublisher.numberOfFilesLimit;
-            microsoftTraceAppender.ConcurrentWrites = true;
+            fileTarget.ArchiveNumbering = ArchiveNumberingMode.Rolling;
+            fileTarget.MaxArchiveFiles = (int)traceConfig.AppStatusPublisher.numberOfFilesLimit;
+            fileTarget.ConcurrentWrites = true;
 
             // Replaces the whole NLog configuration with this single target at Debug and above.
-            SimpleConfigurator.ConfigureForTargetLogging(microsoftTraceAppender, NLog.LogLevel.Debug);
+            SimpleConfigurator.ConfigureForTargetLogging(fileTarget, NLog.LogLevel.Debug);
         }
 
         /// <summary>

@@ -89,9 +89,9 @@ namespace TorsaZo.Utils.Helpers
             List<string> files = GenerateFileList(sourceFolder);
             // Adds one for the separator unless the parent path already ends with one, as in the
             // overload above.
-            int Parent = Directory.GetParent(sourceFolder).ToString().Length;
+            int parentPathLength = Directory.GetParent(sourceFolder).ToString().Length;
             if (!Directory.GetParent(sourceFolder).ToString().EndsWith("\\"))
-                Parent++;
+                parentPathLength++;
 
             using (ZipOutputStream output = new ZipOutputStream(File.Create(destinationZipFilePath)))
             {
@@ -102,7 +102,7 @@ namespace TorsaZo.Utils.Helpers
 
                 foreach (string file in files)
                 {
-                    ZipEntry entry = new ZipEntry(file.Remove(0, Parent));
+                    ZipEntry entry = new ZipEntry(file.Remove(0, parentPathLength));
                     output.PutNextEntry(entry);
 
                     if (!file.EndsWith("/"))

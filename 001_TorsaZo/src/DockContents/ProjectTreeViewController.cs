@@ -418,8 +418,8 @@ namespace TorsaZo.DockContents
             {
                 return false;
             }
-            String sPNO = SlaveDBFileHelper.ReadProperty(iIdentNo, SlaveDBFileHelper.EntryOption.Family);
-            gsdInfo.m_iSlaveFamily = StringToInt(sPNO);
+            String sFamily = SlaveDBFileHelper.ReadProperty(iIdentNo, SlaveDBFileHelper.EntryOption.Family);
+            gsdInfo.m_iSlaveFamily = StringToInt(sFamily);
             gsdInfo.m_iIdentNo = identNo;
             gsdInfo.m_sGsdFileName = s;
             gsdInfo.m_sVendorName = SlaveDBFileHelper.ReadProperty(iIdentNo, SlaveDBFileHelper.EntryOption.Vendor); //read Name
