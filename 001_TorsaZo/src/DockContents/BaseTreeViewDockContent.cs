@@ -151,10 +151,10 @@ namespace TorsaZo.DockContents
                 {
                     // When the document has no file node, the selection falls back to the node of
                     // the network its tool is assigned to, found through the network's Tag.
-                    IToolInfo tootInfo = documentInfo as IToolInfo;
-                    if (tootInfo != null && tootInfo.Tool != null && tootInfo.Tool.AssignedNetwork != null)
+                    IToolInfo toolInfo = documentInfo as IToolInfo;
+                    if (toolInfo != null && toolInfo.Tool != null && toolInfo.Tool.AssignedNetwork != null)
                     {
-                        ExecuteActionTreeNode networkNode = tootInfo.Tool.AssignedNetwork.Tag as ExecuteActionTreeNode;
+                        ExecuteActionTreeNode networkNode = toolInfo.Tool.AssignedNetwork.Tag as ExecuteActionTreeNode;
                         if (networkNode != null)
                         {
                             tvBase.SelectedNode = networkNode;

@@ -572,8 +572,8 @@ namespace TorsaZo.DockContents
 
             if (treeNode != null && treeNode.TreeView != null && treeNode.TreeView.InvokeRequired)
             {
-                UpdateDeviceDescriptorNodeCallback upddatesw = new UpdateDeviceDescriptorNodeCallback(UpdateDeviceDescriptorNode);
-                treeNode.TreeView.BeginInvoke(upddatesw, new object[] { deviceDescriptor });
+                UpdateDeviceDescriptorNodeCallback updateNodeCallback = new UpdateDeviceDescriptorNodeCallback(UpdateDeviceDescriptorNode);
+                treeNode.TreeView.BeginInvoke(updateNodeCallback, new object[] { deviceDescriptor });
             }
             else if (treeNode != null)
             {
