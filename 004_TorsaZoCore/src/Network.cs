@@ -892,7 +892,7 @@ namespace TorsaZo.Core
 
                 // Each subfolder gets its definition from the network definition under the folder
                 // name.
-                torsaZoDirectory.FolderDefinition = this.m_networkDefinition.UpdateFolderDefinition(NETWORK_DEFAULT_FOLDERS[i]);
+                torsaZoDirectory.FolderDefinition = this.m_networkDefinition.FindFolderDefinition(NETWORK_DEFAULT_FOLDERS[i]);
             }
 
             // Create Directory instance for Network (this)

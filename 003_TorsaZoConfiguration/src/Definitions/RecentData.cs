@@ -532,7 +532,7 @@ namespace TorsaZo.Configuration.Definitions
             this.Name = networkName;
         }
 
-        public FolderDefinition UpdateFolderDefinition(string folderName)
+        public FolderDefinition FindFolderDefinition(string folderName)
         {
             return Array.Find<FolderDefinition>(folderDefinitionField, folderDef => folderDef.Name == folderName);
         }
