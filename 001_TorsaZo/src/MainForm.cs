@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
@@ -771,8 +770,7 @@ namespace TorsaZo
             // areas. Floating documents are docked back into the document area, because Float is
             // no longer allowed.
             DocumentDockContent.DefaultDockAreas = DockAreas.Document;
-            ReadOnlyCollection<IDockContent> contextsCopy = dockPanel.Contents;
-            foreach (IDockContent dockContent in contextsCopy)
+            foreach (IDockContent dockContent in dockPanel.Contents)
             {
                 DocumentDockContent doc = dockContent as DocumentDockContent;
                 if (doc != null)
@@ -791,8 +789,7 @@ namespace TorsaZo
         {
             // Expert mode adds Float to the allowed areas and lets the user re-dock panes.
             DocumentDockContent.DefaultDockAreas = DockAreas.Document | DockAreas.Float;
-            IEnumerable<IDockContent> docsArray = dockPanel.Documents;
-            foreach (IDockContent dockContent in docsArray)
+            foreach (IDockContent dockContent in dockPanel.Documents)
             {
                 DocumentDockContent doc = (DocumentDockContent)dockContent;
                 doc.DockAreas = DocumentDockContent.DefaultDockAreas;
@@ -805,8 +802,7 @@ namespace TorsaZo
         {
             // Troubleshooting mode applies the same docking rules as standard mode.
             DocumentDockContent.DefaultDockAreas = DockAreas.Document;
-            ReadOnlyCollection<IDockContent> contextsCopy = dockPanel.Contents;
-            foreach (IDockContent dockContent in contextsCopy)
+            foreach (IDockContent dockContent in dockPanel.Contents)
             {
                 DocumentDockContent doc = dockContent as DocumentDockContent;
                 if (doc != null)
