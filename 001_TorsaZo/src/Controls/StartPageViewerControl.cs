@@ -276,16 +276,16 @@ namespace TorsaZo.Controls
                     // True whenever the firmware state is anything other than Compatible. The
                     // three measurement buttons need it false, so a device with new or unknown
                     // firmware cannot start a measurement.
-                    bool isCompatible = deviceDescriptor != null && deviceDescriptor.FirmwareState != FirmwareState.Ok;
+                    bool isIncompatible = deviceDescriptor != null && deviceDescriptor.FirmwareState != FirmwareState.Ok;
                     // disable the functions WITH measurement for certain devices:
                     if (!deviceDescriptor.IsDeviceTypeSupported() ||
                         (deviceDescriptor.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_450_PB && deviceDescriptor.DeviceModeInfo != 2 && deviceDescriptor.DeviceModeInfo != 1))
                     {
                         measurementEnabled = false;
                     }
-                    this.clbNewQuikMeasurement.Enabled = (measurementEnabled && !isCompatible);
-                    this.clbResumeLastMesurement.Enabled = (Network.LastUsedNetwork != null) && measurementEnabled && !isCompatible;
-                    this.clbResumeExistingMeasurement.Enabled = measurementEnabled && !isCompatible;
+                    this.clbNewQuikMeasurement.Enabled = (measurementEnabled && !isIncompatible);
+                    this.clbResumeLastMesurement.Enabled = (Network.LastUsedNetwork != null) && measurementEnabled && !isIncompatible;
+                    this.clbResumeExistingMeasurement.Enabled = measurementEnabled && !isIncompatible;
 
                     // The example button depends only on demo files being present, not on the
                     // device.
