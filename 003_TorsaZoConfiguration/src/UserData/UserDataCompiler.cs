@@ -489,7 +489,7 @@ namespace TorsaZo.Configuration.UserData
                 // Lines index the four-entry ActPosition, Length and Type arrays, and each line
                 // owns a bit of the cell. With no lines or more than four, no user-data rows are
                 // written and the result stays true.
-                if (userData.NumberLines >= 1 && userData.NumberLines <= 4)
+                if (userData.NumberLines >= Constants.MIN_NUM_LINE_USER_DATA_TAB && userData.NumberLines <= Constants.MAX_NUM_LINE_USER_DATA_TAB)
                 {
                     for (int userDataArrayElementIndex = 0; userDataArrayElementIndex < userDataSettings.UserDataArray.Length; userDataArrayElementIndex++)
                     {
