@@ -212,7 +212,7 @@ namespace TorsaZo.Controls
             }
             else
             {
-                var deviceDetected = (deviceDescriptor != null) && (deviceDescriptor.FirmwareState != FirmwareState.Ok);
+                var isIncompatible = (deviceDescriptor != null) && (deviceDescriptor.FirmwareState != FirmwareState.Ok);
                 var isFirmwareVersionSupported = (deviceDescriptor != null) && (deviceDescriptor.FirmwareState == FirmwareState.Ok);
                 var isDeviceAvailable = (deviceDescriptor != null) && (deviceDescriptor.IsAvailable);
                 var isDeviceBusy = deviceDescriptor != null && deviceDescriptor.DeviceState == DeviceState.ToolStateNotAvailable;
@@ -227,11 +227,11 @@ namespace TorsaZo.Controls
                     isDeviceAvailable = false;
                 }
 
-                clbNewQuikMeasurement.Enabled = isDeviceAvailable && !deviceDetected;
+                clbNewQuikMeasurement.Enabled = isDeviceAvailable && !isIncompatible;
                 clbResumeLastMesurement.Enabled = (Network.LastUsedNetwork != null)
                     && isDeviceAvailable
-                    && !deviceDetected;
-                clbResumeExistingMeasurement.Enabled = isDeviceAvailable && !deviceDetected;
+                    && !isIncompatible;
+                clbResumeExistingMeasurement.Enabled = isDeviceAvailable && !isIncompatible;
                 clbOpenExampleMeasurement.Enabled = HasDemoFiles();
 
                 tsMenuItemMeasurementQuickTest.Enabled = clbNewQuikMeasurement.Enabled;
