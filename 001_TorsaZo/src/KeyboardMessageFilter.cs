@@ -56,10 +56,10 @@ namespace TorsaZo
                 case 0x101: // WM_KEYUP
                     int iWparam = (int)m.WParam;
                     // WParam of a key message is the virtual-key code, and 9 is VK_TAB.
-                    const int VM_TAB = 9;
+                    const int VK_TAB = 9;
                     switch (iWparam)
                     {
-                        case VM_TAB: 
+                        case VK_TAB: 
                             if (Control.ModifierKeys == (Keys.Shift | Keys.Control))
                             {
                                 OnCtrlTabKeyPressed(new Core.CustomEventArgs.EventArgs<Keys>(Keys.Shift | Keys.Control | Keys.Tab));
