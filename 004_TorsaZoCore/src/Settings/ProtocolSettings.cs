@@ -57,8 +57,7 @@ namespace TorsaZo.Core.Settings
         {
             // Clones the byte array so the copy can be edited and then rolled back without
             // touching the original.
-            ProtocolSettings protocolSettings = new ProtocolSettings((byte[])m_dataArray.Clone());
-            return protocolSettings;
+            return new ProtocolSettings((byte[])m_dataArray.Clone());
         }
 
         /// <summary>

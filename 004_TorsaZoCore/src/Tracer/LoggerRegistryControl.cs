@@ -370,8 +370,7 @@ namespace TorsaZo.Core.Tracer
 
         private bool IsDataValid(string maskedData)
         {
-            bool nonNumericData = Regex.IsMatch(maskedData, @"[^0-9]", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-            return nonNumericData;
+            return Regex.IsMatch(maskedData, @"[^0-9]", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         }
 
         /// <summary>

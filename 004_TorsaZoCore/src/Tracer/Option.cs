@@ -74,8 +74,7 @@ namespace TorsaZo.Core.Tracer
                 // validates without error.
                 if (columnName == "Checked")
                 {
-                    string _msg = string.Empty;
-                    return _msg;
+                    return string.Empty;
                 }
                 return string.Empty;
             }
