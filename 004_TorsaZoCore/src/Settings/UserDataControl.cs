@@ -447,7 +447,7 @@ namespace TorsaZo.Core.Settings
         {
             if (userDataGrid.SelectedRows.Count > 0)
             {
-                DataGridViewRow selectedRow = (DataGridViewRow)userDataGrid.SelectedRows[0];
+                DataGridViewRow selectedRow = userDataGrid.SelectedRows[0];
 
                 if (selectedRow.Tag != null)
                 {
@@ -476,7 +476,7 @@ namespace TorsaZo.Core.Settings
         {
             if (userDataGrid.SelectedRows.Count > 0)
             {
-                DataGridViewRow selectedRow = (DataGridViewRow)userDataGrid.SelectedRows[0];
+                DataGridViewRow selectedRow = userDataGrid.SelectedRows[0];
 
                 if (selectedRow.Tag != null)
                 {
