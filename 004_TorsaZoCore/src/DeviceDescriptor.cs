@@ -486,7 +486,7 @@ namespace TorsaZo.Core
 
 
         /// <summary>
-        /// Rejects IDs below HW400, HW420, and raw ID 163, on top of the exclusions in
+        /// Rejects IDs below HW400, HW420, and INSPEKTOR_PB (163), on top of the exclusions in
         /// IsValnetecDeviceTypeSupported.
         /// </summary>
         public bool IsDeviceTypeSupported()
@@ -497,7 +497,7 @@ namespace TorsaZo.Core
             }
             else if ((DeviceId < DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_400_PB) || 
                      (DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_502_PB) || 
-                     ((int)DeviceId == 163))
+                     (DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_INSPEKTOR_PB))
             {
                 return false;
             }
@@ -508,7 +508,7 @@ namespace TorsaZo.Core
 
         public bool IsValnetecDeviceTypeSupported()
         {
-            if (((int)DeviceId == 163) ||
+            if ((DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_INSPEKTOR_PB) ||
                 (DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_PROFI_TM_DP) ||
                 (DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_PROFI_TM_DP_PA) ||
                 (DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_PROFI_TM_PROF))
