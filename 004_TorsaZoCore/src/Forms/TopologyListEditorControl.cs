@@ -724,7 +724,7 @@ namespace TorsaZo.Core.Forms
                     // The bound value is compared against the float 655.35 (65535 / 100). It
                     // matches only when the value is a boxed float; a double or int is formatted
                     // normally.
-                    if (e.Value is float && 65535 / 100.0f == (float)e.Value)
+                    if (e.Value is float && StationsViewerConstants.NOT_MEASURED_VALUE / 100.0f == (float)e.Value)
                     {
                         e.FormattingApplied = true;
                         e.Value = "-";
@@ -734,7 +734,7 @@ namespace TorsaZo.Core.Forms
                 {
                     // Only a boxed float equal to 65535 is shown as "-". Any other type or value
                     // keeps the normal format.
-                    if (e.Value is float && (float)e.Value == 65535f)
+                    if (e.Value is float && (float)e.Value == StationsViewerConstants.NOT_MEASURED_VALUE)
                     {
                         e.FormattingApplied = true;
                         e.Value = "-";
