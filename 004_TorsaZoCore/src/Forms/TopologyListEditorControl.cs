@@ -436,9 +436,9 @@ namespace TorsaZo.Core.Forms
         /// <param name="visible">if set to <c>true</c> [visible].</param>
         private void SetIsVisibleFlag(bool visible)
         {
-            foreach (TopologyInformation bsm in m_topologyInformationList)
+            foreach (TopologyInformation topologyInformation in m_topologyInformationList)
             {
-                bsm.IsVisible = visible;
+                topologyInformation.IsVisible = visible;
             }
         }
 
@@ -453,9 +453,9 @@ namespace TorsaZo.Core.Forms
             int state = 0;
             // m_topologyInformationList must not be null here. SetDataSource calls this
             // unconditionally, and the foreach throws on null.
-            foreach (TopologyInformation bsm in m_topologyInformationList)
+            foreach (TopologyInformation topologyInformation in m_topologyInformationList)
             {
-                if (bsm.IsVisible)
+                if (topologyInformation.IsVisible)
                 {
                     state++;
                 }
