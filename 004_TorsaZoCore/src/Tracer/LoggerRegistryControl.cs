@@ -340,7 +340,7 @@ namespace TorsaZo.Core.Tracer
                 {
                     // The mask adds a literal "0x" before the eight input characters, so the first
                     // two characters are removed before the check.
-                    if (IsDataValid(maskedTextBox.Text.Remove(0, 2))) // no 0x must test
+                    if (HasNonNumericData(maskedTextBox.Text.Remove(0, 2))) // no 0x must test
                     {
                         m_applyCopy = false;
                         maskedTextBox.Text.ToUpper();
@@ -368,7 +368,7 @@ namespace TorsaZo.Core.Tracer
         }
 
 
-        private bool IsDataValid(string maskedData)
+        private bool HasNonNumericData(string maskedData)
         {
             return Regex.IsMatch(maskedData, @"[^0-9]", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         }
