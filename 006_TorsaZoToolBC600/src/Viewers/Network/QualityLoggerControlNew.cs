@@ -746,7 +746,7 @@ namespace TorsaZo.ToolBC600.Viewers.Network
     {
       if (!this.zoomMarker.Visible)
       {
-        this.zoomMarker.PlayZoomOut_(mousePoint);
+        this.zoomMarker.PlayZoomOut(mousePoint);
       }
 
       // ZOOM_RATIO 0.5 halves the factor (4 -> 2 -> 1), and the factor is clamped at 1.
