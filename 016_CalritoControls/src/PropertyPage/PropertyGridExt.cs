@@ -338,7 +338,7 @@ namespace Calrito.Controls.PropertyPage
                 //reaarange dispaly attributes - categories and subproperties must be ordered here
                 foreach (LocalizableProperty property in bList)
                 {
-                    bool flag = false;
+                    bool categoryFound = false;
                     int indexInsert = 0;
 
 
@@ -351,21 +351,21 @@ namespace Calrito.Controls.PropertyPage
                     foreach (LocalizableProperty r1 in bListOut)
                     {
                         //return if the category chnanges
-                        if (flag && !r1.CategoryKey.Equals(property.CategoryKey))
+                        if (categoryFound && !r1.CategoryKey.Equals(property.CategoryKey))
                         {
                             break;
                         }
 
                         if (r1.CategoryKey.Equals(property.CategoryKey))
                         {
-                            flag = true;
+                            categoryFound = true;
                         }
                         indexInsert++;
                     }
 
                     //if no category is found
                     //then add the row as a category
-                    if (!flag && property.CategoryKey != "NONE")
+                    if (!categoryFound && property.CategoryKey != "NONE")
                     {
                         // The header row is built from the first property seen in the category and
                         // goes before it.
