@@ -230,7 +230,7 @@ namespace Calrito.Controls
 			{
 				Message m = new Message();
 				m.HWnd = this.Handle;
-				m.Msg = (int)WindowMessages.WM_PRINTCLIENT;
+				m.Msg = WindowMessages.WM_PRINTCLIENT;
 				m.WParam = e.Graphics.GetHdc();
 				m.LParam = (IntPtr)PRF_CLIENT;
 
@@ -558,7 +558,7 @@ namespace Calrito.Controls
                         ExecuteActionTreeNode nodeHover = null;
 
                         // Check the notification type...
-                        switch ((int)hdr.Value.code)
+                        switch (hdr.Value.code)
                         {
                             // A custom draw notification. This occurs during the 
                             // drawing phase for each tree item control.

@@ -1120,7 +1120,7 @@ namespace Calrito.Controls
 
             //first cursor
             g.FillRectangle(new SolidBrush(m_cursorsColor),
-                    new RectangleF((float)(cursor1SpaceValue), imageRenderer.GridRectangle.Top,
+                    new RectangleF(cursor1SpaceValue, imageRenderer.GridRectangle.Top,
                 CURSOR_WIDTH, imageRenderer.GridRectangle.Height));
             g.DrawString("1", Control.DefaultFont, new SolidBrush(m_cursorsColor),
                 new PointF(cursor1SpaceValue - MARGIN/2, imageRenderer.GridRectangle.Bottom + MARGIN / 2));
@@ -1136,7 +1136,7 @@ namespace Calrito.Controls
             if (cursor2SpaceValue >= 20 && cursor2SpaceValue < image.Width)
             {
                 g.FillRectangle(new SolidBrush(m_cursorsColor),
-                    new RectangleF((float)(cursor2SpaceValue), imageRenderer.GridRectangle.Top,
+                    new RectangleF(cursor2SpaceValue, imageRenderer.GridRectangle.Top,
                     CURSOR_WIDTH, imageRenderer.GridRectangle.Height));
                 g.DrawString("2", Control.DefaultFont, new SolidBrush(m_cursorsColor),
                     new PointF(cursor2SpaceValue - MARGIN / 2, imageRenderer.GridRectangle.Bottom + MARGIN / 2));
@@ -1160,7 +1160,7 @@ namespace Calrito.Controls
                     m_imageRenderer.TransformTimePosInSpacePos(m_triggerPositionValue) * m_timeScaleFactor);
                 triggerSpaceValue = (float)(imageRenderingScale * triggerSpaceValue);
                 g.FillRectangle(new SolidBrush(m_triggerPositionColor),
-                    new RectangleF((float)(triggerSpaceValue), imageRenderer.GridRectangle.Top,
+                    new RectangleF(triggerSpaceValue, imageRenderer.GridRectangle.Top,
                     CURSOR_WIDTH, imageRenderer.GridRectangle.Height));
                 g.DrawString("T", Control.DefaultFont, new SolidBrush(m_triggerPositionColor),
                     new PointF(triggerSpaceValue - MARGIN / 2, imageRenderer.GridRectangle.Bottom + MARGIN / 2));

@@ -1047,7 +1047,7 @@ namespace Calrito.Controls
 				var gridLeftInTime = (this.m_imageRenderer.GridRectangle.Left / this.TimeScaleFactor) * ScrollNsPerPixel;
 				if (this.TimeScaleFactor > 1) 
 				{
-					xOffset = (float)horizontalScrollBarControl.ScrollPosition * this.ScrollNsPerPixel - gridLeftInTime;
+					xOffset = horizontalScrollBarControl.ScrollPosition * this.ScrollNsPerPixel - gridLeftInTime;
 				}
 				else
 				{
@@ -1405,7 +1405,7 @@ namespace Calrito.Controls
 				float val;
 				foreach(float key in m_voltages.Keys)
 				{
-					val = (float)key;
+					val = key;
 
 					// The first entry whose half-grid span exceeds the peak wins. With 8 cells and
 					// a 1500 mV peak, 500 * 4 = 2000 gives 500 mV/div. The Auto key 0 never
@@ -2025,7 +2025,7 @@ namespace Calrito.Controls
 			// zoomed out, pixels map straight onto the whole record at ScrollNsPerPixel.
 			if(TimeScaleFactor > 1)
 			{
-				return (pWCS / this.PixelsPerTimeDiv) * this.NsPerTimeDiv + ((float)horizontalScrollBarControl.ScrollPosition * this.ScrollNsPerPixel);
+				return (pWCS / this.PixelsPerTimeDiv) * this.NsPerTimeDiv + (horizontalScrollBarControl.ScrollPosition * this.ScrollNsPerPixel);
 			}
 			else
 			{
@@ -2382,7 +2382,7 @@ namespace Calrito.Controls
 			// 5000 ns/div is chosen. If no entry is too long, TimeZoom is left unchanged.
 			foreach(float key in m_times.Keys)
 			{
-				val = (float)key;
+				val = key;
 				windowTimeInt = m_imageRenderer.XAxisCellsCount * val;
 				if(windowTimeInt > totalTimeInterval)
 				{

@@ -243,7 +243,7 @@ namespace Calrito.Controls
             {
                 // Only the first zoom value sets the minimum cell count. Example: 12500 / 500
                 // gives 25.
-                m_xAxisCellsMinCount = (int)(m_timeAxisDataRange.IntervalLength1000 / (float)m_timeAxisZoomValues[0]);
+                m_xAxisCellsMinCount = (int)(m_timeAxisDataRange.IntervalLength1000 / m_timeAxisZoomValues[0]);
             }
         }
 
