@@ -1111,9 +1111,9 @@ namespace Calrito.Controls
             // Cursor x uses the on-screen translate and scale with the report grid's left edge. It
             // is then stretched by imageRenderingScale, so the left edge is divided by that scale
             // beforehand and ends up unscaled.
-            float utranslateFactorForCursor = (float)(imageRenderer.GridRectangle.Left / imageRenderingScale) - (int)Math.Round(this.zoomScrollBarControl.ScrollPosition * zoomScrollBarControl.ScrollRatio);
+            float translateFactorForCursor = (float)(imageRenderer.GridRectangle.Left / imageRenderingScale) - (int)Math.Round(this.zoomScrollBarControl.ScrollPosition * zoomScrollBarControl.ScrollRatio);
 
-            float cursor1SpaceValue = (float)(utranslateFactorForCursor + 
+            float cursor1SpaceValue = (float)(translateFactorForCursor + 
                 m_imageRenderer.TransformTimePosInSpacePos(m_cursor1Value) * m_timeScaleFactor);
 
             cursor1SpaceValue = (float)(imageRenderingScale * cursor1SpaceValue);
@@ -1128,7 +1128,7 @@ namespace Calrito.Controls
             // at or beyond the 20 px label strip and inside the image.
             isCursor1Visible = true;
             //second cursor
-            float cursor2SpaceValue = (float)(utranslateFactorForCursor + 
+            float cursor2SpaceValue = (float)(translateFactorForCursor + 
                 m_imageRenderer.TransformTimePosInSpacePos(m_cursor2Value) * m_timeScaleFactor);
 
             cursor2SpaceValue = (float)(imageRenderingScale * cursor2SpaceValue);
@@ -1156,7 +1156,7 @@ namespace Calrito.Controls
 
             if (m_isTriggerPositionVisible)
             {
-                float triggerSpaceValue = (float)(utranslateFactorForCursor + 
+                float triggerSpaceValue = (float)(translateFactorForCursor + 
                     m_imageRenderer.TransformTimePosInSpacePos(m_triggerPositionValue) * m_timeScaleFactor);
                 triggerSpaceValue = (float)(imageRenderingScale * triggerSpaceValue);
                 g.FillRectangle(new SolidBrush(m_triggerPositionColor),
