@@ -85,7 +85,7 @@ namespace Calrito.Controls
 		private float m_lastSelectedTimeRange = 0F;
 		private float m_timeWaveScaleFactor = 1F;
 		private float m_timeScaleMultiplier = 1F;
-		private Rectangle m_timeTPLRectangle = new Rectangle();
+		private Rectangle m_timeTLPRectangle = new Rectangle();
 		private float m_triggerSamplePosition = 0F;
 		private Rectangle m_timeTSPRectangle = new Rectangle();
 		private float m_timeCursor1Position = 0F;
@@ -649,7 +649,7 @@ namespace Calrito.Controls
 			// when it is checked.
 			if(e.Button == MouseButtons.Left)
 			{
-				if(m_canMoveTrigger && this.m_isTimeTriggerVisible && this.m_timeTPLRectangle.Contains(new Point(e.X, e.Y)))
+				if(m_canMoveTrigger && this.m_isTimeTriggerVisible && this.m_timeTLPRectangle.Contains(new Point(e.X, e.Y)))
 				{
 					this.m_timeTriggerMouseDown = new Point(e.X, e.Y);
 				}
@@ -733,7 +733,7 @@ namespace Calrito.Controls
 			// OnMouseDown. The trigger shows a resize cursor only when it can be moved.
 			if(e.Button == MouseButtons.None)
 			{
-				if(m_isTimeTriggerVisible && this.m_timeTPLRectangle.Contains(new Point(e.X, e.Y)))
+				if(m_isTimeTriggerVisible && this.m_timeTLPRectangle.Contains(new Point(e.X, e.Y)))
 				{
 					if(this.m_canMoveTrigger)
 					{
@@ -855,7 +855,7 @@ namespace Calrito.Controls
 					{
 						if(TLPVisible)
 						{
-							e.Graphics.FillRectangle(this.m_timeTLPColor, this.m_timeTPLRectangle);
+							e.Graphics.FillRectangle(this.m_timeTLPColor, this.m_timeTLPRectangle);
 						}
 						if(this.m_timeTSPRectangle.Left > 0)
 						{
@@ -1660,7 +1660,7 @@ namespace Calrito.Controls
 				{
 					if(TLPVisible)
 					{
-						gr.FillRectangle(this.m_timeTLPColor, this.m_timeTPLRectangle);
+						gr.FillRectangle(this.m_timeTLPColor, this.m_timeTLPRectangle);
 					}
 					if(this.m_timeTSPRectangle.Left > 0)
 					{
@@ -2475,7 +2475,7 @@ namespace Calrito.Controls
 		{
 			if(m_isTimeTriggerVisible)
 			{
-				m_timeTPLRectangle = UpdateTriggerTimeRectangle(m_triggerLinePercentage);
+				m_timeTLPRectangle = UpdateTriggerTimeRectangle(m_triggerLinePercentage);
 			}
 		}
 
