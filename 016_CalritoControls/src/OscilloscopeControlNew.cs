@@ -1283,7 +1283,6 @@ namespace Calrito.Controls
 			// reference point set by the scroll bar.
 			float half = this.m_imageRenderer.YAxisCellsCount / 2;
 			float tempScrollFactor = (float)this.m_voltageScrollFactor * this.m_imageRenderer.YAxisCellsCount;
-			float half2 = tempScrollFactor / 2;
 			float cursorPosValue = (float)this.m_imageRenderer.GetVoltagePercent(voltageValue) * tempScrollFactor;
 			float left = tempScrollFactor - this.verticalScrollBarControl.ScrollPercent * tempScrollFactor;
 			float distance = Math.Abs(left - cursorPosValue);
