@@ -279,7 +279,7 @@ namespace Calrito.Controls
             if (m_timeAxisDataRange != null)
             {
                 //move to lower border to zero and shift it to real array value
-                double posInRange = Math.Abs((double)timePos - m_timeAxisDataRange.StartingValue * 1000);
+                double posInRange = Math.Abs(timePos - m_timeAxisDataRange.StartingValue * 1000);
                 // Horizontal scale uses the cell height, so cells stay square. With a 500 zoom
                 // over 12.5, m_xAxisCellsMinCount is 25, and the full time range spans 25 cell
                 // heights.
@@ -300,7 +300,7 @@ namespace Calrito.Controls
             if (m_timeAxisDataRange != null)
             {
                 //move to lower border to zero and shift it to real array value
-                double posInRange = Math.Abs((double)timePos - m_timeAxisDataRange.StartingValue * 1000);
+                double posInRange = Math.Abs(timePos - m_timeAxisDataRange.StartingValue * 1000);
                 // Same mapping as the single-argument overload, but the time range is stretched by
                 // timeScaleFactor. A factor of 2 halves every x position.
                 double posInSpace = (posInRange * m_gridCellHeight * m_xAxisCellsMinCount) / (m_timeAxisDataRange.IntervalLength1000 * timeScaleFactor);
