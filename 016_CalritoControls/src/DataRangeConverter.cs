@@ -13,8 +13,7 @@ namespace Calrito.Controls
         /// </summary>
         public override PropertyDescriptorCollection GetProperties(ITypeDescriptorContext context, object value, Attribute[] attributes)
         {
-            PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(typeof(DataRange));
-            return properties;
+            return TypeDescriptor.GetProperties(typeof(DataRange));
         }
 
         /// <summary>

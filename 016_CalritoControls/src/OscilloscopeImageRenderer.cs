@@ -263,8 +263,7 @@ namespace Calrito.Controls
                 double posInSpace = (posInRange * m_gridRectangle.Height) / (float)m_voltageAxisDataRange.IntervalLength1000;
                 // Pixel y grows downward, so the offset is measured from the bottom edge. A larger
                 // voltage gives a smaller y.
-                double posInSpaceReal = m_gridRectangle.Height - posInSpace;
-                return posInSpaceReal;
+                return m_gridRectangle.Height - posInSpace;
             }
             return 0;
         }
@@ -283,8 +282,7 @@ namespace Calrito.Controls
                 // Horizontal scale uses the cell height, so cells stay square. With a 500 zoom
                 // over 12.5, m_xAxisCellsMinCount is 25, and the full time range spans 25 cell
                 // heights.
-                double posInSpace = (posInRange * m_gridCellHeight * m_xAxisCellsMinCount) / (float)m_timeAxisDataRange.IntervalLength1000;
-                return posInSpace;
+                return (posInRange * m_gridCellHeight * m_xAxisCellsMinCount) / (float)m_timeAxisDataRange.IntervalLength1000;
             }
             return 0;
         }
@@ -303,8 +301,7 @@ namespace Calrito.Controls
                 double posInRange = Math.Abs(timePos - m_timeAxisDataRange.StartingValue * 1000);
                 // Same mapping as the single-argument overload, but the time range is stretched by
                 // timeScaleFactor. A factor of 2 halves every x position.
-                double posInSpace = (posInRange * m_gridCellHeight * m_xAxisCellsMinCount) / (m_timeAxisDataRange.IntervalLength1000 * timeScaleFactor);
-                return posInSpace;
+                return (posInRange * m_gridCellHeight * m_xAxisCellsMinCount) / (m_timeAxisDataRange.IntervalLength1000 * timeScaleFactor);
             }
             return 0;
         }
