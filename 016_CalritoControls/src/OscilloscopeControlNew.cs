@@ -81,7 +81,7 @@ namespace Calrito.Controls
 		private SolidBrush m_cursorsColor = new SolidBrush(Color.RoyalBlue);
 		private Color m_borderColor = Color.Black;
 		private int m_currentVoltageZoomIndex = 0;
-		private float m_maxOsciPoints = 8192F;
+		private float m_maxOsciPoints = MAX_OSCI_POINTS;
 		private float m_lastSelectedTimeRange = 0F;
 		private float m_timeWaveScaleFactor = 1F;
 		private float m_timeScaleMultiplier = 1F;
@@ -186,12 +186,12 @@ namespace Calrito.Controls
 			var voltageZoomValues = new float[m_voltages.Keys.Count];
 			this.m_voltages.Keys.CopyTo(voltageZoomValues, 0);
 			m_imageRenderer.VoltageAxisZoomValues = voltageZoomValues;
-			this.verticalScrollBarControl.ScrollDataRange = new ScrollDataRange(30000F);
+			this.verticalScrollBarControl.ScrollDataRange = new ScrollDataRange(VOLTAGE_FULL_RANGE);
 			this.TimeAxisDataRange = new DataRange(0F, 42.66F, false);
 			var timeZoomValues = new float[m_times.Keys.Count];
 			m_times.Keys.CopyTo(timeZoomValues, 0);
 			m_imageRenderer.TimeAxisZoomValues = timeZoomValues;
-			this.horizontalScrollBarControl.ScrollDataRange = new ScrollDataRange(30000F);
+			this.horizontalScrollBarControl.ScrollDataRange = new ScrollDataRange(TIME_DEFAULT_RANGE);
 			this.horizontalScrollBarControl.IsScrollVisible = true;
 			this.horizontalScrollBarControl.IsScrollFixed = false;
 			this.horizontalScrollBarControl.ScrollWidth = this.horizontalScrollBarControl.Width;
