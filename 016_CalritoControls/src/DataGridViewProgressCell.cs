@@ -58,7 +58,7 @@ namespace Calrito.Controls
             int intValue = Convert.ToInt32(value);
 
             // 65535 is treated as no value and drawn as 0%.
-            if (intValue == 65535) // MAX_UINT16, this value is considered an invalid value for buffer length.
+            if (intValue == ushort.MaxValue) // This value is considered an invalid value for buffer length.
                 intValue = 0;
 
             // Set up the value
