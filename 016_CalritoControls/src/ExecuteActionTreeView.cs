@@ -805,8 +805,8 @@ namespace Calrito.Controls
             Font font = new Font(this.Font, textItem.FontStyle);
             // The width is rounded up so that adjacent text items never overlap; the text is
             // measured with the item's own font style.
-            float height = (float)Math.Ceiling((double)graphics.MeasureString(textItem.Text, font).Width);
-            return (int)height;
+            float width = (float)Math.Ceiling((double)graphics.MeasureString(textItem.Text, font).Width);
+            return (int)width;
         }
 
         /// <summary>
