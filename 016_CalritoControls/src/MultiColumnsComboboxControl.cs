@@ -72,11 +72,11 @@ namespace Calrito.Controls
                         m_selectedIndex = value;
                         String[] selectedStrings = (String[])m_itemsList[value];
                         Size textSize = TextRenderer.MeasureText(selectedStrings[0], this.Font);
-                        Size TextIOAlignedSize = TextRenderer.MeasureText(selectedStrings[1] + "| ", this.Font);
+                        Size secondTextSize = TextRenderer.MeasureText(selectedStrings[1] + "| ", this.Font);
                         // The gap between the columns is counted in spaces, derived from pixels.
                         // For example, with a width of 200 and texts 60 and 50 wide,
                         // (200-60-50-18)/3 gives 24 spaces.
-                        float spaceBetweenText = (this.Width - textSize.Width - TextIOAlignedSize.Width - 18)/3;
+                        float spaceBetweenText = (this.Width - textSize.Width - secondTextSize.Width - 18)/3;
                         float textPos = (spaceBetweenText > 0) ? spaceBetweenText : 0;
                         this.Text = string.Format("{0} {1} {2}", selectedStrings[0], string.Empty.PadLeft((Int32)(textPos), ' '), "| " + selectedStrings[1]);
                     }
