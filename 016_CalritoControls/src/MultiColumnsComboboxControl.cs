@@ -70,7 +70,7 @@ namespace Calrito.Controls
                             return;
 
                         m_selectedIndex = value;
-                        String[] selectedStrings = (String[])m_itemsList[value];
+                        String[] selectedStrings = m_itemsList[value];
                         Size textSize = TextRenderer.MeasureText(selectedStrings[0], this.Font);
                         Size secondTextSize = TextRenderer.MeasureText(selectedStrings[1] + "| ", this.Font);
                         // The gap between the columns is counted in spaces, derived from pixels.
