@@ -2514,7 +2514,7 @@ namespace Calrito.Controls
 
 			// The bar is always 2 px wide and spans the full grid height.
 			return new Rectangle((int)gridLeftInPixels, (int)m_imageRenderer.GridRectangle.Top,
-								 2, (int)m_imageRenderer.GridRectangle.Height);
+								 CURSOR_WIDTH, (int)m_imageRenderer.GridRectangle.Height);
 		}
 		
 		/// <summary>
@@ -2527,7 +2527,7 @@ namespace Calrito.Controls
 			float gridLeftInPixels = m_imageRenderer.GridRectangle.Left + (timePercentage * this.m_imageRenderer.GridWidth/100);
 
 			return new Rectangle((int)gridLeftInPixels, (int)m_imageRenderer.GridRectangle.Top,
-								 2, (int)m_imageRenderer.GridRectangle.Height);
+								 CURSOR_WIDTH, (int)m_imageRenderer.GridRectangle.Height);
 		}
 
 		private void UpdateTimeScrollChange()
