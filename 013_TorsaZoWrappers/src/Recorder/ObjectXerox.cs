@@ -42,7 +42,7 @@ namespace TorsaZo.Wrappers.Recorder
             // they are.
             DisturbData disturbData = new DisturbData((ushort)ddpd.disturbData.usSignalNoise, (ushort)ddpd.disturbData.usMinSignalNoise, minNoiseTimeStamp, (ushort)ddpd.disturbData.usMaxSignalNoise, maxNoiseTimeStamp, (ushort)ddpd.disturbData.usLevel, ddpd.disturbData.usEdgeRising, ddpd.disturbData.usEdgeFalling, Array.ConvertAll(ddpd.disturbData.OsziData, sample => (byte)sample));
             // The argument order here is nanoseconds first, then seconds.
-            return new DisturbDataPerDevice((ushort)ddpd.usDeviceId, disturbData, new DiagTimeStamp(ddpd.timeStamp.NanoSeconds, ddpd.timeStamp.Seconds));
+            return new DisturbDataPerDevice(ddpd.usDeviceId, disturbData, new DiagTimeStamp(ddpd.timeStamp.NanoSeconds, ddpd.timeStamp.Seconds));
         }
 
         /// <summary>
@@ -61,8 +61,7 @@ namespace TorsaZo.Wrappers.Recorder
             DiagTimeStamp timeStamp = new DiagTimeStamp();
             timeStamp.Seconds = qdpd.timeStamp.Seconds;
             timeStamp.NanoSeconds = qdpd.timeStamp.NanoSeconds;
-            // Every quality figure and error sum is cast to ushort, so values above 65535 wrap.
-            return new QualityDataPerDevice((ushort)qdpd.usDeviceId, new QualityData((ushort)qdpd.qualityData.usQuality, (ushort)qdpd.qualityData.usMinQuality, minQualTimeStamp, (ushort)qdpd.qualityData.usMaxQuality, maxQualTimeStamp, (ushort)qdpd.qualityData.usSumErrorsLevel, (ushort)qdpd.qualityData.usSumErrorsGlitch, (ushort)qdpd.qualityData.usSumErrorsEdge), timeStamp);
+            return new QualityDataPerDevice(qdpd.usDeviceId, new QualityData(qdpd.qualityData.usQuality, qdpd.qualityData.usMinQuality, minQualTimeStamp, qdpd.qualityData.usMaxQuality, maxQualTimeStamp, qdpd.qualityData.usSumErrorsLevel, qdpd.qualityData.usSumErrorsGlitch, qdpd.qualityData.usSumErrorsEdge), timeStamp);
         }
 
         /// <summary>
@@ -88,7 +87,7 @@ namespace TorsaZo.Wrappers.Recorder
             timeStamp.Seconds = qdpd.timeStamp.Seconds;
             timeStamp.NanoSeconds = qdpd.timeStamp.NanoSeconds;
             // The max level figure is stored with the max quality time stamp of the same record.
-            return new SignalDataPerDevice((ushort)qdpd.usDeviceId, new SignalData((ushort)qdpd.qualityData.usLevel, (ushort)qdpd.qualityData.usMinLevel, (ushort)qdpd.qualityData.usMaxLevel, minLevelTimeStamp, maxQualTimeStamp, (Polarity)qdpd.qualityData.ePolarity, qdpd.qualityData.i8BitrateDev, qdpd.qualityData.u8Noise, qdpd.qualityData.u8RiseTime, qdpd.qualityData.u8Jitter, jitterTimeStamp, qdpd.qualityData.u8MaxJitter, maxJitterTimeStamp), timeStamp);
+            return new SignalDataPerDevice(qdpd.usDeviceId, new SignalData(qdpd.qualityData.usLevel, qdpd.qualityData.usMinLevel, qdpd.qualityData.usMaxLevel, minLevelTimeStamp, maxQualTimeStamp, (Polarity)qdpd.qualityData.ePolarity, qdpd.qualityData.i8BitrateDev, qdpd.qualityData.u8Noise, qdpd.qualityData.u8RiseTime, qdpd.qualityData.u8Jitter, jitterTimeStamp, qdpd.qualityData.u8MaxJitter, maxJitterTimeStamp), timeStamp);
         }
 
         /// <summary>
