@@ -20,8 +20,7 @@ namespace TorsaZo.Wrappers.Dissectors
         {
             if (m_displayFrame.ErrorCode != 0)
             {
-                TreeNodeInfo errorNode = new TreeNodeInfo(FRAME_NODE_KEYS.FNK_ERROR, ":", (PBWrapper.ERROR_TYPE)m_displayFrame.ErrorCode);
-                return errorNode;
+                return new TreeNodeInfo(FRAME_NODE_KEYS.FNK_ERROR, ":", (PBWrapper.ERROR_TYPE)m_displayFrame.ErrorCode);
             }
 
             return null;

@@ -27,8 +27,7 @@ namespace TorsaZo.Wrappers.Dissectors
         override protected TreeNodeInfo InternalDissect()
         {
             // The same frame is passed as both arguments to the formatter.
-            TreeNodeInfo timeNode = new TreeNodeInfo(FRAME_NODE_KEYS.FNK_TIME, ":", new TimeOfDayFormater().Format(m_displayFrame, m_displayFrame));
-            return timeNode;
+            return new TreeNodeInfo(FRAME_NODE_KEYS.FNK_TIME, ":", new TimeOfDayFormater().Format(m_displayFrame, m_displayFrame));
         }
     }
 }

@@ -289,8 +289,7 @@ namespace TorsaZo.Wrappers.Dissectors.Diagnose
             {
                 str2 = null;
             }
-            TreeNodeInfo node = new TreeNodeInfo(byteLength, str, str2);
-            return node;
+            return new TreeNodeInfo(byteLength, str, str2);
         }
         /// <summary>
         /// Decodes the type info.
