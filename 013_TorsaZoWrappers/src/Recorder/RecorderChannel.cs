@@ -1300,8 +1300,8 @@ namespace TorsaZo.Wrappers.Recorder
             CFindFramePosByTime framePos = new CFindFramePosByTime();
             // Splits the nanoseconds into whole seconds and a remainder: 3,500,000,000 ns gives 3
             // s and 500,000,000 ns.
-            framePos.uiFrameTimeStamp = (uint)(totalNanoseconds / (ulong)1000000000);
-            framePos.uiFrameTimeStampNanoSec = (uint)(totalNanoseconds % (ulong)1000000000);
+            framePos.uiFrameTimeStamp = (uint)(totalNanoseconds / TimeFormaterBase.NANO_SECONDS_IN_SECOND);
+            framePos.uiFrameTimeStampNanoSec = (uint)(totalNanoseconds % TimeFormaterBase.NANO_SECONDS_IN_SECOND);
             REC_Result ret = Recording.Recorder.FindFramePosByTime((ushort)m_channelID, ref framePos);
             RecorderManager.HandleRecorderResult(ret, "FindFramePosByTime", m_channelID);
             return framePos.iPos;
