@@ -108,7 +108,7 @@ namespace TorsaZo.Wrappers.Recorder
             m_channelID = channelID;
             // Fixed at 127 entries; GetDiagnoseSegmentStationStatistics fills one entry per device
             // the recorder reports.
-            m_segStatisticsData.DeviceStatistic = new DiagDeviceStatistics[127];
+            m_segStatisticsData.DeviceStatistic = new DiagDeviceStatistics[PBWrapper.PROFIBUS_MAX_NUMBER_STATIONS];
             m_networkStateData = new NetworkStateData();
             m_stationInfoList = new List<StationInformation>();
             m_measPointList = new List<MeasuringPointInformation>();
