@@ -540,7 +540,7 @@ namespace TorsaZo.Wrappers.Recorder
             get
             {
                 REC_State state = 0;
-                REC_Result ret = Recording.Recorder.GetRecorderState((ushort)m_channelID, ref state);
+                REC_Result ret = Recording.Recorder.GetRecorderState(m_channelID, ref state);
                 RecorderManager.HandleRecorderResult(ret, "GetRecorderState", m_channelID);
                 return state == REC_State.RUNNING;
             }
@@ -560,7 +560,7 @@ namespace TorsaZo.Wrappers.Recorder
                 baudrateIndex = BaudrateIndex.MBAUD_1_5;
             }
             REC_PBBaudrate index = (REC_PBBaudrate)((byte)baudrateIndex);
-            REC_Result ret = Recording.Recorder.GetBaudRate((ushort)m_channelID, ref index);
+            REC_Result ret = Recording.Recorder.GetBaudRate(m_channelID, ref index);
             RecorderManager.HandleRecorderResult(ret, "GetBaudRate", m_channelID);
             // Fallback used when the recorder answers with an index outside the table.
             baudrate = PBWrapper.Baudrate[14];
@@ -589,7 +589,7 @@ namespace TorsaZo.Wrappers.Recorder
             switch (m_channelDefinition.ChannelType)
             {
                 case DEVICE_CHANNEL_TYPE.DP:
-                    REC_Result ret = Recording.Recorder.SetBaudRate((ushort)m_channelID, (REC_PBBaudrate)(byte)baudrateIndex);
+                    REC_Result ret = Recording.Recorder.SetBaudRate(m_channelID, (REC_PBBaudrate)(byte)baudrateIndex);
                     RecorderManager.HandleRecorderResult(ret, "SetBaudRate", m_channelID);
                     break;
                 case DEVICE_CHANNEL_TYPE.PA:
@@ -610,7 +610,7 @@ namespace TorsaZo.Wrappers.Recorder
             // the same value, so both calls must keep using GetHashCode of the same instance or
             // the unregistration will not match.
             client.uiClientId = this.GetHashCode();
-            REC_Result ret = Recording.Recorder.RegisterErrNotificationChannel((ushort)m_channelID,client);
+            REC_Result ret = Recording.Recorder.RegisterErrNotificationChannel(m_channelID,client);
             RecorderManager.HandleRecorderResult(ret, "RegisterErrNotificationChannel", m_channelID);
         }
 
@@ -618,7 +618,7 @@ namespace TorsaZo.Wrappers.Recorder
         //      Unregister channel for error notification.
         public void UnregisterErrNotificationChannel()
         {
-            REC_Result ret = Recording.Recorder.UnregisterErrNotificationChannel((ushort)m_channelID, this.GetHashCode());
+            REC_Result ret = Recording.Recorder.UnregisterErrNotificationChannel(m_channelID, this.GetHashCode());
             RecorderManager.HandleRecorderResult(ret, "UnregisterErrNotificationChannel", m_channelID);
         }
         #endregion
@@ -633,7 +633,7 @@ namespace TorsaZo.Wrappers.Recorder
             // callers holding it see later updates.
             CDiagGetPBT3BusInfo busInfo;
             busInfo = new CDiagGetPBT3BusInfo();
-            REC_Result ret = Recording.Recorder.DiagGetPBT3BusInfo((ushort)m_channelID, ref busInfo);
+            REC_Result ret = Recording.Recorder.DiagGetPBT3BusInfo(m_channelID, ref busInfo);
             RecorderManager.HandleRecorderResult(ret, "DiagGetPBT3BusInfo", m_channelID);
 
             // Baudrate and Baudrate value
@@ -735,7 +735,7 @@ namespace TorsaZo.Wrappers.Recorder
         public string GetCurrentFrameDelay()
         {
             int frameDelay = 0;
-            REC_Result ret = Recording.Recorder.DiagGetCurrentFrameDelay((ushort)m_channelID, ref frameDelay);
+            REC_Result ret = Recording.Recorder.DiagGetCurrentFrameDelay(m_channelID, ref frameDelay);
             RecorderManager.HandleRecorderResult(ret, "GetCurrentFrameDelay", m_channelID);
             // -1 means no delay is available and gives "-"; a value of 3 gives "3 s".
             return frameDelay == -1 ? "-" : string.Format("{0} s", frameDelay);
@@ -746,7 +746,7 @@ namespace TorsaZo.Wrappers.Recorder
         public List<RecorderToolType> GetExistingMeasurements()
         {
             List<REC_ToolType> recToolTypes = new List<REC_ToolType>();
-            REC_Result ret = Recording.Recorder.GetExistingMeasurements((ushort)m_channelID, ref recToolTypes);
+            REC_Result ret = Recording.Recorder.GetExistingMeasurements(m_channelID, ref recToolTypes);
             RecorderManager.HandleRecorderResult(ret, "GetExistingMeasurements", m_channelID);
             List<RecorderToolType> toolTypes = new List<RecorderToolType>();
             foreach (REC_ToolType recToolType in recToolTypes)
@@ -762,7 +762,7 @@ namespace TorsaZo.Wrappers.Recorder
         public RecorderToolType GetLastConnectedTool()
         {
             REC_ToolType recToolType = REC_ToolType.NO_TOOL;
-            REC_Result ret = Recording.Recorder.GetLastConnectedTool((ushort)m_channelID, ref recToolType);
+            REC_Result ret = Recording.Recorder.GetLastConnectedTool(m_channelID, ref recToolType);
             RecorderManager.HandleRecorderResult(ret, "GetLastConnectedTool", m_channelID);
             return (RecorderToolType)recToolType;
         }
@@ -771,7 +771,7 @@ namespace TorsaZo.Wrappers.Recorder
         //      Sets the measuerment timeout
         public void DiagSetPBT3MeasTimeout(ushort measureTimeout)
         {
-            REC_Result ret = Recording.Recorder.DiagSetPBT3MeasTimeout((ushort)m_channelID, measureTimeout);
+            REC_Result ret = Recording.Recorder.DiagSetPBT3MeasTimeout(m_channelID, measureTimeout);
             RecorderManager.HandleRecorderResult(ret, "DiagSetPBT3MeasTimeout", m_channelID);
         }
 
@@ -786,7 +786,7 @@ namespace TorsaZo.Wrappers.Recorder
         //      Sets the plug voltage command in the recorder DLL.
         public void SetPlugVoltageCommand(PlugVoltageCommand plugVoltageCommand)
         {
-            REC_Result ret = Recording.Recorder.DiagBC6x0SetPlugVoltage((ushort)m_channelID,
+            REC_Result ret = Recording.Recorder.DiagBC6x0SetPlugVoltage(m_channelID,
                 (EPlugVoltageCommand)plugVoltageCommand);
             RecorderManager.HandleRecorderResult(ret, "SetPlugVoltageCommand", m_channelID);
         }
@@ -797,7 +797,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             CBC600PlugVoltageInfo bc6x0PlugVoltageInfo;
             bc6x0PlugVoltageInfo = new CBC600PlugVoltageInfo();
-            REC_Result ret = Recording.Recorder.DiagBC6x0GetPlugVoltage((ushort)m_channelID, 
+            REC_Result ret = Recording.Recorder.DiagBC6x0GetPlugVoltage(m_channelID, 
                 ref bc6x0PlugVoltageInfo);
             RecorderManager.HandleRecorderResult(ret, "GetPlugVoltageInfo", m_channelID);
 
@@ -873,7 +873,7 @@ namespace TorsaZo.Wrappers.Recorder
             switch (recordingType)
             {
                 case RecordingType.RECORDING_INSTANT:
-                    ret = Recording.Recorder.SetRecMode((ushort)m_channelID, REC_Mode.RecModeInst);
+                    ret = Recording.Recorder.SetRecMode(m_channelID, REC_Mode.RecModeInst);
                     RecorderManager.HandleRecorderResult(ret, "SetRecMode", m_channelID);
                     Recording.InstParams instParams = new Recording.InstParams();
                     instParams.bufferSize = recordingSettings.InstantRecording.BufferFullSize();
@@ -888,11 +888,11 @@ namespace TorsaZo.Wrappers.Recorder
                         string.Format("{0}{1}", m_network.ParentProject.Name, ".bc6") : string.Empty;
                     instParams.sNetworkName = m_network.Name;
                     instParams.sDescription = null;
-                    ret = Recording.Recorder.SetTraceInstantParams((ushort)m_channelID, instParams);
+                    ret = Recording.Recorder.SetTraceInstantParams(m_channelID, instParams);
                     RecorderManager.HandleRecorderResult(ret, "SetTraceInstantParams", m_channelID);
                     break;
                 case RecordingType.RECORDING_LONG_TERM:
-                    ret = Recording.Recorder.SetRecMode((ushort)m_channelID, REC_Mode.RecModeLong);
+                    ret = Recording.Recorder.SetRecMode(m_channelID, REC_Mode.RecModeLong);
                     RecorderManager.HandleRecorderResult(ret, "SetRecMode", m_channelID);
                     Recording.LongTermParams ltParams = new Recording.LongTermParams();
                     ltParams.sFileName = recordingSettings.LongTermRecording.FileFullName(m_channelDefinition.RecordFileExtension);
@@ -909,7 +909,7 @@ namespace TorsaZo.Wrappers.Recorder
                     // An empty description is sent as null.
                     ltParams.sDescription = (recordingSettings.LongTermRecording.Description == "") ?
                         null : recordingSettings.LongTermRecording.Description;
-                    ret = Recording.Recorder.SetTraceLongTermParams((ushort)m_channelID, ltParams);
+                    ret = Recording.Recorder.SetTraceLongTermParams(m_channelID, ltParams);
                     RecorderManager.HandleRecorderResult(ret, "SetTraceLongTermParams", m_channelID);
                     break;
             }
@@ -926,7 +926,7 @@ namespace TorsaZo.Wrappers.Recorder
             Recording.FilterParams filterParams = new Recording.FilterParams();
             filterParams.filters = filterSettings.AddressAndService;
             filterParams.Matrix = ToMatrixLines(filterSettings.FilterData.Data);
-            REC_Result ret = Recording.Recorder.SetFilter((ushort)m_channelID, filterParams);
+            REC_Result ret = Recording.Recorder.SetFilter(m_channelID, filterParams);
             RecorderManager.HandleRecorderResult(ret, "SetFilter", m_channelID);
         }
 
@@ -934,7 +934,7 @@ namespace TorsaZo.Wrappers.Recorder
         //      Resets the recording filter in the recorder.
         public void ResetRecordingFilter()
         {
-            REC_Result ret = Recording.Recorder.ResetFilter((ushort)m_channelID);
+            REC_Result ret = Recording.Recorder.ResetFilter(m_channelID);
             RecorderManager.HandleRecorderResult(ret, "ResetFilter", m_channelID);
         }
 
@@ -945,13 +945,13 @@ namespace TorsaZo.Wrappers.Recorder
             Recording.FilterParams filterParams = new Recording.FilterParams();
             filterParams.filters = filterSettings.AddressAndService;
             filterParams.Matrix = ToMatrixLines(filterSettings.FilterData.Data);
-            REC_Result ret = Recording.Recorder.SetDisplFilter((ushort)m_channelID, filterParams);
+            REC_Result ret = Recording.Recorder.SetDisplFilter(m_channelID, filterParams);
             RecorderManager.HandleRecorderResult(ret, "SetDisplFilter", m_channelID);
         }
 
         public void SetAbortDisplayFilter()
         {
-            REC_Result ret = Recording.Recorder.SetAbortDisplFilter((ushort)m_channelID);
+            REC_Result ret = Recording.Recorder.SetAbortDisplFilter(m_channelID);
             RecorderManager.HandleRecorderResult(ret, "SetAbortDisplayFilter", m_channelID);
         }
 
@@ -959,7 +959,7 @@ namespace TorsaZo.Wrappers.Recorder
         //      Resets the display filter in recorder.
         public void ResetDisplayFilter()
         {
-            REC_Result ret = Recording.Recorder.ResetDisplFilter((ushort)m_channelID);
+            REC_Result ret = Recording.Recorder.ResetDisplFilter(m_channelID);
             RecorderManager.HandleRecorderResult(ret, "ResetDisplFilter", m_channelID);
         }
 
@@ -985,7 +985,7 @@ namespace TorsaZo.Wrappers.Recorder
                     startTriggerParams.tTriggerData.Type = triggerSettings.TriggerData.Type;
                     startTriggerParams.tTriggerData.NumberLines = triggerSettings.TriggerData.NumberLines;
                     startTriggerParams.tTriggerData.Data = triggerSettings.TriggerData.Data;
-                    ret = Recording.Recorder.SetStartTrigger((ushort)m_channelID, startTriggerParams);
+                    ret = Recording.Recorder.SetStartTrigger(m_channelID, startTriggerParams);
                     RecorderManager.HandleRecorderResult(ret, "SetStartTrigger", m_channelID);
                     break;
                 case TriggerMode.Stop:
@@ -999,7 +999,7 @@ namespace TorsaZo.Wrappers.Recorder
                     stopTriggerParams.tTriggerData.Type = triggerSettings.TriggerData.Type;
                     stopTriggerParams.tTriggerData.NumberLines = triggerSettings.TriggerData.NumberLines;
                     stopTriggerParams.tTriggerData.Data = triggerSettings.TriggerData.Data;
-                    ret = Recording.Recorder.SetStopTrigger((ushort)m_channelID, stopTriggerParams);
+                    ret = Recording.Recorder.SetStopTrigger(m_channelID, stopTriggerParams);
                     RecorderManager.HandleRecorderResult(ret, "SetStopTrigger", m_channelID);
                     break;
             }
@@ -1013,11 +1013,11 @@ namespace TorsaZo.Wrappers.Recorder
             switch (triggerMode)
             {
                 case TriggerMode.Start:
-                    ret = Recording.Recorder.ResetStartTrigger((ushort)m_channelID);
+                    ret = Recording.Recorder.ResetStartTrigger(m_channelID);
                     RecorderManager.HandleRecorderResult(ret, "ResetStartTrigger", m_channelID);
                     break;
                 case TriggerMode.Stop:
-                    ret = Recording.Recorder.ResetStopTrigger((ushort)m_channelID);
+                    ret = Recording.Recorder.ResetStopTrigger(m_channelID);
                     RecorderManager.HandleRecorderResult(ret, "ResetStopTrigger", m_channelID);
                     break;
             }
@@ -1043,7 +1043,7 @@ namespace TorsaZo.Wrappers.Recorder
                 // The flag is set before the recorder call; the failure branch below relies on
                 // that.
                 m_runningMeasurement |= RunningMeasurement.Trace;
-                REC_Result ret = Recording.Recorder.StartTrace((ushort)m_channelID);
+                REC_Result ret = Recording.Recorder.StartTrace(m_channelID);
                 // The flag was set just before the call, so XOR clears it. It is cleared before
                 // the result is handed on, so the running state is already consistent if that call
                 // throws.
@@ -1065,7 +1065,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             if ((m_runningMeasurement & RunningMeasurement.Trace) == RunningMeasurement.Trace)
             {
-                REC_Result ret = Recording.Recorder.StopTrace((ushort)m_channelID);
+                REC_Result ret = Recording.Recorder.StopTrace(m_channelID);
                 // Ignore the error codes of an already stopped trace or recorder
                 if (ret != REC_Result.BC_NO_ERROR &&
                     ret != REC_Result.TRACE_NOT_ACTIVATED &&
@@ -1088,7 +1088,7 @@ namespace TorsaZo.Wrappers.Recorder
             CurrentInstantInfo info = new CurrentInstantInfo();
             // Preset to true, so the result reads full if the recorder leaves the field unchanged.
             info.bBufferFillState = true;
-            REC_Result ret = Recording.Recorder.GetCurrentInstantInfo((ushort)m_channelID, ref info);
+            REC_Result ret = Recording.Recorder.GetCurrentInstantInfo(m_channelID, ref info);
             RecorderManager.HandleRecorderResult(ret, "GetCurrentInstantInfo", m_channelID);
             return info.bBufferFillState;
         }
@@ -1099,7 +1099,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             RecordingFileHeader recordingFileHeader = new RecordingFileHeader();
             CGetFileHeader cGetFileHeader = new CGetFileHeader();
-            REC_Result ret = Recording.Recorder.GetFileHeader((ushort)m_channelID, out cGetFileHeader);
+            REC_Result ret = Recording.Recorder.GetFileHeader(m_channelID, out cGetFileHeader);
             RecorderManager.HandleRecorderResult(ret, "GetFileHeader", m_channelID);
             RecorderTraceHeader header = cGetFileHeader.recTraceHeader;
             recordingFileHeader.DateTime = header.dateTime;
@@ -1146,7 +1146,7 @@ namespace TorsaZo.Wrappers.Recorder
         //      Saves the trace buffer in the recorder to a specific address.
         public void SaveInstantBuffer(string fileName)
         {
-            REC_Result ret = Recording.Recorder.SaveInstantBuffer((ushort)m_channelID, fileName);
+            REC_Result ret = Recording.Recorder.SaveInstantBuffer(m_channelID, fileName);
             RecorderManager.HandleRecorderResult(ret, "SaveInstantBuffer", m_channelID);
         }
 
@@ -1158,7 +1158,7 @@ namespace TorsaZo.Wrappers.Recorder
             CGetFrames cGetFrames = new CGetFrames();
             cGetFrames.iFromPos = startIndex;
             cGetFrames.iMaxCount = maxFramesCount;
-            REC_Result ret = Recording.Recorder.GetFrames((ushort)m_channelID, ref cGetFrames);
+            REC_Result ret = Recording.Recorder.GetFrames(m_channelID, ref cGetFrames);
             RecorderManager.HandleRecorderResult(ret, "GetFrames", m_channelID);
             // An empty array, never null, comes back when nothing was copied. maxFramesCount caps
             // how many frames are copied, and the result may hold fewer.
@@ -1184,7 +1184,7 @@ namespace TorsaZo.Wrappers.Recorder
         public IDisplayFrame[] GetAllFrames()
         {
             CGetAllFrames cGetFrames = new CGetAllFrames();
-            REC_Result ret = Recording.Recorder.GetAllFrames((ushort)m_channelID, ref cGetFrames);
+            REC_Result ret = Recording.Recorder.GetAllFrames(m_channelID, ref cGetFrames);
             RecorderManager.HandleRecorderResult(ret, "GetAllFrames", m_channelID);
             if (cGetFrames.iNumberOfCopiedFrames > 0)
             {
@@ -1208,7 +1208,7 @@ namespace TorsaZo.Wrappers.Recorder
             // frame number to a position.
             cGetFrames.iLowLimitFrameNumber = startFrameNumber;
             cGetFrames.iHighLimitFrameNumber = endFrameNumber;
-            REC_Result ret = Recording.Recorder.GetFramesBetweenFrameNumbers((ushort)m_channelID, ref cGetFrames);
+            REC_Result ret = Recording.Recorder.GetFramesBetweenFrameNumbers(m_channelID, ref cGetFrames);
             RecorderManager.HandleRecorderResult(ret, "GetFramesBetweenFrameNumbers", m_channelID);
             if (cGetFrames.iNumberOfCopiedFrames > 0)
             {
@@ -1231,7 +1231,7 @@ namespace TorsaZo.Wrappers.Recorder
         public int GetFramesCount()
         {
             CurrentInstantInfo info = new CurrentInstantInfo();
-            REC_Result ret = Recording.Recorder.GetCurrentInstantInfo((ushort)m_channelID, ref info);
+            REC_Result ret = Recording.Recorder.GetCurrentInstantInfo(m_channelID, ref info);
             RecorderManager.HandleRecorderResult(ret, "GetCurrentInstantInfo", m_channelID);
             // -1 disables the limit. The check is strictly greater: with a limit of 1000, a count
             // of 1000 is returned unchanged, while a count of 1003 stops the trace and returns
@@ -1278,7 +1278,7 @@ namespace TorsaZo.Wrappers.Recorder
             frame.pFilterParams.ActPosition = searchFrameEventArgs.UserDataActPos;
             frame.pFilterParams.Length = searchFrameEventArgs.UserDataLength;
             frame.pFilterParams.Type = searchFrameEventArgs.UserDataType;
-            REC_Result ret = Recording.Recorder.SearchFrame((ushort)m_channelID, ref frame);
+            REC_Result ret = Recording.Recorder.SearchFrame(m_channelID, ref frame);
             RecorderManager.HandleRecorderResult(ret, "SearchFrame", m_channelID);
             return (uint)frame.iPos;
         }
@@ -1290,7 +1290,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             CFindFramePos framePos = new CFindFramePos();
             framePos.uiFrameNumber = frameNumber;
-            REC_Result ret = Recording.Recorder.FindFramePos((ushort)m_channelID, ref framePos);
+            REC_Result ret = Recording.Recorder.FindFramePos(m_channelID, ref framePos);
             RecorderManager.HandleRecorderResult(ret, "FindFramePos", m_channelID);
             return framePos.iPos;
         }
@@ -1302,7 +1302,7 @@ namespace TorsaZo.Wrappers.Recorder
             // s and 500,000,000 ns.
             framePos.uiFrameTimeStamp = (uint)(totalNanoseconds / TimeFormaterBase.NANO_SECONDS_IN_SECOND);
             framePos.uiFrameTimeStampNanoSec = (uint)(totalNanoseconds % TimeFormaterBase.NANO_SECONDS_IN_SECOND);
-            REC_Result ret = Recording.Recorder.FindFramePosByTime((ushort)m_channelID, ref framePos);
+            REC_Result ret = Recording.Recorder.FindFramePosByTime(m_channelID, ref framePos);
             RecorderManager.HandleRecorderResult(ret, "FindFramePosByTime", m_channelID);
             return framePos.iPos;
         }
@@ -1313,7 +1313,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             CurrentLongTermInfo caps;
             caps = new CurrentLongTermInfo();
-            REC_Result ret = Recording.Recorder.GetCurrentLongTermInfo((ushort)m_channelID, ref caps);
+            REC_Result ret = Recording.Recorder.GetCurrentLongTermInfo(m_channelID, ref caps);
             RecorderManager.HandleRecorderResult(ret, "GetCurrentLongTermInfo", m_channelID);
             return new LongTermInfo(caps.tcFileName, caps.uiFileSize, caps.uiFrameCount);
         }
@@ -1325,7 +1325,7 @@ namespace TorsaZo.Wrappers.Recorder
         //      Sets the network absolut path in the recorder.
         private void SetNetworkAbsolutePath(string networkDirectoryPath)
         {
-            REC_Result ret = Recording.Recorder.SetNetworkAbsolutePath((ushort)m_channelID, networkDirectoryPath);
+            REC_Result ret = Recording.Recorder.SetNetworkAbsolutePath(m_channelID, networkDirectoryPath);
             RecorderManager.HandleRecorderResult(ret, "SetNetworkAbsolutePath", m_channelID);
         }
 
@@ -1345,7 +1345,7 @@ namespace TorsaZo.Wrappers.Recorder
             // an empty path is sent. LogsDirectory needs an assigned network.
             logParams.sLogPath = (LogsDirectory != null && LogsDirectory.DirectoryInfo != null) ? LogsDirectory.DirectoryInfo.FullName + "\\" : "";
 
-            REC_Result ret = Recording.Recorder.DiagSetLogSettings((ushort)m_channelID, ref logParams);
+            REC_Result ret = Recording.Recorder.DiagSetLogSettings(m_channelID, ref logParams);
             RecorderManager.HandleRecorderResult(ret, "DiagSetLogSettings", m_channelID);
             // Always true. Callers store it in m_bLogStatesSetOnline so StartDiagnose does not
             // send the settings again until DDBResetBC4xData clears the flag.
@@ -1369,7 +1369,7 @@ namespace TorsaZo.Wrappers.Recorder
                 {
                     m_bLogStatesSetOnline = SetDiagLoggerSettings();
                 }
-                REC_Result ret = Recording.Recorder.StartDiag((ushort)m_channelID);
+                REC_Result ret = Recording.Recorder.StartDiag(m_channelID);
                 RecorderManager.HandleRecorderResult(ret, "StartDiag", m_channelID);
                 // The flag is set only after the result is handed on, so it stays clear if that
                 // call throws.
@@ -1385,7 +1385,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             if ((m_runningMeasurement & RunningMeasurement.Diagnose) == RunningMeasurement.Diagnose)
             {
-                REC_Result ret = Recording.Recorder.StopDiag((ushort)m_channelID);
+                REC_Result ret = Recording.Recorder.StopDiag(m_channelID);
                 // Blocks the calling thread for 300 ms after StopDiag and before its result is
                 // handled.
                 Thread.Sleep(300);
@@ -1403,7 +1403,7 @@ namespace TorsaZo.Wrappers.Recorder
                     {
                         // From now on StartStationScan asks the user whether to use the live list.
                         m_useLiveListForStationScan = true;
-                        ret = Recording.Recorder.DiagStartPBT3StationScan((ushort)m_channelID, 1);
+                        ret = Recording.Recorder.DiagStartPBT3StationScan(m_channelID, 1);
                         RecorderManager.HandleRecorderResult(ret, "DiagStartPBT3StationScan", m_channelID);
                         RefreshChannelData();
                         m_runningMeasurement ^= RunningMeasurement.StationScan;
@@ -1420,7 +1420,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             CDiagGetMasterInfo diagGetMasterInfo;
             diagGetMasterInfo = new CDiagGetMasterInfo();
-            REC_Result ret = Recording.Recorder.DiagGetMasterInfo((ushort)m_channelID, masterID,  ref diagGetMasterInfo);
+            REC_Result ret = Recording.Recorder.DiagGetMasterInfo(m_channelID, masterID,  ref diagGetMasterInfo);
             RecorderManager.HandleRecorderResult(ret, "GetDiagnoseMasterInfo", m_channelID);
             DiagnoseMasterInfo masterInfo = new DiagnoseMasterInfo();
             masterInfo.StationType = diagGetMasterInfo.StationType;
@@ -1453,7 +1453,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             CDiagGetSlaveInfo diagGetSlaveInfo;
             diagGetSlaveInfo = new CDiagGetSlaveInfo();
-            REC_Result ret = Recording.Recorder.DiagGetSlaveInfo((ushort)m_channelID, slaveAddress, ref diagGetSlaveInfo);
+            REC_Result ret = Recording.Recorder.DiagGetSlaveInfo(m_channelID, slaveAddress, ref diagGetSlaveInfo);
             RecorderManager.HandleRecorderResult(ret, "DiagGetSlaveInfo", m_channelID);
             // m_baudrateValue comes from the last GetDiagnoseSegmentInfo call and is zero before
             // the first one.
@@ -1526,7 +1526,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             CDiagGetSlaveCyclicIO getSlaveCyclicIO;
             getSlaveCyclicIO = new CDiagGetSlaveCyclicIO();
-            REC_Result ret = Recording.Recorder.DiagGetSlaveCyclicIO((ushort)m_channelID, slaveID, ref getSlaveCyclicIO);
+            REC_Result ret = Recording.Recorder.DiagGetSlaveCyclicIO(m_channelID, slaveID, ref getSlaveCyclicIO);
             RecorderManager.HandleRecorderResult(ret, "DiagGetSlaveCyclicIO", m_channelID);
             DiagnoseSlaveCyclicIO cyclicIO = new DiagnoseSlaveCyclicIO();
             cyclicIO.InputData = new DiagnoseSlaveIOData();
@@ -1555,7 +1555,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             CDiagGetSlaveStatistics getSlaveStatistics;
             getSlaveStatistics = new CDiagGetSlaveStatistics();
-            REC_Result ret = Recording.Recorder.DiagGetSlaveStatistics((ushort)m_channelID, slaveID, ref getSlaveStatistics);
+            REC_Result ret = Recording.Recorder.DiagGetSlaveStatistics(m_channelID, slaveID, ref getSlaveStatistics);
             RecorderManager.HandleRecorderResult(ret, "DiagGetSlaveStatistics", m_channelID);
             DiagnoseSlaveStatistics slaveStatistics = new DiagnoseSlaveStatistics();
             slaveStatistics.InvalidRequestCounter = getSlaveStatistics.InvalidRequestCounter;
@@ -1586,13 +1586,13 @@ namespace TorsaZo.Wrappers.Recorder
         {
             CDiagGetSlaveParameters diagParameters;
             diagParameters = new CDiagGetSlaveParameters();
-            REC_Result ret = Recording.Recorder.DiagGetSlaveParameters((ushort)m_channelID, slaveID, ref diagParameters);
+            REC_Result ret = Recording.Recorder.DiagGetSlaveParameters(m_channelID, slaveID, ref diagParameters);
             RecorderManager.HandleRecorderResult(ret, "DiagGetSlaveParameters", m_channelID);
 
             CDiagGetSlaveConfiguration diagConfiguration;
             diagConfiguration = new CDiagGetSlaveConfiguration();
 
-            ret = Recording.Recorder.DiagGetSlaveConfiguration((ushort)m_channelID, slaveID, ref diagConfiguration);
+            ret = Recording.Recorder.DiagGetSlaveConfiguration(m_channelID, slaveID, ref diagConfiguration);
             RecorderManager.HandleRecorderResult(ret, "DiagGetSlaveConfiguration", m_channelID);
 
             // Parameters are dissected together with the configuration, so both recorder reads are
@@ -1612,7 +1612,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             CDiagGetSlaveConfiguration diagConfiguration;
             diagConfiguration = new CDiagGetSlaveConfiguration();
-            REC_Result ret = Recording.Recorder.DiagGetSlaveConfiguration((ushort)m_channelID, slaveID, ref diagConfiguration);
+            REC_Result ret = Recording.Recorder.DiagGetSlaveConfiguration(m_channelID, slaveID, ref diagConfiguration);
             RecorderManager.HandleRecorderResult(ret, "DiagGetSlaveConfiguration", m_channelID);
 
             ConfigurationDissector configurationDissector = new ConfigurationDissector();
@@ -1633,7 +1633,7 @@ namespace TorsaZo.Wrappers.Recorder
             CDiagSlaveHistory diagHistory;
             diagHistory = new CDiagSlaveHistory();
             diagHistory.diagDataHistory = new List<CDiagSlave>();
-            REC_Result ret = Recording.Recorder.DiagGetDiagSlaveHistory((ushort)m_channelID, slaveID, ref diagHistory);
+            REC_Result ret = Recording.Recorder.DiagGetDiagSlaveHistory(m_channelID, slaveID, ref diagHistory);
             ret = RecorderManager.HandleRecorderResult(ret, "DiagGetDiagSlaveHistory", m_channelID);
 
             TreeNodeInfo first = new TreeNodeInfo(new object[] { Translation.FIRST });
@@ -1675,7 +1675,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             CDiagGetSegmentFrameErrors getSegmentFrameErrors;
             getSegmentFrameErrors = new CDiagGetSegmentFrameErrors();
-            REC_Result ret = Recording.Recorder.DiagGetSegmentFrameErrors((ushort)m_channelID, ref getSegmentFrameErrors);
+            REC_Result ret = Recording.Recorder.DiagGetSegmentFrameErrors(m_channelID, ref getSegmentFrameErrors);
             RecorderManager.HandleRecorderResult(ret, "DiagGetSegmentFrameErrors", m_channelID);
             DiagnoseSegmentFrameErrors frameErrors = new DiagnoseSegmentFrameErrors();
             frameErrors.SpikeCounter = getSegmentFrameErrors.SpikeCounter;
@@ -1708,7 +1708,7 @@ namespace TorsaZo.Wrappers.Recorder
             DiagnoseSegmentInfo segInfo = new DiagnoseSegmentInfo();
             CDiagGetSegmentInfo getSegInfo;
             getSegInfo = new CDiagGetSegmentInfo();
-            REC_Result ret = Recording.Recorder.DiagGetSegmentInfo((ushort)m_channelID, ref getSegInfo);
+            REC_Result ret = Recording.Recorder.DiagGetSegmentInfo(m_channelID, ref getSegInfo);
             RecorderManager.HandleRecorderResult(ret, "DiagGetSegmentInfo", m_channelID);
 
             segInfo.Baudrate = getSegInfo.Baudrate;
@@ -1744,7 +1744,7 @@ namespace TorsaZo.Wrappers.Recorder
         public DiagnoseSegmentStationStatistics GetDiagnoseSegmentStationStatistics()
         {
             CDiagGetSegmentStationStatisticExtended segStationStatistic = new CDiagGetSegmentStationStatisticExtended();
-            REC_Result ret = Recording.Recorder.DiagGetSegmentStationStatistic((ushort)m_channelID, ref segStationStatistic);
+            REC_Result ret = Recording.Recorder.DiagGetSegmentStationStatistic(m_channelID, ref segStationStatistic);
             RecorderManager.HandleRecorderResult(ret, "DiagGetSegmentStationStatistic", m_channelID);
 
             // The byte index is enough because the array has 127 entries; the recorder must report
@@ -1778,7 +1778,7 @@ namespace TorsaZo.Wrappers.Recorder
         public DiagnoseSlaveAcyclicIO GetDiagnoseSlaveAcyclicIO(byte slaveID)
         {
             CDiagGetSlaveAcyclicIO getSlaveAcyclicIO = new CDiagGetSlaveAcyclicIO();
-            REC_Result ret = Recording.Recorder.DiagGetSlaveAcyclicIO((ushort)m_channelID, slaveID, ref getSlaveAcyclicIO);
+            REC_Result ret = Recording.Recorder.DiagGetSlaveAcyclicIO(m_channelID, slaveID, ref getSlaveAcyclicIO);
             RecorderManager.HandleRecorderResult(ret, "DiagGetSlaveAcyclicIO", m_channelID);
 
             var source = getSlaveAcyclicIO.Msacc1Data;
@@ -1968,7 +1968,7 @@ namespace TorsaZo.Wrappers.Recorder
             Dictionary<int, string> customNames = new Dictionary<int, string>();
             CDiagGetLiveList diagLiveList = new CDiagGetLiveList();
 
-            REC_Result ret = Recording.Recorder.DiagGetLiveList((ushort)m_channelID, out diagLiveList, out customNames);
+            REC_Result ret = Recording.Recorder.DiagGetLiveList(m_channelID, out diagLiveList, out customNames);
             RecorderManager.HandleRecorderResult(ret, "DiagGetLiveList", m_channelID);
 
             if (m_liveListRoot == null)
@@ -2043,7 +2043,7 @@ namespace TorsaZo.Wrappers.Recorder
                     if (!slaveNode.IsModelVendorAssigned)
                     {
                         CDiagGetSlaveInfo slaveInfo = new CDiagGetSlaveInfo();
-                        ret = Recording.Recorder.DiagGetSlaveInfo((ushort)m_channelID, slaveAddress, ref slaveInfo);
+                        ret = Recording.Recorder.DiagGetSlaveInfo(m_channelID, slaveAddress, ref slaveInfo);
                         RecorderManager.HandleRecorderResult(ret, "DiagGetSlaveInfo", m_channelID);
 
                         UpdateSlaveInfo(slaveNode, slaveInfo);
@@ -2093,7 +2093,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             DateTime dt = DateTime.Now;
             // The out parameter always overwrites the initial DateTime.Now.
-            REC_Result ret = Recording.Recorder.GetSystemStartTimeReference((ushort)m_channelID, out dt);
+            REC_Result ret = Recording.Recorder.GetSystemStartTimeReference(m_channelID, out dt);
             RecorderManager.HandleRecorderResult(ret, "GetSystemStartTimeReference", m_channelID);
             return dt;
         }
@@ -2103,7 +2103,7 @@ namespace TorsaZo.Wrappers.Recorder
             DateTime dt = DateTime.Now;
             // Queries the same system start reference as GetSystemStartTimeReference and returns
             // its value.
-            REC_Result ret = Recording.Recorder.GetSystemStartTimeReference((ushort)m_channelID, out dt);
+            REC_Result ret = Recording.Recorder.GetSystemStartTimeReference(m_channelID, out dt);
             RecorderManager.HandleRecorderResult(ret, "GetSystemStartTimeReference", m_channelID);
             return dt;
         }
@@ -2111,7 +2111,7 @@ namespace TorsaZo.Wrappers.Recorder
         public DateTime GetDiagStopTimeReference()
         {
             DateTime dt = DateTime.Now;
-            REC_Result ret = Recording.Recorder.GetSystemStopTimeReference((ushort)m_channelID, out dt);
+            REC_Result ret = Recording.Recorder.GetSystemStopTimeReference(m_channelID, out dt);
             RecorderManager.HandleRecorderResult(ret, "GetSystemStopTimeReference", m_channelID);
             return dt;
         }
@@ -2125,12 +2125,12 @@ namespace TorsaZo.Wrappers.Recorder
             // Address 255 requests the logged states of all stations.
             if (address == 255)
             {
-                ret = Recording.Recorder.DiagGetAllLoggedStates((ushort)m_channelID, out states);
+                ret = Recording.Recorder.DiagGetAllLoggedStates(m_channelID, out states);
                 RecorderManager.HandleRecorderResult(ret, "DiagGetAllLoggedStates", m_channelID);
             }
             else
             {
-                ret = Recording.Recorder.DiagGetLoggedStates((ushort)m_channelID, address, out states);
+                ret = Recording.Recorder.DiagGetLoggedStates(m_channelID, address, out states);
                 RecorderManager.HandleRecorderResult(ret, "DiagGetLoggedStates", m_channelID);
             }
             string[] columnData = new string[2];
@@ -2191,7 +2191,7 @@ namespace TorsaZo.Wrappers.Recorder
         public List<StationInformation> GetStationInformationList()
         {
             List<CDiagGetStationInfo> cStations = new List<CDiagGetStationInfo>();
-            REC_Result ret = Recording.Recorder.DiagGetStationInfos((ushort)m_channelID, out cStations);
+            REC_Result ret = Recording.Recorder.DiagGetStationInfos(m_channelID, out cStations);
             RecorderManager.HandleRecorderResult(ret, "DiagGetStationInfos", m_channelID);
             List<StationInformation> stationInfoList = new List<StationInformation>();
             // The counter is recounted from scratch, so it reflects whichever of the get or set
@@ -2240,7 +2240,7 @@ namespace TorsaZo.Wrappers.Recorder
                 }
                 cStations.Add(cStation);
             }
-            REC_Result ret = Recording.Recorder.DiagSetStationInfos((ushort)m_channelID, cStations, (E_SetStationMode)eSetStationMode);
+            REC_Result ret = Recording.Recorder.DiagSetStationInfos(m_channelID, cStations, (E_SetStationMode)eSetStationMode);
             RecorderManager.HandleRecorderResult(ret, "DiagSetStationInfos", m_channelID);
 
             // Reads the table back, so the held lists and change events reflect what the recorder
@@ -2303,7 +2303,7 @@ namespace TorsaZo.Wrappers.Recorder
                         {
                             case E_SnapshotVersionCheck.eSVC_Ok:
                             case E_SnapshotVersionCheck.eSVC_OkOld:
-                                REC_Result ret = Recording.Recorder.DiagSaveSnapshot((ushort)m_channelID,
+                                REC_Result ret = Recording.Recorder.DiagSaveSnapshot(m_channelID,
                                     GetLastSnaphotFileName(), snapshotHeader);
                                 RecorderManager.HandleRecorderResult(ret, "DiagSaveSnapshot", m_channelID);
                                 break;
@@ -2362,7 +2362,7 @@ namespace TorsaZo.Wrappers.Recorder
                         {
                             case E_SnapshotVersionCheck.eSVC_Ok:
                             case E_SnapshotVersionCheck.eSVC_OkOld:
-                                REC_Result ret = Recording.Recorder.DiagSaveSnapshot((ushort)m_channelID,
+                                REC_Result ret = Recording.Recorder.DiagSaveSnapshot(m_channelID,
                                     snapshotFileName, snapshotHeader);
                                 RecorderManager.HandleRecorderResult(ret, "DiagSaveSnapshot", m_channelID);
                                 break;
@@ -2397,7 +2397,7 @@ namespace TorsaZo.Wrappers.Recorder
             if (File.Exists(snapshotFileFullName))
             {
                 Recording.CHeader cHeader = new Recording.CHeader();
-                REC_Result ret = Recording.Recorder.DiagLoadSnapshot(snapshotFileFullName, (ushort)m_channelID, out cHeader);
+                REC_Result ret = Recording.Recorder.DiagLoadSnapshot(snapshotFileFullName, m_channelID, out cHeader);
                 diagSnapshotHeader = ObjectXerox.CreateDiagnoseSnapshotHeader(cHeader);
                 // The loaded header is stored before any version check, so even a rejected
                 // snapshot replaces it.
@@ -2460,7 +2460,7 @@ namespace TorsaZo.Wrappers.Recorder
         //      Sets the segment name.
         public void SetSegmentName(string segmentName)
         {
-            REC_Result ret = Recording.Recorder.DiagSetSegmentName((ushort)m_channelID, segmentName);
+            REC_Result ret = Recording.Recorder.DiagSetSegmentName(m_channelID, segmentName);
             RecorderManager.HandleRecorderResult(ret, "DiagSetSegmentName", m_channelID);
         }
 
@@ -2468,7 +2468,7 @@ namespace TorsaZo.Wrappers.Recorder
         //      Sets the master name.
         public void SetMasterName(string masterName, byte aControllerId)
         {
-            REC_Result ret = Recording.Recorder.DiagSetMasterName((ushort)m_channelID, aControllerId, masterName);
+            REC_Result ret = Recording.Recorder.DiagSetMasterName(m_channelID, aControllerId, masterName);
             RecorderManager.HandleRecorderResult(ret, "DiagSetMasterName", m_channelID);
 
             // Refreshes the lists so the new name reaches StationInfoList and raises its change
@@ -2480,7 +2480,7 @@ namespace TorsaZo.Wrappers.Recorder
         //      Sets the slave name.
         public void SetSlaveName(string slaveName, byte aControllerId)
         {
-            REC_Result ret = Recording.Recorder.DiagSetSlaveName((ushort)m_channelID, aControllerId, slaveName);
+            REC_Result ret = Recording.Recorder.DiagSetSlaveName(m_channelID, aControllerId, slaveName);
             RecorderManager.HandleRecorderResult(ret, "DiagSetSlaveName", m_channelID);
 
             // Refreshes the lists as well. This is called inside live-list and validation loops,
@@ -2492,7 +2492,7 @@ namespace TorsaZo.Wrappers.Recorder
         //      Resets the slave and master device information in the recorder.
         public void DDBResetBC4xData()
         {
-            REC_Result ret = Recording.Recorder.DDBResetBC4xData((ushort)m_channelID);
+            REC_Result ret = Recording.Recorder.DDBResetBC4xData(m_channelID);
             RecorderManager.HandleRecorderResult(ret, "DDBResetBC4xData", m_channelID);
 
             // Forces the logger settings to be sent again on the next trace or diagnose start.
@@ -2511,7 +2511,7 @@ namespace TorsaZo.Wrappers.Recorder
 
         public void ResetErrorCounter()
         {
-            REC_Result ret = Recording.Recorder.DiagResetPBT3ErrorCounter((ushort)m_channelID);
+            REC_Result ret = Recording.Recorder.DiagResetPBT3ErrorCounter(m_channelID);
             RecorderManager.HandleRecorderResult(ret, "DiagResetPBT3ErrorCounter", m_channelID);
         }
         #endregion
@@ -2546,7 +2546,7 @@ namespace TorsaZo.Wrappers.Recorder
         public List<MeasuringPointInformation> GetMeasuringInformationListWithFlags(StationInformation[] stationsInfo)
         {
             List<CDiagGetMesPointInfo> cMesPoints = new List<CDiagGetMesPointInfo>();
-            REC_Result ret = Recording.Recorder.DiagGetMesPointsInf((ushort)m_channelID, out cMesPoints);
+            REC_Result ret = Recording.Recorder.DiagGetMesPointsInf(m_channelID, out cMesPoints);
             RecorderManager.HandleRecorderResult(ret, "DiagGetMesPointsInf", m_channelID);
             List<MeasuringPointInformation> measPointList = new List<MeasuringPointInformation>();
             // Number is a running position from 1 in the recorder's order, independent of Id.
@@ -2584,7 +2584,7 @@ namespace TorsaZo.Wrappers.Recorder
         public string GetLastUsedMesId()
         {
             ushort measPointId = (ushort)ConstantsBC.INVALID_VALUE;
-            REC_Result ret = Recording.Recorder.GetLastUsedMesId((ushort)m_channelID, out measPointId);
+            REC_Result ret = Recording.Recorder.GetLastUsedMesId(m_channelID, out measPointId);
             RecorderManager.HandleRecorderResult(ret, "GetLastUsedMesId", m_channelID);
             // INVALID_VALUE or an empty measuring list gives an empty string.
             if ((measPointId != (ushort)ConstantsBC.INVALID_VALUE) && (m_measPointList.Count > 0))
@@ -2618,7 +2618,7 @@ namespace TorsaZo.Wrappers.Recorder
                 cMesPoint.sLoggerFileName = measPoint.LogFilePath;
                 cMesPoints.Add(cMesPoint);
             }
-            REC_Result ret = Recording.Recorder.DiagSetMesPointsInf((ushort)m_channelID, cMesPoints);
+            REC_Result ret = Recording.Recorder.DiagSetMesPointsInf(m_channelID, cMesPoints);
             RecorderManager.HandleRecorderResult(ret, "DiagSetMesPointsInf", m_channelID);
             // Reads the table back; with an empty list the refresh writes a default point.
             RefreshChannelData();
@@ -2633,7 +2633,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             CDiagGetDisturbDataPerDevice cDiagGetDisturbDataPerDevice;
             cDiagGetDisturbDataPerDevice = new CDiagGetDisturbDataPerDevice();
-            REC_Result ret = Recording.Recorder.DiagGetDisturbData((ushort)m_channelID, deviceId,
+            REC_Result ret = Recording.Recorder.DiagGetDisturbData(m_channelID, deviceId,
                 out cDiagGetDisturbDataPerDevice, measurementId);
             RecorderManager.HandleRecorderResult(ret, "DiagGetDisturbData", m_channelID);
             return ObjectXerox.CreateDisturbDataPerDevice(cDiagGetDisturbDataPerDevice);
@@ -2644,7 +2644,7 @@ namespace TorsaZo.Wrappers.Recorder
         public List<DisturbDataPerDevice> GetDisturbData(ushort measurementId)
         {
             List<CDiagGetDisturbDataPerDevice> cDisturbList = new List<CDiagGetDisturbDataPerDevice>();
-            REC_Result ret = Recording.Recorder.DiagGetDisturbData((ushort)m_channelID, out cDisturbList, measurementId);
+            REC_Result ret = Recording.Recorder.DiagGetDisturbData(m_channelID, out cDisturbList, measurementId);
             RecorderManager.HandleRecorderResult(ret, "DiagGetDisturbData", m_channelID);
             List<DisturbDataPerDevice> disturbList = new List<DisturbDataPerDevice>();
             foreach(CDiagGetDisturbDataPerDevice cDiagGetDisturbDataPerDevice in cDisturbList)
@@ -2661,7 +2661,7 @@ namespace TorsaZo.Wrappers.Recorder
         public List<QualityDataPerDevice> GetQualityData(ushort measurementId, ref ushort lastStationCBAddr)
         {
             List<CDiagGetQualityDataPerDevice> list = new List<CDiagGetQualityDataPerDevice>();
-            REC_Result ret = Recording.Recorder.DiagGetQualityData((ushort)m_channelID, 
+            REC_Result ret = Recording.Recorder.DiagGetQualityData(m_channelID, 
                         out list, ref lastStationCBAddr, measurementId);
             RecorderManager.HandleRecorderResult(ret, "DiagGetQualityData", m_channelID);
             List<QualityDataPerDevice> data = new List<QualityDataPerDevice>();
@@ -2677,7 +2677,7 @@ namespace TorsaZo.Wrappers.Recorder
         public List<QualityDataPerDevice> GetQualityDataPerStation(ushort deviceId)
         {
             List<CDiagGetQualityDataPerDevice?> list = new List<CDiagGetQualityDataPerDevice?>();
-            REC_Result ret = Recording.Recorder.DiagGetQualityData((ushort)m_channelID, deviceId, out list);
+            REC_Result ret = Recording.Recorder.DiagGetQualityData(m_channelID, deviceId, out list);
             RecorderManager.HandleRecorderResult(ret, "DiagGetQualityData", m_channelID);
             List<QualityDataPerDevice> data = new List<QualityDataPerDevice>();
             foreach (CDiagGetQualityDataPerDevice? c in list)
@@ -2696,7 +2696,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             CDiagGetQualityDataPerDevice cDiagGetQualityDataPerDevice;
             cDiagGetQualityDataPerDevice = new CDiagGetQualityDataPerDevice();
-            REC_Result ret = Recording.Recorder.DiagGetQualityData((ushort)m_channelID, stationID,
+            REC_Result ret = Recording.Recorder.DiagGetQualityData(m_channelID, stationID,
                 out cDiagGetQualityDataPerDevice, measurementId);
             RecorderManager.HandleRecorderResult(ret, "DiagGetQualityData", m_channelID);
             return ObjectXerox.CreateQualityDataPerDevice(cDiagGetQualityDataPerDevice);
@@ -2709,7 +2709,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             CDiagGetQualitySummaryData cDiagGetQualitySummaryData;
             cDiagGetQualitySummaryData = new CDiagGetQualitySummaryData();
-            REC_Result ret = Recording.Recorder.DiagGetQualitySummaryData((ushort)m_channelID, out cDiagGetQualitySummaryData,
+            REC_Result ret = Recording.Recorder.DiagGetQualitySummaryData(m_channelID, out cDiagGetQualitySummaryData,
                 measurementId);
             RecorderManager.HandleRecorderResult(ret, "DiagGetQualitySummaryData", m_channelID);
             DiagTimeStamp minTimstamp;
@@ -2741,7 +2741,7 @@ namespace TorsaZo.Wrappers.Recorder
             {
                 // Signal quality and signal level drive the same recorder scan start and stop
                 // calls; they differ only in the flag and the event raised.
-                REC_Result ret = Recording.Recorder.DiagPBT3StartQualityScan((ushort)m_channelID, 
+                REC_Result ret = Recording.Recorder.DiagPBT3StartQualityScan(m_channelID, 
                     measurementId);
                 RecorderManager.HandleRecorderResult(ret, "DiagPBT3StartQualityScan", m_channelID);
                 // Set only after the result is handed on, so it stays clear if that call throws;
@@ -2759,7 +2759,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             if ((m_runningMeasurement & RunningMeasurement.SignalQuality) == RunningMeasurement.SignalQuality)
             {
-                REC_Result ret = Recording.Recorder.DiagPBT3StopQualityScan((ushort)m_channelID);
+                REC_Result ret = Recording.Recorder.DiagPBT3StopQualityScan(m_channelID);
                 RecorderManager.HandleRecorderResult(ret, "DiagPBT3StopQualityScan", m_channelID);
                 m_runningMeasurement ^= RunningMeasurement.SignalQuality;
                 OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.SignalQuality));
@@ -2769,7 +2769,7 @@ namespace TorsaZo.Wrappers.Recorder
 
         public List <TorsaZo.Core.Recorder.SignalLevelData.SignalDataPerDevice> GetSignalData(ushort measurementId, ref ushort lastStationCBAddr) {
             List<CDiagGetQualityDataPerDevicePA> list = new List<CDiagGetQualityDataPerDevicePA>();
-            REC_Result ret = Recording.Recorder.DiagGetQualityDataPA((ushort)m_channelID, 
+            REC_Result ret = Recording.Recorder.DiagGetQualityDataPA(m_channelID, 
                             out list, ref lastStationCBAddr, measurementId);
             RecorderManager.HandleRecorderResult(ret, "DiagGetQualityDataPA", m_channelID);
             List<TorsaZo.Core.Recorder.SignalLevelData.SignalDataPerDevice> data =new List<TorsaZo.Core.Recorder.SignalLevelData.SignalDataPerDevice>();
@@ -2787,7 +2787,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             CDiagGetQualitySummaryDataPA cDiagGetQualitySummaryData;
             cDiagGetQualitySummaryData = new CDiagGetQualitySummaryDataPA();
-            REC_Result ret = Recording.Recorder.DiagGetQualitySummaryDataPA((ushort)m_channelID, out cDiagGetQualitySummaryData,
+            REC_Result ret = Recording.Recorder.DiagGetQualitySummaryDataPA(m_channelID, out cDiagGetQualitySummaryData,
                 measurementId);
             RecorderManager.HandleRecorderResult(ret, "DiagGetQualitySummaryDataPA", m_channelID);
             DiagTimeStamp minTimstamp;
@@ -2815,7 +2815,7 @@ namespace TorsaZo.Wrappers.Recorder
             {
                 // Same recorder scan call as StartSignalQuality, tracked under the SIGNAL_LEVEL
                 // flag.
-                REC_Result ret = Recording.Recorder.DiagPBT3StartQualityScan((ushort)m_channelID,
+                REC_Result ret = Recording.Recorder.DiagPBT3StartQualityScan(m_channelID,
                     measurementId);
                 RecorderManager.HandleRecorderResult(ret, "DiagPBT3StartQualityScan", m_channelID);
                 m_runningMeasurement |= RunningMeasurement.SignalLevel;
@@ -2831,7 +2831,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             if ((m_runningMeasurement & RunningMeasurement.SignalLevel) == RunningMeasurement.SignalLevel)
             {
-                REC_Result ret = Recording.Recorder.DiagPBT3StopQualityScan((ushort)m_channelID);
+                REC_Result ret = Recording.Recorder.DiagPBT3StopQualityScan(m_channelID);
                 RecorderManager.HandleRecorderResult(ret, "DiagPBT3StopQualityScan", m_channelID);
                 m_runningMeasurement ^= RunningMeasurement.SignalLevel;
                 OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.SignalLevel));
@@ -2846,7 +2846,7 @@ namespace TorsaZo.Wrappers.Recorder
             if ((m_runningMeasurement & RunningMeasurement.Trend) == 0)
             {
                 CPBT3LoggerParam cLoggerParam = ObjectXerox.CreateCPBT3LoggerParam(logParam);
-                REC_Result ret = Recording.Recorder.DiagStartPBT3Logger((ushort)m_channelID,
+                REC_Result ret = Recording.Recorder.DiagStartPBT3Logger(m_channelID,
                     cLoggerParam, mesPointID);
                 RecorderManager.HandleRecorderResult(ret, "DiagStartPBT3Logger", m_channelID);
                 // Diagnose is started with the trend when the tool offers it. StopTrend stops
@@ -2871,7 +2871,7 @@ namespace TorsaZo.Wrappers.Recorder
                 {
                     StopDiagnose();
                 }
-                REC_Result ret = Recording.Recorder.DiagStopPBT3Logger((ushort)m_channelID);
+                REC_Result ret = Recording.Recorder.DiagStopPBT3Logger(m_channelID);
                 RecorderManager.HandleRecorderResult(ret, "DiagStopPBT3Logger", m_channelID);
                 m_runningMeasurement ^= RunningMeasurement.Trend;
                 OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.Trend));
@@ -2882,7 +2882,7 @@ namespace TorsaZo.Wrappers.Recorder
         public void RenameTrendFile(ushort mesId, string trendFileName)
         {
             // The name is stored relative to the network path as "trends\<name>".
-            REC_Result ret = Recording.Recorder.DiagSetPBT3LoggerFileName((ushort)m_channelID, Path.Combine("trends", trendFileName),
+            REC_Result ret = Recording.Recorder.DiagSetPBT3LoggerFileName(m_channelID, Path.Combine("trends", trendFileName),
                 mesId);
             RecorderManager.HandleRecorderResult(ret, "RenameTrendFile", m_channelID);
         }
@@ -2993,7 +2993,7 @@ namespace TorsaZo.Wrappers.Recorder
             }
             else if ((m_runningMeasurement & RunningMeasurement.StationScan) == 0)
             {
-                REC_Result ret = Recording.Recorder.DiagStartPBT3StationScan((ushort)m_channelID, (byte)(m_useLiveListForStationScan ? 1 : 0));
+                REC_Result ret = Recording.Recorder.DiagStartPBT3StationScan(m_channelID, (byte)(m_useLiveListForStationScan ? 1 : 0));
                 RecorderManager.HandleRecorderResult(ret, "DiagStartPBT3StationScan", m_channelID);
                 m_runningMeasurement |= RunningMeasurement.StationScan;
                 OnActionStarted(new EventArgs<RunningMeasurement>(RunningMeasurement.StationScan));
@@ -3022,7 +3022,7 @@ namespace TorsaZo.Wrappers.Recorder
             }
             else if ((m_runningMeasurement & RunningMeasurement.StationScan) == RunningMeasurement.StationScan)
             {
-                REC_Result ret = Recording.Recorder.DiagStopPBT3StationScan((ushort)m_channelID);
+                REC_Result ret = Recording.Recorder.DiagStopPBT3StationScan(m_channelID);
                 RecorderManager.HandleRecorderResult(ret, "DiagStopPBT3StationScan", m_channelID);
                 m_runningMeasurement ^= RunningMeasurement.StationScan;
             }
@@ -3032,7 +3032,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             if ((m_runningMeasurement & RunningMeasurement.Osci) == 0)
             {
-                REC_Result ret = Recording.Recorder.StartBC6x0OscilloscopeScan((ushort)m_channelID);
+                REC_Result ret = Recording.Recorder.StartBC6x0OscilloscopeScan(m_channelID);
                 RecorderManager.HandleRecorderResult(ret, "StartBC6x0OscilloscopeScan", m_channelID);
                 m_runningMeasurement |= RunningMeasurement.Osci;
                 OnActionStarted(new EventArgs<RunningMeasurement>(RunningMeasurement.Osci));
@@ -3043,7 +3043,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             if ((m_runningMeasurement & RunningMeasurement.Osci) == RunningMeasurement.Osci)
             {
-                REC_Result ret = Recording.Recorder.StopBC6x0OscilloscopeScan((ushort)m_channelID);
+                REC_Result ret = Recording.Recorder.StopBC6x0OscilloscopeScan(m_channelID);
                 RecorderManager.HandleRecorderResult(ret, "StopBC6x0OscilloscopeScan", m_channelID);
                 m_runningMeasurement ^= RunningMeasurement.Osci;
                 OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.Osci));
@@ -3054,7 +3054,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             CBC600GetOSCIData cBC600GetOSCIData;
             cBC600GetOSCIData = new CBC600GetOSCIData();
-            REC_Result ret = Recording.Recorder.GetBC6x0OscilloscopeData((ushort)m_channelID, out cBC600GetOSCIData);
+            REC_Result ret = Recording.Recorder.GetBC6x0OscilloscopeData(m_channelID, out cBC600GetOSCIData);
             RecorderManager.HandleRecorderResult(ret, "GetOsciData", m_channelID);
 
             DiagTimeStamp timeStamp = new DiagTimeStamp();
@@ -3083,7 +3083,7 @@ namespace TorsaZo.Wrappers.Recorder
             cBC600StartOSCIParam.MesId = startOsciParam.MesId;
             // Passed by ref so the writes reach the Param field even if it is a value type.
             SetOsciParam(startOsciParam.OsciParam, ref cBC600StartOSCIParam.Param);
-            REC_Result ret = Recording.Recorder.SetBC6x0OscilloscopeParam((ushort)m_channelID, cBC600StartOSCIParam);
+            REC_Result ret = Recording.Recorder.SetBC6x0OscilloscopeParam(m_channelID, cBC600StartOSCIParam);
             RecorderManager.HandleRecorderResult(ret, "SetBC6x0OscilloscopeParam", m_channelID);
         }
 
@@ -3170,7 +3170,7 @@ namespace TorsaZo.Wrappers.Recorder
         public DateTime GetBC6x0StartTimeReference()
         {
             DateTime dt = DateTime.Now;
-            REC_Result ret = Recording.Recorder.GetBC6x0StartTimeReference((ushort)m_channelID, out dt);
+            REC_Result ret = Recording.Recorder.GetBC6x0StartTimeReference(m_channelID, out dt);
             RecorderManager.HandleRecorderResult(ret, "GetBC6x0StartTimeReference", m_channelID);
             return dt;
         }
@@ -3198,7 +3198,7 @@ namespace TorsaZo.Wrappers.Recorder
                 if (IsRunningMeasurements(RunningMeasurement.StationScan, RunningMeasurement.SignalQuality))
                 {
                     bool ret = false;
-                    REC_Result state = Recording.Recorder.IsLastActionScanStatusComplete((ushort)m_channelID, out ret);
+                    REC_Result state = Recording.Recorder.IsLastActionScanStatusComplete(m_channelID, out ret);
                     RecorderManager.HandleRecorderResult(state, "IsLastActionScanStatusComplete", m_channelID);
                     if (ret && IsRunningMeasurements(RunningMeasurement.StationScan))
                     {
@@ -3221,7 +3221,7 @@ namespace TorsaZo.Wrappers.Recorder
                 if ((m_runningMeasurement & RunningMeasurement.Diagnose) == RunningMeasurement.Diagnose)
                 {
                     bool ret = false;
-                    REC_Result state = Recording.Recorder.IsDiagShortMeasurementComplete((ushort)m_channelID, out ret);
+                    REC_Result state = Recording.Recorder.IsDiagShortMeasurementComplete(m_channelID, out ret);
                     RecorderManager.HandleRecorderResult(state, "IsDiagShortMeasurementComplete", m_channelID);
                     return ret;
                 }
@@ -3235,7 +3235,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             CDiagGetPBT3BusInfo pbt3BusInfo;
             pbt3BusInfo = new CDiagGetPBT3BusInfo();
-            REC_Result ret = Recording.Recorder.DiagGetPBT3BusInfo((ushort)m_channelID, ref pbt3BusInfo);
+            REC_Result ret = Recording.Recorder.DiagGetPBT3BusInfo(m_channelID, ref pbt3BusInfo);
             RecorderManager.HandleRecorderResult(ret, "DiagGetPBT3BusInfo", m_channelID);
             return (short)pbt3BusInfo.BusState;
         }
@@ -3252,7 +3252,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             CDiagGetPBT3TopoInfo topo_data;
             topo_data = new CDiagGetPBT3TopoInfo();
-            REC_Result ret = Recording.Recorder.DiagGetPBT3TopoInfo((ushort)m_channelID, uiMesId, out topo_data);
+            REC_Result ret = Recording.Recorder.DiagGetPBT3TopoInfo(m_channelID, uiMesId, out topo_data);
             RecorderManager.HandleRecorderResult(ret, "DiagGetPBT3TopoInfo", m_channelID);
             topoInfo.IsTopoMeasured = topo_data.bIsTopoMeasured > 0 ? true : false;
             topoInfo.StartMeasurementTime = topo_data.TopoStartTimeRef;
@@ -3283,7 +3283,7 @@ namespace TorsaZo.Wrappers.Recorder
             topo_data.TopoData.Progresses = topoInfo.Progresses;
             topo_data.TopoData.Distances = topoInfo.Distances;
             topo_data.TopoData.Status = topoInfo.Status;
-            REC_Result ret = Recording.Recorder.DiagSetPBT3TopoInfo((ushort)m_channelID, topoInfo.MesId, topo_data);
+            REC_Result ret = Recording.Recorder.DiagSetPBT3TopoInfo(m_channelID, topoInfo.MesId, topo_data);
             RecorderManager.HandleRecorderResult(ret, "DiagSetPBT3TopoInfo", m_channelID);
         }
 
@@ -3297,7 +3297,7 @@ namespace TorsaZo.Wrappers.Recorder
             {
                 CPBT3TopoParam cPBT3TopoParam = new CPBT3TopoParam();
                 cPBT3TopoParam.Stations = stations;
-                REC_Result ret = Recording.Recorder.DiagStartPBT3TopoScan((ushort)m_channelID, m_currentTopoMeasPoint.Id, cPBT3TopoParam);
+                REC_Result ret = Recording.Recorder.DiagStartPBT3TopoScan(m_channelID, m_currentTopoMeasPoint.Id, cPBT3TopoParam);
                 RecorderManager.HandleRecorderResult(ret, "DiagStartPBT3TopoScan", m_channelID);
                 m_runningMeasurement |= RunningMeasurement.Topology;
                 OnActionStarted(new EventArgs<RunningMeasurement>(RunningMeasurement.Topology));
@@ -3310,7 +3310,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             if ((m_runningMeasurement & RunningMeasurement.Topology) == RunningMeasurement.Topology)
             {
-                REC_Result ret = Recording.Recorder.DiagStopPBT3TopoScan((ushort)m_channelID);
+                REC_Result ret = Recording.Recorder.DiagStopPBT3TopoScan(m_channelID);
                 RecorderManager.HandleRecorderResult(ret, "DiagStopPBT3TopoScan", m_channelID);
                 m_runningMeasurement ^= RunningMeasurement.Topology;
                 OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.Topology));
@@ -3324,7 +3324,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             if ((m_runningMeasurement & RunningMeasurement.MasterSimulator) == 0)
             {
-                REC_Result ret = Recording.Recorder.PBT3StartMasterSimulator((ushort)m_channelID);
+                REC_Result ret = Recording.Recorder.PBT3StartMasterSimulator(m_channelID);
                 // This result becomes a dedicated exception, thrown before the generic result
                 // handling, so StartAutomaticSequence can catch it.
                 if (ret == REC_Result.PBT3_START_MASTER_SIMULATOR_FAILED)
@@ -3349,7 +3349,7 @@ namespace TorsaZo.Wrappers.Recorder
                 m_connectedTool.DeviceDescriptor.DeviceState == DeviceState.ToolStateConnected && 
                 (m_runningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator)
             {
-                REC_Result ret = Recording.Recorder.PBT3StopMasterSimulator((ushort)m_channelID);
+                REC_Result ret = Recording.Recorder.PBT3StopMasterSimulator(m_channelID);
                 RecorderManager.HandleRecorderResult(ret, "PBT3StopMasterSimulator", m_channelID);
                 m_runningMeasurement ^= RunningMeasurement.MasterSimulator;
                 OnActionStopped(new EventArgs<RunningMeasurement>(RunningMeasurement.MasterSimulator));
@@ -3367,7 +3367,7 @@ namespace TorsaZo.Wrappers.Recorder
         //      Resets the PBT data.
         public void DDBResetPBT3Data()
         {
-            REC_Result ret = Recording.Recorder.DDBResetPBT3Data((ushort)m_channelID);
+            REC_Result ret = Recording.Recorder.DDBResetPBT3Data(m_channelID);
             RecorderManager.HandleRecorderResult(ret, "DDBResetPBT3Data", m_channelID);
 
             SetBaudRate(m_network.BaudrateIndex);
@@ -3384,7 +3384,7 @@ namespace TorsaZo.Wrappers.Recorder
         public ushort GetQualityThreshold()
         {
             ushort qualityThreshold = (ushort)ConstantsBC.INVALID_VALUE;
-            REC_Result ret = Recording.Recorder.GetQualThreshold((ushort)m_channelID, out qualityThreshold);
+            REC_Result ret = Recording.Recorder.GetQualThreshold(m_channelID, out qualityThreshold);
             RecorderManager.HandleRecorderResult(ret, "GetQualityThreshold", m_channelID);
             return qualityThreshold;
         }
@@ -3393,7 +3393,7 @@ namespace TorsaZo.Wrappers.Recorder
         //      Sets the PBT3 quality threshold value.
         public void SetQualityThreshold(ushort qualityThreshold)
         {
-            REC_Result ret = Recording.Recorder.SetQualThreshold((ushort)m_channelID, qualityThreshold);
+            REC_Result ret = Recording.Recorder.SetQualThreshold(m_channelID, qualityThreshold);
             RecorderManager.HandleRecorderResult(ret, "SetQualityThreshold", m_channelID);
         }
         #endregion
@@ -3405,7 +3405,7 @@ namespace TorsaZo.Wrappers.Recorder
         {
             CCriticalThresholdsPA cCriticalThresholdsPA;
             cCriticalThresholdsPA = new CCriticalThresholdsPA();
-            REC_Result ret = Recording.Recorder.GetCriticalThresholdsPA((ushort)m_channelID, out cCriticalThresholdsPA);
+            REC_Result ret = Recording.Recorder.GetCriticalThresholdsPA(m_channelID, out cCriticalThresholdsPA);
             RecorderManager.HandleRecorderResult(ret, "GetCriticalThresholdsPA", m_channelID);
             CriticalThresholdsPA thresholds = new CriticalThresholdsPA();
             thresholds.CritDCVoltageThreshold = (byte)cCriticalThresholdsPA.CritDCVoltageThreshold;
@@ -3427,7 +3427,7 @@ namespace TorsaZo.Wrappers.Recorder
             cCriticalThresholdsPA.LowerACThreshold = critThresholds.LowerACThreshold;
             cCriticalThresholdsPA.UpperACThreshold = critThresholds.UpperACThreshold;
             cCriticalThresholdsPA.CritJitterThreshold = critThresholds.CritJitterThreshold;
-            REC_Result ret = Recording.Recorder.SetCriticalThresholdsPA((ushort)m_channelID, cCriticalThresholdsPA);
+            REC_Result ret = Recording.Recorder.SetCriticalThresholdsPA(m_channelID, cCriticalThresholdsPA);
             RecorderManager.HandleRecorderResult(ret, "SetCriticalThresholdsPA", m_channelID);
         }
 
@@ -3440,7 +3440,7 @@ namespace TorsaZo.Wrappers.Recorder
             CDiagGetMainView mainViewData;
             mainViewData = new CDiagGetMainView();
             // The measuring point id is cast to byte, so ids above 255 keep only their low 8 bits.
-            REC_Result ret = Recording.Recorder.DiagGetMainDiagView((ushort)m_channelID, (byte)mesPointId, out mainViewData);
+            REC_Result ret = Recording.Recorder.DiagGetMainDiagView(m_channelID, (byte)mesPointId, out mainViewData);
             RecorderManager.HandleRecorderResult(ret, "GetMainDiagViewData", m_channelID);
             ObjectXerox.UpdateOverviewData(overviewData, mainViewData, m_runningMeasurement, FormattedRunningMeasurement, m_visibleStationsCounter, Network.BaudrateIndex, m_isQuickMeasurementCancelled);
         }
@@ -3915,7 +3915,7 @@ namespace TorsaZo.Wrappers.Recorder
                 {
                     System.Threading.Thread.Sleep(1500);
                 }
-                REC_Result ret = Recording.Recorder.Close((ushort)m_channelID);
+                REC_Result ret = Recording.Recorder.Close(m_channelID);
                 RecorderManager.HandleRecorderResult(ret, "Close", m_channelID);
                 // Set only after the close result is handed on. Because Dispose sets m_disposed
                 // first, a close that throws is not retried through Dispose.
