@@ -2158,7 +2158,7 @@ namespace TorsaZo.Wrappers.Recorder
                 // The cast relies on E_SnapshotVersionCheck and SnapshotVersionCheck sharing
                 // numeric values. UNKNOWN is returned when there is no header or its version text
                 // cannot be split.
-                return (SnapshotVersionCheck)Recording.Recorder.CheckVersion((int)mainVersion, (int)subVersion);
+                return (SnapshotVersionCheck)Recording.Recorder.CheckVersion(mainVersion, subVersion);
             }
             return SnapshotVersionCheck.Unknown;
         }
