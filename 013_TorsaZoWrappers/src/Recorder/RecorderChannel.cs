@@ -3237,7 +3237,7 @@ namespace TorsaZo.Wrappers.Recorder
             pbt3BusInfo = new CDiagGetPBT3BusInfo();
             REC_Result ret = Recording.Recorder.DiagGetPBT3BusInfo(m_channelID, ref pbt3BusInfo);
             RecorderManager.HandleRecorderResult(ret, "DiagGetPBT3BusInfo", m_channelID);
-            return (short)pbt3BusInfo.BusState;
+            return pbt3BusInfo.BusState;
         }
         public void DiagGetPBT3TopoInfo(TorsaZo.Core.Recorder.PBT3TopoInfo topoInfo)
         {
