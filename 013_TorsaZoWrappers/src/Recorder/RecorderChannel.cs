@@ -2775,8 +2775,7 @@ namespace TorsaZo.Wrappers.Recorder
             List<TorsaZo.Core.Recorder.SignalLevelData.SignalDataPerDevice> data =new List<TorsaZo.Core.Recorder.SignalLevelData.SignalDataPerDevice>();
             foreach(CDiagGetQualityDataPerDevicePA c in list)
             {
-                TorsaZo.Core.Recorder.SignalLevelData.SignalDataPerDevice dat = ObjectXerox.CreateSignalDataPerDevice(c);
-                data.Add(dat);
+                data.Add(ObjectXerox.CreateSignalDataPerDevice(c));
             }
             return data;
         }
