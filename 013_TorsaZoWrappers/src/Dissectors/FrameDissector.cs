@@ -272,7 +272,7 @@ namespace TorsaZo.Wrappers.Dissectors
         {
             // Overheads depend on the baud rate, so the fixed byte counts differ between the two
             // tables. Any format not listed returns just the payload length.
-            if (baudRate == (long)PBWrapper.Baudrate[14])
+            if (baudRate == (long)PBWrapper.Baudrate[PBWrapper.PROFIBUS_BAUDRATE_ARRAY_INDEX_PA])
             {
                 switch (displayFrame.FrameFormat)
                 {

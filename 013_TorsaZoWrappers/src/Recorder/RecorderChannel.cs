@@ -563,7 +563,7 @@ namespace TorsaZo.Wrappers.Recorder
             REC_Result ret = Recording.Recorder.GetBaudRate(m_channelID, ref index);
             RecorderManager.HandleRecorderResult(ret, "GetBaudRate", m_channelID);
             // Fallback used when the recorder answers with an index outside the table.
-            baudrate = PBWrapper.Baudrate[14];
+            baudrate = PBWrapper.Baudrate[PBWrapper.PROFIBUS_BAUDRATE_ARRAY_INDEX_PA];
             short baudrateValue = (short)index;
             // On BC500 with a fixed network baudrate, a device answer that differs from the
             // request is written back into the network settings. With bxAuto nothing is written.
