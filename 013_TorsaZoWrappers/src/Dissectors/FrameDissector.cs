@@ -326,10 +326,10 @@ namespace TorsaZo.Wrappers.Dissectors
             {
                 // A frame counts as DP-V0 when the master side uses SAP 62, when both SAPs are 54,
                 // or when both are 255.
-                return (m_displayFrame.IsRequestTelegram && m_displayFrame.SSAP == 62)
-                    || (!m_displayFrame.IsRequestTelegram && m_displayFrame.DSAP == 62)
-                    || (m_displayFrame.DSAP == 54 && m_displayFrame.SSAP == 54)
-                    || (m_displayFrame.DSAP == 255 && m_displayFrame.SSAP == 255);
+                return (m_displayFrame.IsRequestTelegram && m_displayFrame.SSAP == DissectorConstants.VAL_MS0_SAP)
+                    || (!m_displayFrame.IsRequestTelegram && m_displayFrame.DSAP == DissectorConstants.VAL_MS0_SAP)
+                    || (m_displayFrame.DSAP == DissectorConstants.VAL_MM_SAP && m_displayFrame.SSAP == DissectorConstants.VAL_MM_SAP)
+                    || (m_displayFrame.DSAP == DissectorConstants.VAL_NIL_SAP && m_displayFrame.SSAP == DissectorConstants.VAL_NIL_SAP);
             }
         }
 

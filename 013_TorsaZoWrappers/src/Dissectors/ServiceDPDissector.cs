@@ -47,13 +47,13 @@ namespace TorsaZo.Wrappers.Dissectors
 		{
 			get
 			{
-				if( m_displayFrame.IsRequestTelegram && m_displayFrame.SSAP == 0x3E ) //62 )
+				if( m_displayFrame.IsRequestTelegram && m_displayFrame.SSAP == DissectorConstants.VAL_MS0_SAP ) //62 )
 					return true;
-				if( !m_displayFrame.IsRequestTelegram && m_displayFrame.DSAP == 0x3E ) //62 )
+				if( !m_displayFrame.IsRequestTelegram && m_displayFrame.DSAP == DissectorConstants.VAL_MS0_SAP ) //62 )
 					return true;
-				if( ( m_displayFrame.DSAP == 0x36 ) && ( m_displayFrame.SSAP == 0x36 ) )	//54 && 54
+				if( ( m_displayFrame.DSAP == DissectorConstants.VAL_MM_SAP ) && ( m_displayFrame.SSAP == DissectorConstants.VAL_MM_SAP ) )	//54 && 54
 					return true;
-				return ( ( m_displayFrame.DSAP == 0xFF ) && ( m_displayFrame.SSAP == 0xFF ) );
+				return ( ( m_displayFrame.DSAP == DissectorConstants.VAL_NIL_SAP ) && ( m_displayFrame.SSAP == DissectorConstants.VAL_NIL_SAP ) );
 			}
 		}
 
