@@ -24,13 +24,13 @@ namespace TorsaZo.Wrappers.Dissectors
 			{
 				switch( m_displayFrame.IsRequestTelegram ? m_displayFrame.DSAP : m_displayFrame.SSAP )
 				{
-				case 0x3E: // 62:
+				case DissectorConstants.VAL_DPV0_MS_DSAP_CHK_CONFIG: // 62:
 					m_innerDissectors.Add( new DPV0CheckConfigDissector( m_displayFrame ) );
 					break;
-				case 0x3C: // 60:
+				case DissectorConstants.VAL_DPV0_MS_DSAP_DIAGNOSIS: // 60:
 					m_innerDissectors.Add( new DPV0DiagnoseDissector( m_displayFrame ) );
 					break;
-				case 0x3D: // 61:
+				case DissectorConstants.VAL_DPV0_MS_DSAP_SET_PARAM: // 61:
 					m_innerDissectors.Add( new DPV0SetParametersDissector( m_displayFrame ) );
 					break;
 				}
@@ -134,7 +134,7 @@ namespace TorsaZo.Wrappers.Dissectors
 			byte functionNum = 0x00;
 
 			// to get the node informations
-			if( ( m_displayFrame.DSAP == 0x36 ) && ( m_displayFrame.SSAP == 0x36 ) )
+			if( ( m_displayFrame.DSAP == DissectorConstants.VAL_MM_SAP ) && ( m_displayFrame.SSAP == DissectorConstants.VAL_MM_SAP ) )
 			{
 				TreeNodeInfo FunctionNodeInfo = new TreeNodeInfo( FRAME_NODE_KEYS.FNK_FUNCTION_NUM );
 				FunctionNodeInfo.Nodes.Add( new TreeNodeInfo( FRAME_NODE_KEYS.FNK_FN_ERROR_FRAME
@@ -165,7 +165,7 @@ namespace TorsaZo.Wrappers.Dissectors
 			switch( otherSapVal )
 			{
 			// 36 is disseccted in the functionnum part
-			case 0x37:
+			case DissectorConstants.VAL_DPV0_MS_DSAP_SET_SLAVE_ADD:
 				// Set_slave_address
 				if( m_displayFrame.IsRequestTelegram )
 				{
@@ -182,7 +182,7 @@ namespace TorsaZo.Wrappers.Dissectors
 						, ":" , ByteFormatter.Format( m_displayFrame.RawData , 4 ) ) );
 				}
 				break;
-			case 0x38:
+			case DissectorConstants.VAL_DPV0_MS_DSAP_READ_INPUT:
 				// The input data is only shown on a response that has at least one byte.
 				if( !m_displayFrame.IsRequestTelegram && m_displayFrame.RawData.Length > 0 )
 				{
@@ -190,14 +190,14 @@ namespace TorsaZo.Wrappers.Dissectors
 						, ":" , ByteFormatter.Format( m_displayFrame.RawData , 0 ) ) );
 				}
 				break;
-			case 0x39:
+			case DissectorConstants.VAL_DPV0_MS_DSAP_READ_OUTPUT:
 				if( !m_displayFrame.IsRequestTelegram && m_displayFrame.RawData.Length > 0 )
 				{
 					subList.Add( new TreeNodeInfo( FRAME_NODE_KEYS.FNK_READ_OUTPUT_DATA
 						, ":" , ByteFormatter.Format( m_displayFrame.RawData , 0 ) ) );
 				}
 				break;
-			case 0x3A:
+			case DissectorConstants.VAL_DPV0_MS_DSAP_GLOBAL_CONTROL:
 				// Global control
 				if( m_displayFrame.IsRequestTelegram )
 				{
@@ -219,14 +219,14 @@ namespace TorsaZo.Wrappers.Dissectors
 						, ":" , ByteFormatter.Format( m_displayFrame.RawData , 1 , 1 ) ) );
 				}
 				break;
-			case 0x3B:
+			case DissectorConstants.VAL_DPV0_MS_DSAP_GET_CONFIG:
 				if( !m_displayFrame.IsRequestTelegram )
 				{
 					subList.Add( new TreeNodeInfo( FRAME_NODE_KEYS.FNK_GET_CONFIG_DATA
 						, ":" , ByteFormatter.Format( m_displayFrame.RawData , 0 ) ) );
 				}
 				break;
-			case 0xFF:
+			case DissectorConstants.VAL_NIL_SAP:
 				// Data Exchange
 				if( m_displayFrame.IsRequestTelegram )
 				{
@@ -262,7 +262,7 @@ namespace TorsaZo.Wrappers.Dissectors
 					}
 				}
 				break;
-			case 0x36:
+			case DissectorConstants.VAL_MM_SAP:
 				// the function number decides what is decoded
 				switch( functionNum )
 				{
