@@ -98,7 +98,7 @@ namespace TorsaZo.Wrappers.Dissectors
 
 					// Both bounds are exclusive, so 0x48 through 0x5C go to the acyclic service
 					// decoder. For example, 0x5C (alarm ack) is included and 0x5D is not.
-					if( ( functionNum > 0x47 ) && ( functionNum < 0x5D ) )
+					if( ( functionNum > DissectorConstants.MIN_DPV1_FC ) && ( functionNum < DissectorConstants.MAX_DPV1_FC ) )
 					{
 						serviceNode.Nodes.AddRange( DPV1Dissect( functionNum ) );
 					}
@@ -106,7 +106,7 @@ namespace TorsaZo.Wrappers.Dissectors
 					{
 						// This range covers 0xD1 through 0xDF. Any other value falls through to
 						// the read/write decoder, including 0x5E and 0x5F.
-						if( ( functionNum > 0xD0 ) && ( functionNum <= 0xDF ) )
+						if( ( functionNum > DissectorConstants.MIN_DP_NRS_FC ) && ( functionNum <= DissectorConstants.MAX_DP_NRS_FC ) )
 						{
 							serviceNode.Nodes.AddRange( DPNegativeResponseDecode() );
 						}
@@ -519,7 +519,7 @@ namespace TorsaZo.Wrappers.Dissectors
 				, ":" , ByteFormatter.Format( m_displayFrame.RawData , 1 , 1 ) );
 			subList.Add( master );
 
-			if( errorDecode == 0x80 )
+			if( errorDecode == DissectorConstants.VAL_ERROR_DECODE_DPV1 )
 			{
 				// this is an error code decode path
 				subList.Add( new TreeNodeInfo( FRAME_NODE_KEYS.FNK_ERROR_CLASS
