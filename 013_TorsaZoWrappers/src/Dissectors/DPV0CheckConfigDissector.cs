@@ -27,7 +27,7 @@ namespace TorsaZo.Wrappers.Dissectors
 
             // Only frames on service access point 62 are decoded; the request side uses DSAP and
             // the response side SSAP, so both directions are matched. Any other SAP yields null.
-            if (sap == 62)
+            if (sap == DissectorConstants.VAL_DPV0_MS_DSAP_CHK_CONFIG)
             {
                 TreeNodeInfo chkcfgDataNode = new TreeNodeInfo(FRAME_NODE_KEYS.FNK_CHK_CONFIG_DATA, ":", ByteFormatter.Format(m_displayFrame.RawData,0));
 
