@@ -37,17 +37,17 @@ namespace TorsaZo.Wrappers.Dissectors
                 {
                     switch (sapAddress)
                     {
-                        case 62: // Configuration
+                        case DissectorConstants.VAL_DPV0_MS_DSAP_CHK_CONFIG: // Configuration
                             m_innerDissectors.Add(new ConfigurationDissector(m_displayFrame));
                             break;
-                        case 60: // Diagnosis
+                        case DissectorConstants.VAL_DPV0_MS_DSAP_DIAGNOSIS: // Diagnosis
                             // Diagnosis frames with no payload get no diagnosis node.
                             if (m_displayFrame.RawData.Length > 0)  // Data only for master > slave
                             {
                                 m_innerDissectors.Add(new DiagnosisDisector(m_displayFrame));
                             }
                             break;
-                        case 61: // Parameters
+                        case DissectorConstants.VAL_DPV0_MS_DSAP_SET_PARAM: // Parameters
                             m_innerDissectors.Add(new ParametersDissector(m_displayFrame));
                             break;
                         case 55: // Clock
