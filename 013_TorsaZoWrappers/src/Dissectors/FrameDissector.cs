@@ -162,8 +162,8 @@ namespace TorsaZo.Wrappers.Dissectors
                     break;
 
                 default:
-                    byte serviceType = (byte)(frame.Header.Pattern.ServiceType2 & 0x3F);
-                    byte serviceType4 = (byte)(frame.Header.Pattern.ServiceType4 & 0x3F);
+                    byte serviceType = (byte)(frame.Header.Pattern.ServiceType2 & DissectorConstants.FDL_SERVICE_MASK);
+                    byte serviceType4 = (byte)(frame.Header.Pattern.ServiceType4 & DissectorConstants.FDL_SERVICE_MASK);
 
                     // ServiceType4 values below 12 mark a request. From 12 up the frame is a
                     // response and ServiceType4 replaces ServiceType2 as the FDL service type.
