@@ -122,18 +122,18 @@ namespace TorsaZo.Wrappers.Dissectors.Diagnose
 
                     // When several files match, the first entry returned by GetFiles is used, and
                     // that order is not guaranteed.
-                    var gsdFile = Directory.GetFiles(TorsaZoConfiguration.GsdsRootPath, fileFilter);
-                    if (gsdFile.Length > 0)
+                    var gsdFiles = Directory.GetFiles(TorsaZoConfiguration.GsdsRootPath, fileFilter);
+                    if (gsdFiles.Length > 0)
                     {
-                        return gsdFile[0];
+                        return gsdFiles[0];
                     }
 
                     // file with ending .gsd?
-                    var gsdFile2 = string.Format("*{0:x4}*.gsd", identNo);
-                    gsdFile = Directory.GetFiles(TorsaZoConfiguration.GsdsRootPath, gsdFile2);
-                    if (gsdFile.Length > 0)
+                    var gsdFileFilter = string.Format("*{0:x4}*.gsd", identNo);
+                    gsdFiles = Directory.GetFiles(TorsaZoConfiguration.GsdsRootPath, gsdFileFilter);
+                    if (gsdFiles.Length > 0)
                     {
-                        return gsdFile[0];
+                        return gsdFiles[0];
                     }
                 }
             }
