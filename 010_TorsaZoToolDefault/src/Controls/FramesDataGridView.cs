@@ -336,8 +336,7 @@ namespace TorsaZo.ToolDefault.Controls
 			} 
 			else 
 			{
-				DataObject result = base.GetClipboardContent();
-				return result;
+				return base.GetClipboardContent();
 			}
 		}
 		

@@ -155,8 +155,7 @@ namespace TorsaZo.ToolBC700.Viewers.Cable
             XmlAttributeOverrides overrides = new XmlAttributeOverrides();
             overrides.Add(typeof(CableLoggerHeaderRoot), headerAttributes);
 
-            XmlSerializer serializer = new XmlSerializer(typeof(CableLoggerHeaderRoot), overrides);
-            return serializer;
+            return new XmlSerializer(typeof(CableLoggerHeaderRoot), overrides);
         }
 
         private void ReadResultData()
