@@ -32,7 +32,7 @@ namespace TorsaZo.ToolDefault.Viewers {
 
     private void tsMenuItemShowHexadecimal_Click(object sender, EventArgs e)
     {
-      ((Control)tvFrameHexadecimal).BringToFront();
+      tvFrameHexadecimal.BringToFront();
       FrameViewerSettings.Instance.IsHexadecimalDisplay = true;
     }
 
@@ -297,7 +297,7 @@ namespace TorsaZo.ToolDefault.Viewers {
         SetNavigationButtonsState();
 
         tsStatusLabelTotalCount.Text = Translation.FrvwFrameCountTxtFormat(m_framesBufferObject.RecorderFramesCount);
-        ((ToolStripProgressBar)tsProgressBufferUsage).Value = GetProgressBufferValue(m_framesBufferObject.RecorderFramesCount);
+        tsProgressBufferUsage.Value = GetProgressBufferValue(m_framesBufferObject.RecorderFramesCount);
       }
     }
 
@@ -322,7 +322,7 @@ namespace TorsaZo.ToolDefault.Viewers {
         else
         {
           m_viewerButtonState.StopMeasurement();
-          ((ToolStripProgressBar)tsProgressBufferUsage).Value = ((ToolStripProgressBar)tsProgressBufferUsage).Maximum;
+          tsProgressBufferUsage.Value = tsProgressBufferUsage.Maximum;
         }
       }
       else if (m_recordingSettings.InstantRecording.RingBuffer)
@@ -558,7 +558,7 @@ namespace TorsaZo.ToolDefault.Viewers {
         SetNavigationButtonsState();
 
         tsStatusLabelTotalCount.Text = Translation.FrvwFrameCountTxtFormat(m_framesBufferObject.RecorderFramesCount);
-        ((ToolStripProgressBar)tsProgressBufferUsage).Value = GetProgressBufferValue(m_framesBufferObject.RecorderFramesCount);
+        tsProgressBufferUsage.Value = GetProgressBufferValue(m_framesBufferObject.RecorderFramesCount);
 
         // The snapshot summary reuses the text already shown in the long-term recording labels.
         lblSnapshotInfo.Text = Translation.FrvwSnapshotInfoFormat(lblTimeElapsed.Text, lblFileName.Text, lblFileSize.Text, m_framesBufferObject.RecorderFramesCount);
@@ -605,7 +605,7 @@ namespace TorsaZo.ToolDefault.Viewers {
           PrintReportForm printReport = new PrintReportForm(Translation.FrvwPrtFrames);
           string reportPath = Path.Combine(TorsaZoConfiguration.ReportsRootPath, PRINT_FRAMES_REPORT);
           printReport.RefreshReport(reportPath, GetHeaderTitle(), "ReportFrames", printableFrames, Translation.ResourceManager, reportInfo);
-          ((Control)printReport).Show();
+          printReport.Show();
         }
       }
       else

@@ -270,7 +270,7 @@ namespace TorsaZo.ToolDefault.Viewers
                     SelectGridRow(searchedFrame);
                     // The stored position is moved past the hit, so repeated Find Next or Find
                     // Previous calls step through the matches instead of stopping on the same one.
-                    searchFrameEventArgs.CurrentPos = (searchFrameEventArgs.SearchMode == SearchFrameMode.Next ? (int)searchedFrame + 1 : (int)searchedFrame - 1);
+                    searchFrameEventArgs.CurrentPos = (searchFrameEventArgs.SearchMode == SearchFrameMode.Next ? searchedFrame + 1 : searchedFrame - 1);
                     frameFound = true;
                 }
                 
