@@ -251,14 +251,14 @@ namespace TorsaZo.ToolBC700.Viewers.Network
             // Limit markers are drawn only when the limit lies within
             // SIGNAL_MIN_VALUE..SIGNAL_MAX_VALUE (150..1500). This keeps ValueToPixelPA inside the
             // log ruler. Each marker is drawn twice, one pixel apart, for a two-tone edge.
-            if (m_isCriticalValueVisible && (m_lowerLimitValue >= 150 && m_lowerLimitValue <= 1500) )
+            if (m_isCriticalValueVisible && (m_lowerLimitValue >= SIGNAL_MIN_VALUE && m_lowerLimitValue <= SIGNAL_MAX_VALUE) )
             {
                 pixel = RulersRenderer.ValueToPixelPA(Convert.ToUInt16(m_lowerLimitValue),
                      m_offsetY + m_imageRenderer.RulerLeftRectangle.Height);
                 m_imageRenderer.DrawCriticalValueMarkerLeft(graphics, pixel + m_imageRenderer.RulerLeftRectangle.Top, Pens.Yellow, Brushes.Yellow);
                 m_imageRenderer.DrawCriticalValueMarkerLeft(graphics, pixel + m_imageRenderer.RulerLeftRectangle.Top + 1, Pens.LightGray, Brushes.Yellow);
             }
-            if (m_isCriticalValueVisible && (m_upperLimitValue >= 150 && m_upperLimitValue <= 1500))
+            if (m_isCriticalValueVisible && (m_upperLimitValue >= SIGNAL_MIN_VALUE && m_upperLimitValue <= SIGNAL_MAX_VALUE))
             {
                 pixel = RulersRenderer.ValueToPixelPA(Convert.ToUInt16(m_upperLimitValue),
                      m_offsetY + m_imageRenderer.RulerLeftRectangle.Height);
