@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using TorsaZo.Configuration.Definitions;
 using TorsaZo.Core;
+using TorsaZo.Core.Forms;
 using TorsaZo.Core.Recorder;
 using TorsaZo.ToolBC600.Resources;
 using TorsaZo.Wrappers;
@@ -89,7 +90,7 @@ namespace TorsaZo.ToolBC600.Viewers
                 // other value is printed as a number with group separators (N0), so 1234 is shown
                 // as "1,234" under an en-US culture. The check order matters only because the two
                 // special values are distinct.
-                if (qualityData.MinQuality == 65535)
+                if (qualityData.MinQuality == StationsViewerConstants.NOT_MEASURED_VALUE)
                 {
                     txtStationDetailQMin.Text = CommonTranslation.QualogNotMeasuredBarShortTxt;
                 }
@@ -99,10 +100,10 @@ namespace TorsaZo.ToolBC600.Viewers
                 }
                 else
                 {
-                    txtStationDetailQMin.Text = qualityData.MinQuality.ToString("N0");
+                    txtStationDetailQMin.Text = qualityData.MinQuality.ToString(StationsViewerConstants.NUMBER_FORMAT);
                 }
 
-                if (qualityData.Quality == 65535)
+                if (qualityData.Quality == StationsViewerConstants.NOT_MEASURED_VALUE)
                 {
                     txtStationDetailQMes.Text = CommonTranslation.QualogNotMeasuredBarShortTxt;
                 }
@@ -112,10 +113,10 @@ namespace TorsaZo.ToolBC600.Viewers
                 }
                 else
                 {
-                    txtStationDetailQMes.Text = qualityData.Quality.ToString("N0");
+                    txtStationDetailQMes.Text = qualityData.Quality.ToString(StationsViewerConstants.NUMBER_FORMAT);
                 }
 
-                if (qualityData.MaxQuality == 65535)
+                if (qualityData.MaxQuality == StationsViewerConstants.NOT_MEASURED_VALUE)
                 {
                     txtStationDetailQMax.Text = CommonTranslation.QualogNotMeasuredBarShortTxt;
                 }
@@ -125,7 +126,7 @@ namespace TorsaZo.ToolBC600.Viewers
                 }
                 else
                 {
-                    txtStationDetailQMax.Text = qualityData.MaxQuality.ToString("N0");
+                    txtStationDetailQMax.Text = qualityData.MaxQuality.ToString(StationsViewerConstants.NUMBER_FORMAT);
                 }
 
                 // for all timestamps, check what we have time measurements (recorder_measuringtime), if no, then display "-"
@@ -136,31 +137,31 @@ namespace TorsaZo.ToolBC600.Viewers
                 // Error counters check only 65535 for the not-measured text; 65534 has no special
                 // case here. The text is always wrapped in the same format string, so the label
                 // keeps its wording whether a number or the not-measured text is shown.
-                if (qualityData.ErrorsGlitch == 65535)
+                if (qualityData.ErrorsGlitch == StationsViewerConstants.NOT_MEASURED_VALUE)
                 {
                     txtStationDetailGlitch.Text = Translation.StavwdgvStationErrorsGlitchTxtFormat(CommonTranslation.QualogNotMeasuredBarShortTxt);
                 }
                 else
                 {
-                    txtStationDetailGlitch.Text = Translation.StavwdgvStationErrorsGlitchTxtFormat(qualityData.ErrorsGlitch.ToString("N0"));
+                    txtStationDetailGlitch.Text = Translation.StavwdgvStationErrorsGlitchTxtFormat(qualityData.ErrorsGlitch.ToString(StationsViewerConstants.NUMBER_FORMAT));
                 }
 
-                if (qualityData.ErrorsEdge == 65535)
+                if (qualityData.ErrorsEdge == StationsViewerConstants.NOT_MEASURED_VALUE)
                 {
                     txtStationDetailEdge.Text = Translation.StavwdgvStationErrorsEdgeTxtFormat(CommonTranslation.QualogNotMeasuredBarShortTxt);
                 }
                 else
                 {
-                    txtStationDetailEdge.Text = Translation.StavwdgvStationErrorsEdgeTxtFormat(qualityData.ErrorsEdge.ToString("N0"));
+                    txtStationDetailEdge.Text = Translation.StavwdgvStationErrorsEdgeTxtFormat(qualityData.ErrorsEdge.ToString(StationsViewerConstants.NUMBER_FORMAT));
                 }
 
-                if (qualityData.ErrorsLevel == 65535)
+                if (qualityData.ErrorsLevel == StationsViewerConstants.NOT_MEASURED_VALUE)
                 {
                     txtStationDetailLevel.Text = Translation.StavwdgvStationErrorsLevelTxtFormat(CommonTranslation.QualogNotMeasuredBarShortTxt);
                 }
                 else
                 {
-                    txtStationDetailLevel.Text = Translation.StavwdgvStationErrorsLevelTxtFormat(qualityData.ErrorsLevel.ToString("N0"));
+                    txtStationDetailLevel.Text = Translation.StavwdgvStationErrorsLevelTxtFormat(qualityData.ErrorsLevel.ToString(StationsViewerConstants.NUMBER_FORMAT));
                 }
             }
 
@@ -168,7 +169,7 @@ namespace TorsaZo.ToolBC600.Viewers
             {
                 if (disturbDataPerDevice != null)
                 {
-                    if (disturbDataPerDevice.DisturbData.MinSignalNoise == 65535)
+                    if (disturbDataPerDevice.DisturbData.MinSignalNoise == StationsViewerConstants.NOT_MEASURED_VALUE)
                     {
                         txtStationDetailSMin.Text = CommonTranslation.QualogNotMeasuredBarShortTxt;
                     }
@@ -180,10 +181,10 @@ namespace TorsaZo.ToolBC600.Viewers
                     {
                         // This divides by 1000f, a float, rather than 1000, so fractions of a volt
                         // are kept. Integer division would turn 1234 into 1.
-                        txtStationDetailSMin.Text = string.Format("{0:N2} V", disturbDataPerDevice.DisturbData.MinSignalNoise / 1000f);
+                        txtStationDetailSMin.Text = string.Format(StationsViewerConstants.VOLTAGE_FORMAT, disturbDataPerDevice.DisturbData.MinSignalNoise / 1000f);
                     }
 
-                    if (disturbDataPerDevice.DisturbData.SignalNoise == 65535)
+                    if (disturbDataPerDevice.DisturbData.SignalNoise == StationsViewerConstants.NOT_MEASURED_VALUE)
                     {
                         txtStationDetailSMes.Text = CommonTranslation.QualogNotMeasuredBarShortTxt;
                     }
@@ -193,10 +194,10 @@ namespace TorsaZo.ToolBC600.Viewers
                     }
                     else
                     {
-                        txtStationDetailSMes.Text = string.Format("{0:N2} V", disturbDataPerDevice.DisturbData.SignalNoise / 1000f);
+                        txtStationDetailSMes.Text = string.Format(StationsViewerConstants.VOLTAGE_FORMAT, disturbDataPerDevice.DisturbData.SignalNoise / 1000f);
                     }
 
-                    if (disturbDataPerDevice.DisturbData.MaxSignalNoise == 65535)
+                    if (disturbDataPerDevice.DisturbData.MaxSignalNoise == StationsViewerConstants.NOT_MEASURED_VALUE)
                     {
                         txtStationDetailSMax.Text = CommonTranslation.QualogNotMeasuredBarShortTxt;
                     }
@@ -206,7 +207,7 @@ namespace TorsaZo.ToolBC600.Viewers
                     }
                     else
                     {
-                        txtStationDetailSMax.Text = string.Format("{0:N2} V", disturbDataPerDevice.DisturbData.MaxSignalNoise / 1000f);
+                        txtStationDetailSMax.Text = string.Format(StationsViewerConstants.VOLTAGE_FORMAT, disturbDataPerDevice.DisturbData.MaxSignalNoise / 1000f);
                     }
 
                     txtStationDetailSMinTime.Text = GetTimeStampToDisplay(disturbDataPerDevice.DisturbData.MinNoiseTimestamp);
@@ -240,7 +241,7 @@ namespace TorsaZo.ToolBC600.Viewers
             {
                 if (qualityData != null)
                 {
-                    if (qualityData.MinQuality == 65535)
+                    if (qualityData.MinQuality == StationsViewerConstants.NOT_MEASURED_VALUE)
                     {
                         txtQMinimumValue.Text = CommonTranslation.QualogNotMeasuredBarShortTxt;
                     }
@@ -250,10 +251,10 @@ namespace TorsaZo.ToolBC600.Viewers
                     }
                     else
                     {
-                        txtQMinimumValue.Text = qualityData.MinQuality.ToString("N0");
+                        txtQMinimumValue.Text = qualityData.MinQuality.ToString(StationsViewerConstants.NUMBER_FORMAT);
                     }
 
-                    if (qualityData.Quality == 65535)
+                    if (qualityData.Quality == StationsViewerConstants.NOT_MEASURED_VALUE)
                     {
                         txtQMeasuredValue.Text = CommonTranslation.QualogNotMeasuredBarShortTxt;
                     }
@@ -263,10 +264,10 @@ namespace TorsaZo.ToolBC600.Viewers
                     }
                     else
                     {
-                        txtQMeasuredValue.Text = qualityData.Quality.ToString("N0");
+                        txtQMeasuredValue.Text = qualityData.Quality.ToString(StationsViewerConstants.NUMBER_FORMAT);
                     }
 
-                    if (qualityData.MaxQuality == 65535)
+                    if (qualityData.MaxQuality == StationsViewerConstants.NOT_MEASURED_VALUE)
                     {
                         txtQMaximumValue.Text = CommonTranslation.QualogNotMeasuredBarShortTxt;
                     }
@@ -276,38 +277,38 @@ namespace TorsaZo.ToolBC600.Viewers
                     }
                     else
                     {
-                        txtQMaximumValue.Text = qualityData.MaxQuality.ToString("N0");
+                        txtQMaximumValue.Text = qualityData.MaxQuality.ToString(StationsViewerConstants.NUMBER_FORMAT);
                     }
 
                     txtQTimeMinimumValue.Text = GetTimeStampToDisplay(qualityData.MinQualityTimestamp); ;
                     txtQTimeMeasuredValue.Text = GetTimeStampToDisplay(timestamp);
                     txtQTimeMaximumValue.Text = GetTimeStampToDisplay(qualityData.MaxQualityTimestamp);
 
-                    if (qualityData.ErrorsGlitch == 65535)
+                    if (qualityData.ErrorsGlitch == StationsViewerConstants.NOT_MEASURED_VALUE)
                     {
                         txtErrorGlitch.Text = Translation.StavwdgvStationErrorsGlitchTxtFormat(CommonTranslation.QualogNotMeasuredBarShortTxt);
                     }
                     else
                     {
-                        txtErrorGlitch.Text = Translation.StavwdgvStationErrorsGlitchTxtFormat(qualityData.ErrorsGlitch.ToString("N0"));
+                        txtErrorGlitch.Text = Translation.StavwdgvStationErrorsGlitchTxtFormat(qualityData.ErrorsGlitch.ToString(StationsViewerConstants.NUMBER_FORMAT));
                     }
 
-                    if (qualityData.ErrorsEdge == 65535)
+                    if (qualityData.ErrorsEdge == StationsViewerConstants.NOT_MEASURED_VALUE)
                     {
                         txtErrorEdge.Text = Translation.StavwdgvStationErrorsEdgeTxtFormat(CommonTranslation.QualogNotMeasuredBarShortTxt);
                     }
                     else
                     {
-                        txtErrorEdge.Text = Translation.StavwdgvStationErrorsEdgeTxtFormat(qualityData.ErrorsEdge.ToString("N0"));
+                        txtErrorEdge.Text = Translation.StavwdgvStationErrorsEdgeTxtFormat(qualityData.ErrorsEdge.ToString(StationsViewerConstants.NUMBER_FORMAT));
                     }
 
-                    if (qualityData.ErrorsLevel == 65535)
+                    if (qualityData.ErrorsLevel == StationsViewerConstants.NOT_MEASURED_VALUE)
                     {
                         txtErrorLevel.Text = Translation.StavwdgvStationErrorsLevelTxtFormat(CommonTranslation.QualogNotMeasuredBarShortTxt);
                     }
                     else
                     {
-                        txtErrorLevel.Text = Translation.StavwdgvStationErrorsLevelTxtFormat(qualityData.ErrorsLevel.ToString("N0"));
+                        txtErrorLevel.Text = Translation.StavwdgvStationErrorsLevelTxtFormat(qualityData.ErrorsLevel.ToString(StationsViewerConstants.NUMBER_FORMAT));
                     }
                 }
                 else
@@ -360,34 +361,34 @@ namespace TorsaZo.ToolBC600.Viewers
                 // measured; otherwise all of them show "-".
                 if (qualitySummaryData != null && m_recorderChannel.CurrentMeasPoint.IsQLMeasured == true)
                 {
-                    if (qualitySummaryData.SumErrorsGlitch == 65535)
+                    if (qualitySummaryData.SumErrorsGlitch == StationsViewerConstants.NOT_MEASURED_VALUE)
                     {
                         txtGlitch.Text = Translation.StavwdgvStationErrorsGlitchTxtFormat(CommonTranslation.QualogNotMeasuredBarShortTxt);
                     }
                     else
                     {
-                        txtGlitch.Text = Translation.StavwdgvStationErrorsGlitchTxtFormat(qualitySummaryData.SumErrorsGlitch.ToString("N0"));
+                        txtGlitch.Text = Translation.StavwdgvStationErrorsGlitchTxtFormat(qualitySummaryData.SumErrorsGlitch.ToString(StationsViewerConstants.NUMBER_FORMAT));
                     }
 
-                    if (qualitySummaryData.SumErrorsEdge == 65535)
+                    if (qualitySummaryData.SumErrorsEdge == StationsViewerConstants.NOT_MEASURED_VALUE)
                     {
                         txtEdge.Text = Translation.StavwdgvStationErrorsEdgeTxtFormat(CommonTranslation.QualogNotMeasuredBarShortTxt);
                     }
                     else
                     {
-                        txtEdge.Text = Translation.StavwdgvStationErrorsEdgeTxtFormat(qualitySummaryData.SumErrorsEdge.ToString("N0"));
+                        txtEdge.Text = Translation.StavwdgvStationErrorsEdgeTxtFormat(qualitySummaryData.SumErrorsEdge.ToString(StationsViewerConstants.NUMBER_FORMAT));
                     }
 
-                    if (qualitySummaryData.SumErrorsLevel == 65535)
+                    if (qualitySummaryData.SumErrorsLevel == StationsViewerConstants.NOT_MEASURED_VALUE)
                     {
                         txtLevel.Text = Translation.StavwdgvStationErrorsLevelTxtFormat(CommonTranslation.QualogNotMeasuredBarShortTxt);
                     }
                     else
                     {
-                        txtLevel.Text = Translation.StavwdgvStationErrorsLevelTxtFormat(qualitySummaryData.SumErrorsLevel.ToString("N0"));
+                        txtLevel.Text = Translation.StavwdgvStationErrorsLevelTxtFormat(qualitySummaryData.SumErrorsLevel.ToString(StationsViewerConstants.NUMBER_FORMAT));
                     }
 
-                    if (qualitySummaryData.MinQuality == 65535)
+                    if (qualitySummaryData.MinQuality == StationsViewerConstants.NOT_MEASURED_VALUE)
                     {
                         txtMinimumValue.Text = CommonTranslation.QualogNotMeasuredBarShortTxt;
                     }
@@ -397,10 +398,10 @@ namespace TorsaZo.ToolBC600.Viewers
                     }
                     else
                     {
-                        txtMinimumValue.Text = qualitySummaryData.MinQuality.ToString("N0");
+                        txtMinimumValue.Text = qualitySummaryData.MinQuality.ToString(StationsViewerConstants.NUMBER_FORMAT);
                     }
 
-                    if (qualitySummaryData.AvgQuality == 65535)
+                    if (qualitySummaryData.AvgQuality == StationsViewerConstants.NOT_MEASURED_VALUE)
                     {
                         txtMeasuredValue.Text = CommonTranslation.QualogNotMeasuredBarShortTxt;
                     }
@@ -410,10 +411,10 @@ namespace TorsaZo.ToolBC600.Viewers
                     }
                     else
                     {
-                        txtMeasuredValue.Text = qualitySummaryData.AvgQuality.ToString("N0");
+                        txtMeasuredValue.Text = qualitySummaryData.AvgQuality.ToString(StationsViewerConstants.NUMBER_FORMAT);
                     }
 
-                    if (qualitySummaryData.MaxQuality == 65535)
+                    if (qualitySummaryData.MaxQuality == StationsViewerConstants.NOT_MEASURED_VALUE)
                     {
                         txtMaximumValue.Text = CommonTranslation.QualogNotMeasuredBarShortTxt;
                     }
@@ -423,7 +424,7 @@ namespace TorsaZo.ToolBC600.Viewers
                     }
                     else
                     {
-                        txtMaximumValue.Text = qualitySummaryData.MaxQuality.ToString("N0");
+                        txtMaximumValue.Text = qualitySummaryData.MaxQuality.ToString(StationsViewerConstants.NUMBER_FORMAT);
                     }
 
                     //for all timestamps, check what we have time measurements (recorder_measuringtime), if no, then display "-"
@@ -469,7 +470,7 @@ namespace TorsaZo.ToolBC600.Viewers
                 {
                     if (disturbDataPerDevice != null)
                     {
-                        if (disturbDataPerDevice.DisturbData.MinSignalNoise == 65535)
+                        if (disturbDataPerDevice.DisturbData.MinSignalNoise == StationsViewerConstants.NOT_MEASURED_VALUE)
                         {
                             txtSignalMinimumValue.Text = CommonTranslation.QualogNotMeasuredBarShortTxt;
                         }
@@ -479,10 +480,10 @@ namespace TorsaZo.ToolBC600.Viewers
                         }
                         else
                         {
-                            txtSignalMinimumValue.Text = string.Format("{0:N2} V", disturbDataPerDevice.DisturbData.MinSignalNoise / 1000f);
+                            txtSignalMinimumValue.Text = string.Format(StationsViewerConstants.VOLTAGE_FORMAT, disturbDataPerDevice.DisturbData.MinSignalNoise / 1000f);
                         }
 
-                        if (disturbDataPerDevice.DisturbData.SignalNoise == 65535)
+                        if (disturbDataPerDevice.DisturbData.SignalNoise == StationsViewerConstants.NOT_MEASURED_VALUE)
                         {
                             txtSignalMeasuredValue.Text = CommonTranslation.QualogNotMeasuredBarShortTxt;
                         }
@@ -492,10 +493,10 @@ namespace TorsaZo.ToolBC600.Viewers
                         }
                         else
                         {
-                            txtSignalMeasuredValue.Text = string.Format("{0:N2} V", disturbDataPerDevice.DisturbData.SignalNoise / 1000f);
+                            txtSignalMeasuredValue.Text = string.Format(StationsViewerConstants.VOLTAGE_FORMAT, disturbDataPerDevice.DisturbData.SignalNoise / 1000f);
                         }
 
-                        if (disturbDataPerDevice.DisturbData.MaxSignalNoise == 65535)
+                        if (disturbDataPerDevice.DisturbData.MaxSignalNoise == StationsViewerConstants.NOT_MEASURED_VALUE)
                         {
                             txtSignalMaximumValue.Text = CommonTranslation.QualogNotMeasuredBarShortTxt;
                         }
@@ -505,7 +506,7 @@ namespace TorsaZo.ToolBC600.Viewers
                         }
                         else
                         {
-                            txtSignalMaximumValue.Text = string.Format("{0:N2} V", disturbDataPerDevice.DisturbData.MaxSignalNoise / 1000f);
+                            txtSignalMaximumValue.Text = string.Format(StationsViewerConstants.VOLTAGE_FORMAT, disturbDataPerDevice.DisturbData.MaxSignalNoise / 1000f);
                         }
 
                         // for all timestamps, check what we have time measurements (recorder_measuringtime), if no, then display "-"
@@ -570,7 +571,7 @@ namespace TorsaZo.ToolBC600.Viewers
                 {
                     // Seconds and nanoseconds are cast to ulong before formatting, with
                     // milliseconds shown (HH:mm:ss.fff).
-                    return m_dateTimeFormatter.Format((ulong)diagTimeStamp.Seconds, (ulong)diagTimeStamp.NanoSeconds, "HH:mm:ss.fff");
+                    return m_dateTimeFormatter.Format((ulong)diagTimeStamp.Seconds, (ulong)diagTimeStamp.NanoSeconds, StationsViewerConstants.TIME_LONG_FORMAT);
                 }
                 else
                 {
