@@ -200,11 +200,11 @@ namespace TorsaZo.ToolBC600.Viewers.Network
                 // dash.
                 if (m_consecutiveValueCount.FirstValue.QualityValue == 0xFFFF)
                 {
-                    SymbolRenderer.DrawInternalHatch(graphics, BarGridRectangle, HatchStyle.Percent20, Color.Red, Color.Empty);
+                    SymbolRenderer.DrawInternalHatch(graphics, BarGridRectangle, HATCH_NOT_MEASURED, Color.Red, Color.Empty);
                 }
                 else if (m_consecutiveValueCount.FirstValue.QualityValue == 0xFFFE)
                 {
-                    SymbolRenderer.DrawInternalHatch(graphics, BarGridRectangle, HatchStyle.Percent30, Color.Red, Color.Empty);
+                    SymbolRenderer.DrawInternalHatch(graphics, BarGridRectangle, HATCH_TIMEOUT, Color.Red, Color.Empty);
                 }
                 else
                 {
@@ -249,11 +249,11 @@ namespace TorsaZo.ToolBC600.Viewers.Network
             {
                 if (m_consecutiveValueCount.FirstValue.QualityValue == 0xFFFF)
                 {
-                    SymbolRenderer.DrawInternalHatch(graphics, BarGridRectangle, HatchStyle.Percent20, Color.Red, Color.DarkGray);
+                    SymbolRenderer.DrawInternalHatch(graphics, BarGridRectangle, HATCH_NOT_MEASURED, Color.Red, Color.DarkGray);
                 }
                 else if (m_consecutiveValueCount.FirstValue.QualityValue == 0xFFFE)
                 {
-                    SymbolRenderer.DrawInternalHatch(graphics, BarGridRectangle, HatchStyle.Percent30, Color.Red, Color.LightGray);
+                    SymbolRenderer.DrawInternalHatch(graphics, BarGridRectangle, HATCH_TIMEOUT, Color.Red, Color.LightGray);
                 }
                 else
                 {
