@@ -282,7 +282,7 @@ namespace TorsaZo.ToolBC600.Viewers.Network
 
             // The major labels for 1000 and 2000 are drawn first, then the minor ones from 100 to
             // 900.
-            for (pa = SQ_SIGLEVELTICKSWITCH_PA; pa <= 2000; pa += SQ_SIGLEVELTICKSWITCH_PA)
+            for (pa = SQ_SIGLEVELTICKSWITCH_PA; pa <= SQ_MAXSIGLEVEL_PA; pa += SQ_SIGLEVELTICKSWITCH_PA)
             {
                 yPos = ValueToPixelPA(pa, axisRectangle.Height);
                 s = Convert.ToSingle(pa / (float)SQ_SIGLEVELTICKSWITCH_PA);
@@ -429,7 +429,7 @@ namespace TorsaZo.ToolBC600.Viewers.Network
             ushort pa = 0;
             int valuePixel = 0;
 
-            for (pa = SQ_SIGLEVELTICKSWITCH_PA; pa <= 2000; pa += 
+            for (pa = SQ_SIGLEVELTICKSWITCH_PA; pa <= SQ_MAXSIGLEVEL_PA; pa += 
                 SQ_SIGLEVELTICKSWITCH_PA)
             {
                 valuePixel = ValueToPixelPA(pa, gridRectangle.Height);               
