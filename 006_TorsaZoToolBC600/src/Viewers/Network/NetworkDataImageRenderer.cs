@@ -650,7 +650,7 @@ namespace TorsaZo.ToolBC600.Viewers.Network
 
             for (int i = 0; i < m_barsDisplayOrder.Count; i++)
             {
-                int barId = (int)m_barsDisplayOrder[i];
+                int barId = m_barsDisplayOrder[i];
                 
                 if (m_bars.ContainsKey(barId) && m_bars[barId].Visible)
                 {
@@ -784,7 +784,7 @@ namespace TorsaZo.ToolBC600.Viewers.Network
                         // m_barsDisplayOrder, as ArrangeGraphicElements produces them.
                         while (currentX < m_barsRectangle.Left + m_partialPictureOffsetX && index < m_barsDisplayOrder.Count)
                         {
-                            int barId = (int)m_barsDisplayOrder[index++];
+                            int barId = m_barsDisplayOrder[index++];
                             if (m_bars.ContainsKey(barId))
                             {
                                 currentX = m_bars[barId].Left;
@@ -802,7 +802,7 @@ namespace TorsaZo.ToolBC600.Viewers.Network
                         // and hit tests are unaffected.
                         while (currentX < m_barsRectangle.Left + m_partialPictureOffsetX + m_gridRectangle.Width && index < m_barsDisplayOrder.Count)
                         {
-                            int barId = (int)m_barsDisplayOrder[index++];
+                            int barId = m_barsDisplayOrder[index++];
 
                             if (m_bars.ContainsKey(barId))
                             {
@@ -821,7 +821,7 @@ namespace TorsaZo.ToolBC600.Viewers.Network
                     {
                         for (int k = 0; k < m_barsDisplayOrder.Count; k++)
                         {
-                            int barId = (int)m_barsDisplayOrder[k];
+                            int barId = m_barsDisplayOrder[k];
 
                             // The selected bar is skipped here and drawn afterwards with
                             // DrawSelected. This way its highlight sits on top of its neighbours.
