@@ -788,7 +788,7 @@ namespace TorsaZo.ToolBC600.Viewers
             }
 
             numQualityThreshold.Value = m_recorderChannel.GetQualityThreshold();
-            numQualityThreshold.Increment = (decimal)(float)StationViewerSettings.Instance.CritQualityLevel.Increment;
+            numQualityThreshold.Increment = (decimal)StationViewerSettings.Instance.CritQualityLevel.Increment;
             // The spinner is only usable on channels that provide signal measurement. The text box
             // colour follows it so it looks disabled too.
             numQualityThreshold.Enabled = m_recorderChannel != null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.SignalQuality);
