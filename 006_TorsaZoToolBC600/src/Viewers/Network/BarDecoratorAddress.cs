@@ -137,7 +137,7 @@ namespace TorsaZo.ToolBC600.Viewers.Network
 		{
 			// A 14 pixel high band ending 2 pixels above the bar bottom: top = Bottom - 18 + 2, so
 			// for Bottom 300 the band spans y 284 to 298.
-			m_displayRectangle = new RectangleF(m_bar.Left, m_bar.Bottom - 18 + OFFSET_TOP, m_bar.Width, 14);
+			m_displayRectangle = new RectangleF(m_bar.Left, m_bar.Bottom - DecoratorAddress.HEIGHT + OFFSET_TOP, m_bar.Width, 14);
 			m_measurementRectangle = m_displayRectangle;
 		}
 

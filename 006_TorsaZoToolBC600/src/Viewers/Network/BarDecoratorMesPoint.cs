@@ -74,7 +74,7 @@ namespace TorsaZo.ToolBC600.Viewers.Network
         {
             // 22 pixels high, ending 2 pixels above the bar bottom, and 2 pixels wider than the
             // bar on each side so longer numbers fit.
-            m_displayRectangle = new RectangleF(m_bar.Left - 2, m_bar.Bottom - 26 + OFFSET_TOP, m_bar.Width + 4, 22);
+            m_displayRectangle = new RectangleF(m_bar.Left - 2, m_bar.Bottom - DecoratorMesPoint.HEIGHT + OFFSET_TOP, m_bar.Width + 4, 22);
         }
 
         /// <summary>

@@ -51,8 +51,8 @@ namespace TorsaZo.ToolBC600.Viewers.Network
                 // A short black tick and a dashed guide line are drawn at the bar's centre. The
                 // bottom 35 pixels of the bar are kept for the time label.
                 var x = (int) (m_bar.Left + m_bar.Width/2f);
-                graphics.DrawLine(Pens.Black, x, (int) m_bar.Bottom - 35, x, (int) m_bar.Bottom - 35 + 5);
-                graphics.DrawLine(RulersRenderer.DASHED_PEN, x, (int) m_bar.Top, x, (int) m_bar.Bottom - 35);
+                graphics.DrawLine(Pens.Black, x, (int) m_bar.Bottom - DecoratorQualityLogTime.HEIGHT, x, (int) m_bar.Bottom - DecoratorQualityLogTime.HEIGHT + 5);
+                graphics.DrawLine(RulersRenderer.DASHED_PEN, x, (int) m_bar.Top, x, (int) m_bar.Bottom - DecoratorQualityLogTime.HEIGHT);
                 var font = new Font(Control.DefaultFont.FontFamily, 7.5f, FontStyle.Regular);
                 // The label shows the parent's start time plus this bar's second offset, e.g.
                 // 12:00:00 plus 90 gives 12:01:30, formatted with the current culture.
@@ -69,7 +69,7 @@ namespace TorsaZo.ToolBC600.Viewers.Network
         {
             // The label box covers the bottom 35 pixels, starting 2 pixels below that band's top.
             // Its height is 35 minus 4, which is 31.
-            m_displayRectangle = new RectangleF(m_bar.Left, m_bar.Bottom - 35 + OFFSET_TOP, m_bar.Width, 35 - OFFSET_BOTTOM);
+            m_displayRectangle = new RectangleF(m_bar.Left, m_bar.Bottom - DecoratorQualityLogTime.HEIGHT + OFFSET_TOP, m_bar.Width, DecoratorQualityLogTime.HEIGHT - OFFSET_BOTTOM);
         }
 
         private void bar_SizeChanged(object sender, EventArgs e)
