@@ -519,7 +519,7 @@ namespace TorsaZo.ToolBC600.Viewers.Network
             if (m_decoratorXAxis != null)
             {
                 m_rulerLeftRectangle = new Rectangle(0,              20,
-                                                     60, 
+                                                     RulersRenderer.RULER_WIDTH, 
                                                      size.Height - m_decoratorXAxis.AvailableHeight - 20);
 
                 // The right ruler is 60 px wide when it holds a scale and 20 px when it is only a
@@ -527,9 +527,9 @@ namespace TorsaZo.ToolBC600.Viewers.Network
                 // 480.
                 if (m_useRightRullerRectangle)
                 {
-                    m_rulerRightRectangle = new Rectangle(size.Width - 60,
+                    m_rulerRightRectangle = new Rectangle(size.Width - RulersRenderer.RULER_WIDTH,
                                                           m_rulerLeftRectangle.Top,
-                                                          60, 
+                                                          RulersRenderer.RULER_WIDTH, 
                                                           m_rulerLeftRectangle.Height);
                 }
                 else
