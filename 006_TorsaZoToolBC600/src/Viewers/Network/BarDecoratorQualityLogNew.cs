@@ -259,7 +259,7 @@ namespace TorsaZo.ToolBC600.Viewers.Network
                 {
                     float y = GetValueOnYAxis((float)m_consecutiveValueCount.FirstValue.QualityValue);
 
-                    RectangleF rf = new RectangleF(m_bar.Left, y - 5, m_bar.Width, 10);
+                    RectangleF rf = new RectangleF(m_bar.Left, y - 5, m_bar.Width, SELECTED_GLIPH_HEIGHT);
                     // Narrow bars are widened so the selection stays visible. Inflate grows both
                     // sides, so a width of 4 becomes 4 plus 2 times 2, which is 8.
                     if (m_bar.Width < 6)
