@@ -41,7 +41,7 @@ namespace TorsaZo.ToolBC600.Viewers.Network
 		/// <summary>
 		/// Bold pixel-sized font used only for the selected address label, shared by all instances.
 		/// </summary>
-		private static readonly Font X_AXIS_FONT_SELECTED = new Font("Miscrosoft Sans Serif", 9.9f, FontStyle.Bold, GraphicsUnit.Pixel);
+		private static readonly Font X_AXIS_FONT_SELECTED = new Font("Microsoft Sans Serif", 9.9f, FontStyle.Bold, GraphicsUnit.Pixel);
 
 		private RectangleF m_displayRectangle;
 		private RectangleF m_measurementRectangle;       
