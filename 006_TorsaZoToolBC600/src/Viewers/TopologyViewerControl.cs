@@ -475,8 +475,7 @@ namespace TorsaZo.ToolBC600.Viewers
                 // The confirmation dialog is skipped when the user has turned it off.
                 if (!RecentData.Instance.ChechedPopUpTopology)
                 {
-                    DialogResult dr = popUpTopologyForm.ShowDialog();
-                    if (dr == DialogResult.Cancel)
+                    if (popUpTopologyForm.ShowDialog() == DialogResult.Cancel)
                     {
                         return;
                     }
@@ -647,8 +646,7 @@ namespace TorsaZo.ToolBC600.Viewers
             }
             else
             {
-                RecorderToolType lastTool = m_recorderChannel.GetLastConnectedTool();
-                if (lastTool == RecorderToolType.Tool_PBT3)
+                if (m_recorderChannel.GetLastConnectedTool() == RecorderToolType.Tool_PBT3)
                 {
                     isTC600 = true;
                 }
