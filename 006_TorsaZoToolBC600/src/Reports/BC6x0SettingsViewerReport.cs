@@ -197,14 +197,11 @@ namespace TorsaZo.ToolBC600.Reports
             {
                 // The attachment list uses the shared translation resources, while the trend and
                 // oscilloscope sets use the BC600 ones.
-                ReportDataSettings a1 = new ReportDataSettings(ATTACHMENTS_REPORT_DATASET, GetAttachmentReportSettings(), TorsaZo.Resources.Translation.ResourceManager);
-                settings.AddSubreportDataSettings(a1);
+                settings.AddSubreportDataSettings(new ReportDataSettings(ATTACHMENTS_REPORT_DATASET, GetAttachmentReportSettings(), TorsaZo.Resources.Translation.ResourceManager));
 
-                ReportDataSettings a2 = new ReportDataSettings(TRENDS_ATTACH_REPORT_DATASET, attachmentsControl.GetTrendsReportSettings(), TorsaZo.ToolBC600.Resources.Translation.ResourceManager);
-                settings.AddSubreportDataSettings(a2);
+                settings.AddSubreportDataSettings(new ReportDataSettings(TRENDS_ATTACH_REPORT_DATASET, attachmentsControl.GetTrendsReportSettings(), TorsaZo.ToolBC600.Resources.Translation.ResourceManager));
 
-                ReportDataSettings a3 = new ReportDataSettings(OSCILLOSCOPES_ATTACH_REPORT_DATASET, attachmentsControl.GetOscisReportSettings(), TorsaZo.ToolBC600.Resources.Translation.ResourceManager);
-                settings.AddSubreportDataSettings(a3);
+                settings.AddSubreportDataSettings(new ReportDataSettings(OSCILLOSCOPES_ATTACH_REPORT_DATASET, attachmentsControl.GetOscisReportSettings(), TorsaZo.ToolBC600.Resources.Translation.ResourceManager));
 
                 // Cable attachments may be null for a device type, and then no cable subreport is
                 // added.
