@@ -177,13 +177,11 @@ namespace TorsaZo.ToolBC600.Viewers.Network
             // dash across the full bar width.
             if (m_qualityLoggerValue != null)
             {
-                RectangleF rfSqg = SymbolRenderer.GetSquareGliphRectangle(m_bar, y);
-                SymbolRenderer.DrawInternal(graphics, rfSqg, color, color);
+                SymbolRenderer.DrawInternal(graphics, SymbolRenderer.GetSquareGliphRectangle(m_bar, y), color, color);
             }
             else
             {
-                RectangleF rfDash = new RectangleF(m_bar.Left, y - 3, m_bar.Width, 6);
-                SymbolRenderer.DrawInternal(graphics, rfDash, color, color);
+                SymbolRenderer.DrawInternal(graphics, new RectangleF(m_bar.Left, y - 3, m_bar.Width, 6), color, color);
             }
         }
 
