@@ -416,8 +416,8 @@ namespace TorsaZo.ToolBC600.Viewers
                     }
 
                     DEVICE_CHANNEL_TYPE disabledChannelType;
-                    // The view closes itself only when DisableOnChannel names PROFINET and the
-                    // channel is PROFINET. A name that does not parse leaves it open.
+                    // The view closes itself only when DisableOnChannel names PA and the
+                    // channel is PA. A name that does not parse leaves it open.
                     if (Enum.TryParse<DEVICE_CHANNEL_TYPE>(DisableOnChannel, out disabledChannelType))
                     {
                         // Oscilloscope is not available on this channel type

@@ -778,7 +778,7 @@ namespace TorsaZo.ToolBC600.Viewers
                 // The Designer fails during the parsing of the Enum (probably it is not possible because not initialized).
                 if(Enum.TryParse<DEVICE_CHANNEL_TYPE>(DisableOnChannel, out disableOnChannel))
                 {
-                    // Closes only when DisableOnChannel names DPV0 and the channel is DPV0. Any
+                    // Closes only when DisableOnChannel names DP and the channel is DP. Any
                     // other parsed value keeps the viewer open.
                     if (disableOnChannel == DEVICE_CHANNEL_TYPE.DP && m_recorderChannel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.DP)
                     {

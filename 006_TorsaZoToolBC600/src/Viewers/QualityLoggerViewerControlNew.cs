@@ -106,7 +106,7 @@ namespace TorsaZo.ToolBC600.Viewers
 
         #region Properties
         /// <summary>
-        /// Holds a DEVICE_CHANNEL_TYPE name; only SECOND closes the control, and only on a second
+        /// Holds a DEVICE_CHANNEL_TYPE name; only PA closes the control, and only on a PA
         /// channel.
         /// </summary>
         private string m_disableOnChannel;
@@ -158,7 +158,7 @@ namespace TorsaZo.ToolBC600.Viewers
         {
             base.OnDocumentInfoChanged(e);
 
-            // DisableOnChannel names a DEVICE_CHANNEL_TYPE member, and only SECOND has an effect.
+            // DisableOnChannel names a DEVICE_CHANNEL_TYPE member, and only PA has an effect.
             // On a channel of that type the control closes itself and skips the rest. A value that
             // does not parse (Enum.TryParse is case-sensitive here) is ignored.
             if ((m_recorderChannel != null) && (!string.IsNullOrEmpty(DisableOnChannel)))
@@ -1400,8 +1400,8 @@ namespace TorsaZo.ToolBC600.Viewers
         {
             if (m_isChanged)
             {
-                // peViewer is set when DeviceModeInfo is 2 on the FIRST channel or 1 on the
-                // SECOND. Either that or a recording channel leads to the save prompt.
+                // peViewer is set when DeviceModeInfo is 2 on the DP channel or 1 on the
+                // PA. Either that or a recording channel leads to the save prompt.
                 bool peViewer = false;
                 if (DocumentInfo is IToolInfo)
                 {

@@ -652,7 +652,7 @@ namespace TorsaZo.ToolBC600.Viewers
                 }
             }
 
-            // When DisableOnChannel names PBT3 and this is a PBT3 channel, the viewer closes
+            // When DisableOnChannel names DP and this is a DP channel, the viewer closes
             // itself and does no further setup.
             if ( isTC600 && m_recorderChannel != null && !string.IsNullOrEmpty(DisableOnChannel))
             {
