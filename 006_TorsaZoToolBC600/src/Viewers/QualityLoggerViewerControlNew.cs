@@ -163,10 +163,10 @@ namespace TorsaZo.ToolBC600.Viewers
             // does not parse (Enum.TryParse is case-sensitive here) is ignored.
             if ((m_recorderChannel != null) && (!string.IsNullOrEmpty(DisableOnChannel)))
             {
-                DEVICE_CHANNEL_TYPE v = default(DEVICE_CHANNEL_TYPE);
-                if (Enum.TryParse(DisableOnChannel, out v))
+                DEVICE_CHANNEL_TYPE disabledChannelType = default(DEVICE_CHANNEL_TYPE);
+                if (Enum.TryParse(DisableOnChannel, out disabledChannelType))
                 {
-                    if ((v == DEVICE_CHANNEL_TYPE.PA) && (m_recorderChannel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.PA))
+                    if ((disabledChannelType == DEVICE_CHANNEL_TYPE.PA) && (m_recorderChannel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.PA))
                     {
                         // Close disabled control
                         Close();

@@ -656,10 +656,10 @@ namespace TorsaZo.ToolBC600.Viewers
             // itself and does no further setup.
             if ( isTC600 && m_recorderChannel != null && !string.IsNullOrEmpty(DisableOnChannel))
             {
-                DEVICE_CHANNEL_TYPE dct = DEVICE_CHANNEL_TYPE.DP;
-                if (DEVICE_CHANNEL_TYPE.TryParse(DisableOnChannel, out dct))
+                DEVICE_CHANNEL_TYPE disabledChannelType = DEVICE_CHANNEL_TYPE.DP;
+                if (DEVICE_CHANNEL_TYPE.TryParse(DisableOnChannel, out disabledChannelType))
                 {
-                    if (dct == DEVICE_CHANNEL_TYPE.DP && m_recorderChannel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.DP)
+                    if (disabledChannelType == DEVICE_CHANNEL_TYPE.DP && m_recorderChannel.ChannelDefinition.ChannelType == DEVICE_CHANNEL_TYPE.DP)
                     {
                         this.Close();
                         return;
