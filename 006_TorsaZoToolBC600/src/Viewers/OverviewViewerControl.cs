@@ -227,13 +227,13 @@ namespace TorsaZo.ToolBC600.Viewers
                 tsBtnMainStop.Enabled = false;
             }
 
-            // Scanning needs an idle channel (or only setup running) and a bus in OPERATE state.
+            // Scanning needs an idle channel (or only setup running) and a bus in SANA_BUSSTATE_LEVEL_CHANGE state.
             tsBtnScanStations.Enabled = m_recorderChannel != null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.SignalQuality) &&
                                 (m_recorderChannel.RunningMeasurement == RunningMeasurement.None || m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator) &&
                                 m_recorderChannel.NetworkStateData.BusStateValue == BusstatePBT3.SANA_BUSSTATE_LEVEL_CHANGE;
             // Bit test, so the button shows checked while setup is running even together with
             // other measurements. Enabled, below, needs setup to be the only running measurement
-            // or nothing running on a CLEAR or PRE_OPERATE bus.
+            // or nothing running on a SANA_BUSSTATE_STATIC_IDLE bus.
             tsBtnMasterSimulator.Checked = (m_recorderChannel.RunningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator;
             tsBtnMasterSimulator.Enabled = m_recorderChannel != null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.SignalQuality) &&
                                 ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None && m_recorderChannel.NetworkStateData.BusStateValue == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE) ||

@@ -363,9 +363,9 @@ namespace TorsaZo.ToolBC600.Viewers
                 if ((m_recorderChannel != null) && (m_recorderChannel.CurrentMeasPoint != null))
                 {
                     // A station scan runs first when four things hold: none is pending,
-                    // ProvidesMeasurement(STATION_SCAN) is false, and this session has either run
+                    // ProvidesMeasurement(StationScan) is false, and this session has either run
                     // no scan or left the station list empty. The method then returns without
-                    // starting the trend. OnActionStopped repeats the call once the STATION_SCAN
+                    // starting the trend. OnActionStopped repeats the call once the StationScan
                     // measurement has stopped.
                     if (!m_isPendingStationScan &&
                         !m_recorderChannel.ProvidesMeasurement(RunningMeasurement.StationScan) &&
@@ -1287,7 +1287,7 @@ namespace TorsaZo.ToolBC600.Viewers
             BusstatePBT3 busstatePBT3 = (m_recorderChannel == null) ? BusstatePBT3.SANA_BUSSTATE_NO_DEVICE : m_recorderChannel.NetworkStateData.BusStateValue;
 
             // Start needs a recording channel, at least one measuring point, and no running
-            // measurement other than MASTER or STOPPING.
+            // measurement other than MasterSimulator.
             tsBtnMainStart.Enabled = isRec && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None) || (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator)
                 || (m_recorderChannel.RunningMeasurement == RunningMeasurement.None)) && (m_recorderChannel.MeasPointList.Count > 0);
             tsBtnMainStop.Enabled = isRec && (m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Trend));
@@ -1302,7 +1302,7 @@ namespace TorsaZo.ToolBC600.Viewers
             tsBtnReport.Enabled = (isRec && !m_recorderChannel.IsRunningMeasurements(RunningMeasurement.Trend)) || ((m_file != null) && (TorsaZoConfiguration.Core.GetFileExtension(m_file.FileInfo.Extension).FileType == FileType.TrendFile));
 
             tsBtnMasterSimulator.Checked = (m_recorderChannel != null) && ((m_recorderChannel.RunningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator);
-            // The master toggle is checked while MASTER runs. It can be switched on only when the
+            // The master toggle is checked while MasterSimulator runs. It can be switched on only when the
             // channel is idle on a bus that is not initialized or has no master, and switched off
             // while the master runs.
             tsBtnMasterSimulator.Enabled = isRec && (m_recorderChannel.ProvidesMeasurement(RunningMeasurement.MasterSimulator)) && ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None && ((busstatePBT3 == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE) || (busstatePBT3 == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE))) || (m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator));

@@ -691,8 +691,8 @@ namespace TorsaZo.ToolBC600.Viewers
                 }
                 else if (DocumentInfo is DocumentInfoFile)
                 {
-                    // For a saved file, the drawing is set up from the last connected tool. NONE
-                    // and BC600_COMBI leave it uninitialized here.
+                    // For a saved file, the drawing is set up from the last connected tool.
+                    // Tool_NOT_DETECTED and Tool_FILE_TYPE leave it uninitialized here.
                     RecorderToolType toolType = m_recorderChannel.GetLastConnectedTool();
                     if (toolType != RecorderToolType.Tool_NOT_DETECTED && toolType != RecorderToolType.Tool_FILE_TYPE)
                     {
