@@ -215,7 +215,7 @@ namespace TorsaZo.ToolBC600.Reports
         /// <returns>Trend Report Data</returns>
         private TrendsAttachReportData GetTrendReportData(int position,AttachmentInfo trendAttachmentInfo)
         {
-            // If the header cannot be read, PowerQuality stays in place. It matches none of the
+            // If the header cannot be read, Tool_NOT_DETECTED stays in place. It matches none of the
             // types tested below, so neither the voltage nor the current curve is enabled.
             RecorderToolType measuredData = RecorderToolType.Tool_NOT_DETECTED;
             // Every trend chart is rendered at a fixed 600 x 300 pixels.

@@ -227,7 +227,7 @@ namespace TorsaZo.ToolBC600.Viewers
             tsBtnScanStations.Enabled           = hasInstallationMeasurement
                                                         && (m_recorderChannel.RunningMeasurement == RunningMeasurement.None || m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator)
                                                         && nwBusStatePbt3 == BusstatePBT3.SANA_BUSSTATE_LEVEL_CHANGE;
-            // Checked reflects the MasterSimulation flag even when it is combined with other
+            // Checked reflects the MasterSimulator flag even when it is combined with other
             // measurements.
             tsBtnMasterSimulator.Checked        = (m_recorderChannel.RunningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator;
             // Enabled either to start simulation on an idle channel whose bus is Idle or Failure,

@@ -1036,7 +1036,7 @@ namespace TorsaZo.ToolBC600.Viewers
 
         private void btnUseStationOrder_Click(object sender, EventArgs e)
         {
-            // Writes the station list in StartCommand mode and turns off automatic sorting by
+            // Writes the station list in Order mode and turns off automatic sorting by
             // distance.
             SaveStationInformationChanges(ESetStationMode.Order);
             StationViewerSettings.Instance.AutoSortDistance = false;

@@ -407,7 +407,7 @@ namespace TorsaZo.ToolBC600.Viewers.Network
                     break;
 
                 case "2.10":
-                    // A Mode other than SingleChannel or DualChannel loads no samples.
+                    // A Mode other than OM_1Chan or OM_2Chan loads no samples.
                     switch (this.Mode)
                     {
                         case OsciMode.OM_1Chan:
@@ -438,7 +438,7 @@ namespace TorsaZo.ToolBC600.Viewers.Network
         /// <param name="waves">The wave which contains values as Integer Array.</param>
         public void SetOsciWavesData(List<short[]> waves)
         {
-            // waves must hold at least one array, and two for DualChannel. Any other Mode leaves
+            // waves must hold at least one array, and two for OM_2Chan. Any other Mode leaves
             // the stored sample text unchanged. An OsciData already built by GetOsciData is not
             // rebuilt by this call.
             switch (this.Mode)
