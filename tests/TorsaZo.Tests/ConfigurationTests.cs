@@ -15,11 +15,11 @@ namespace TorsaZo.Tests
         internal static string ShippedData(params string[] parts)
         {
             DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(dir.FullName, "001_TorsaZo", "data")))
+            while (!Directory.Exists(Path.Combine(dir.FullName, "TorsaZo", "data")))
             {
                 dir = dir.Parent;
             }
-            return Path.Combine(new[] { dir.FullName, "001_TorsaZo", "data" }.Concat(parts).ToArray());
+            return Path.Combine(new[] { dir.FullName, "TorsaZo", "data" }.Concat(parts).ToArray());
         }
 
         private static T ReadShipped<T>(string file)
