@@ -136,6 +136,31 @@ namespace TorsaZo.Tests
             }
         }
 
+        [Theory]
+        [InlineData(typeof(TorsaZo.Controls.StartPageIndViewerControl))]
+        public void StartPage_ToolRowIsEnabledByItsOwnTestersFirmware(Type startPageType)
+        {
+            // The BC-700 runs old firmware, the BC-600 firmware that fits; a device notification reloads the rows.
+            Assert.NotNull(RecordingTests.Manager);
+            ToolsManager.Instance.CreateDeviceDescriptorsList();
+            DeviceDescriptor bc700 = ToolsManager.Instance.GetDeviceDescriptors().Single(d => d.DeviceId == DEVICE_ID_TYPE.DIAGDEV_HW_TYPE_BC_700_PB);
+            bc700.FirmwareState = FirmwareState.Old;
+            try
+            {
+                using (var startPage = (TorsaZo.Controls.StartPageBaseViewer)Activator.CreateInstance(startPageType))
+                {
+                    startPageType.GetMethod("UpdateTools", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(startPage, new object[] { bc700 });
+                    var rows = (List<RadioButton>)typeof(TorsaZo.Controls.StartPageBaseViewer).GetField("m_controlDevices", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(startPage);
+                    Assert.Equal(2, rows.Count);
+                    Assert.All(rows, rb => Assert.Equal(((Tool)rb.Tag).DeviceDescriptor.SerialDeviceNumber != bc700.SerialDeviceNumber, rb.Enabled));
+                }
+            }
+            finally
+            {
+                bc700.FirmwareState = FirmwareState.Ok;
+            }
+        }
+
         [Fact]
         public void SwitchTool_DialogShowsItsButtons()
         {

@@ -169,7 +169,7 @@ namespace TorsaZo.Controls
             rbTool.UseVisualStyleBackColor = true;
             rbTool.Tag = tool;
 
-            if (m_deviceDescriptor.FirmwareState != FirmwareState.Ok)
+            if (deviceDescriptor.FirmwareState != FirmwareState.Ok)
             {
                 rbTool.Enabled = false;
             }
