@@ -138,6 +138,7 @@ namespace TorsaZo.Tests
 
         [Theory]
         [InlineData(typeof(TorsaZo.Controls.StartPageIndViewerControl))]
+        [InlineData(typeof(TorsaZo.Controls.StartPageViewerControl))]
         public void StartPage_ToolRowIsEnabledByItsOwnTestersFirmware(Type startPageType)
         {
             // The BC-700 runs old firmware, the BC-600 firmware that fits; a device notification reloads the rows.

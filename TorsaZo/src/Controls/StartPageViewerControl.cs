@@ -200,9 +200,8 @@ namespace TorsaZo.Controls
             rb.TabStop = true;
             rb.UseVisualStyleBackColor = true;
             rb.Tag = tool;
-            // This checks the stored m_deviceDescriptor, not the deviceDescriptor parameter. A new
-            // radio button stays disabled unless that stored device is Compatible.
-            if (m_deviceDescriptor.FirmwareState != FirmwareState.Ok)
+            // A new radio button stays disabled unless the row's own device is Compatible.
+            if (deviceDescriptor.FirmwareState != FirmwareState.Ok)
                 rb.Enabled = false;
             rb.CheckedChanged += new System.EventHandler(this.rbTool_CheckedChanged);
             m_controlDevices.Add(rb);
