@@ -55,11 +55,10 @@ namespace TorsaZo.Core.Settings
             // Copying to a local stops a handler removed after the null check from causing a null
             // call.
             EventHandler<EventArgs<bool>> handler = Changed;
+            // The stored state follows e.Object whether or not a handler is attached.
+            m_isChanged = e.Object;
             if (handler != null)
             {
-                // The stored state follows e.Object only while a handler is attached. With no
-                // subscriber, IsChanged keeps its previous value.
-                m_isChanged = e.Object;
                 // Raised after storing, so handlers that read IsChanged see the new state.
                 handler(this, e);
             }
