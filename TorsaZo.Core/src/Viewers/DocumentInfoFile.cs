@@ -38,7 +38,7 @@ namespace TorsaZo.Core.Viewers
             {
 
                 Extension ext = TorsaZoConfiguration.Core.GetFileExtension(m_file.FileInfo.Extension);
-                if (ext.FileType == FileType.XlsFile || ext.FileType == FileType.PdfFile)
+                if (ext != null && (ext.FileType == FileType.XlsFile || ext.FileType == FileType.PdfFile))
                 {
                     m_canOpenDocument = true;
                 }
@@ -70,7 +70,7 @@ namespace TorsaZo.Core.Viewers
         public override void OpenDocument()
         {
             Extension ext = TorsaZoConfiguration.Core.GetFileExtension(m_file.FileInfo.Extension);
-            if (ext.FileType == FileType.XlsFile || ext.FileType == FileType.PdfFile)
+            if (ext != null && (ext.FileType == FileType.XlsFile || ext.FileType == FileType.PdfFile))
             {
                 try
                 {
