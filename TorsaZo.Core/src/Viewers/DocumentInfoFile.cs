@@ -42,10 +42,9 @@ namespace TorsaZo.Core.Viewers
                 {
                     m_canOpenDocument = true;
                 }
-            }
 
-            // Runs even when file is null, so a null file throws here.
-            m_icon = FileIconsHolder.Instance[m_file.FileInfo.Extension];
+                m_icon = FileIconsHolder.Instance[m_file.FileInfo.Extension];
+            }
         }
 
         #endregion c'tor
