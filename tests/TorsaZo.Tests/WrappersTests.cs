@@ -119,6 +119,20 @@ EndModule
         }
 
         [Fact]
+        public void AcyclicServiceFrame_IsDecodedByTheFunctionNumberItShows()
+        {
+            // The dissector on its own (FrameDissector gives it DP-V0 frames only), built as FrameDissector builds it:
+            // a DP-V1 alarm acknowledge from master 2 to slave 5 (SAP 0x33), function number 0x5C, slot 1, alarm type 4, specifier 2.
+            var frame = (DisplayFrame)Frame(1, 3, 0x3302, 0x3305, 0, 0, 0x5C, 0x01, 0x04, 0x02);
+            Type type = typeof(PBWrapper).Assembly.GetType("TorsaZo.Wrappers.Dissectors.ServiceDPDissector");
+            object dissector = Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { frame }, null);
+            List<string> texts = Texts(new[] { (TreeNodeInfo)type.GetMethod("Dissect").Invoke(dissector, null) });
+
+            Assert.Contains(texts, t => t.Contains(TorsaZo.Resources.Translation.FNK_ALARM_ACK_SLOT_NUM));
+            Assert.DoesNotContain(texts, t => t.Contains(TorsaZo.Resources.Translation.FNK_GENERAL_SLOT_NUMBER));
+        }
+
+        [Fact]
         public void SlaveParameters_DecodeWatchdogGroupsAndGsdParameterTexts()
         {
             var parameters = new CDiagGetSlaveParameters { LastPrmDataLength = 1 };

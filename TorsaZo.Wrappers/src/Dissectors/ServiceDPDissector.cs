@@ -74,8 +74,8 @@ namespace TorsaZo.Wrappers.Dissectors
 			}
 			else
 			{
-				// At least two bytes are required, because the function number is read from index
-				// 1. Shorter frames still get an empty service node.
+				// At least two bytes are required; the function number is byte 0, as shown below.
+				// Shorter frames still get an empty service node.
 				if( m_displayFrame.RawData.Length > 1 )
 				{
 					TreeNodeInfo FunctionNodeInfo = new TreeNodeInfo( FRAME_NODE_KEYS.FNK_FUNCTION_NUM
@@ -94,7 +94,7 @@ namespace TorsaZo.Wrappers.Dissectors
 						, ":" , ByteFormatter.Format( m_displayFrame.RawData , 0 , 1 ) ) );
 
 					// adding the functionnumberspecific informations
-					byte functionNum = m_displayFrame.RawData[1];
+					byte functionNum = m_displayFrame.RawData[0];
 
 					// Both bounds are exclusive, so 0x48 through 0x5C go to the acyclic service
 					// decoder. For example, 0x5C (alarm ack) is included and 0x5D is not.
