@@ -49,6 +49,7 @@ Model_Name = ""Modular Slave""
 Ident_Number = 0x7A12
 Modular_Station = 1
 Max_Module = 4
+DPV1_Slave = 1
 Module = ""8 DI"" 0x10
 EndModule
 Module = ""8 DO"" 0x20
@@ -116,6 +117,17 @@ EndModule
             Assert.Contains(texts, t => t.Contains("Compact Slave") && t.Contains("Test Vendor"));
             Assert.Contains(texts, t => t.Contains("Overtemperature"));
             Assert.DoesNotContain(texts, t => t.Contains("Undervoltage"));
+        }
+
+        [Fact]
+        public void DiagnosisFrame_OfADpv1Slave_NamesTheAlarmByItsTypeByte()
+        {
+            // Slave 5 answers master 2: ext. diagnosis, ident 7A12 (DP-V1), an 8-byte alarm block: type 4 (plug), slot 2, specifier 1.
+            IDisplayFrame frame = Frame(1, 13, 0x3C05, 0x3E02, 0, 0, 0x08, 0x0C, 0x00, 0x02, 0x7A, 0x12, 0x08, 0x04, 0x02, 0x01, 0x00, 0x00, 0x00, 0x00);
+            List<string> texts = Texts(new[] { frame.AdditionalInformationRoot });
+
+            Assert.Contains(texts, t => t.Contains(TorsaZo.Resources.Translation.GSDK_ALARM_PLUG));
+            Assert.DoesNotContain(texts, t => t.Contains(TorsaZo.Resources.Translation.GSDK_ALARM_MS));
         }
 
         [Fact]

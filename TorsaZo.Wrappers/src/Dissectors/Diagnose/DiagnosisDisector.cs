@@ -319,7 +319,7 @@ namespace TorsaZo.Wrappers.Dissectors.Diagnose
                 TreeNodeInfo node = this.ParseAlarmDiag(start, this.m_pduLength - start);
 
                 // Alarm types 3 and 4 have the slave number appended from byte 4 of the reply.
-                if ((this.m_pdu[start] == 3) || (this.m_pdu[start] == 4))
+                if ((this.m_pdu[start + 1] == 3) || (this.m_pdu[start + 1] == 4))
                 {
                     node.TranslationKeys.Add(DIAGNOSIS_NODE_NAMES.GSDK_PA_SLAVE);
                     node.TranslationKeys.Add(this.m_pdu[4]);
@@ -815,9 +815,9 @@ namespace TorsaZo.Wrappers.Dissectors.Diagnose
             // Alarm types 0 to 6 map straight to enum members, and larger values are shown as
             // manufacturer specific. Byte 2 holds the slot and the low two bits of byte 3 the
             // specifier.
-            if (this.m_pdu[index] < 7)
+            if (this.m_pdu[index + 1] < 7)
             {
-                node.TranslationKeys.Add((DIAGNOSIS_ALARM)this.m_pdu[index]);
+                node.TranslationKeys.Add((DIAGNOSIS_ALARM)this.m_pdu[index + 1]);
             }
             else
             {
