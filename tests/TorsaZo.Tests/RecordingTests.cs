@@ -251,6 +251,28 @@ namespace TorsaZo.Tests
         }
 
         [Fact]
+        public void BusWithoutMasterShowsNoMasterAddressAndStillItsBusCycle()
+        {
+            // The stand-in's setting takes the master off the segment; the tester then reports no master address (0xFF).
+            Tool tool;
+            using (IRecorderChannel live = OpenBc600Dp(out tool))
+            {
+                Assert.Equal("2", live.GetNetworkStateData().MasterAddress);
+                Environment.SetEnvironmentVariable("TORSAZO_SIM_NO_MASTER", "1");
+                try
+                {
+                    NetworkStateData state = live.GetNetworkStateData();
+                    Assert.Equal("-", state.MasterAddress);
+                    Assert.Equal(string.Format("{0:f} / {0:f} / {0:f} msec", 1.4), state.BusCycleTime);
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("TORSAZO_SIM_NO_MASTER", null);
+                }
+            }
+        }
+
+        [Fact]
         public void LongTermRecordingOfTheBc600WritesTheFirstNumberedFileOfItsSeries()
         {
             string folder = Path.Combine(Path.GetTempPath(), "tz_long_" + Guid.NewGuid().ToString("N"));

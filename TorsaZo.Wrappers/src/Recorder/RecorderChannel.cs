@@ -703,7 +703,7 @@ namespace TorsaZo.Wrappers.Recorder
             }
             else
             {
-                m_networkStateData.BusCycleTime = "-";
+                m_networkStateData.MasterAddress = "-";
             }
 
             m_networkStateData.ErrorFramesCount = busInfo.ErrorCount.ToString();
