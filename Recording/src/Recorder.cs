@@ -176,7 +176,8 @@ namespace Recording
                     }
 
                     // Equality holds only when this byte has exactly the one bit found above. A
-                    // zero byte also matches, and the bitnr test then skips it.
+                    // zero byte also matches, and the bitnr test then skips it. A byte with more
+                    // than one bit set means more than one position, so the result is -1.
                     if (btBitmask == btTest)
                     {
                         if (bitnr != 0xff)
@@ -195,6 +196,11 @@ namespace Recording
                                 break;
                             }
                         }
+                    }
+                    else
+                    {
+                        result = -1;
+                        break;
                     }
                 }
             }

@@ -45,6 +45,9 @@ namespace TorsaZo.Tests
             rts.RTSBits[5] = 0x01;
             Assert.Equal(-1, Recorder.GetPluggedToStationAddress(ref rts));
             rts.RTSBits[5] = 0;
+            rts.RTSBits[0] = 0x03; // two positions in one byte beside the one in byte 2
+            Assert.Equal(-1, Recorder.GetPluggedToStationAddress(ref rts));
+            rts.RTSBits[0] = 0;
             rts.RTSStatus = E_RTS_Status.eRTSS_Error;
             Assert.Equal(-1, Recorder.GetPluggedToStationAddress(ref rts));
         }
