@@ -306,7 +306,7 @@ namespace TorsaZo.ToolBC600
 						{
 							if (!((channel.IsRunningMeasurements(TorsaZo.Configuration.RunningMeasurement.MasterSimulator) || ((channel.RunningMeasurement &
 																						TorsaZo.Configuration.RunningMeasurement.None) !=
-								TorsaZo.Configuration.RunningMeasurement.None)) &&
+								TorsaZo.Configuration.RunningMeasurement.None)) ||
 								(networkStateData.BusStateValue != BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE) &&
 								(networkStateData.BusStateValue != BusstatePBT3.SANA_BUSSTATE_STATIC)))
 							{

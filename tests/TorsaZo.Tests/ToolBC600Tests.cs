@@ -10,10 +10,12 @@ using System.Text;
 using System.Windows.Forms;
 using Calrito.Controls;
 using TorsaZo.Configuration;
+using TorsaZo.Configuration.Definitions;
 using core::TorsaZo.Core;
 using core::TorsaZo.Core.Recorder;
 using core::TorsaZo.Core.UploadMeasurements;
 using core::TorsaZo.Core.Viewers;
+using TorsaZo.ToolBC600;
 using TorsaZo.ToolBC600.UploadMeasurements;
 using TorsaZo.ToolBC600.Viewers.Network;
 using TorsaZo.ToolBC600.Viewers.Topology;
@@ -194,6 +196,50 @@ namespace TorsaZo.Tests
                 OverviewData overview = new OverviewData();
                 channel.GetMainDiagViewData(overview, channel.CurrentMeasPoint.Id);
                 Assert.Equal(TorsaZo.Resources.Translation.TxtNofMFormat(1, 4), overview.NumBellowThresholds.Value);
+            });
+        }
+
+        [Fact]
+        public void NetworkStateLineOffersTheMasterSimulatorOnlyWhileTheBusHasNoMaster()
+        {
+            // The BC-600's status line, fed from its channel as its timer does: the stand-in's segment with its
+            // master, then (the stand-in's setting) without.
+            WithConnectedBc600(tool =>
+            {
+                IRecorderChannel channel = tool.ToolRecorderChannels[DEVICE_CHANNEL_TYPE.DP];
+                MethodInfo update = typeof(BC600Tool).GetMethod("UpdateNetworkStateData", BindingFlags.NonPublic | BindingFlags.Instance);
+                ToolStripLabel info = (ToolStripLabel)typeof(BC600Tool).GetField("tsLblStateMasterSimulatorInfo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tool);
+                update.Invoke(tool, new object[] { channel.GetNetworkStateData() });
+                Assert.Equal(TorsaZo.ToolBC600.Resources.Translation.BC6x0ToolNotAvailableTxt, info.Text);
+                Environment.SetEnvironmentVariable("TORSAZO_SIM_NO_MASTER", "1");
+                try
+                {
+                    update.Invoke(tool, new object[] { channel.GetNetworkStateData() });
+                    Assert.Equal(TorsaZo.ToolBC600.Resources.Translation.BC6x0ToolAvailableTxt, info.Text);
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("TORSAZO_SIM_NO_MASTER", null);
+                }
+            });
+        }
+
+        /// <summary>The BC-600's live document, its tool connected to the default network as MainController.ConnectTool joins them.</summary>
+        private static void WithConnectedBc600(Action<Tool> use)
+        {
+            CoreTests.WithBc600Document(tool =>
+            {
+                Network.NetworkDefault.AssignTool(tool);
+                ToolsManager.Instance.ConnectTool(tool);
+                try
+                {
+                    use(tool);
+                }
+                finally
+                {
+                    ToolsManager.Instance.DisconnectTool(null);
+                    Network.NetworkDefault.AssignTool(null);
+                }
             });
         }
 
