@@ -17,6 +17,7 @@ using core::TorsaZo.Core.UploadMeasurements;
 using core::TorsaZo.Core.Viewers;
 using TorsaZo.ToolBC600;
 using TorsaZo.ToolBC600.UploadMeasurements;
+using TorsaZo.ToolBC600.Viewers;
 using TorsaZo.ToolBC600.Viewers.Network;
 using TorsaZo.ToolBC600.Viewers.Topology;
 using TorsaZo.Wrappers.Recorder;
@@ -222,6 +223,25 @@ namespace TorsaZo.Tests
                     Environment.SetEnvironmentVariable("TORSAZO_SIM_NO_MASTER", null);
                 }
             });
+        }
+
+        [Fact]
+        public void OverviewWithoutARecorderChannelTakesItsDocumentWithItsMeasurementButtonsOff()
+        {
+            // An Overview that no recorder channel was assigned to, set up and shown, then given a document.
+            TorsaZoFile file = new TorsaZoFile(WriteTrend("NoChannel.qlg", "01", RecorderToolType.Tool_PBT3, Record(100, 3000)));
+            DocumentInfoFile info = DocumentInfoFileFactory.CreateDocumentInfoFile(file);
+            DocumentInfoFileFactory.RemoveInfoFromCache(file);
+            using (Form form = new Form())
+            {
+                OverviewViewerControl viewer = new OverviewViewerControl();
+                Assert.True(viewer.Initialize());
+                form.Controls.Add(viewer);
+                form.Show();
+                typeof(Viewer).GetProperty("DocumentInfo").SetValue(viewer, info, null);
+                Assert.False(viewer.ToolStrip.Items.Find("tsBtnMasterSimulator", true).Single().Enabled);
+                Assert.False(viewer.ToolStrip.Items.Find("tsBtnNewTestLocation", true).Single().Enabled);
+            }
         }
 
         /// <summary>The BC-600's live document, its tool connected to the default network as MainController.ConnectTool joins them.</summary>

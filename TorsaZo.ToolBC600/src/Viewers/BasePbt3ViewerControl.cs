@@ -222,6 +222,7 @@ namespace TorsaZo.ToolBC600.Viewers
                          m_recorderChannel.RunningMeasurement == RunningMeasurement.SignalQuality ||
                          m_recorderChannel.RunningMeasurement == RunningMeasurement.Topology);
                     tsBtnNewTestLocation.Enabled =
+                        m_recorderChannel != null &&
                         (m_recorderChannel.RunningMeasurement == RunningMeasurement.None ||
                          m_recorderChannel.RunningMeasurement == RunningMeasurement.SignalQuality ||
                          m_recorderChannel.RunningMeasurement == RunningMeasurement.Topology);

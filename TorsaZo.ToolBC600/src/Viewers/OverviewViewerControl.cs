@@ -183,7 +183,10 @@ namespace TorsaZo.ToolBC600.Viewers
             // Setting Value raises ValueChanged only when it changes, which writes the threshold
             // back to the channel and refreshes. The value must lie within 0 to 5000 or
             // NumericUpDown throws.
-            numQualityThreshold.Value = m_recorderChannel.GetQualityThreshold();
+            if (m_recorderChannel != null)
+            {
+                numQualityThreshold.Value = m_recorderChannel.GetQualityThreshold();
+            }
             base.OnStationViewerSettingsChanged();
         }
 
@@ -234,7 +237,7 @@ namespace TorsaZo.ToolBC600.Viewers
             // Bit test, so the button shows checked while setup is running even together with
             // other measurements. Enabled, below, needs setup to be the only running measurement
             // or nothing running on a SANA_BUSSTATE_STATIC_IDLE bus.
-            tsBtnMasterSimulator.Checked = (m_recorderChannel.RunningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator;
+            tsBtnMasterSimulator.Checked = m_recorderChannel != null && (m_recorderChannel.RunningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator;
             tsBtnMasterSimulator.Enabled = m_recorderChannel != null && m_recorderChannel.ProvidesMeasurement(RunningMeasurement.SignalQuality) &&
                                 ((m_recorderChannel.RunningMeasurement == RunningMeasurement.None && m_recorderChannel.NetworkStateData.BusStateValue == BusstatePBT3.SANA_BUSSTATE_STATIC_IDLE) ||
                                 m_recorderChannel.RunningMeasurement == RunningMeasurement.MasterSimulator);
@@ -427,7 +430,7 @@ namespace TorsaZo.ToolBC600.Viewers
         private void UpdateData()
         {
             // Skipped while hidden. OnVisibleChanged refreshes when the viewer is shown again.
-            if (Visible && m_recorderChannel.CurrentMeasPoint != null)
+            if (Visible && m_recorderChannel != null && m_recorderChannel.CurrentMeasPoint != null)
             {
                 m_recorderChannel.GetMainDiagViewData(m_overviewData, m_recorderChannel.CurrentMeasPoint.Id);
 
@@ -471,7 +474,7 @@ namespace TorsaZo.ToolBC600.Viewers
 
         private void UpdateGridHeaders()
         {
-            int currMesPointId = m_recorderChannel.MeasPointList.FindIndex(miSearch => miSearch.Id == m_recorderChannel.CurrentMeasPoint.Id);
+            int currMesPointId = m_recorderChannel == null ? -1 : m_recorderChannel.MeasPointList.FindIndex(miSearch => miSearch.Id == m_recorderChannel.CurrentMeasPoint.Id);
             if (currMesPointId != -1)
             {
                 int measured = 0;
@@ -787,7 +790,10 @@ namespace TorsaZo.ToolBC600.Viewers
                 }                
             }
 
-            numQualityThreshold.Value = m_recorderChannel.GetQualityThreshold();
+            if (m_recorderChannel != null)
+            {
+                numQualityThreshold.Value = m_recorderChannel.GetQualityThreshold();
+            }
             numQualityThreshold.Increment = (decimal)StationViewerSettings.Instance.CritQualityLevel.Increment;
             // The spinner is only usable on channels that provide signal measurement. The text box
             // colour follows it so it looks disabled too.
