@@ -12,6 +12,7 @@ using Calrito.Controls;
 using TorsaZo.Configuration;
 using TorsaZo.Configuration.Definitions;
 using core::TorsaZo.Core;
+using core::TorsaZo.Core.Forms;
 using core::TorsaZo.Core.Recorder;
 using core::TorsaZo.Core.UploadMeasurements;
 using core::TorsaZo.Core.Viewers;
@@ -244,6 +245,50 @@ namespace TorsaZo.Tests
             }
         }
 
+        [Fact]
+        public void TopologyStartRefusedByTheTesterLeavesTheListEditableAndTheMasterSimulatorRunning()
+        {
+            // The stand-in's segment without master; the tester's key gets the master simulator (0x04) but not the
+            // topology (0x10), so the start is refused; the test takes the key's bit back.
+            Environment.SetEnvironmentVariable("TORSAZO_SIM_NO_MASTER", "1");
+            bool popUp = RecentData.Instance.ChechedPopUpTopology;
+            RecentData.Instance.ChechedPopUpTopology = true;
+            try
+            {
+                WithConnectedBc600(tool =>
+                {
+                    TopologyViewerControl viewer = tool.DocumentInfo.DocumentControl.Viewers.OfType<TopologyViewerControl>().Single();
+                    IRecorderChannel channel = tool.ToolRecorderChannels[DEVICE_CHANNEL_TYPE.DP];
+                    byte[] key = tool.DeviceDescriptor.LicenseInformation.Key;
+                    key[1] = 0x04;
+                    try
+                    {
+                        tool.StartMasterSimulator();
+                        Assert.Equal(RunningMeasurement.MasterSimulator, channel.RunningMeasurement);
+                        TopologyInformationHolder holder = (TopologyInformationHolder)Field(viewer, "m_topologyInfoHolder");
+                        foreach (TopologyInformation station in holder.GetTopoInfo(channel.CurrentTopoMeasPoint.Id).TopologyInfoList.ItemList)
+                        {
+                            station.IsVisible = true;
+                        }
+                        viewer.StartOnlineMeasurement();
+                        Assert.True(((TopologyListEditorControl)Field(viewer, "topologiesListEditor")).IsEditable);
+                        Assert.False((bool)Field(viewer, "m_isRefreshStopped"));
+                        Assert.Equal(RunningMeasurement.MasterSimulator, channel.RunningMeasurement);
+                    }
+                    finally
+                    {
+                        tool.StopMasterSimulator();
+                        key[1] = 0;
+                    }
+                });
+            }
+            finally
+            {
+                RecentData.Instance.ChechedPopUpTopology = popUp;
+                Environment.SetEnvironmentVariable("TORSAZO_SIM_NO_MASTER", null);
+            }
+        }
+
         /// <summary>The BC-600's live document, its tool connected to the default network as MainController.ConnectTool joins them.</summary>
         private static void WithConnectedBc600(Action<Tool> use)
         {
@@ -261,6 +306,11 @@ namespace TorsaZo.Tests
                     Network.NetworkDefault.AssignTool(null);
                 }
             });
+        }
+
+        private static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         [Fact]

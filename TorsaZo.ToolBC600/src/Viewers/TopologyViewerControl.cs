@@ -441,8 +441,8 @@ namespace TorsaZo.ToolBC600.Viewers
                     return;
                 }
 
-                // Remembered so that StopOnlineMeasurement, or a cancel below, starts the
-                // simulator again.
+                // Remembered so that StopOnlineMeasurement, a cancel below or a failed start
+                // starts the simulator again.
                 m_restartMasterSimulator = ((m_recorderChannel.RunningMeasurement & RunningMeasurement.MasterSimulator) == RunningMeasurement.MasterSimulator);
                 BusstatePBT3 busState = BusstatePBT3.SANA_BUSSTATE_NO_DEVICE;
                 if (m_restartMasterSimulator)
@@ -510,6 +510,16 @@ namespace TorsaZo.ToolBC600.Viewers
             {
                 m_logger.Publish(rcE, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
                 ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgErrorCaption, TorsaZo.Resources.Translation.MsgRecorderChannelExFormat(rcE.Message));
+
+                // The run did not start: as after a stop, the simulator stopped above runs again
+                // and the list is editable and reloaded on events again.
+                if (m_restartMasterSimulator)
+                {
+                    m_recorderChannel.Network.ConnectedTool.StartMasterSimulator();
+                    m_restartMasterSimulator = false;
+                }
+                topologiesListEditor.IsEditable = true;
+                m_isRefreshStopped = false;
             }
             catch (PBT3StartMasterSimulatorException tecE)
             {
