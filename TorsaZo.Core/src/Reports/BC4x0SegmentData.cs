@@ -111,7 +111,7 @@ namespace TorsaZo.Core.Reports
         {
             DiagnoseSegmentInfo info = recChannel.GetDiagnoseSegmentInfo();
             m_busCycleMinAvgMax = info.MinAvgMaxCycleDuration();
-            m_totalNoBusDevices = info.StationsNotInDPCycle;
+            m_totalNoBusDevices = (ushort)(info.TotalNumberOfMasters + info.TotalNumberOfSlaves);
             m_totalNoMasters = info.TotalNumberOfMasters;
             m_totalNoSlaves = info.TotalNumberOfSlaves;
             m_thereFromWithNoAnswer = info.SlavesNotResponding;
