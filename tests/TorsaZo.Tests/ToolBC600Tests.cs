@@ -77,6 +77,27 @@ namespace TorsaZo.Tests
         }
 
         [Fact]
+        public void OsciFileSavedWithGermanLanguageReadsBackItsStartDate()
+        {
+            // A picture saved from the oscilloscope viewer, with its recording's start, and opened again; German sets the culture.
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                DateTime start = new DateTime(2026, 5, 12, 10, 11, 12, 345);
+                OsciFileData file = new OsciFileData { Header = new Header(start), Mode = OsciMode.OM_1Chan };
+                file.SetOsciWavesData(new List<short[]> { new short[] { 1 } });
+                string path = Path.Combine(m_dir, "dated.osc");
+                OsciFileReader.SaveToFile(path, file);
+                Assert.Equal(start, OsciFileReader.ReadFile(path).StartTime);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void QualityLoggerFileReaderReadsPbt3AndBc600TrendFiles()
         {
             // PBT3: stations 1 and 2, a 2-byte quality value each per record.

@@ -33,10 +33,9 @@ namespace TorsaZo.ToolBC600.Viewers.Network
                         : this()
                 {
                         m_startTimeDateTime = startTimeDateTime;
-                        TimeLongFormatter formatter = new TimeLongFormatter(m_startTimeDateTime);
-                        // Only the time of day is kept as text. A value read back from it through
-                        // StartTime gets the date from parsing, not the original date.
-                        m_startTime = formatter.Format(0UL, 0UL, "HH:mm:ss.fff");
+                        // The text keeps date and time in the invariant form that the StartTime
+                        // setter parses first, whatever the user's culture.
+                        m_startTime = m_startTimeDateTime.ToString(CoreConstants.DATE_TIME_FORMAT + ".fff", CultureInfo.InvariantCulture);
                 }
                 public String Copyright
                 {
