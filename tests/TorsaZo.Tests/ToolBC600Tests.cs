@@ -180,6 +180,27 @@ namespace TorsaZo.Tests
         }
 
         [Fact]
+        public void TrendControlTakesTheIntervalOfAFileReadBeforeWhenRefreshedWithTheAutomaticInterval()
+        {
+            // A 10 s trend file, then a 60 s one, then the first again, each refreshed with the automatic interval (index 0).
+            string first = WriteTrend("First.qlg", "01", RecorderToolType.Tool_PBT3, Record(100, 3000));
+            string second = WriteTrend("Second.qlg", "01", RecorderToolType.Tool_PBT3, Record(100, 3000));
+            Encoding latin1 = Encoding.GetEncoding("iso-8859-1");
+            File.WriteAllBytes(second, latin1.GetBytes(latin1.GetString(File.ReadAllBytes(second)).Replace(">10<", ">60<")));
+            using (QualityLoggerControlNew control = new QualityLoggerControlNew())
+            {
+                List<uint> changes = new List<uint>();
+                control.TimeIntervalChanged += (sender, e) => changes.Add(e.Object);
+                control.Initialize();
+                control.RefreshData(first, 1, 0);
+                control.RefreshData(second, 1, 0);
+                control.RefreshData(first, 1, 0);
+                Assert.Equal(10, control.TimeIntervalSeconds);
+                Assert.Equal(new uint[] { 10, 60, 10 }, changes);
+            }
+        }
+
+        [Fact]
         public void TrendFileOpenedFromTheProjectTreeOffersItsStationsInTheViewersToolbar()
         {
             // Under Mono a tool strip merged into another is not merged again, so the station selector must reach the toolbar otherwise;

@@ -559,8 +559,8 @@ namespace TorsaZo.ToolBC600.Viewers.Network
         if (this.m_currentLogReader != null)
         {
           // The header interval is re-read only when the caller asks for automatic (0) and no
-          // interval has been recorded yet.
-          if ((selectedTimeInterval == 0) && (this.m_timeIntervalOld == 0))
+          // interval has been recorded yet, or the recorded one is not this file's (a cached reader).
+          if ((selectedTimeInterval == 0) && ((this.m_timeIntervalOld == 0) || (this.m_timeInterval != this.m_currentLogReader.LoggerFileHeader.TimeInterval)))
           {
             // avoids a exception when the time interval was changed before the file was read concurrently.
             this.m_timeInterval = this.m_currentLogReader.ReadTimeIntervalHeader();
