@@ -145,6 +145,38 @@ namespace TorsaZo.Tests
         }
 
         [Fact]
+        public void SlaveStateLogFilesForm_ClickOnTheSelectedGroup_KeepsShowingItsFile()
+        {
+            // The diagnosis viewer's available log files, two of them; the FIRST group, selected on opening, is clicked with the left button.
+            string dir = Path.Combine(Path.GetTempPath(), "tz-logfiles-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllLines(Path.Combine(dir, "a.log"), new[] { "Slave states", "Segment 1", "Master;Slave;State;Date;Device", "3;5;64;2026-12-13 10:00:00;Slave5" });
+            File.WriteAllLines(Path.Combine(dir, "b.log"), new[] { "Slave states", "Segment 1", "Master;Slave;State;Date;Device", "3;7;64;2026-12-13 10:00:01;Slave7" });
+            TorsaZoDirectory logs = TorsaZoDirectory.GetInstance(new DirectoryInfo(dir));
+            logs.Initialize(DirectoryActions.None, FileActions.All);
+            try
+            {
+                using (SlaveStateLogFilesForm form = new SlaveStateLogFilesForm(logs))
+                {
+                    form.Show();
+                    TreeView tree = (TreeView)form.Controls.Find("tvLogFiles", true)[0];
+                    SlaveStatesFileBrowserControl control = (SlaveStatesFileBrowserControl)form.Controls.Find("slaveStatesFileBrowserControl", true)[0];
+                    Rectangle first = tree.Nodes[0].Bounds;
+                    MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, first.X + first.Width / 2, first.Y + first.Height / 2, 0);
+                    foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
+                        typeof(Control).GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tree, new object[] { click });
+                    Assert.Same(tree.Nodes[0], tree.SelectedNode);
+                    Assert.Equal(new[] { tree.Nodes[0].Nodes[0].Name }, control.DiagLogStates.Select(s => s.FileName).ToArray());
+                }
+            }
+            finally
+            {
+                logs.FileWatcher.EnableRaisingEvents = false;
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public void LoggerFileViewer_ShowsTheLogsStates_AndReadingTheLogRaisesNoChange()
         {
             // Opened from the project tree: under Mono each read of the log raised a change, which read it again without end.

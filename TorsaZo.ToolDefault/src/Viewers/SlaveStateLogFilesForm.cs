@@ -235,12 +235,13 @@ namespace TorsaZo.ToolDefault.Viewers
                 {
                     if (!m_bKeySelected)
                     {
-                        slaveStatesFileBrowserControl.SetTitle(e.Node.Name);
-                        ResetBrowserData();
                         if (e.Node.Tag != null)
                         {
+                            // A group keeps the file its AfterSelect showed.
                             if (e.Node.Tag is TorsaZoFile)
                             {
+                                slaveStatesFileBrowserControl.SetTitle(e.Node.Name);
+                                ResetBrowserData();
                                 slaveStatesFileBrowserControl.FileSelected(e.Node.Tag as TorsaZoFile);
                             }
                         }
