@@ -25,13 +25,13 @@ namespace TorsaZo.Tests
 
             // The recorder manager passes its mandatory-files check only beside the test output.
             Assert.NotNull(RecordingTests.Manager);
-            new TorsaZoApplicationContext(new string[0]);
-            MainForm form = Application.OpenForms.OfType<MainForm>().Single();
-            // The device-list worker may offer the stand-in's stored measurements for upload; that
-            // dialog is closed as a user would close it.
+            // The device-list worker may offer the stand-in's stored measurements for upload, already while
+            // the start's Shown handler runs; that dialog is closed as a user would close it.
             System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 };
             closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
             closer.Start();
+            new TorsaZoApplicationContext(new string[0]);
+            MainForm form = Application.OpenForms.OfType<MainForm>().Single();
             try
             {
                 List<DockContent> contents = Descendants(form).OfType<DockContent>().ToList();
