@@ -235,11 +235,12 @@ namespace Recording
                 string sMajor = Version.Substring(0, i );
                 string sMinor = Version.Substring(i + 1);
 
-                // Convert.ToInt32 throws FormatException for a non-numeric part. For example, "1."
-                // gives an empty minor part, and "1.2.3" gives the minor part "2.3". A null
-                // Version throws before this point.
-                iMajor = Convert.ToInt32(sMajor);
-                iMinor = Convert.ToInt32(sMinor);
+                // A non-numeric part gives false. For example, "1." gives an empty minor part, and
+                // "1.2.3" gives the minor part "2.3". A null Version throws before this point.
+                if (!int.TryParse(sMajor, out iMajor) || !int.TryParse(sMinor, out iMinor))
+                {
+                    return false;
+                }
             }
             else
             {
@@ -293,8 +294,8 @@ namespace Recording
         /// <returns>TRUE - isVersionCompatible, FALSE - wrong or not compatible</returns>
         public static bool CheckSnapshotVersion(string Version, bool bSave)
         {
-            // This uses the same parsing as ExtractVersions. A string without '.' gives false, and
-            // non-numeric parts throw instead of returning false.
+            // This uses the same parsing as ExtractVersions. A string without '.' or with a
+            // non-numeric part gives false.
             int i = Version.IndexOf('.');
             E_SnapshotVersionCheck eRetVal;
             int iMajorDB;
@@ -305,8 +306,10 @@ namespace Recording
                 string sMajor = Version.Substring(0, i);
                 string sMinor = Version.Substring(i + 1);
 
-                iMajorDB = Convert.ToInt32(sMajor);
-                iMinorDB = Convert.ToInt32(sMinor);
+                if (!int.TryParse(sMajor, out iMajorDB) || !int.TryParse(sMinor, out iMinorDB))
+                {
+                    return false;
+                }
             }
             else
             {

@@ -33,6 +33,9 @@ namespace TorsaZo.Tests
             Assert.False(Recorder.CheckSnapshotVersion(newerMinor, true));
             Assert.False(Recorder.CheckSnapshotVersion((Recorder.Recorder_Snapshot_Major + 1) + ".0", false));
             Assert.False(Recorder.CheckSnapshotVersion("1", false));
+            Assert.False(Recorder.CheckSnapshotVersion("1.x", false));
+            int major = 0, minor = 0;
+            Assert.False(Recorder.ExtractVersions("1.", ref major, ref minor));
             Assert.Equal(E_SnapshotVersionCheck.eSVC_Old, Recorder.CheckVersion(Recorder.Recorder_Snapshot_Major - 1, 9));
         }
 
