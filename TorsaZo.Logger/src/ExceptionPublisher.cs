@@ -406,9 +406,11 @@ namespace TorsaZo.Logger
             smtpLog.SmtpHost = aTraceConfiguration.OtherAttributes.IPMail;
 
             // Events are buffered and sent in one mail when the buffer of 512 fills or when an
-            // event triggers a send; with Lossy false, no event is dropped from the buffer.
+            // event triggers a send; every published level (Warn and above) triggers, so each
+            // exception is mailed at once. With Lossy false, no event is dropped from the buffer.
             smtpLog.BufferSize = 512;
             smtpLog.Lossy = false;
+            smtpLog.Evaluator = new LevelEvaluator(Level.Warn);
             smtpLog.Layout = aLayout;
             #endregion
 

@@ -162,6 +162,33 @@ namespace TorsaZo.Tests
         }
 
         [Fact]
+        public void ExceptionPublisher_MailOutput_SendsAnExceptionWhenItIsPublished()
+        {
+            // The publisher's e-mail output, pointed at a listener on this machine; one exception is appended.
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                TraceConfiguration config = new TraceConfiguration
+                {
+                    OtherAttributes = new TraceConfigurationOtherAttributes { applicationName = "Test", receiverMail = "to@localhost", senderMail = "from@localhost", IPMail = "localhost" }
+                };
+                var layout = new log4net.Layout.PatternLayout("%m");
+                layout.ActivateOptions();
+                SmtpAppender mail = (SmtpAppender)typeof(ExceptionPublisher).GetMethod("CreateSmtpLogAppender", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                    .Invoke(null, new object[] { config, layout });
+                mail.Port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+                var accepted = listener.AcceptTcpClientAsync().ContinueWith(t => t.Result.Close());
+                mail.DoAppend(new log4net.Core.LoggingEvent(GetType(), LogManager.GetRepository(GetType().Assembly), "test", log4net.Core.Level.Error, "failed", new InvalidOperationException()));
+                Assert.True(accepted.Wait(5000));
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
+        [Fact]
         public void AppStatusPublisher_WritesUpToTheConfiguredLevel_ToTheStatusFileThatTraceConfigurationNames()
         {
             TraceConfiguration config = TraceConfiguration.Instance;
