@@ -331,6 +331,67 @@ namespace TorsaZo.Tests
             }
         }
 
+        [Fact]
+        public void TopologyStationOrderThatTheRecorderRefusesLeavesTheViewRefreshing()
+        {
+            // "Use station order" on the Topology tab while the tester's channel is gone (an unknown channel id).
+            WithConnectedBc600(tool =>
+            {
+                TopologyViewerControl viewer = tool.DocumentInfo.DocumentControl.Viewers.OfType<TopologyViewerControl>().Single();
+                object channel = tool.ToolRecorderChannels[DEVICE_CHANNEL_TYPE.DP];
+                FieldInfo id = channel.GetType().GetField("m_channelID", BindingFlags.NonPublic | BindingFlags.Instance);
+                object realId = id.GetValue(channel);
+                bool autoSort = TorsaZo.ToolBC600.Configuration.Definitions.StationViewerSettings.Instance.AutoSortDistance;
+                id.SetValue(channel, (ushort)0xFFFE);
+                try
+                {
+                    TopologyInformationHolder holder = (TopologyInformationHolder)Field(viewer, "m_topologyInfoHolder");
+                    viewer.GetType().GetField("m_pbt3TopoInfo", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(viewer, holder.GetTopoInfo(((IRecorderChannel)channel).CurrentTopoMeasPoint.Id));
+                    viewer.GetType().GetMethod("btnUseStationOrder_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(viewer, new object[] { null, EventArgs.Empty });
+                    Assert.False((bool)Field(viewer, "m_isRefreshStopped"));
+                }
+                finally
+                {
+                    id.SetValue(channel, realId);
+                    TorsaZo.ToolBC600.Configuration.Definitions.StationViewerSettings.Instance.AutoSortDistance = autoSort;
+                }
+            });
+        }
+
+        [Fact]
+        public void TrendsSaveAsIsOfferedForTheCurrentFileOnlyWhileNoTrendRuns()
+        {
+            // The Trends tab of the live BC-600 with its current trend file; the trend needs the key's trend bit
+            // (0x20), which the test gives and takes back.
+            WithConnectedBc600(tool =>
+            {
+                QualityLoggerViewerControlNew viewer = tool.DocumentInfo.DocumentControl.Viewers.OfType<QualityLoggerViewerControlNew>().Single();
+                IRecorderChannel channel = tool.ToolRecorderChannels[DEVICE_CHANNEL_TYPE.DP];
+                ToolStripItem saveAs = viewer.ToolStrip.Items.Find("tsBtnMainSaveAsNetworkState", true).Single();
+                string file = WriteTrend("Current.qlg", "01", RecorderToolType.Tool_PBT3, Record(100, 3000));
+                FieldInfo current = typeof(QualityLoggerViewerControlNew).GetField("m_currentLogFilePath", BindingFlags.NonPublic | BindingFlags.Instance);
+                current.SetValue(viewer, file);
+                viewer.SetButtonState();
+                Assert.True(saveAs.Enabled);
+                byte[] key = tool.DeviceDescriptor.LicenseInformation.Key;
+                key[1] = 0x20;
+                try
+                {
+                    PBT3LoggerParameters param = new PBT3LoggerParameters(DateTime.Now, tool, Path.Combine(m_dir, "running.qlg")) { TimeInterval = 1 };
+                    param.Stations.Add(2);
+                    channel.StartTrend(channel.CurrentMeasPoint.Id, param);
+                    current.SetValue(viewer, file);
+                    viewer.SetButtonState();
+                    Assert.False(saveAs.Enabled);
+                }
+                finally
+                {
+                    channel.StopTrend();
+                    key[1] = 0;
+                }
+            });
+        }
+
         /// <summary>The BC-600's live document, its tool connected to the default network as MainController.ConnectTool joins them.</summary>
         private static void WithConnectedBc600(Action<Tool> use)
         {

@@ -1315,7 +1315,7 @@ namespace TorsaZo.ToolBC600.Viewers
             // The interval is fixed while a trend runs, because it is sent to the device at start.
             tsCmbLoggerInterval.Enabled = isRec && ((m_recorderChannel.RunningMeasurement & RunningMeasurement.Trend) != RunningMeasurement.Trend);
 
-            tsBtnMainSaveAsNetworkState.Enabled = (isRec && (((m_recorderChannel.RunningMeasurement & RunningMeasurement.Trend) != RunningMeasurement.Trend) && File.Exists(m_currentLogFilePath))) || (File.Exists(m_currentLogFilePath));
+            tsBtnMainSaveAsNetworkState.Enabled = (isRec && (((m_recorderChannel.RunningMeasurement & RunningMeasurement.Trend) != RunningMeasurement.Trend) && File.Exists(m_currentLogFilePath))) || (!isRec && File.Exists(m_currentLogFilePath));
             // Loading a trend file is blocked while a trend runs and is offered only on recording
             // channels.
             tsBtnMainLoadNetworkState.Enabled = isRec && ((m_recorderChannel.RunningMeasurement & RunningMeasurement.Trend) != RunningMeasurement.Trend);

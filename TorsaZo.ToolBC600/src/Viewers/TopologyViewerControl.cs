@@ -614,8 +614,10 @@ namespace TorsaZo.ToolBC600.Viewers
             }
             catch (Exception ex)
             {
-                // Errors are only logged, and the caller gets no indication.
+                // The failure is shown, and refresh handlers work again as after a write.
                 m_logger.Publish(ex, ExceptionTraceLevel.Error, TraceClass.BCTraceApplicationLevel);
+                ExceptionMessageBox.ShowFriendlyErrorMessage(TorsaZo.Resources.Translation.MsgErrorCaption, TorsaZo.Resources.Translation.MsgEx);
+                m_isRefreshStopped = false;
             }
         }
 
